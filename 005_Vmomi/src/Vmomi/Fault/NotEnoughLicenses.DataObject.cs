@@ -1,0 +1,19 @@
+using VirtualInfrastructure;
+using VirtualInfrastructure.Utils;
+
+namespace Vmomi.Fault
+{
+    /// <summary>
+    /// Runtime fault with no fields of its own.
+    /// </summary>
+    public class NotEnoughLicenses : RuntimeFault
+    {
+        #region Member Data
+        #endregion
+
+        #region Properties
+        #endregion
+
+        internal NotEnoughLicenses() { }
+    }
+}

@@ -1,0 +1,14 @@
+using VirtualInfrastructure;
+
+namespace Vmomi.Fault
+{
+  /// <summary>
+  /// Customization fault that carries no fields beyond those of its base.
+  /// </summary>
+  public class UnexpectedCustomizationFault : CustomizationFault
+  {
+    internal UnexpectedCustomizationFault()
+    {
+    }
+  }
+}

@@ -1,0 +1,48 @@
+using System;
+using VirtualInfrastructure;
+using VmomiSupport.MetaTypes.Vmomi;
+namespace VmomiSupport.MetaTypes.Vmomi.Option {
+/// <summary>
+/// Path builder for an integer option limit with min, max and default.
+/// </summary>
+public class IntOption
+			: OptionType
+{
+	internal IntOption(Type pt, String pp)
+	    : base(pt, pp)
+	{
+	}
+	/// <summary>
+	/// Root with an empty path, bound to the mirrored IntOption type.
+	/// </summary>
+	public static IntOption PropertyPath
+	{
+	    get
+	    {
+	        return new IntOption(MirroredType, "");
+	    }
+	}
+	public PropertyPath Min
+	{
+	    get
+	    {
+	        return new PropertyPath(_Provider, _Path + _Resolver + "min");
+	    }
+	}
+	public PropertyPath Max
+	{
+	    get
+	    {
+	        return new PropertyPath(_Provider, _Path + _Resolver + "max");
+	    }
+	}
+	public PropertyPath DefaultValue
+	{
+	    get
+	    {
+	        return new PropertyPath(_Provider, _Path + _Resolver + "defaultValue");
+	    }
+	}
+	static System.Type MirroredType = typeof(global::Vmomi.Option.IntOption);
+}
+}

@@ -1,0 +1,16 @@
+using System;
+using VirtualInfrastructure;
+using DataObjectFactory = VirtualInfrastructure.Provider.DataObjectFactory;
+
+namespace Vpx.FaultInjector {
+
+   /// <summary>
+   /// Action subtype with no fields. The type alone selects it.
+   /// </summary>
+   public class CancelAction : Action {
+      static public new CancelAction NewInstance() {
+         return (CancelAction) DataObject.New(typeof(CancelAction));
+      }
+   }
+
+}

@@ -1,0 +1,16 @@
+using System;
+using VirtualInfrastructure;
+using DataObjectFactory = VirtualInfrastructure.Provider.DataObjectFactory;
+
+namespace Vpx.FaultInjector {
+
+   /// <summary>
+   /// Action subtype with no fields. The type alone selects the behaviour.
+   /// </summary>
+   public class CrashAction : Action {
+      static public new CrashAction NewInstance() {
+         return (CrashAction) DataObject.New(typeof(CrashAction));
+      }
+   }
+
+}

@@ -1,0 +1,14 @@
+using VirtualInfrastructure;
+using DataObjectFactory = VirtualInfrastructure.Provider.DataObjectFactory;
+
+namespace Vpx.FaultInjector {
+   /// <summary>
+   /// Base type for what a fault applies to. Use a subtype.
+   /// </summary>
+   public class Target : Vmomi.DynamicData {
+      static public new Target NewInstance() {
+         return (Target) DataObject.New(typeof(Target));
+      }
+   }
+
+}

@@ -1,0 +1,27 @@
+using VirtualInfrastructure; 
+namespace Wellemex.Vm {
+   /// <summary>
+   /// Typed list of ConsolePreferences. Each element is cast when it is read through the indexer.
+   /// </summary>
+   public class ConsolePreferencesArray : VirtualInfrastructure.ArrayObject {
+      
+      public Wellemex.Vm.ConsolePreferences this[int index] {
+         get {
+            return (ConsolePreferences) GetElement(index);
+         }
+      }
+
+      
+      public void Append(Wellemex.Vm.ConsolePreferences item) {
+         // The object cast targets the base overload; without it, this method would call itself.
+         base.Append((object) item);
+      }
+
+      
+      public void Remove(Wellemex.Vm.ConsolePreferences item) {
+         base.Remove((object) item);
+      }
+
+   }
+
+}

@@ -1,0 +1,14 @@
+using VirtualInfrastructure;
+namespace Wellemex.Vm.Customization
+{
+   /// <summary>
+   /// Linux options type with no fields. Its type alone marks the choice.
+   /// </summary>
+   public class LinuxOptions : Options
+   {
+      public static LinuxOptions NewInstance()
+      {
+         return (LinuxOptions)DataObject.New(typeof(LinuxOptions));
+      }
+   }
+}

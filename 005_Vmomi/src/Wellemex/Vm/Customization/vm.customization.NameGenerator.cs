@@ -1,0 +1,14 @@
+using VirtualInfrastructure;
+namespace Wellemex.Vm.Customization
+{
+   /// <summary>
+   /// Base type for naming rules. Subclasses decide how the name is formed.
+   /// </summary>
+   public class NameGenerator : DynamicData
+   {
+      public static NameGenerator NewInstance()
+      {
+         return (NameGenerator)DataObject.New(typeof(NameGenerator));
+      }
+   }
+}

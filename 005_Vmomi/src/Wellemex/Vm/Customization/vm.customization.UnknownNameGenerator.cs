@@ -1,0 +1,14 @@
+using VirtualInfrastructure;
+namespace Wellemex.Vm.Customization
+{
+   /// <summary>
+   /// Naming rule with no fields. Its type alone marks it.
+   /// </summary>
+   public class UnknownNameGenerator : NameGenerator
+   {
+      public static UnknownNameGenerator NewInstance()
+      {
+         return (UnknownNameGenerator)DataObject.New(typeof(UnknownNameGenerator));
+      }
+   }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace VpxClient
+{
+    public class NumericUpDownEx : NumericUpDown
+    {
+        public NumericUpDownEx()
+        {
+        }
+
+        protected override void OnTextBoxTextChanged(object source, EventArgs e)
+        {
+            base.OnTextBoxTextChanged(source, e);
+            // Empty text is skipped, leaving the box blank while the user types.
+            if (Text != null && Text.Length > 0)
+            {
+                // Validates on every text change so typed values apply immediately, not only when
+                // focus leaves.
+                ValidateEditText();
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+using VmomiV = Vmomi.Vcenter;
+using VmomiS = Vmomi.Setting;
+using VpxClient.Common.ControlBinding;
+
+namespace VpxClient.VCConfig
+{
+	/// <summary>
+	/// Active Directory settings of the server, each bound to a control.
+	/// </summary>
+	public interface IActiveDirectorySettings
+	{
+		INumericalField ConnectionTimeout
+		{
+			get;
+		}
+
+		IBoolean EnableQueryLimit
+		{
+			get;
+		}
+
+		INumericalField QuerySizeLimit
+		{
+			get;
+		}
+
+		IBoolean EnableValidation
+		{
+			get;
+		}
+
+		INumericalField ValidationPeriod
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using VpxClient.Common.ControlBinding;
+
+namespace VpxClient.VCConfig
+{
+	public interface ILoggingSettings
+	{
+		ISingleSelection LoggingOptions
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,59 @@
+using System.Collections;
+
+using Vm = Vmomi.Vm;
+
+using Vim = Vmomi.Vmodl;
+using Vmomi.VM;
+using Vmomi.Vim;
+
+using VpxClient.VMConfig.HWzInternals.HardDisk;
+using VpxClient.Common.DataModel;
+
+using VirtualInfrastructure;
+using VpxClient.TocWizard;
+using System.Windows.Forms;
+using VpxClient.Common.Localization;
+using VpxClient.TocWizard.Pages;
+using Vmomi.Core.Types;
+
+namespace VpxClient.VMConfig.HWzInternals
+{
+	/// <summary>
+	/// Page manager for the disk wizard loop; it returns the base pages copied into ArrayLists.
+	/// </summary>
+	internal class VirtualDiskWizardLoopManager : VirtualDiskWizardPageManager
+	{
+		public VirtualDiskWizardLoopManager(TocWizard.TocWizard myBoss) : base (myBoss)
+		{}
+
+        /// <summary>
+        /// Creates an ArrayList from an Enumerable (convenience method to allow List stuff be returned)
+        /// </summary>
+        private ArrayList ArrayFromEnumerable(IEnumerable coll)
+        {
+            ArrayList list = new ArrayList();
+            foreach (object i in coll)
+            {
+                list.Add(i);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Copies the base enumeration so callers get a list taken at this moment rather than a
+        /// live sequence.
+        /// </summary>
+        public override IEnumerable GetPages()
+        {
+            ArrayList origPages = ArrayFromEnumerable(base.GetPages());
+            return origPages;
+        }
+
+        public override IEnumerable GetPageThread()
+        {
+            ArrayList origPages = ArrayFromEnumerable(base.GetPageThread());
+            return origPages;
+        }
+	}
+
+}

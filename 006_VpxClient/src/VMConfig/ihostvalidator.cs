@@ -1,0 +1,7 @@
+namespace VpxClient.VMConfig
+{
+	interface IHostValidator
+	{
+		bool Validate(Vmomi.HostSystem hostSystem);
+	}
+}

@@ -51,9 +51,9 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    // The GetProperty kind marks this as a read failure, so the exception message
+                    // The PropertyGet kind marks this as a read failure, so the exception message
                     // tells a read apart from a write.
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Ctx;
             }
@@ -61,7 +61,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Ctx = value;
             }
@@ -213,7 +213,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Ctx;
             }
@@ -221,7 +221,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Ctx = value;
             }
@@ -239,7 +239,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPath;
             }
@@ -247,7 +247,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPath = value;
             }
@@ -261,7 +261,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPathXRef;
             }
@@ -269,7 +269,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPathXRef = value;
             }
@@ -287,7 +287,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TextLabels", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TextLabels", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.TextLabels;
             }
@@ -295,7 +295,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TextLabels", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TextLabels", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.TextLabels = value;
             }
@@ -309,7 +309,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LocalSession", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LocalSession", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.LocalSession;
             }
@@ -317,7 +317,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LocalSession", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LocalSession", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.LocalSession = value;
             }
@@ -367,7 +367,7 @@ namespace AxVMAPPSDKLib
         {
             if (ocx == null)
             {
-                // MethodInvoke, not SetProperty, matches the way this member is exposed.
+                // MethodInvoke, not PropertySet, matches the way this member is exposed.
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("set_ButtonState", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.set_ButtonState(buttonId, pVal);
@@ -525,7 +525,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Ctx;
             }
@@ -533,7 +533,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Ctx = value;
             }
@@ -547,7 +547,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPath;
             }
@@ -555,7 +555,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPath = value;
             }
@@ -569,7 +569,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPathXRef;
             }
@@ -577,7 +577,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPathXRef = value;
             }
@@ -591,7 +591,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Gripper", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Gripper", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Gripper;
             }
@@ -599,7 +599,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Gripper", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Gripper", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Gripper = value;
             }
@@ -616,7 +616,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VMClient", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VMClient", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VMClient;
             }
@@ -624,7 +624,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VMClient", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VMClient", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VMClient = value;
             }
@@ -638,7 +638,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.HostPath;
             }
@@ -646,7 +646,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.HostPath = value;
             }
@@ -660,7 +660,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.HostPathXRef;
             }
@@ -668,7 +668,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HostPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.HostPathXRef = value;
             }
@@ -686,7 +686,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SecureIndicator", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SecureIndicator", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.SecureIndicator;
             }
@@ -694,7 +694,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SecureIndicator", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SecureIndicator", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.SecureIndicator = value;
             }
@@ -740,7 +740,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Ctx;
             }
@@ -748,7 +748,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Ctx = value;
             }
@@ -762,7 +762,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPathXRef;
             }
@@ -770,7 +770,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPathXRef = value;
             }
@@ -821,7 +821,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Ctx;
             }
@@ -829,7 +829,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ctx", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Ctx = value;
             }
@@ -843,7 +843,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPath;
             }
@@ -851,7 +851,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPath = value;
             }
@@ -865,7 +865,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.VmPathXRef;
             }
@@ -873,7 +873,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("VmPathXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.VmPathXRef = value;
             }
@@ -890,7 +890,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenedVmsArrayPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenedVmsArrayPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.OpenedVmsArrayPath;
             }
@@ -898,7 +898,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenedVmsArrayPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenedVmsArrayPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.OpenedVmsArrayPath = value;
             }
@@ -912,7 +912,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HomepageXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HomepageXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.HomepageXRef;
             }
@@ -920,7 +920,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HomepageXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HomepageXRef", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.HomepageXRef = value;
             }
@@ -934,7 +934,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Homepage", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Homepage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Homepage;
             }
@@ -942,7 +942,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Homepage", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Homepage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Homepage = value;
             }
@@ -956,7 +956,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WorkstationMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.GetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WorkstationMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.WorkstationMode;
             }
@@ -964,7 +964,7 @@ namespace AxVMAPPSDKLib
             {
                 if (ocx == null)
                 {
-                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WorkstationMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.SetProperty);
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WorkstationMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 ocx.WorkstationMode = value;
             }

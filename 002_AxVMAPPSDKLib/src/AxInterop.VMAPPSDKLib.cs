@@ -297,6 +297,8 @@ namespace AxVMAPPSDKLib
 
     }
 
+    public delegate void _IMksCtlEvents_MsgEventHandler(object sender, _IMksCtlEvents_MsgEvent e);
+
     /// <summary>
     /// Carries the arguments of the control's Msg event as public fields. The choices collection is
     /// passed through by reference, not copied.

@@ -129,11 +129,11 @@ namespace VMAPPSDKLib {
         }
 
         /// <summary>
-        /// Finalize is called directly, and SuppressFinalize then keeps the garbage collector from
-        /// running it a second time.
+        /// Does the finalizer's cleanup now, and SuppressFinalize then keeps the garbage collector
+        /// from running it a second time.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }
@@ -283,11 +283,11 @@ namespace VMAPPSDKLib {
         }
 
         /// <summary>
-        /// SuppressFinalize keeps the garbage collector from running Finalize again after this
-        /// direct call.
+        /// SuppressFinalize keeps the garbage collector from running the finalizer's cleanup again
+        /// after this call.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }
@@ -398,7 +398,7 @@ namespace VMAPPSDKLib {
         }
 
         public void Dispose() {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }
@@ -474,7 +474,7 @@ namespace VMAPPSDKLib {
         }
 
         public void Dispose() {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

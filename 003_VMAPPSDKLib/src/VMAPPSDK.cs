@@ -122,6 +122,10 @@ namespace VMAPPSDKLib
         public virtual extern bool Popup([In] int HwndParent, [In, MarshalAs(UnmanagedType.BStr)] string caption);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
         public virtual extern void SetLegacyText([In, MarshalAs(UnmanagedType.BStr)] string legacyText);
+        [DispId(9)]
+        public virtual extern bool CommitOptionVisible { [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(10)]
+        public virtual extern bool CommitOptionValue { [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
     }
 
     /// <summary>

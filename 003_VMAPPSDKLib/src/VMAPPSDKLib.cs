@@ -18,6 +18,24 @@ namespace VMAPPSDKLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         public virtual extern void Refresh([In] short cause);
+        [DispId(1)]
+        public virtual extern string CurSelDevPath { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        public virtual extern object Ctx { [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(3)]
+        public virtual extern string ReqPath { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(6)]
+        public virtual extern object Container { [param: In, MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(7)]
+        public virtual extern short ErrorItem { [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(10)]
+        public virtual extern bool Summarize { [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(11)]
+        public virtual extern bool HeaderVisible { [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(12)]
+        public virtual extern bool SelectionVisible { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-519)]
+        public virtual extern bool BorderVisible { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, Guid("3CA513CB-9938-4D9C-AC4D-6CE27EE2573E"), ClassInterface((short) 0), TypeLibType((short) 2)]
@@ -112,6 +130,24 @@ namespace VMAPPSDKLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         void Refresh([In] short cause);
+        [DispId(1)]
+        string CurSelDevPath { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        object Ctx { [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(3)]
+        string ReqPath { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(6)]
+        object Container { [param: In, MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(7)]
+        short ErrorItem { [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(10)]
+        bool Summarize { [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(11)]
+        bool HeaderVisible { [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(12)]
+        bool SelectionVisible { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-519)]
+        bool BorderVisible { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [TypeLibType((short) 0x1040), ComImport, Guid("9CF56A39-44CF-4585-AF56-8C0AB6D7D971")]
@@ -125,12 +161,28 @@ namespace VMAPPSDKLib
     [ComImport, Guid("0755D5FE-4BDD-49E4-95C4-141D9D710B9E"), TypeLibType((short) 0x1040)]
     public interface IMksCtl
     {
+        [DispId(1)]
+        object Ctx { [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(2)]
+        string VmPath { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(3)]
+        string VmPathXRef { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(4)]
+        bool InputGrab { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(5)]
+        int VirtualScreenWidth { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(6)]
+        int VirtualScreenHeight { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
         void ReleaseInput([In] bool release);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
         void SendCAD();
+        [DispId(9)]
+        bool FullScreen { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(10)]
+        string Message { [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [TypeLibType((short) 0x1040), ComImport, Guid("110E2B80-2329-4475-8E4E-C6696C978D9D")]
@@ -143,5 +195,7 @@ namespace VMAPPSDKLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         void Add([In, MarshalAs(UnmanagedType.BStr)] string text);
+        [DispId(0)]
+        string this[[In] int index] { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -1,0 +1,315 @@
+// Stands in for the management server: its settings, its inventory of managed objects and the
+// connections (sessions) that call methods on it. Holds no socket; StandInServer carries the wire.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+
+namespace ServerStandIn
+{
+   /// <summary>A managed object of the inventory: its type, its id and its properties.</summary>
+   public class MoObject
+   {
+      public string Type;
+      public string Moid;
+      public Val Props;
+
+      public Val Ref { get { return Val.Mo(Type, Moid); } }
+   }
+
+   /// <summary>A fault a method ends with; it goes back as status/error/data/#fault.</summary>
+   public class Fault : Exception
+   {
+      public Val Data;
+
+      public Fault(string type, params object[] fields) : base(type) { Data = Val.Data(type, fields); }
+   }
+
+   public class ServerCore
+   {
+      public readonly object Lock = new object();
+      public string Address = "127.0.0.1";
+      public int Port;
+
+      Dictionary<string, string> mAccounts = new Dictionary<string, string>();
+      Dictionary<string, string> mBaseType = new Dictionary<string, string>();
+      Dictionary<string, MoObject> mById = new Dictionary<string, MoObject>();
+      List<Session> mSessions = new List<Session>();
+      int mNextKey = 1;
+
+      /// <summary>
+      /// Reads the settings file (key=value lines: address, port, inventory, account=user:password)
+      /// and the inventory file it names, relative to the settings file.
+      /// </summary>
+      public ServerCore(string settingsPath)
+      {
+         string inventory = "Inventory.xml";
+         foreach (string raw in File.ReadAllLines(settingsPath))
+         {
+            string line = raw.Trim();
+            int eq = line.IndexOf('=');
+            if (line.StartsWith(";") || line.StartsWith("#") || eq < 0)
+               continue;
+            string key = line.Substring(0, eq).Trim(), value = line.Substring(eq + 1).Trim();
+            if (key == "address")
+               Address = value;
+            else if (key == "port")
+               Port = int.Parse(value);
+            else if (key == "inventory")
+               inventory = value;
+            else if (key == "account" && value.IndexOf(':') > 0)
+               mAccounts[value.Substring(0, value.IndexOf(':'))] = value.Substring(value.IndexOf(':') + 1);
+         }
+         XmlDocument doc = new XmlDocument();
+         doc.XmlResolver = null;
+         doc.Load(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(settingsPath)), inventory));
+         foreach (XmlNode n in doc.DocumentElement.ChildNodes)
+         {
+            XmlElement e = n as XmlElement;
+            if (e != null && e.Name == "type")
+               mBaseType[e.GetAttribute("name")] = e.GetAttribute("base");
+            else if (e != null && e.Name == "object")
+            {
+               Val props = Val.Data(null);
+               foreach (XmlNode p in e.ChildNodes)
+                  if (p is XmlElement)
+                     props.Fields.Add(new KeyValuePair<string, Val>(p.Name, Val.Load((XmlElement)p)));
+               Add(e.GetAttribute("type"), e.GetAttribute("moid"), props);
+            }
+         }
+      }
+
+      public Session Connect(Action<List<string[]>> send)
+      {
+         lock (Lock)
+         {
+            Session s = new Session(this, send, mNextKey++);
+            mSessions.Add(s);
+            return s;
+         }
+      }
+
+      internal void Disconnect(Session s) { mSessions.Remove(s); }
+
+      internal bool CheckAccount(string user, string password)
+      {
+         string expected;
+         return mAccounts.TryGetValue(user ?? "", out expected) && expected == password;
+      }
+
+      #region Inventory
+
+      public MoObject Add(string type, string moid, Val props)
+      {
+         MoObject mo = new MoObject { Type = type, Moid = moid, Props = props };
+         mById[moid] = mo;
+         return mo;
+      }
+
+      public void Remove(MoObject mo)
+      {
+         mById.Remove(mo.Moid);
+      }
+
+      /// <summary>Finds an object by its reference (type:moid) or its moid; null if none.</summary>
+      public MoObject Find(string reference)
+      {
+         MoObject mo;
+         mById.TryGetValue(reference == null ? "" : reference.Substring(reference.IndexOf(':') + 1), out mo);
+         return mo;
+      }
+
+      public MoObject Find(Val reference) { return reference == null ? null : Find(reference.Moid); }
+
+      /// <summary>Sets a property path of an object; filters report it at the next check.</summary>
+      public void Set(MoObject mo, string path, Val value) { mo.Props = mo.Props.SetPath(path, value); }
+
+      /// <summary>True when type is the wanted type or derives from it (from the inventory's type list).</summary>
+      public bool IsA(string type, string wanted)
+      {
+         for (string t = type; t != null; t = mBaseType.ContainsKey(t) ? mBaseType[t] : null)
+         {
+            if (t == wanted)
+               return true;
+         }
+         return false;
+      }
+
+      public int NewKey() { return mNextKey++; }
+
+      /// <summary>The first object of the given type on the parent chain of an entity.</summary>
+      public MoObject Ancestor(MoObject mo, string type)
+      {
+         while (mo != null && !IsA(mo.Type, type))
+            mo = Find(mo.Props.Get("parent"));
+         return mo;
+      }
+
+      #endregion
+
+      /// <summary>Answers every pending waitForUpdates that now has news.</summary>
+      internal void CheckWaits()
+      {
+         foreach (Session s in mSessions.ToArray())
+            s.CheckWait();
+      }
+
+      #region Methods
+
+      /// <summary>Reply of a waitForUpdates that stays open.</summary>
+      internal static readonly Val Pending = new Val();
+
+      /// <summary>
+      /// Runs one method. Returns the output (null for none) and its name in outName; throws Fault.
+      /// </summary>
+      internal Val Invoke(Session s, string cmd, MoObject target, string method, Dictionary<string, Val> args, ref string outName)
+      {
+         if (target == null)
+            throw new Fault("vmodl.fault.ManagedObjectNotFound");
+         switch (method)
+         {
+            case "retrieveContent":
+               return target.Props.Get("content");
+            case "currentTime":
+               return Val.Time(DateTime.Now);
+            case "login":
+               return s.Login(Text(args, "userName"), Text(args, "password"), Text(args, "locale"));
+            case "logout":
+               return null;
+            case "createFilter":
+               return s.CreateFilter(args["spec"], Text(args, "partialUpdates") == "true");
+            case "destroy":
+               if (target.Type != PropertyCollector.FilterType)
+                  break;
+               s.DestroyFilter(target);
+               return null;
+            case "waitForUpdates":
+               s.Wait(cmd, Text(args, "version"));
+               return Pending;
+            case "cancelWaitForUpdates":
+               s.CancelWait();
+               return null;
+            case "retrieveContents":
+               return PropertyCollector.RetrieveContents(this, args["specSet"]);
+            case "powerOn":
+               return PowerOp(s, target, "powerOn", "poweredOn", "VmPoweredOnEvent", "is powered on");
+            case "powerOff":
+               return PowerOp(s, target, "powerOff", "poweredOff", "VmPoweredOffEvent", "is powered off");
+            case "checkFeature":
+            case "enable":
+               // The licence source of the stand-in refuses every feature.
+               if (target.Type == "vim.LicenseManager")
+                  return Val.Bool(false);
+               break;
+         }
+         // A property accessor: GetDescription answers #description from the object's property.
+         foreach (string prefix in new string[] { "Get", "Is" })
+         {
+            if (method.Length > prefix.Length && method.StartsWith(prefix) && char.IsUpper(method[prefix.Length]) && args.Count == 0)
+            {
+               outName = char.ToLowerInvariant(method[prefix.Length]) + method.Substring(prefix.Length + 1);
+               return target.Props.Get(outName);
+            }
+         }
+         throw new Fault("vmodl.fault.MethodNotFound", "receiver", target.Ref, "method", Val.Str(method));
+      }
+
+      static string Text(Dictionary<string, Val> args, string name)
+      {
+         Val v;
+         return args.TryGetValue(name, out v) && v != null ? v.Text : null;
+      }
+
+      /// <summary>
+      /// powerOn / powerOff of a virtual machine, run as a task: sets runtime.powerState, records
+      /// an event and returns the task, whose info ends in success (or error when the machine is
+      /// already in that state or is a template).
+      /// </summary>
+      Val PowerOp(Session s, MoObject vm, string op, string state, string eventType, string message)
+      {
+         if (vm.Type != "vim.VirtualMachine")
+            throw new Fault("vmodl.fault.MethodNotFound", "receiver", vm.Ref, "method", Val.Str(op));
+         MoObject task = StartTask(s, vm, "vim.VirtualMachine." + op);
+         string existing = vm.Props.Resolve("runtime.powerState").Text;
+         if (vm.Props.Resolve("summary.config.template").Text == "true" || existing == state)
+         {
+            EndTask(task, existing != state ? Val.Data("vmodl.fault.NotSupported") : Val.Data("vim.fault.InvalidPowerState",
+               "requestedState", Val.Prim("vim.VirtualMachine.PowerState", state),
+               "existingState", Val.Prim("vim.VirtualMachine.PowerState", existing)));
+            return task.Ref;
+         }
+         Set(vm, "runtime.powerState", Val.Prim("vim.VirtualMachine.PowerState", state));
+         Set(vm, "summary.runtime.powerState", Val.Prim("vim.VirtualMachine.PowerState", state));
+         LogEvent(s, "vim.event." + eventType, vm, vm.Props.GetText("name") + " " + message);
+         EndTask(task, null);
+         return task.Ref;
+      }
+
+      /// <summary>Records a running task on an entity and lists it among the recent tasks.</summary>
+      public MoObject StartTask(Session s, MoObject entity, string methodName)
+      {
+         string moid = "task-" + NewKey();
+         Val info = Val.Data("vim.TaskInfo",
+            "key", Val.Str(moid),
+            "task", Val.Mo("vim.Task", moid),
+            "name", Val.Prim("vmodl.MethodName", methodName),
+            "descriptionId", Val.Str(methodName.Substring(4)),
+            "entity", entity.Ref,
+            "entityName", entity.Props.Get("name"),
+            "state", Val.Prim("vim.TaskInfo.State", "running"),
+            "cancelled", Val.Bool(false),
+            "cancelable", Val.Bool(false),
+            "reason", Val.Data("vim.TaskReasonUser", "userName", Val.Str(s.User ?? "")),
+            "queueTime", Val.Time(DateTime.Now),
+            "startTime", Val.Time(DateTime.Now),
+            "eventChainId", Val.Int(NewKey()));
+         MoObject task = Add("vim.Task", moid, Val.Data(null, "info", info));
+         MoObject manager = Find("TaskManager");
+         List<Val> recent = new List<Val>(manager.Props.Get("recentTask").Items);
+         recent.Add(task.Ref);
+         Set(manager, "recentTask", Val.Arr("ManagedObjectReference[]", recent));
+         return task;
+      }
+
+      /// <summary>Completes a task: success, or error with the given fault.</summary>
+      public void EndTask(MoObject task, Val fault)
+      {
+         Val info = task.Props.Get("info")
+            .With("state", Val.Prim("vim.TaskInfo.State", fault == null ? "success" : "error"))
+            .With("error", fault)
+            .With("completeTime", Val.Time(DateTime.Now));
+         Set(task, "info", info);
+      }
+
+      /// <summary>Records an event about an entity (a virtual machine or a host) in the event manager.</summary>
+      public void LogEvent(Session s, string type, MoObject entity, string message)
+      {
+         MoObject host = entity.Type == "vim.HostSystem" ? entity : Find(entity.Props.Resolve("runtime.host"));
+         MoObject compute = Ancestor(host, "vim.ComputeResource"), datacenter = Ancestor(entity, "vim.Datacenter");
+         int key = NewKey();
+         Val ev = Val.Data(type,
+            "key", Val.Int(key),
+            "chainId", Val.Int(key),
+            "createdTime", Val.Time(DateTime.Now),
+            "userName", Val.Str(s.User ?? ""),
+            "datacenter", Argument("vim.event.DatacenterEventArgument", "datacenter", datacenter),
+            "computeResource", Argument("vim.event.ComputeResourceEventArgument", "computeResource", compute),
+            "host", Argument("vim.event.HostEventArgument", "host", host),
+            "vm", entity.Type == "vim.VirtualMachine" ? Argument("vim.event.VmEventArgument", "vm", entity) : null,
+            "fullFormattedMessage", Val.Str(message),
+            "template", entity.Type == "vim.VirtualMachine" ? Val.Bool(false) : null);
+         MoObject manager = Find("EventManager");
+         List<Val> events = new List<Val>(manager.Props.Get("events").Items);
+         events.Add(ev);
+         Set(manager, "events", Val.Arr("vim.event.Event[]", events));
+         Set(manager, "latestEvent", ev);
+      }
+
+      static Val Argument(string type, string field, MoObject mo)
+      {
+         return mo == null ? null : Val.Data(type, "name", mo.Props.Get("name"), field, mo.Ref);
+      }
+
+      #endregion
+   }
+}

@@ -3,7 +3,7 @@
 using System;
 using System.Reflection;
 using VirtualInfrastructure.Utils;
-using EntityInvariants;
+using static VirtualInfrastructure.EntityInvariants;
 
 #endregion using
 

@@ -1,7 +1,7 @@
 #region using
 
 using System;
-using EntityInvariants;
+using static VirtualInfrastructure.EntityInvariants;
 using VirtualInfrastructure.Utils;
 
 #endregion using
@@ -13,7 +13,7 @@ namespace VirtualInfrastructure
     // (i.e., instances that have suids, properties, etc.)
 
     [ReferentiallyIdentifiable]
-    abstract public class ManagedObject : VIObject
+    abstract public class ManagedObject : VIObject, Invocable
     {
         //    A ManagedObject is the object oriented rendering of a sub-class of
         //    BaseObject that has a distinguishing managed object identifier (RID)
@@ -50,16 +50,26 @@ namespace VirtualInfrastructure
         // method invokation
         ////////////////////////////////////////////////////////////////////
 
-        protected object InvokeMethod(string opName, object[] pars)
+        protected object InvokeMethod(string opName, params object[] pars)
         {
             // Calls go through the transport this object was created with; an object without one
             // fails here.
             return m_Transport.RemoteMethod(this, opName, pars);
         }
 
-        protected MethodInvocation InvokeMethod(MethodInvocationReturnHandler h, string methodName, object[] pars)
+        protected MethodInvocation InvokeMethod(MethodInvocationReturnHandler h, string methodName, params object[] pars)
         {
             return m_Transport.RemoteMethod(h, this, methodName, pars);
+        }
+
+        object Invocable.InvokeMethod(string opName, object[] pars)
+        {
+            return InvokeMethod(opName, pars);
+        }
+
+        MethodInvocation Invocable.InvokeMethod(MethodInvocationReturnHandler h, string methodName, object[] pars)
+        {
+            return InvokeMethod(h, methodName, pars);
         }
     }
 }

@@ -1,6 +1,6 @@
 #region using
 
-using EntityInvariants;
+using static VirtualInfrastructure.EntityInvariants;
 using VirtualInfrastructure.Utils;
 
 #endregion using

@@ -3,7 +3,7 @@
 using System;
 using System.Collections;
 using System.Reflection;
-using EntityInvariants;
+using static VirtualInfrastructure.EntityInvariants;
 using VirtualInfrastructure.Utils;
 
 #endregion using
@@ -237,6 +237,22 @@ namespace VirtualInfrastructure
     [AttributeUsage(AttributeTargets.Method)]
     public class Async : Attribute
     {}
+
+    /// <summary>
+    /// Names the element type of an ArrayObject subclass.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class ArrayTypeAttribute : Attribute
+    {
+        private Type mElementType;
+
+        public ArrayTypeAttribute(Type elementType)
+        {
+            mElementType = elementType;
+        }
+
+        public Type ElementType { get { return mElementType; } }
+    }
 
     /// <summary>
     /// Deep-copies data objects, arrays and optionals while keeping shared references shared and

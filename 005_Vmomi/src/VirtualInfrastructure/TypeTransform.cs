@@ -123,7 +123,7 @@ namespace VirtualInfrastructure
             {
                 Type enumType = Type.GetType(enumTypeName);
                 string[] vmodlEnumVals = Vmodl2CsEnumsTemp[enumTypeName];
-                Array csEnumVals = Enum.GetValues(enumType);
+                System.Array csEnumVals = Enum.GetValues(enumType);
                 string fullEnumTypeName = enumType.FullName + ".";
                 // Pairs enum values with server strings by position, so each name list must follow
                 // the order of Enum.GetValues and be at least as long.

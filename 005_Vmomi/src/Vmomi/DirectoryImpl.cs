@@ -2,7 +2,7 @@ using System;
 using VirtualInfrastructure.Utils;
 using VirtualInfrastructure;
 using Vmomi.Option;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 
 namespace Vmomi {
 

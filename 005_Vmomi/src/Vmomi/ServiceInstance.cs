@@ -1,9 +1,6 @@
 using System;
 
 using VirtualInfrastructure;
-using VirtualInfrastructure.Extensions;
-using VirtualInfrastructure.Messaging;
-using VirtualInfrastructure.Messaging.Soap;
 
 using Vmomi.Event;
 

@@ -6,7 +6,7 @@ namespace VmomiSupport {
     using VirtualInfrastructure;
     using VirtualInfrastructure.Utils;
     using Vmomi;
-    using Vmomi.Core.PropertyCollector;
+    using static Vmomi.Core.PropertyCollector;
 
     /// <summary>
     /// Per-entity record of the methods disabled there plus the handlers that want to hear when

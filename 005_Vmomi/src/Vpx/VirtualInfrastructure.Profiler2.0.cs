@@ -1,20 +1,13 @@
 using System;
  
 using VirtualInfrastructure;
-using NameValue = VirtualInfrastructure.NameValue;
-using NameValueArray = VirtualInfrastructure.NameValueArray;
 using IntOptional = VirtualInfrastructure.IntOptional;
 using ShortOptional = VirtualInfrastructure.ShortOptional;
 using LongOptional = VirtualInfrastructure.LongOptional;
-using BooleanOptional = VirtualInfrastructure.BooleanOptional;
-using StringOptional = VirtualInfrastructure.StringOptional;
 using DouleOptional = VirtualInfrastructure.DoubleOptional;
 using FloatOptional = VirtualInfrastructure.FloatOptional;
 using DateTimeOptional = VirtualInfrastructure.DateTimeOptional;
 
-using MetaIntArray      = VirtualInfrastructure.MetaIntArray;
-using MetaStringArray   = VirtualInfrastructure.MetaStringArray;
-using MetaManagedObjectArray = VirtualInfrastructure.MetaManagedObjectArray;
 
 namespace Vpx {
  namespace Profiler {

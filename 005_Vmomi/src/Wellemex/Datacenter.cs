@@ -4,11 +4,9 @@
 
 using System.Xml.Serialization;
 using VirtualInfrastructure;
-using VirtualInfrastructure.Manageability;
 using VI  = VirtualInfrastructure;
-using VI_ = VirtualInfrastructure._;
 
-namespace Wellemex
+namespace Vmomi
 {
    /// <summary>
    /// This managed entity represents the logical container that is used as a aggregation point

@@ -4,11 +4,9 @@
 
 using System.Xml.Serialization;
 using VirtualInfrastructure;
-using VirtualInfrastructure.Manageability;
 using VI  = VirtualInfrastructure;
-using VI_ = VirtualInfrastructure._;
 
-namespace Wellemex
+namespace Vmomi
 {
    /// <summary>
    /// This managed entity is used to hold a group of homogeneous managed entities.
@@ -115,7 +113,7 @@ namespace Wellemex
       /// </summary>
       [VI.RequiresPrivilege("VirtualMachine.Inventory.Create")]
       public Task CreateVm(
-            Wellemex.Vm.ConfigSpec config,
+            Vmomi.Vm.ConfigSpec config,
             [VI.RequiresPrivilege("Resource.AssignVMToPool")]
             ResourcePool pool,
             [VI.Optional]
@@ -131,7 +129,7 @@ namespace Wellemex
 
       [Async]
       [VI.RequiresPrivilege("VirtualMachine.Inventory.Create")]
-      public VI.MethodInvocation CreateVm(Wellemex.Vm.ConfigSpec config, [VI.RequiresPrivilege("Resource.AssignVMToPool")]
+      public VI.MethodInvocation CreateVm(Vmomi.Vm.ConfigSpec config, [VI.RequiresPrivilege("Resource.AssignVMToPool")]
             ResourcePool pool, [VI.Optional]
             HostSystem host, VI.MethodInvocationReturnHandler h)
       {
@@ -178,7 +176,7 @@ namespace Wellemex
       /// Returns the cluster proxy directly instead of a Task.
       /// </summary>
       [VI.RequiresPrivilege("Host.Inventory.CreateCluster")]
-      public ClusterComputeResource CreateCluster(string name, Wellemex.Cluster.ConfigSpec spec)
+      public ClusterComputeResource CreateCluster(string name, Vmomi.Cluster.ConfigSpec spec)
       {
          object[] args;object ret;
          args = new object[]{name, spec};
@@ -188,7 +186,7 @@ namespace Wellemex
 
       [Async]
       [VI.RequiresPrivilege("Host.Inventory.CreateCluster")]
-      public VI.MethodInvocation CreateCluster(string name, Wellemex.Cluster.ConfigSpec spec, VI.MethodInvocationReturnHandler h)
+      public VI.MethodInvocation CreateCluster(string name, Vmomi.Cluster.ConfigSpec spec, VI.MethodInvocationReturnHandler h)
       {
          return InvokeMethod(h, "CreateCluster", new object[]{name, spec});
       }

@@ -1,8 +1,8 @@
 using VirtualInfrastructure;
-using Wellemex;
-using Wellemex.Host;
+using Vmomi;
+using Vmomi.Host;
 
-namespace Wellemex
+namespace Vmomi
 {
    /// <summary>
    /// Data object listing the internal service managers; every member is optional, so any of the
@@ -39,25 +39,25 @@ namespace Wellemex
 
       [Optional]
       [FilteredAs("llProvisioningManager")]
-      public Wellemex.Host.LowLevelProvisioningManager LlProvisioningManager
+      public Vmomi.Host.LowLevelProvisioningManager LlProvisioningManager
       {
          get
          {
             return mLlProvisioningManager;
          }
       }
-      protected Wellemex.Host.LowLevelProvisioningManager mLlProvisioningManager = null;
+      protected Vmomi.Host.LowLevelProvisioningManager mLlProvisioningManager = null;
 
       [Optional]
       [FilteredAs("diskManager")]
-      public Wellemex.Host.DiskManager DiskManager
+      public Vmomi.Host.DiskManager DiskManager
       {
          get
          {
             return mDiskManager;
          }
       }
-      protected Wellemex.Host.DiskManager mDiskManager = null;
+      protected Vmomi.Host.DiskManager mDiskManager = null;
 
       [Optional]
       [FilteredAs("nfcService")]

@@ -1,7 +1,7 @@
 using VirtualInfrastructure;
-using Wellemex;
+using Vmomi;
 
-namespace Wellemex
+namespace Vmomi
 {
    public class TaskArray :
       ArrayObject

@@ -1,8 +1,8 @@
 using System;
 using VirtualInfrastructure;
-using Wellemex;
+using Vmomi;
 
-namespace Wellemex
+namespace Vmomi
 {
    public class TaskInfoArray :
       ArrayObject

@@ -1,7 +1,7 @@
 using VirtualInfrastructure;
-using Wellemex;
+using Vmomi;
 
-namespace Wellemex
+namespace Vmomi
 {
    /// <summary>
    /// Entry point for tasks: recent tasks, descriptions and history collectors.

@@ -3,17 +3,10 @@ using System.Runtime.CompilerServices;
 
 using VirtualInfrastructure.Utils;
 using VirtualInfrastructure.PostConditions;
-using VmPropCollector = VirtualInfrastructure.Vmomi.Core.PropertyCollector;
+using VmPropCollector = Vmomi.Core.PropertyCollector;
 
 namespace VirtualInfrastructure.Updates
 {
-    //
-    // Returned by, and required for, async CreateFilters
-    //
-    internal delegate void OnCreateFilterComplete(VmPropCollector.FilterSpec spec,
-                                                   VmPropCollector.Filter filter,
-                                                   Exception error);
-
     /// <summary>
     /// Manager instantiates PollerDispatchers against ServiceInstances as needed and tie
     ///  upper-level requests to them (for creating Filters)
@@ -70,7 +63,7 @@ namespace VirtualInfrastructure.Updates
         //
 
         [NotificationEnabled]
-        public VmPropCollector.Filter CreateFilter(VirtualInfrastructure.Vmomi.ServiceInstance service,
+        public VmPropCollector.Filter CreateFilter(Vmomi.ServiceInstance service,
                                                     VmPropCollector.FilterSpec spec,
                                                     bool partialUpdates,
                                                     UpdatesHandler handler)
@@ -107,7 +100,7 @@ namespace VirtualInfrastructure.Updates
         ///  but before the first ObjectUpdates Set is returned (by WaitForUpdates)
         /// </summary>
         public void CreateFilter(OnCreateFilterComplete fcHandler,
-                                 VirtualInfrastructure.Vmomi.ServiceInstance service,
+                                 Vmomi.ServiceInstance service,
                                  VmPropCollector.FilterSpec spec,
                                  bool partialUpdates,
                                  UpdatesHandler uHandler)
@@ -822,9 +815,9 @@ namespace VirtualInfrastructure.Updates
                 return;
             }
 
-            if (where == Lock.WhereAt.Before)
+            if (where == Lock.WhereAt.Enter)
             {
-                // Before is for lock entry, the other case for release; a poll started inside the
+                // Enter is for lock entry, the other case for release; a poll started inside the
                 // lock is only touched on release.
                 mPollHandle.ReturnNotificationEnabled = false;
             }

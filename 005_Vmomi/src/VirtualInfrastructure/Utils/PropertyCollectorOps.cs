@@ -1,8 +1,7 @@
 namespace VirtualInfrastructure.Utils {
    using System;           // ArgumentException
 
-   using Vmomi.Core.PropertyCollector;
-   using Vmomi.Core.ManagedObjectCs;
+   using static Vmomi.Core.PropertyCollector;
 
    public class PropertyCollectorOps {
       /// <summary>

@@ -2,7 +2,6 @@ namespace VirtualInfrastructure.Utils {
    using System;
    using System.Reflection;
 
-   using VirtualInfrastructure.UtilsCs;
 
    /// <summary>
    /// Property handling for DataObjects.

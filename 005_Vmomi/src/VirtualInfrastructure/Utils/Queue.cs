@@ -2,7 +2,6 @@ namespace VirtualInfrastructure.Utils {
    using System;           // Object
    using System.Collections;       // IEnumerable, IEnumerator, ICollection
 
-   using VirtualInfrastructure.UtilsCs;
 
    /// <summary>
    /// Base queue built over a System.Collections.Queue.

@@ -3,7 +3,6 @@ namespace VirtualInfrastructure.Utils {
    using System.Collections;       // ArrayList
    using System.Reflection;
     
-   using VirtualInfrastructure.UtilsCs;
     
    /*
     * TypeOps is a good place for infrastructure helpers for the

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 
 using VirtualInfrastructure.PostConditions;
-using Lock = VirtualInfrastructure.Utils.Lock;
 
 namespace VirtualInfrastructure.Utils
 {

@@ -6,9 +6,8 @@ using System.Runtime.InteropServices;
 using VMDBCOMLib;
 using VirtualInfrastructure.Utils;
 
-using VirtualInfrastructure.Dom;
 using VirtualInfrastructure.Events;
-using ServerConnection;
+using static VirtualInfrastructure.ServerConnection;
 using System.Runtime.CompilerServices;
 
 namespace VirtualInfrastructure.Vmdb
@@ -272,6 +271,19 @@ namespace VirtualInfrastructure.Vmdb
 		{
 			ExecuteHelper();
 			return mStatusPath;
+		}
+
+		//
+		// Runs the command without waiting; OnVmdbUpdate calls the handler once the
+		// server has set the status to done or error.
+		//
+		public void ExecuteAsync(CommandExecuteHandler handler)
+		{
+			mAsync				= true;
+			mCommandExecuted	+= handler;
+			mEventHandler		= new _IVmdbContextEvents_CallbackEventHandler(OnVmdbUpdate);
+			mCtx.Callback		+= mEventHandler;
+			ExecuteHelper();
 		}
 
 		private void ExecuteHelper()
@@ -572,7 +584,7 @@ namespace VirtualInfrastructure.Vmdb
 
 		// These are all used only for the NamedStringPipe interface really
 		private			string				mNamePrefix				= "";
-		private			StringArray			mPrefixes				= new StringArray(1);
+		private			Utils.StringArray			mPrefixes				= new Utils.StringArray(1);
 		private			char				mNameWordSep			= '.';
 		private			string				mCmdDescr				= null;
 

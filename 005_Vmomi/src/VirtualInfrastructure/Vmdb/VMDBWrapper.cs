@@ -7,8 +7,4 @@ namespace VirtualInfrastructure.Vmdb
 	/// </summary>
 	internal delegate void CommandExecuteHandler(Command cmd);
 
-	/// <summary>
-	/// Has the standard sender and EventArgs signature for disconnection events.
-	/// </summary>
-	public delegate void DisconnectEventHandler(object sender, EventArgs e);
 }

@@ -1,5 +1,4 @@
 using System;
-using Vim;
 using VirtualInfrastructure;
 
 

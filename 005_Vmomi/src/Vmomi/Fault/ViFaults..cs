@@ -1,9 +1,7 @@
 namespace Vmomi.Fault
 {
 using VirtualInfrastructure;
-using Vmomi.Reflection;
 using Vmomi.Core;
-using Vmomi.Query;
 
 public class NotImplementedArray : ArrayObject
 {
@@ -119,9 +117,6 @@ namespace Vmomi.Core
 {
 
 using VirtualInfrastructure;
-using Vmomi.View;
-using Vmomi.Reflection;
-using Vmomi.Query;
 
 public class InvalidCollectorVersion : MethodFault
 {

@@ -19,7 +19,7 @@ namespace Vmomi.Host
       }
 
       [FilteredAs("serverIp")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public string ServerIp {
          get { return mServerIp; }
       }
@@ -35,7 +35,7 @@ namespace Vmomi.Host
 
 
       [FilteredAs("vm")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public Vmomi.Vm.SummaryArray Vm {
          get { return mVm; }
       }
@@ -44,21 +44,21 @@ namespace Vmomi.Host
       /// <summary>
       /// BoolOptional keeps three states: null means unreported, separate from true and false.
       /// </summary>
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("vimAccountNameRequired")]
       public BoolOptional VimAccountNameRequired {
          get { return mVimAccountNameRequired; }
       }
 
 
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("clusterSupported")]
       public BoolOptional ClusterSupported {
          get { return mClusterSupported; }
       }
 
 
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("network")]
       public NetworkInfoArray Network {
          get { return mNetwork; }
@@ -66,7 +66,7 @@ namespace Vmomi.Host
 
 
       [FilteredAs("datastore")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public DatastoreInfoArray Datastore {
          get { return mDatastore; }
       }
@@ -220,7 +220,7 @@ namespace Vmomi.Host
          return (ConnectSpec)DataObject.New(typeof(ConnectSpec));
       }
 
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("hostName")]
       public string HostName {
          get { return mHostName; }
@@ -231,7 +231,7 @@ namespace Vmomi.Host
       /// <summary>
       /// Port uses IntOptional so that leaving it null is distinct from any number, including 0.
       /// </summary>
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("port")]
       public IntOptional Port {
          get { return mPort; }
@@ -239,7 +239,7 @@ namespace Vmomi.Host
       }
 
 
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("userName")]
       public string UserName {
          get { return mUserName; }
@@ -250,7 +250,7 @@ namespace Vmomi.Host
       /// <summary>
       /// The password is held as plain text in a string field and returned unchanged by the getter.
       /// </summary>
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("password")]
       public string Password {
          get { return mPassword; }
@@ -259,7 +259,7 @@ namespace Vmomi.Host
 
 
       [FilteredAs("vmFolder")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public Folder VmFolder {
          get { return mVmFolder; }
          set { mVmFolder = value; }
@@ -278,7 +278,7 @@ namespace Vmomi.Host
 
 
       [FilteredAs("vimAccountName")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public string VimAccountName {
          get { return mVimAccountName; }
          set { mVimAccountName = value; }
@@ -290,7 +290,7 @@ namespace Vmomi.Host
       /// that flag shows whether these two fields should be filled.
       /// </summary>
       [FilteredAs("vimAccountPassword")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public string VimAccountPassword {
          get { return mVimAccountPassword; }
          set { mVimAccountPassword = value; }
@@ -328,7 +328,7 @@ namespace Vmomi.Host
       }
 
 
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("vendor")]
       public string Vendor {
          get { return mVendor; }
@@ -341,14 +341,14 @@ namespace Vmomi.Host
       /// producer writes them.
       /// </summary>
       [FilteredAs("eax")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public string Eax {
          get { return mEax; }
          set { mEax = value; }
       }
 
 
-      [Optional]
+      [VirtualInfrastructure.Optional]
       [FilteredAs("ebx")]
       public string Ebx {
          get { return mEbx; }
@@ -357,7 +357,7 @@ namespace Vmomi.Host
 
 
       [FilteredAs("ecx")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public string Ecx {
          get { return mEcx; }
          set { mEcx = value; }
@@ -365,7 +365,7 @@ namespace Vmomi.Host
 
 
       [FilteredAs("edx")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public string Edx {
          get { return mEdx; }
          set { mEdx = value; }
@@ -395,7 +395,7 @@ namespace Vmomi.Host
    public class CpuSchedulerSystem : ManagedObject
    {
       [PropertyAccessor("hyperthreadInfo")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public HyperThreadScheduleInfo GetHyperthreadInfo() {
       object[] args; object res;
       object[] _args0 = new object[] {};
@@ -410,7 +410,7 @@ namespace Vmomi.Host
 
       [Async]
       [PropertyAccessor("hyperthreadInfo")]
-      [Optional]
+      [VirtualInfrastructure.Optional]
       public MethodInvocation GetHyperthreadInfo(MethodInvocationReturnHandler h) {
       object[] args;
       object[] _args0 = new object[] {};

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using VirtualInfrastructure;
-using Vmomi.Vmodl;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using VirtualInfrastructure;
-using Vmomi.Vmodl;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 
@@ -84,9 +83,9 @@ namespace Vmomi.Option
       /// <summary>
       /// Null until filled. Callers must check for null before indexing into it.
       /// </summary>
-      protected Vmomi.Vmodl.ElementDescriptionArray mChoiceInfo = null;
+      protected Vmomi.ElementDescriptionArray mChoiceInfo = null;
       [FilteredAs("choiceInfo")]
-      public Vmomi.Vmodl.ElementDescriptionArray ChoiceInfo 
+      public Vmomi.ElementDescriptionArray ChoiceInfo 
       {
          get
          {

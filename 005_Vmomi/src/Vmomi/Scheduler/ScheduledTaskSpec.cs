@@ -5,7 +5,7 @@ using VirtualInfrastructure;
 namespace Vmomi.Scheduler
 {
    /// <summary>Data object ScheduledTaskSpec</summary>
-   public class ScheduledTaskSpec : VirtualInfrastructure.DynamicData
+   public class ScheduledTaskSpec : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory, like the other data objects here.

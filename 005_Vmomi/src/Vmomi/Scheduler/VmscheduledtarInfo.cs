@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using VirtualInfrastructure;
-using Vmomi.Vmodl;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 
@@ -38,12 +37,12 @@ namespace Vmomi.Scheduler
             return this.mScheduledTask;
          }
       }
-      protected Vmomi.Vmodl.ManagedEntity mEntity = null;
+      protected Vmomi.ManagedEntity mEntity = null;
       /// <summary>
       /// The entity associated with this task.
       /// </summary>
       [FilteredAs("entity")]
-      public Vmomi.Vmodl.ManagedEntity Entity 
+      public Vmomi.ManagedEntity Entity 
       {
          get
          {
@@ -51,7 +50,7 @@ namespace Vmomi.Scheduler
          }
          set
          {
-            this.mEntity = (Vmomi.Vmodl.ManagedEntity)value;
+            this.mEntity = (Vmomi.ManagedEntity)value;
          }
       }
 
@@ -113,12 +112,12 @@ namespace Vmomi.Scheduler
       /// A new instance reports Queued, not an unset value, even before any state has been
       /// received.
       /// </summary>
-      protected Vmomi.Vmodl.TaskInfo.State mState = Vmomi.Vmodl.TaskInfo.State.Queued;
+      protected Vmomi.TaskInfo.State mState = Vmomi.TaskInfo.State.Queued;
       /// <summary>
       /// Current state of the task.
       /// </summary>
       [FilteredAs("state")]
-      public Vmomi.Vmodl.TaskInfo.State State 
+      public Vmomi.TaskInfo.State State 
       {
          get
          {
@@ -175,7 +174,7 @@ namespace Vmomi.Scheduler
             return this.mProgress;
          }
       }
-      protected Vmomi.Vmodl.Task mActiveTask = null;
+      protected Vmomi.Task mActiveTask = null;
       /// <summary>
       /// The active task object corresponding to this scheduled task. This
       ///    refers only to the current active instance of the task, not across
@@ -187,7 +186,7 @@ namespace Vmomi.Scheduler
       /// </summary>
       [Optional]
       [FilteredAs("activeTask")]
-      public Vmomi.Vmodl.Task ActiveTask 
+      public Vmomi.Task ActiveTask 
       {
          get
          {

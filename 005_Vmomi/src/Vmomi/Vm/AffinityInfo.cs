@@ -3,7 +3,7 @@ using VirtualInfrastructure;
 namespace Vmomi.Vm
 {
    /// <summary>Data object AffinityInfo</summary>
-   public class AffinityInfo : VirtualInfrastructure.DynamicData
+   public class AffinityInfo : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory.

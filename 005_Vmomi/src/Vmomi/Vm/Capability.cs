@@ -3,7 +3,7 @@ using VirtualInfrastructure;
 namespace Vmomi.Vm
 {
    /// <summary>Data object VirtualMachineCapability</summary>
-   public class Capability : VirtualInfrastructure.DynamicData
+   public class Capability : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory.

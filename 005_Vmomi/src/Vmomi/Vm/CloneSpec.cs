@@ -4,7 +4,7 @@ using Vmomi.Vm.Customization;
 namespace Vmomi.Vm
 {
    /// <summary>Data object VirtualMachineCloneSpec</summary>
-   public class CloneSpec : VirtualInfrastructure.DynamicData
+   public class CloneSpec : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory.

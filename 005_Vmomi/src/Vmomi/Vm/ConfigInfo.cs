@@ -7,7 +7,7 @@ using Vmomi.Host;
 namespace Vmomi.Vm
 {
    /// <summary>Data object VirtualMachineConfigInfo</summary>
-   public class ConfigInfo : VirtualInfrastructure.DynamicData
+   public class ConfigInfo : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory.
@@ -200,7 +200,7 @@ namespace Vmomi.Vm
       /// </summary>
       [FilteredAs("cpuAllocation")]
       [Optional]
-      public Vmomi.Vm.ResourceAllocationInfo CpuAllocation
+      public Vmomi.ResourceAllocationInfo CpuAllocation
       {
          get { return mCpuAllocation; }
       }
@@ -221,7 +221,7 @@ namespace Vmomi.Vm
       /// </summary>
       [Optional]
       [FilteredAs("memoryAllocation")]
-      public Vmomi.Vm.ResourceAllocationInfo MemoryAllocation
+      public Vmomi.ResourceAllocationInfo MemoryAllocation
       {
          get { return mMemoryAllocation; }
       }
@@ -357,8 +357,8 @@ namespace Vmomi.Vm
       protected Vmomi.Vm.ConsolePreferences mConsolePreferences = null;
       protected Vmomi.Vm.DefaultPowerOpInfo mDefaultPowerOps = null;
       protected Vmomi.Vm.VirtualHardware mHardware = null;
-      protected Vmomi.Vm.ResourceAllocationInfo mCpuAllocation = null;
-      protected Vmomi.Vm.ResourceAllocationInfo mMemoryAllocation = null;
+      protected Vmomi.ResourceAllocationInfo mCpuAllocation = null;
+      protected Vmomi.ResourceAllocationInfo mMemoryAllocation = null;
       protected Vmomi.Vm.AffinityInfo mCpuAffinity = null;
       protected Vmomi.Vm.AffinityInfo mMemoryAffinity = null;
       protected Vmomi.Vm.NetworkShaperInfo mNetworkShaper = null;
@@ -370,7 +370,7 @@ namespace Vmomi.Vm
       protected Vmomi.Vm.ConfigInfo.DatastoreUrlPairArray mDatastoreUrl = null;
 
       /// <summary>Data object DatastoreUrlPair</summary>
-      public class DatastoreUrlPair : VirtualInfrastructure.DynamicData
+      public class DatastoreUrlPair : Vmomi.DynamicData
       {
          public static DatastoreUrlPair NewInstance()
          {

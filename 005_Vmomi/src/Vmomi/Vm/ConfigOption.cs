@@ -6,7 +6,7 @@ using Vmomi.Host;
 namespace Vmomi.Vm
 {
    /// <summary>Data object VirtualMachineConfigOption</summary>
-   public class ConfigOption : VirtualInfrastructure.DynamicData
+   public class ConfigOption : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory.

@@ -3,7 +3,7 @@ using VirtualInfrastructure;
 namespace Vmomi.Vm
 {
    /// <summary>Data object VirtualMachineConfigOptionDescriptor</summary>
-   public class ConfigOptionDescriptor : VirtualInfrastructure.DynamicData
+   public class ConfigOptionDescriptor : Vmomi.DynamicData
    {
       /// <summary>
       /// Created through the shared DataObject factory.
@@ -45,7 +45,7 @@ namespace Vmomi.Vm
       /// </summary>
       [FilteredAs("host")]
       [Optional]
-      public Vmomi.Host.HostSystemArray Host
+      public Vmomi.HostSystemArray Host
       {
          get { return mHost; }
          set { mHost = value; }
@@ -56,7 +56,7 @@ namespace Vmomi.Vm
       /// Description and Host default to null because both are optional.
       /// </summary>
       protected string mDescription = null;
-      protected Vmomi.Host.HostSystemArray mHost = null;
+      protected Vmomi.HostSystemArray mHost = null;
 
    }
 }

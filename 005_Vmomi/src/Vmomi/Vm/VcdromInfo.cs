@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using VirtualInfrastructure;
-using Vmomi.Vmodl;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 
@@ -53,18 +52,18 @@ namespace Vmomi.Vm
       {
          return (Vmomi.Vm.DatastoreInfo) VirtualInfrastructure.DataObject.New(typeof(Vmomi.Vm.DatastoreInfo));
       }
-      protected Vmomi.Vm.Datastore.Summary mDatastore = null;
+      protected Vmomi.Datastore.Summary mDatastore = null;
       [FilteredAs("datastore")]
-      public Vmomi.Vm.Datastore.Summary Datastore 
+      public Vmomi.Datastore.Summary Datastore 
       {
          get
          {
             return this.mDatastore;
          }
       }
-      protected Vmomi.Vm.Datastore.Capability mCapability = null;
+      protected Vmomi.Datastore.Capability mCapability = null;
       [FilteredAs("capability")]
-      public Vmomi.Vm.Datastore.Capability Capability 
+      public Vmomi.Datastore.Capability Capability 
       {
          get
          {
@@ -150,13 +149,13 @@ namespace Vmomi.Vm
       /// <summary>
       /// Despite the singular name, this is an array of virtual machines and may be null.
       /// </summary>
-      protected Vmomi.Vm.VirtualMachineArray mVm = null;
+      protected Vmomi.VirtualMachineArray mVm = null;
       /// <summary>
       /// Virtual machine that this capacity is defined for.
       /// </summary>
       [FilteredAs("vm")]
       [Optional]
-      public Vmomi.Vm.VirtualMachineArray Vm 
+      public Vmomi.VirtualMachineArray Vm 
       {
          get
          {
@@ -164,7 +163,7 @@ namespace Vmomi.Vm
          }
          set
          {
-            this.mVm = (Vmomi.Vm.VirtualMachineArray)value;
+            this.mVm = (Vmomi.VirtualMachineArray)value;
          }
       }
    }
@@ -342,9 +341,9 @@ namespace Vmomi.Vm
       {
          return (Vmomi.Vm.NetworkInfo) VirtualInfrastructure.DataObject.New(typeof(Vmomi.Vm.NetworkInfo));
       }
-      protected Vmomi.Vm.Network.Summary mNetwork = null;
+      protected Vmomi.Network.Summary mNetwork = null;
       [FilteredAs("network")]
-      public Vmomi.Vm.Network.Summary Network 
+      public Vmomi.Network.Summary Network 
       {
          get
          {

@@ -1,9 +1,7 @@
 using System;
 using VirtualInfrastructure;
-using VirtualInfrastructure.Internal;
 using VMDBINTERFACELib ;
 using Vmomi.Fault ;
-using Vmomi.Vit ;
 using Vmomi.Option ;
 using Vmomi.Option ;
 using Vmomi.Host ;

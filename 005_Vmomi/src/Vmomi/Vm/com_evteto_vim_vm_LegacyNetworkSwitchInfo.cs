@@ -1,8 +1,6 @@
 using VirtualInfrastructure;
-using VirtualInfrastructure.Internal;
 using VMDBINTERFACELib ;
 using Vmomi.Fault ;
-using Vmomi.Vit ;
 using Vmomi.Option ;
 using Vmomi.Option ;
 using Vmomi.Host ;

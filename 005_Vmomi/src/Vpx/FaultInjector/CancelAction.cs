@@ -1,6 +1,5 @@
 using System;
 using VirtualInfrastructure;
-using DataObjectFactory = VirtualInfrastructure.Provider.DataObjectFactory;
 
 namespace Vpx.FaultInjector {
 

@@ -1,5 +1,4 @@
 using VirtualInfrastructure;
-using DataObjectFactory = VirtualInfrastructure.Provider.DataObjectFactory;
 
 namespace Vpx.FaultInjector {
    /// <summary>

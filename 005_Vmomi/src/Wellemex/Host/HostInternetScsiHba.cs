@@ -1,10 +1,8 @@
 using System;
 using VirtualInfrastructure;
 
-using Vim = VirtualInfrastructure.Vim;
-using Vmodl = VirtualInfrastructure.Vmodl;
 
-namespace Wellemex.Host {
+namespace Vmomi.Host {
    /// <summary>
    /// Data object for an iSCSI host bus adapter: each capabilities object says what may be changed
    /// and the matching properties object holds the settings.
@@ -897,4 +895,4 @@ namespace Wellemex.Host {
       }
    } // end of class IpRouteConfigArray
 
-} // end of namespace Wellemex.Host
+} // end of namespace Vmomi.Host

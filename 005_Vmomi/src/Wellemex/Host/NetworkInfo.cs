@@ -1,13 +1,13 @@
 using VirtualInfrastructure;
 
-namespace Wellemex.Host
+namespace Vmomi.Host
 {
-    using Wellemex.Host;
+    using Vmomi.Host;
    /// <remarks remarks="true">
    /// The current network configuration for the host.
    /// Read-only.
    /// </remarks>
-		public class NetworkInfo : Wellemex.DynamicData
+		public class NetworkInfo : Vmomi.DynamicData
 		{
 			/// <summary>
 			/// Instances come from the shared DataObject factory rather than a constructor, and the
@@ -25,7 +25,7 @@ namespace Wellemex.Host
             [FilteredAs("vswitch")]
             [Optional]
             [Linkable]
-			public Wellemex.Host.VirtualSwitchArray Vswitch
+			public Vmomi.Host.VirtualSwitchArray Vswitch
          	{
 				// Every property on this type is get-only, which keeps the object read-only to
 				// callers. Each one stays null until the backing field is filled in.
@@ -34,44 +34,44 @@ namespace Wellemex.Host
             [FilteredAs("portgroup")]
             [Optional]
             [Linkable]
-			public Wellemex.Host.PortGroupArray Portgroup
+			public Vmomi.Host.PortGroupArray Portgroup
          	{
 				get { return mPortgroup; }
 			}
             [FilteredAs("pnic")]
             [Optional]
             [Linkable]
-			public Wellemex.Host.PhysicalNicArray Pnic
+			public Vmomi.Host.PhysicalNicArray Pnic
          	{
 				get { return mPnic; }
 			}
             [FilteredAs("vnic")]
             [Optional]
-			public Wellemex.Host.VirtualNicArray Vnic
+			public Vmomi.Host.VirtualNicArray Vnic
          	{
 				get { return mVnic; }
 			}
             [FilteredAs("consoleVnic")]
             [Optional]
-			public Wellemex.Host.VirtualNicArray ConsoleVnic
+			public Vmomi.Host.VirtualNicArray ConsoleVnic
          	{
 				get { return mConsoleVnic; }
 			}
             [FilteredAs("dnsConfig")]
             [Optional]
-			public Wellemex.Host.DnsConfig DnsConfig
+			public Vmomi.Host.DnsConfig DnsConfig
          	{
 				get { return mDnsConfig; }
 			}
             [FilteredAs("ipRouteConfig")]
             [Optional]
-			public Wellemex.Host.IpRouteConfig IpRouteConfig
+			public Vmomi.Host.IpRouteConfig IpRouteConfig
          	{
 				get { return mIpRouteConfig; }
 			}
             [FilteredAs("consoleIpRouteConfig")]
             [Optional]
-			public Wellemex.Host.IpRouteConfig ConsoleIpRouteConfig
+			public Vmomi.Host.IpRouteConfig ConsoleIpRouteConfig
          	{
 				get { return mConsoleIpRouteConfig; }
 			}
@@ -79,18 +79,18 @@ namespace Wellemex.Host
 			/*****
 			 * datafields
 			 *****/
-			protected Wellemex.Host.VirtualSwitchArray mVswitch = null;
+			protected Vmomi.Host.VirtualSwitchArray mVswitch = null;
 			/// <summary>
 			/// Every collection and config field starts out null. Callers must therefore treat null
 			/// as "not reported", not as an empty list.
 			/// </summary>
-			protected Wellemex.Host.PortGroupArray mPortgroup = null;
-			protected Wellemex.Host.PhysicalNicArray mPnic = null;
-			protected Wellemex.Host.VirtualNicArray mVnic = null;
-			protected Wellemex.Host.VirtualNicArray mConsoleVnic = null;
-			protected Wellemex.Host.DnsConfig mDnsConfig = null;
-			protected Wellemex.Host.IpRouteConfig mIpRouteConfig = null;
-			protected Wellemex.Host.IpRouteConfig mConsoleIpRouteConfig = null;
+			protected Vmomi.Host.PortGroupArray mPortgroup = null;
+			protected Vmomi.Host.PhysicalNicArray mPnic = null;
+			protected Vmomi.Host.VirtualNicArray mVnic = null;
+			protected Vmomi.Host.VirtualNicArray mConsoleVnic = null;
+			protected Vmomi.Host.DnsConfig mDnsConfig = null;
+			protected Vmomi.Host.IpRouteConfig mIpRouteConfig = null;
+			protected Vmomi.Host.IpRouteConfig mConsoleIpRouteConfig = null;
 		}
 		public class NetworkInfoArray : ArrayObject
    	    {
@@ -98,13 +98,13 @@ namespace Wellemex.Host
 			/// The indexer casts whatever GetElement returns. An element of any other type
 			/// therefore fails at the cast, not when it is inserted.
 			/// </summary>
-			public Wellemex.Host.NetworkInfo this [int index] {
-				get {  return (Wellemex.Host.NetworkInfo)GetElement(index); }
+			public Vmomi.Host.NetworkInfo this [int index] {
+				get {  return (Vmomi.Host.NetworkInfo)GetElement(index); }
 			}
-			public void Append(Wellemex.Host.NetworkInfo item) {
+			public void Append(Vmomi.Host.NetworkInfo item) {
 				base.Append(item); 
 			}
-			public void Remove(Wellemex.Host.NetworkInfo item) {
+			public void Remove(Vmomi.Host.NetworkInfo item) {
 				base.Remove(item); 
 			}
 	    }

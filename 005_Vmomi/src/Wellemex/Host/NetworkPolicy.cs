@@ -1,8 +1,8 @@
 using VirtualInfrastructure;
 
-namespace Wellemex.Host
+namespace Vmomi.Host
 {
-    using Wellemex.Host;
+    using Vmomi.Host;
    /// <remarks remarks="true">
    /// The NetworkPolicy data object type encapsulates all of the
    /// network configuration policies available for a host.
@@ -12,7 +12,7 @@ namespace Wellemex.Host
    /// The effective configuration is regulated by the policy set on the 
    /// virtual switch and revised by the policy set on the portgroup.
    /// </remarks>
-		public class NetworkPolicy : Wellemex.DynamicData
+		public class NetworkPolicy : Vmomi.DynamicData
 		{
 			public static NetworkPolicy NewInstance()
 			{
@@ -26,7 +26,7 @@ namespace Wellemex.Host
          /// layer-2 security features that can be applied to a host's 
          /// configured port group.
          /// </remarks>
-				public class SecurityPolicy : Wellemex.DynamicData
+				public class SecurityPolicy : Vmomi.DynamicData
 				{
 					public static SecurityPolicy NewInstance()
 					{
@@ -72,13 +72,13 @@ namespace Wellemex.Host
 				}
 				public class SecurityPolicyArray : ArrayObject
 		   	    {
-					public Wellemex.Host.NetworkPolicy.SecurityPolicy this [int index] {
-						get {  return (Wellemex.Host.NetworkPolicy.SecurityPolicy)GetElement(index); }
+					public Vmomi.Host.NetworkPolicy.SecurityPolicy this [int index] {
+						get {  return (Vmomi.Host.NetworkPolicy.SecurityPolicy)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.NetworkPolicy.SecurityPolicy item) {
+					public void Append(Vmomi.Host.NetworkPolicy.SecurityPolicy item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.NetworkPolicy.SecurityPolicy item) {
+					public void Remove(Vmomi.Host.NetworkPolicy.SecurityPolicy item) {
 						base.Remove(item); 
 					}
 			    }
@@ -89,7 +89,7 @@ namespace Wellemex.Host
          /// Applying a traffic shaper to an outbound policy entitles the virtual switch
          /// or portgroup to regulate its egress traffic.
          /// </remarks>
-				public class TrafficShapingPolicy : Wellemex.DynamicData
+				public class TrafficShapingPolicy : Vmomi.DynamicData
 				{
 					public static TrafficShapingPolicy NewInstance()
 					{
@@ -142,17 +142,17 @@ namespace Wellemex.Host
 				}
 				public class TrafficShapingPolicyArray : ArrayObject
 		   	    {
-					public Wellemex.Host.NetworkPolicy.TrafficShapingPolicy this [int index] {
-						get {  return (Wellemex.Host.NetworkPolicy.TrafficShapingPolicy)GetElement(index); }
+					public Vmomi.Host.NetworkPolicy.TrafficShapingPolicy this [int index] {
+						get {  return (Vmomi.Host.NetworkPolicy.TrafficShapingPolicy)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.NetworkPolicy.TrafficShapingPolicy item) {
+					public void Append(Vmomi.Host.NetworkPolicy.TrafficShapingPolicy item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.NetworkPolicy.TrafficShapingPolicy item) {
+					public void Remove(Vmomi.Host.NetworkPolicy.TrafficShapingPolicy item) {
 						base.Remove(item); 
 					}
 			    }
-				public class NicFailureCriteria : Wellemex.DynamicData
+				public class NicFailureCriteria : Vmomi.DynamicData
 				{
 					public static NicFailureCriteria NewInstance()
 					{
@@ -231,17 +231,17 @@ namespace Wellemex.Host
 				}
 				public class NicFailureCriteriaArray : ArrayObject
 		   	    {
-					public Wellemex.Host.NetworkPolicy.NicFailureCriteria this [int index] {
-						get {  return (Wellemex.Host.NetworkPolicy.NicFailureCriteria)GetElement(index); }
+					public Vmomi.Host.NetworkPolicy.NicFailureCriteria this [int index] {
+						get {  return (Vmomi.Host.NetworkPolicy.NicFailureCriteria)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.NetworkPolicy.NicFailureCriteria item) {
+					public void Append(Vmomi.Host.NetworkPolicy.NicFailureCriteria item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.NetworkPolicy.NicFailureCriteria item) {
+					public void Remove(Vmomi.Host.NetworkPolicy.NicFailureCriteria item) {
 						base.Remove(item); 
 					}
 			    }
-				public class NicOrderPolicy : Wellemex.DynamicData
+				public class NicOrderPolicy : Vmomi.DynamicData
 				{
 					public static NicOrderPolicy NewInstance()
 					{
@@ -275,13 +275,13 @@ namespace Wellemex.Host
 				}
 				public class NicOrderPolicyArray : ArrayObject
 		   	    {
-					public Wellemex.Host.NetworkPolicy.NicOrderPolicy this [int index] {
-						get {  return (Wellemex.Host.NetworkPolicy.NicOrderPolicy)GetElement(index); }
+					public Vmomi.Host.NetworkPolicy.NicOrderPolicy this [int index] {
+						get {  return (Vmomi.Host.NetworkPolicy.NicOrderPolicy)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.NetworkPolicy.NicOrderPolicy item) {
+					public void Append(Vmomi.Host.NetworkPolicy.NicOrderPolicy item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.NetworkPolicy.NicOrderPolicy item) {
+					public void Remove(Vmomi.Host.NetworkPolicy.NicOrderPolicy item) {
 						base.Remove(item); 
 					}
 			    }
@@ -295,7 +295,7 @@ namespace Wellemex.Host
          /// address hash, on the evaluation of physical NIC loads, and on 
          /// the use of only explicit failover (user-defined order).
          /// </remarks>
-				public class NicTeamingPolicy : Wellemex.DynamicData
+				public class NicTeamingPolicy : Vmomi.DynamicData
 				{
 					public static NicTeamingPolicy NewInstance()
 					{
@@ -340,14 +340,14 @@ namespace Wellemex.Host
 		            /// </summary>
 		            [FilteredAs("failureCriteria")]
 		            [Optional]
-					public Wellemex.Host.NetworkPolicy.NicFailureCriteria FailureCriteria
+					public Vmomi.Host.NetworkPolicy.NicFailureCriteria FailureCriteria
 		         	{
 						get { return mFailureCriteria; }
 						set { mFailureCriteria = value; }
 					}
 		            [FilteredAs("nicOrder")]
 		            [Optional]
-					public Wellemex.Host.NetworkPolicy.NicOrderPolicy NicOrder
+					public Vmomi.Host.NetworkPolicy.NicOrderPolicy NicOrder
 		         	{
 						get { return mNicOrder; }
 						set { mNicOrder = value; }
@@ -360,18 +360,18 @@ namespace Wellemex.Host
 					protected VirtualInfrastructure.BoolOptional mReversePolicy = null;
 					protected VirtualInfrastructure.BoolOptional mNotifySwitches = null;
 					protected VirtualInfrastructure.BoolOptional mRollingOrder = null;
-					protected Wellemex.Host.NetworkPolicy.NicFailureCriteria mFailureCriteria = null;
-					protected Wellemex.Host.NetworkPolicy.NicOrderPolicy mNicOrder = null;
+					protected Vmomi.Host.NetworkPolicy.NicFailureCriteria mFailureCriteria = null;
+					protected Vmomi.Host.NetworkPolicy.NicOrderPolicy mNicOrder = null;
 				}
 				public class NicTeamingPolicyArray : ArrayObject
 		   	    {
-					public Wellemex.Host.NetworkPolicy.NicTeamingPolicy this [int index] {
-						get {  return (Wellemex.Host.NetworkPolicy.NicTeamingPolicy)GetElement(index); }
+					public Vmomi.Host.NetworkPolicy.NicTeamingPolicy this [int index] {
+						get {  return (Vmomi.Host.NetworkPolicy.NicTeamingPolicy)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.NetworkPolicy.NicTeamingPolicy item) {
+					public void Append(Vmomi.Host.NetworkPolicy.NicTeamingPolicy item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.NetworkPolicy.NicTeamingPolicy item) {
+					public void Remove(Vmomi.Host.NetworkPolicy.NicTeamingPolicy item) {
 						base.Remove(item); 
 					}
 			    }
@@ -381,28 +381,28 @@ namespace Wellemex.Host
             /// </summary>
             [FilteredAs("security")]
             [Optional]
-			public Wellemex.Host.NetworkPolicy.SecurityPolicy Security
+			public Vmomi.Host.NetworkPolicy.SecurityPolicy Security
          	{
 				get { return mSecurity; }
 				set { mSecurity = value; }
 			}
             [FilteredAs("nicTeaming")]
             [Optional]
-			public Wellemex.Host.NetworkPolicy.NicTeamingPolicy NicTeaming
+			public Vmomi.Host.NetworkPolicy.NicTeamingPolicy NicTeaming
          	{
 				get { return mNicTeaming; }
 				set { mNicTeaming = value; }
 			}
             [FilteredAs("offloadPolicy")]
             [Optional]
-			public Wellemex.Host.NetOffloadCapabilities OffloadPolicy
+			public Vmomi.Host.NetOffloadCapabilities OffloadPolicy
          	{
 				get { return mOffloadPolicy; }
 				set { mOffloadPolicy = value; }
 			}
             [FilteredAs("shapingPolicy")]
             [Optional]
-			public Wellemex.Host.NetworkPolicy.TrafficShapingPolicy ShapingPolicy
+			public Vmomi.Host.NetworkPolicy.TrafficShapingPolicy ShapingPolicy
          	{
 				get { return mShapingPolicy; }
 				set { mShapingPolicy = value; }
@@ -411,20 +411,20 @@ namespace Wellemex.Host
 			/*****
 			 * datafields
 			 *****/
-			protected Wellemex.Host.NetworkPolicy.SecurityPolicy mSecurity = null;
-			protected Wellemex.Host.NetworkPolicy.NicTeamingPolicy mNicTeaming = null;
-			protected Wellemex.Host.NetOffloadCapabilities mOffloadPolicy = null;
-			protected Wellemex.Host.NetworkPolicy.TrafficShapingPolicy mShapingPolicy = null;
+			protected Vmomi.Host.NetworkPolicy.SecurityPolicy mSecurity = null;
+			protected Vmomi.Host.NetworkPolicy.NicTeamingPolicy mNicTeaming = null;
+			protected Vmomi.Host.NetOffloadCapabilities mOffloadPolicy = null;
+			protected Vmomi.Host.NetworkPolicy.TrafficShapingPolicy mShapingPolicy = null;
 		}
 		public class NetworkPolicyArray : ArrayObject
    	    {
-			public Wellemex.Host.NetworkPolicy this [int index] {
-				get {  return (Wellemex.Host.NetworkPolicy)GetElement(index); }
+			public Vmomi.Host.NetworkPolicy this [int index] {
+				get {  return (Vmomi.Host.NetworkPolicy)GetElement(index); }
 			}
-			public void Append(Wellemex.Host.NetworkPolicy item) {
+			public void Append(Vmomi.Host.NetworkPolicy item) {
 				base.Append(item); 
 			}
-			public void Remove(Wellemex.Host.NetworkPolicy item) {
+			public void Remove(Vmomi.Host.NetworkPolicy item) {
 				base.Remove(item); 
 			}
 	    }

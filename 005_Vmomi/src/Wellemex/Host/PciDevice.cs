@@ -1,12 +1,12 @@
 using VirtualInfrastructure;
 
-namespace Wellemex.Host
+namespace Vmomi.Host
 {
-    using Wellemex.Host;
+    using Vmomi.Host;
    /// <remarks remarks="true">
    /// Key hardware features in a host by class Id's.
    /// </remarks>
-		public class PciDevice : Wellemex.DynamicData
+		public class PciDevice : Vmomi.DynamicData
 		{
 			public static PciDevice NewInstance()
 			{
@@ -99,13 +99,13 @@ namespace Wellemex.Host
 		}
 		public class PciDeviceArray : ArrayObject
    	    {
-			public Wellemex.Host.PciDevice this [int index] {
-				get {  return (Wellemex.Host.PciDevice)GetElement(index); }
+			public Vmomi.Host.PciDevice this [int index] {
+				get {  return (Vmomi.Host.PciDevice)GetElement(index); }
 			}
-			public void Append(Wellemex.Host.PciDevice item) {
+			public void Append(Vmomi.Host.PciDevice item) {
 				base.Append(item); 
 			}
-			public void Remove(Wellemex.Host.PciDevice item) {
+			public void Remove(Vmomi.Host.PciDevice item) {
 				base.Remove(item); 
 			}
 	    }

@@ -1,9 +1,9 @@
 using VirtualInfrastructure;
 
-namespace Wellemex.Host
+namespace Vmomi.Host
 {
-    using Wellemex.Host;
-		public class PhysicalNic : Wellemex.DynamicData
+    using Vmomi.Host;
+		public class PhysicalNic : Vmomi.DynamicData
 		{
 			public static PhysicalNic NewInstance()
 			{
@@ -45,7 +45,7 @@ namespace Wellemex.Host
          /// The LinkSpeedDuplex data object type contains the link speed and the duplex mode
          /// for the physical network interface card.
          /// </remarks>
-				public class LinkSpeedDuplex : Wellemex.DynamicData
+				public class LinkSpeedDuplex : Vmomi.DynamicData
 				{
 					public static LinkSpeedDuplex NewInstance()
 					{
@@ -77,13 +77,13 @@ namespace Wellemex.Host
 				}
 				public class LinkSpeedDuplexArray : ArrayObject
 		   	    {
-					public Wellemex.Host.PhysicalNic.LinkSpeedDuplex this [int index] {
-						get {  return (Wellemex.Host.PhysicalNic.LinkSpeedDuplex)GetElement(index); }
+					public Vmomi.Host.PhysicalNic.LinkSpeedDuplex this [int index] {
+						get {  return (Vmomi.Host.PhysicalNic.LinkSpeedDuplex)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.PhysicalNic.LinkSpeedDuplex item) {
+					public void Append(Vmomi.Host.PhysicalNic.LinkSpeedDuplex item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.PhysicalNic.LinkSpeedDuplex item) {
+					public void Remove(Vmomi.Host.PhysicalNic.LinkSpeedDuplex item) {
 						base.Remove(item); 
 					}
 			    }
@@ -93,13 +93,13 @@ namespace Wellemex.Host
             /// </summary>
             [FilteredAs("linkSpeed")]
             [Optional]
-			public Wellemex.Host.PhysicalNic.LinkSpeedDuplex LinkSpeed
+			public Vmomi.Host.PhysicalNic.LinkSpeedDuplex LinkSpeed
          	{
 				get { return mLinkSpeed; }
 			}
             [FilteredAs("validLinkSpecification")]
             [Optional]
-			public Wellemex.Host.PhysicalNic.LinkSpeedDuplexArray ValidLinkSpecification
+			public Vmomi.Host.PhysicalNic.LinkSpeedDuplexArray ValidLinkSpecification
          	{
 				get { return mValidLinkSpecification; }
 			}
@@ -109,7 +109,7 @@ namespace Wellemex.Host
          /// These specifications can be accessed and set via the PhysicalNetworkInterface
          /// managed object type.
          /// </remarks>
-				public class Specification : Wellemex.DynamicData
+				public class Specification : Vmomi.DynamicData
 				{
 					public static Specification NewInstance()
 					{
@@ -118,7 +118,7 @@ namespace Wellemex.Host
 
 		            [FilteredAs("ip")]
 		            [Optional]
-					public Wellemex.Host.IpConfig Ip
+					public Vmomi.Host.IpConfig Ip
 		         	{
 						get { return mIp; }
 						set { mIp = value; }
@@ -129,7 +129,7 @@ namespace Wellemex.Host
 		            /// </summary>
 		            [FilteredAs("linkSpeed")]
 		            [Optional]
-					public Wellemex.Host.PhysicalNic.LinkSpeedDuplex LinkSpeed
+					public Vmomi.Host.PhysicalNic.LinkSpeedDuplex LinkSpeed
 		         	{
 						get { return mLinkSpeed; }
 						set { mLinkSpeed = value; }
@@ -138,18 +138,18 @@ namespace Wellemex.Host
 					/*****
 					 * datafields
 					 *****/
-					protected Wellemex.Host.IpConfig mIp = null;
-					protected Wellemex.Host.PhysicalNic.LinkSpeedDuplex mLinkSpeed = null;
+					protected Vmomi.Host.IpConfig mIp = null;
+					protected Vmomi.Host.PhysicalNic.LinkSpeedDuplex mLinkSpeed = null;
 				}
 				public class SpecificationArray : ArrayObject
 		   	    {
-					public Wellemex.Host.PhysicalNic.Specification this [int index] {
-						get {  return (Wellemex.Host.PhysicalNic.Specification)GetElement(index); }
+					public Vmomi.Host.PhysicalNic.Specification this [int index] {
+						get {  return (Vmomi.Host.PhysicalNic.Specification)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.PhysicalNic.Specification item) {
+					public void Append(Vmomi.Host.PhysicalNic.Specification item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.PhysicalNic.Specification item) {
+					public void Remove(Vmomi.Host.PhysicalNic.Specification item) {
 						base.Remove(item); 
 					}
 			    }
@@ -158,7 +158,7 @@ namespace Wellemex.Host
             /// reported by the host.
             /// </summary>
             [FilteredAs("spec")]
-			public Wellemex.Host.PhysicalNic.Specification Spec
+			public Vmomi.Host.PhysicalNic.Specification Spec
          	{
 				get { return mSpec; }
 				set { mSpec = value; }
@@ -168,7 +168,7 @@ namespace Wellemex.Host
 			/// Config pairs a device name with the specification to apply to it. Device has no
 			/// setter, so it only holds the value that the host reported for it.
 			/// </summary>
-			public class Config : Wellemex.DynamicData
+			public class Config : Vmomi.DynamicData
 			{
 				public static Config NewInstance()
 				{
@@ -181,7 +181,7 @@ namespace Wellemex.Host
 					get { return mDevice; }
 				}
 	            [FilteredAs("spec")]
-				public Wellemex.Host.PhysicalNic.Specification Spec
+				public Vmomi.Host.PhysicalNic.Specification Spec
 	         	{
 					get { return mSpec; }
 					set { mSpec = value; }
@@ -191,17 +191,17 @@ namespace Wellemex.Host
 				 * datafields
 				 *****/
 				protected string mDevice = "";
-				protected Wellemex.Host.PhysicalNic.Specification mSpec = null;
+				protected Vmomi.Host.PhysicalNic.Specification mSpec = null;
 			}
 			public class ConfigArray : ArrayObject
 	   	    {
-				public Wellemex.Host.PhysicalNic.Config this [int index] {
-					get {  return (Wellemex.Host.PhysicalNic.Config)GetElement(index); }
+				public Vmomi.Host.PhysicalNic.Config this [int index] {
+					get {  return (Vmomi.Host.PhysicalNic.Config)GetElement(index); }
 				}
-				public void Append(Wellemex.Host.PhysicalNic.Config item) {
+				public void Append(Vmomi.Host.PhysicalNic.Config item) {
 					base.Append(item); 
 				}
-				public void Remove(Wellemex.Host.PhysicalNic.Config item) {
+				public void Remove(Vmomi.Host.PhysicalNic.Config item) {
 					base.Remove(item); 
 				}
 		    }
@@ -215,7 +215,7 @@ namespace Wellemex.Host
          /// This data object represents all possible device-level network hint elements,
          /// including a network hint element for the physical network interface card.
          /// </remarks>
-				public class NetworkHint : Wellemex.DynamicData
+				public class NetworkHint : Vmomi.DynamicData
 				{
 					public static NetworkHint NewInstance()
 					{
@@ -233,7 +233,7 @@ namespace Wellemex.Host
 						/// HintElement is the base type for IpNetwork and NamedNetwork, so each of
 						/// them carries its own VlanId, which is optional.
 						/// </summary>
-						public class HintElement : Wellemex.DynamicData
+						public class HintElement : Vmomi.DynamicData
 						{
 							public static HintElement NewInstance()
 							{
@@ -254,17 +254,17 @@ namespace Wellemex.Host
 						}
 						public class HintElementArray : ArrayObject
 				   	    {
-							public Wellemex.Host.PhysicalNic.NetworkHint.HintElement this [int index] {
-								get {  return (Wellemex.Host.PhysicalNic.NetworkHint.HintElement)GetElement(index); }
+							public Vmomi.Host.PhysicalNic.NetworkHint.HintElement this [int index] {
+								get {  return (Vmomi.Host.PhysicalNic.NetworkHint.HintElement)GetElement(index); }
 							}
-							public void Append(Wellemex.Host.PhysicalNic.NetworkHint.HintElement item) {
+							public void Append(Vmomi.Host.PhysicalNic.NetworkHint.HintElement item) {
 								base.Append(item); 
 							}
-							public void Remove(Wellemex.Host.PhysicalNic.NetworkHint.HintElement item) {
+							public void Remove(Vmomi.Host.PhysicalNic.NetworkHint.HintElement item) {
 								base.Remove(item); 
 							}
 					    }
-						public class IpNetwork : Wellemex.Host.PhysicalNic.NetworkHint.HintElement
+						public class IpNetwork : Vmomi.Host.PhysicalNic.NetworkHint.HintElement
 						{
 							public static IpNetwork NewInstance()
 							{
@@ -288,17 +288,17 @@ namespace Wellemex.Host
 						}
 						public class IpNetworkArray : ArrayObject
 				   	    {
-							public Wellemex.Host.PhysicalNic.NetworkHint.IpNetwork this [int index] {
-								get {  return (Wellemex.Host.PhysicalNic.NetworkHint.IpNetwork)GetElement(index); }
+							public Vmomi.Host.PhysicalNic.NetworkHint.IpNetwork this [int index] {
+								get {  return (Vmomi.Host.PhysicalNic.NetworkHint.IpNetwork)GetElement(index); }
 							}
-							public void Append(Wellemex.Host.PhysicalNic.NetworkHint.IpNetwork item) {
+							public void Append(Vmomi.Host.PhysicalNic.NetworkHint.IpNetwork item) {
 								base.Append(item); 
 							}
-							public void Remove(Wellemex.Host.PhysicalNic.NetworkHint.IpNetwork item) {
+							public void Remove(Vmomi.Host.PhysicalNic.NetworkHint.IpNetwork item) {
 								base.Remove(item); 
 							}
 					    }
-						public class NamedNetwork : Wellemex.Host.PhysicalNic.NetworkHint.HintElement
+						public class NamedNetwork : Vmomi.Host.PhysicalNic.NetworkHint.HintElement
 						{
 							public static NamedNetwork NewInstance()
 							{
@@ -318,13 +318,13 @@ namespace Wellemex.Host
 						}
 						public class NamedNetworkArray : ArrayObject
 				   	    {
-							public Wellemex.Host.PhysicalNic.NetworkHint.NamedNetwork this [int index] {
-								get {  return (Wellemex.Host.PhysicalNic.NetworkHint.NamedNetwork)GetElement(index); }
+							public Vmomi.Host.PhysicalNic.NetworkHint.NamedNetwork this [int index] {
+								get {  return (Vmomi.Host.PhysicalNic.NetworkHint.NamedNetwork)GetElement(index); }
 							}
-							public void Append(Wellemex.Host.PhysicalNic.NetworkHint.NamedNetwork item) {
+							public void Append(Vmomi.Host.PhysicalNic.NetworkHint.NamedNetwork item) {
 								base.Append(item); 
 							}
-							public void Remove(Wellemex.Host.PhysicalNic.NetworkHint.NamedNetwork item) {
+							public void Remove(Vmomi.Host.PhysicalNic.NetworkHint.NamedNetwork item) {
 								base.Remove(item); 
 							}
 					    }
@@ -334,14 +334,14 @@ namespace Wellemex.Host
 		            /// </summary>
 		            [FilteredAs("subnet")]
 		            [Optional]
-					public Wellemex.Host.PhysicalNic.NetworkHint.IpNetworkArray Subnet
+					public Vmomi.Host.PhysicalNic.NetworkHint.IpNetworkArray Subnet
 		         	{
 						get { return mSubnet; }
 						set { mSubnet = value; }
 					}
 		            [FilteredAs("network")]
 		            [Optional]
-					public Wellemex.Host.PhysicalNic.NetworkHint.NamedNetworkArray Network
+					public Vmomi.Host.PhysicalNic.NetworkHint.NamedNetworkArray Network
 		         	{
 						get { return mNetwork; }
 						set { mNetwork = value; }
@@ -351,18 +351,18 @@ namespace Wellemex.Host
 					 * datafields
 					 *****/
 					protected string mDevice = "";
-					protected Wellemex.Host.PhysicalNic.NetworkHint.IpNetworkArray mSubnet = null;
-					protected Wellemex.Host.PhysicalNic.NetworkHint.NamedNetworkArray mNetwork = null;
+					protected Vmomi.Host.PhysicalNic.NetworkHint.IpNetworkArray mSubnet = null;
+					protected Vmomi.Host.PhysicalNic.NetworkHint.NamedNetworkArray mNetwork = null;
 				}
 				public class NetworkHintArray : ArrayObject
 		   	    {
-					public Wellemex.Host.PhysicalNic.NetworkHint this [int index] {
-						get {  return (Wellemex.Host.PhysicalNic.NetworkHint)GetElement(index); }
+					public Vmomi.Host.PhysicalNic.NetworkHint this [int index] {
+						get {  return (Vmomi.Host.PhysicalNic.NetworkHint)GetElement(index); }
 					}
-					public void Append(Wellemex.Host.PhysicalNic.NetworkHint item) {
+					public void Append(Vmomi.Host.PhysicalNic.NetworkHint item) {
 						base.Append(item); 
 					}
-					public void Remove(Wellemex.Host.PhysicalNic.NetworkHint item) {
+					public void Remove(Vmomi.Host.PhysicalNic.NetworkHint item) {
 						base.Remove(item); 
 					}
 			    }
@@ -374,19 +374,19 @@ namespace Wellemex.Host
 			protected string mDevice = "";
 			protected string mPci = "";
 			protected string mDriver = null;
-			protected Wellemex.Host.PhysicalNic.LinkSpeedDuplex mLinkSpeed = null;
-			protected Wellemex.Host.PhysicalNic.LinkSpeedDuplexArray mValidLinkSpecification = null;
-			protected Wellemex.Host.PhysicalNic.Specification mSpec = null;
+			protected Vmomi.Host.PhysicalNic.LinkSpeedDuplex mLinkSpeed = null;
+			protected Vmomi.Host.PhysicalNic.LinkSpeedDuplexArray mValidLinkSpecification = null;
+			protected Vmomi.Host.PhysicalNic.Specification mSpec = null;
 		}
 		public class PhysicalNicArray : ArrayObject
    	    {
-			public Wellemex.Host.PhysicalNic this [int index] {
-				get {  return (Wellemex.Host.PhysicalNic)GetElement(index); }
+			public Vmomi.Host.PhysicalNic this [int index] {
+				get {  return (Vmomi.Host.PhysicalNic)GetElement(index); }
 			}
-			public void Append(Wellemex.Host.PhysicalNic item) {
+			public void Append(Vmomi.Host.PhysicalNic item) {
 				base.Append(item); 
 			}
-			public void Remove(Wellemex.Host.PhysicalNic item) {
+			public void Remove(Vmomi.Host.PhysicalNic item) {
 				base.Remove(item); 
 			}
 	    }

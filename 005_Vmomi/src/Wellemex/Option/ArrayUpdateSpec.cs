@@ -1,7 +1,7 @@
-namespace Wellemex.Option
+namespace Vmomi.Option
 {
     using System;
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>
@@ -119,10 +119,10 @@ namespace Wellemex.Option
         /// <summary>
         ///   <para>Index of item that should be removed. Should not be set
         ///       unless <c><see
-        ///       cref="Wellemex.Option.ArrayUpdateSpec">ArrayUpdateSpec</see>.<see
-        ///       cref="Wellemex.Option.ArrayUpdateSpec.Operation_">Operation_</see></c>
+        ///       cref="Vmomi.Option.ArrayUpdateSpec">ArrayUpdateSpec</see>.<see
+        ///       cref="Vmomi.Option.ArrayUpdateSpec.Operation_">Operation_</see></c>
         ///       is set to <c><see
-        ///       cref="Wellemex.Option.ArrayUpdateSpec.Operation">Operation</see>.Remove</c>.</para>
+        ///       cref="Vmomi.Option.ArrayUpdateSpec.Operation">Operation</see>.Remove</c>.</para>
         /// </summary>
         [Optional]
         [FilteredAs("removeKey")]

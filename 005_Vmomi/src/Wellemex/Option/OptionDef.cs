@@ -1,7 +1,7 @@
-namespace Wellemex.Option
+namespace Vmomi.Option
 {
     using System;
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>

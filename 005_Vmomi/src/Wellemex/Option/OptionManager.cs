@@ -1,18 +1,18 @@
-namespace Wellemex.Option
+namespace Vmomi.Option
 {
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>
     ///   <para>This managed object provides a list of available global options
-    ///       (<c><see cref="Wellemex.Option.OptionDef">OptionDef</see>[]</c>) and
+    ///       (<c><see cref="Vmomi.Option.OptionDef">OptionDef</see>[]</c>) and
     ///       global settings
-    ///       (<c><see cref="Wellemex.Option.OptionValue">OptionValue</see>[]</c>)
+    ///       (<c><see cref="Vmomi.Option.OptionValue">OptionValue</see>[]</c>)
     ///       supported on the server. It allows you to query the supported
     ///       options and to update the global settings
-    ///       (<c><see cref="Wellemex.AboutInfo">AboutInfo</see>.<see cref="Wellemex.AboutInfo.InstanceUuid">InstanceUuid</see></c>,
-    ///       <c><see cref="Wellemex.AboutInfo">AboutInfo</see>.<see cref="Wellemex.AboutInfo.LicenseServer">LicenseServer</see></c>,
-    ///       and <c><see cref="Wellemex.AboutInfo">AboutInfo</see>.<see cref="Wellemex.AboutInfo.Name">Name</see></c>),
+    ///       (<c><see cref="Vmomi.AboutInfo">AboutInfo</see>.<see cref="Vmomi.AboutInfo.InstanceUuid">InstanceUuid</see></c>,
+    ///       <c><see cref="Vmomi.AboutInfo">AboutInfo</see>.<see cref="Vmomi.AboutInfo.LicenseServer">LicenseServer</see></c>,
+    ///       and <c><see cref="Vmomi.AboutInfo">AboutInfo</see>.<see cref="Vmomi.AboutInfo.Name">Name</see></c>),
     ///       history settings, runtime information settings, and task
     ///       settings.</para>
     /// </summary>

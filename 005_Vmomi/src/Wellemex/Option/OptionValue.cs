@@ -1,7 +1,7 @@
-namespace Wellemex.Option
+namespace Vmomi.Option
 {
     using System;
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>
@@ -23,7 +23,7 @@ namespace Wellemex.Option
     ///       cref="VirtualInfrastructure.FloatOptional">Float</see>, <see
     ///       cref="VirtualInfrastructure.DoubleOptional">Double</see>, <see
     ///       cref="System.String">String</see>,
-    ///       <see cref="Wellemex.ManagedObjectReference">ManagedObjectReference</see>
+    ///       <see cref="Vmomi.ManagedObjectReference">ManagedObjectReference</see>
     ///       and arrays of the above mentioned types.  To obtain
     ///       instance of optional wrapper use one of the supplied
     ///       factory methods. For unoptional values use
@@ -43,7 +43,7 @@ namespace Wellemex.Option
         /// <summary>
         ///   <para>Key that corresponds to a specific option. Keys are
         ///       case-insensitive. See <c><see
-        ///       cref="Wellemex.Option.OptionDef">OptionDef</see></c> for
+        ///       cref="Vmomi.Option.OptionDef">OptionDef</see></c> for
         ///       supported keys.</para>
         /// </summary>
         [FilteredAs("key")]

@@ -1,6 +1,6 @@
-namespace Wellemex.Option
+namespace Vmomi.Option
 {
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>

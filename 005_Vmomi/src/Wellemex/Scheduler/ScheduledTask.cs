@@ -1,6 +1,6 @@
-namespace Wellemex.Scheduler
+namespace Vmomi.Scheduler
 {
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>
@@ -10,14 +10,14 @@ namespace Wellemex.Scheduler
     /// </summary>
     /// 
     /// <remarks>
-    ///   <para>If a <c><see cref="Wellemex.Scheduler.ScheduledTask">ScheduledTask</see></c> task is not enabled
+    ///   <para>If a <c><see cref="Vmomi.Scheduler.ScheduledTask">ScheduledTask</see></c> task is not enabled
     ///       (not scheduled), then it does not run. If the
     ///       scheduled task is enabled, the system itself can invoke
     ///       the task. This will result in VirtualCenter creating a
-    ///       <c><see cref="Wellemex.TaskInfo">TaskInfo</see></c>. A <c><see
-    ///       cref="Wellemex.Scheduler.ScheduledTask">ScheduledTask</see></c> can
+    ///       <c><see cref="Vmomi.TaskInfo">TaskInfo</see></c>. A <c><see
+    ///       cref="Vmomi.Scheduler.ScheduledTask">ScheduledTask</see></c> can
     ///       also be invoked by a user, which will result in a
-    ///       <c><see cref="Wellemex.TaskInfo">TaskInfo</see></c>.</para>
+    ///       <c><see cref="Vmomi.TaskInfo">TaskInfo</see></c>.</para>
     /// </remarks>
     public class ScheduledTask : ManagedObject
     {
@@ -76,7 +76,7 @@ namespace Wellemex.Scheduler
         /// <summary>
         ///   <para>Modifies various attributes of a scheduled task. Set only
         ///       those properties that you need to modify in the
-        ///       <c>spec</c> <c><see cref="Wellemex.Scheduler.ScheduledTaskSpec">ScheduledTaskSpec</see></c>
+        ///       <c>spec</c> <c><see cref="Vmomi.Scheduler.ScheduledTaskSpec">ScheduledTaskSpec</see></c>
         ///       object you pass to this method.</para>
         /// </summary>
         /// 
@@ -95,7 +95,7 @@ namespace Wellemex.Scheduler
         /// <summary>
         ///   <para>Modifies various attributes of a scheduled task. Set only
         ///       those properties that you need to modify in the
-        ///       <c>spec</c> <c><see cref="Wellemex.Scheduler.ScheduledTaskSpec">ScheduledTaskSpec</see></c>
+        ///       <c>spec</c> <c><see cref="Vmomi.Scheduler.ScheduledTaskSpec">ScheduledTaskSpec</see></c>
         ///       object you pass to this method.<para/>
         /// <para>See <see cref="Reconfigure(ScheduledTaskSpec)"/>
         /// for documentation on the synchronous version of
@@ -118,7 +118,7 @@ namespace Wellemex.Scheduler
         /// <remarks>
         ///   <para>After the task has completed the run, the
         ///       <c>nextRunTime</c> attribute of <c><see
-        ///       cref="Wellemex.Scheduler.ScheduledTaskInfo">ScheduledTaskInfo</see></c>
+        ///       cref="Vmomi.Scheduler.ScheduledTaskInfo">ScheduledTaskInfo</see></c>
         ///       specifies when the next run will occur.</para>
         /// </remarks>
         [RequiresPrivilege("ScheduledTask.Run")]

@@ -1,7 +1,7 @@
-namespace Wellemex.Scheduler
+namespace Vmomi.Scheduler
 {
     using System;
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>
@@ -10,7 +10,7 @@ namespace Wellemex.Scheduler
     ///       during existing of a scheduled tasks or for creating of a new
     ///       scheduled tasks. The lists returned provide all of the valid
     ///       options that can be used when creating a new <c><see
-    ///       cref="Wellemex.Scheduler.ScheduledTask">ScheduledTask</see></c>.
+    ///       cref="Vmomi.Scheduler.ScheduledTask">ScheduledTask</see></c>.
     ///       You should not modify any settings in a
     ///       <c>ScheduledTaskDescription</c> object.</para>
     /// </summary>
@@ -30,7 +30,7 @@ namespace Wellemex.Scheduler
         /// <summary>
         ///   <para>Describes supported actions of a
         ///       <c><see
-        ///       cref="Wellemex.Scheduler.ScheduledTask">ScheduledTask</see></c>.</para>
+        ///       cref="Vmomi.Scheduler.ScheduledTask">ScheduledTask</see></c>.</para>
         /// </summary>
         [FilteredAs("action")]
         public TypeDescriptionArray Action

@@ -1,6 +1,6 @@
-namespace Wellemex.Scheduler
+namespace Vmomi.Scheduler
 {
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>
@@ -46,7 +46,7 @@ namespace Wellemex.Scheduler
         ///   <para>This property gives you the object containing the
         ///       description that can be used either during existing of a
         ///       scheduled tasks or for creating of
-        ///       <c><see cref="Wellemex.Scheduler.ScheduledTask">ScheduledTask</see></c>.</para>
+        ///       <c><see cref="Vmomi.Scheduler.ScheduledTask">ScheduledTask</see></c>.</para>
         /// </summary>
         [PropertyAccessor("description")]
         [RequiresPrivilege("System.View")]
@@ -60,7 +60,7 @@ namespace Wellemex.Scheduler
         ///   <para>This property gives you the object containing the
         ///       description that can be used either during existing of a
         ///       scheduled tasks or for creating of
-        ///       <c><see cref="Wellemex.Scheduler.ScheduledTask">ScheduledTask</see></c>.<para/>
+        ///       <c><see cref="Vmomi.Scheduler.ScheduledTask">ScheduledTask</see></c>.<para/>
         /// <para>See <see cref="GetDescription()"/>
         /// for documentation on the synchronous version of
         /// this method.</para>
@@ -76,7 +76,7 @@ namespace Wellemex.Scheduler
         /// <summary>
         ///   <para>Creates a new scheduled task. The task scheduler must be
         ///       one of those returned by
-        ///       <c><see cref="Wellemex.Scheduler.ScheduledTaskDescription">ScheduledTaskDescription</see>.<see cref="Wellemex.Scheduler.ScheduledTaskDescription.SchedulerInfo">SchedulerInfo</see></c>.</para>
+        ///       <c><see cref="Vmomi.Scheduler.ScheduledTaskDescription">ScheduledTaskDescription</see>.<see cref="Vmomi.Scheduler.ScheduledTaskDescription.SchedulerInfo">SchedulerInfo</see></c>.</para>
         /// </summary>
         public ScheduledTask Create([RequiresPrivilege("ScheduledTask.Create")] ManagedEntity entity, ScheduledTaskSpec spec)
         {
@@ -88,8 +88,8 @@ namespace Wellemex.Scheduler
         /// <summary>
         ///   <para>Creates a new scheduled task. The task scheduler must be
         ///       one of those returned by
-        ///       <c><see cref="Wellemex.Scheduler.ScheduledTaskDescription">ScheduledTaskDescription</see>.<see cref="Wellemex.Scheduler.ScheduledTaskDescription.SchedulerInfo">SchedulerInfo</see></c>.<para/>
-        /// <para>See <see cref="Create(Wellemex.ManagedEntity,Wellemex.Scheduler.ScheduledTaskSpec)"/>
+        ///       <c><see cref="Vmomi.Scheduler.ScheduledTaskDescription">ScheduledTaskDescription</see>.<see cref="Vmomi.Scheduler.ScheduledTaskDescription.SchedulerInfo">SchedulerInfo</see></c>.<para/>
+        /// <para>See <see cref="Create(Vmomi.ManagedEntity,Vmomi.Scheduler.ScheduledTaskSpec)"/>
         /// for documentation on the synchronous version of
         /// this method.</para>
         /// </summary>
@@ -141,7 +141,7 @@ namespace Wellemex.Scheduler
         ///     <li>A scheduled task associated with a managed entity that no
         ///         longer exists.</li>
         ///   </ul>
-        /// <para>See <see cref="RetrieveEntityScheduledTask(Wellemex.ManagedEntity)"/>
+        /// <para>See <see cref="RetrieveEntityScheduledTask(Vmomi.ManagedEntity)"/>
         /// for documentation on the synchronous version of
         /// this method.</para>
         /// </summary>

@@ -1,6 +1,6 @@
-namespace Wellemex.Scheduler
+namespace Vmomi.Scheduler
 {
-    using Wellemex;
+    using Vmomi;
     using VirtualInfrastructure;
 
     /// <summary>

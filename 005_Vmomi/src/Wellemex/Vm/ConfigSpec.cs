@@ -1,12 +1,12 @@
 using System;
 using System.Xml.XPath;
 using VirtualInfrastructure; 
-using Wellemex.Host; 
-using Wellemex.Option; 
-using Wellemex.Vm.Device; 
-/// Namespace: Wellemex.Vm
+using Vmomi.Host; 
+using Vmomi.Option; 
+using Vmomi.Vm.Device; 
+/// Namespace: Vmomi.Vm
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
    /// <summary>
    /// Change description for a virtual machine's configuration. Every property is optional and
    /// starts as null, so a consumer of the spec can tell a member that was never set from one set
@@ -15,11 +15,11 @@ namespace Wellemex.Vm {
    public class ConfigSpec : DynamicData {
       
       ///Factory method for constructing a new ConfigSpec object
-      ///@return {Wellemex.Vm.ConfigSpec} A new ConfigSpec object
+      ///@return {Vmomi.Vm.ConfigSpec} A new ConfigSpec object
       
       public static ConfigSpec NewInstance() {
          // The cast relies on DynamicData.New returning an instance of exactly the type passed in.
-         return (ConfigSpec) New(typeof(Wellemex.Vm.ConfigSpec));
+         return (ConfigSpec) New(typeof(Vmomi.Vm.ConfigSpec));
       }
 
       /// <summary>
@@ -97,7 +97,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("files")] [Optional]
-      public Wellemex.Vm.FileInfo Files {
+      public Vmomi.Vm.FileInfo Files {
          set {
             mFiles = value;
          }
@@ -107,7 +107,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("tools")] [Optional]
-      public Wellemex.Vm.ToolsConfigInfo Tools {
+      public Vmomi.Vm.ToolsConfigInfo Tools {
          set {
             mTools = value;
          }
@@ -117,7 +117,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("flags")] [Optional]
-      public Wellemex.Vm.FlagInfo Flags {
+      public Vmomi.Vm.FlagInfo Flags {
          set {
             mFlags = value;
          }
@@ -127,7 +127,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("consolePreferences")] [Optional]
-      public Wellemex.Vm.ConsolePreferences ConsolePreferences {
+      public Vmomi.Vm.ConsolePreferences ConsolePreferences {
          set {
             mConsolePreferences = value;
          }
@@ -137,7 +137,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("powerOpInfo")] [Optional]
-      public Wellemex.Vm.DefaultPowerOpInfo PowerOpInfo {
+      public Vmomi.Vm.DefaultPowerOpInfo PowerOpInfo {
          set {
             mPowerOpInfo = value;
          }
@@ -178,7 +178,7 @@ namespace Wellemex.Vm {
       /// one only if the consumer checks for null.
       /// </summary>
       [FilteredAs("deviceChange")] [Optional]
-      public Wellemex.Vm.Device.VirtualDeviceSpecArray DeviceChange {
+      public Vmomi.Vm.Device.VirtualDeviceSpecArray DeviceChange {
          set {
             mDeviceChange = value;
          }
@@ -208,7 +208,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("cpuAffinity")] [Optional]
-      public Wellemex.Vm.AffinityInfo CpuAffinity {
+      public Vmomi.Vm.AffinityInfo CpuAffinity {
          set {
             mCpuAffinity = value;
          }
@@ -218,7 +218,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("memoryAffinity")] [Optional]
-      public Wellemex.Vm.AffinityInfo MemoryAffinity {
+      public Vmomi.Vm.AffinityInfo MemoryAffinity {
          set {
             mMemoryAffinity = value;
          }
@@ -228,7 +228,7 @@ namespace Wellemex.Vm {
       }
 
       [FilteredAs("networkShaper")] [Optional]
-      public Wellemex.Vm.NetworkShaperInfo NetworkShaper {
+      public Vmomi.Vm.NetworkShaperInfo NetworkShaper {
          set {
             mNetworkShaper = value;
          }
@@ -275,36 +275,36 @@ namespace Wellemex.Vm {
       protected string mLocationId = null;
       protected string mGuestId = null;
       protected string mAnnotation = null;
-      protected Wellemex.Vm.FileInfo mFiles = null;
-      protected Wellemex.Vm.ToolsConfigInfo mTools = null;
-      protected Wellemex.Vm.FlagInfo mFlags = null;
-      protected Wellemex.Vm.ConsolePreferences mConsolePreferences = null;
-      protected Wellemex.Vm.DefaultPowerOpInfo mPowerOpInfo = null;
+      protected Vmomi.Vm.FileInfo mFiles = null;
+      protected Vmomi.Vm.ToolsConfigInfo mTools = null;
+      protected Vmomi.Vm.FlagInfo mFlags = null;
+      protected Vmomi.Vm.ConsolePreferences mConsolePreferences = null;
+      protected Vmomi.Vm.DefaultPowerOpInfo mPowerOpInfo = null;
       protected VirtualInfrastructure.IntOptional mNumCPUs = null;
       protected VirtualInfrastructure.LongOptional mMemoryMB = null;
-      protected Wellemex.Vm.Device.VirtualDeviceSpecArray mDeviceChange = null;
+      protected Vmomi.Vm.Device.VirtualDeviceSpecArray mDeviceChange = null;
       protected ResourceAllocationInfo mCpuAllocation = null;
       protected ResourceAllocationInfo mMemoryAllocation = null;
-      protected Wellemex.Vm.AffinityInfo mCpuAffinity = null;
-      protected Wellemex.Vm.AffinityInfo mMemoryAffinity = null;
-      protected Wellemex.Vm.NetworkShaperInfo mNetworkShaper = null;
-      protected Wellemex.Vm.ConfigSpec.CpuIdInfoSpecArray mCpuFeatureMask = null;
-      protected Wellemex.Option.OptionValueArray mExtraConfig = null;
+      protected Vmomi.Vm.AffinityInfo mCpuAffinity = null;
+      protected Vmomi.Vm.AffinityInfo mMemoryAffinity = null;
+      protected Vmomi.Vm.NetworkShaperInfo mNetworkShaper = null;
+      protected Vmomi.Vm.ConfigSpec.CpuIdInfoSpecArray mCpuFeatureMask = null;
+      protected Vmomi.Option.OptionValueArray mExtraConfig = null;
       /// <summary>
       /// A single CPUID mask entry. Its base class, ArrayUpdateSpec, supplies the update operation,
       /// and this class adds only the Info payload.
       /// </summary>
-      public class CpuIdInfoSpec : Wellemex.Option.ArrayUpdateSpec {
+      public class CpuIdInfoSpec : Vmomi.Option.ArrayUpdateSpec {
          
          ///Factory method for constructing a new CpuIdInfoSpec object
-         ///@return {Wellemex.Vm.ConfigSpec.CpuIdInfoSpec} A new CpuIdInfoSpec object
+         ///@return {Vmomi.Vm.ConfigSpec.CpuIdInfoSpec} A new CpuIdInfoSpec object
          
-         public static Wellemex.Vm.ConfigSpec.CpuIdInfoSpec NewInstance() {
-            return (Wellemex.Vm.ConfigSpec.CpuIdInfoSpec)New(typeof(Wellemex.Vm.ConfigSpec.CpuIdInfoSpec));
+         public static Vmomi.Vm.ConfigSpec.CpuIdInfoSpec NewInstance() {
+            return (Vmomi.Vm.ConfigSpec.CpuIdInfoSpec)New(typeof(Vmomi.Vm.ConfigSpec.CpuIdInfoSpec));
          }
 
          [FilteredAs("info")] [Optional]
-         public Wellemex.Host.CpuIdInfo Info {
+         public Vmomi.Host.CpuIdInfo Info {
             set {
                mInfo = value;
             }
@@ -313,7 +313,7 @@ namespace Wellemex.Vm {
             }
          }
 
-         protected Wellemex.Host.CpuIdInfo mInfo = null;
+         protected Vmomi.Host.CpuIdInfo mInfo = null;
       }
 
       /// <summary>
@@ -321,18 +321,18 @@ namespace Wellemex.Vm {
       /// type stored through the untyped base methods throws InvalidCastException here.
       /// </summary>
       public class CpuIdInfoSpecArray : VirtualInfrastructure.ArrayObject {
-         public Wellemex.Vm.ConfigSpec.CpuIdInfoSpec this[int index] {
+         public Vmomi.Vm.ConfigSpec.CpuIdInfoSpec this[int index] {
             get {
                return (CpuIdInfoSpec) GetElement(index);
             }
          }
-         public void Append(Wellemex.Vm.ConfigSpec.CpuIdInfoSpec item) {
+         public void Append(Vmomi.Vm.ConfigSpec.CpuIdInfoSpec item) {
             // The cast to object selects the base ArrayObject overload. Without it, this call
             // would resolve to this same method and recurse.
             Append((object) item);
          }
 
-         public void Remove(Wellemex.Vm.ConfigSpec.CpuIdInfoSpec item) {
+         public void Remove(Vmomi.Vm.ConfigSpec.CpuIdInfoSpec item) {
             // The cast to object is needed so the call reaches the base overload instead of
             // recursing.
             Remove((object) item);

@@ -1,6 +1,6 @@
 using VirtualInfrastructure; 
-using Wellemex.Vm.Device; 
-namespace Wellemex.Vm {
+using Vmomi.Vm.Device; 
+namespace Vmomi.Vm {
    /// <summary>
    /// What a host can offer a machine. Every property is read-only, so the values are filled only
    /// through the protected fields, by deserialization or a subclass.
@@ -8,10 +8,10 @@ namespace Wellemex.Vm {
    public class ConfigTarget : DynamicData {
       
       ///Factory method for constructing a new ConfigTarget object
-      ///@return {Wellemex.Vm.ConfigTarget} A new ConfigTarget object
+      ///@return {Vmomi.Vm.ConfigTarget} A new ConfigTarget object
       
       public static ConfigTarget NewInstance() {
-         return (ConfigTarget) New(typeof(Wellemex.Vm.ConfigTarget));
+         return (ConfigTarget) New(typeof(Vmomi.Vm.ConfigTarget));
       }
 
       /// <summary>

@@ -1,5 +1,5 @@
 using VirtualInfrastructure; 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
    /// <summary>
    /// Console behavior for a machine. Each flag is a BoolOptional, so null means "leave unchanged"
    /// or "not specified" rather than false.
@@ -7,11 +7,11 @@ namespace Wellemex.Vm {
    public class ConsolePreferences : DynamicData {
       
       ///Factory method for constructing a new ConsolePreferences object
-      ///@return {Wellemex.Vm.ConsolePreferences} A new ConsolePreferences object
+      ///@return {Vmomi.Vm.ConsolePreferences} A new ConsolePreferences object
       
       public static ConsolePreferences NewInstance() {
          // Constructed through DynamicData.New; the cast assumes New returns the requested type.
-         return (ConsolePreferences) New(typeof(Wellemex.Vm.ConsolePreferences));
+         return (ConsolePreferences) New(typeof(Vmomi.Vm.ConsolePreferences));
       }
 
       [FilteredAs("powerOnWhenOpened")] [Optional]

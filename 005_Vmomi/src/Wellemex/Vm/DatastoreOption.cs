@@ -1,6 +1,6 @@
 using System;
 using VirtualInfrastructure; 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
    /// <summary>
    /// Describes datastore support by listing the volumes that are not supported. A null list means
    /// none were reported.
@@ -8,30 +8,30 @@ namespace Wellemex.Vm {
    public class DatastoreOption : DynamicData {
       
       ///Factory method for constructing a new DatastoreOption object
-      ///@return {Wellemex.Vm.DatastoreOption} A new DatastoreOption object
+      ///@return {Vmomi.Vm.DatastoreOption} A new DatastoreOption object
       
       public static DatastoreOption NewInstance() {
-         return (DatastoreOption) New(typeof(Wellemex.Vm.DatastoreOption));
+         return (DatastoreOption) New(typeof(Vmomi.Vm.DatastoreOption));
       }
 
       [FilteredAs("unsupportedVolumes")] [Optional]
-      public Wellemex.Vm.DatastoreOption.FileSystemVolumeOptionArray UnsupportedVolumes {
+      public Vmomi.Vm.DatastoreOption.FileSystemVolumeOptionArray UnsupportedVolumes {
          get {
             return mUnsupportedVolumes;
          }
       }
 
-      protected Wellemex.Vm.DatastoreOption.FileSystemVolumeOptionArray mUnsupportedVolumes = null;
+      protected Vmomi.Vm.DatastoreOption.FileSystemVolumeOptionArray mUnsupportedVolumes = null;
       /// <summary>
       /// One unsupported volume kind, given as a file system type plus an optional major version.
       /// </summary>
       public class FileSystemVolumeOption : DynamicData {
          
          ///Factory method for constructing a new FileSystemVolumeOption object
-         ///@return {Wellemex.Vm.DatastoreOption.FileSystemVolumeOption} A new FileSystemVolumeOption object
+         ///@return {Vmomi.Vm.DatastoreOption.FileSystemVolumeOption} A new FileSystemVolumeOption object
          
-         public static Wellemex.Vm.DatastoreOption.FileSystemVolumeOption NewInstance() {
-            return (Wellemex.Vm.DatastoreOption.FileSystemVolumeOption) New(typeof(Wellemex.Vm.DatastoreOption.FileSystemVolumeOption));
+         public static Vmomi.Vm.DatastoreOption.FileSystemVolumeOption NewInstance() {
+            return (Vmomi.Vm.DatastoreOption.FileSystemVolumeOption) New(typeof(Vmomi.Vm.DatastoreOption.FileSystemVolumeOption));
          }
 
          /// <summary>
@@ -61,17 +61,17 @@ namespace Wellemex.Vm {
       }
 
       public class FileSystemVolumeOptionArray : VirtualInfrastructure.ArrayObject {
-         public Wellemex.Vm.DatastoreOption.FileSystemVolumeOption this[int index] {
+         public Vmomi.Vm.DatastoreOption.FileSystemVolumeOption this[int index] {
             get {
                return (FileSystemVolumeOption) GetElement(index);
             }
          }
-         public void Append(Wellemex.Vm.DatastoreOption.FileSystemVolumeOption item) {
+         public void Append(Vmomi.Vm.DatastoreOption.FileSystemVolumeOption item) {
             // The object cast calls the inherited overload, so this does not recurse.
             Append((object) item);
          }
 
-         public void Remove(Wellemex.Vm.DatastoreOption.FileSystemVolumeOption item) {
+         public void Remove(Vmomi.Vm.DatastoreOption.FileSystemVolumeOption item) {
             Remove((object) item);
          }
 

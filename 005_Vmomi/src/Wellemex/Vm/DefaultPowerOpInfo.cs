@@ -1,6 +1,6 @@
 using System;
 using VirtualInfrastructure; 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
    /// <summary>
    /// Power-operation settings for a machine. The operation types are kept as strings, and the
    /// enums below give their expected names.
@@ -8,10 +8,10 @@ namespace Wellemex.Vm {
    public class DefaultPowerOpInfo : DynamicData {
       
       ///Factory method for constructing a new DefaultPowerOpInfo object
-      ///@return {Wellemex.Vm.DefaultPowerOpInfo} A new DefaultPowerOpInfo object
+      ///@return {Vmomi.Vm.DefaultPowerOpInfo} A new DefaultPowerOpInfo object
       
       public static DefaultPowerOpInfo NewInstance() {
-         return (DefaultPowerOpInfo) New(typeof(Wellemex.Vm.DefaultPowerOpInfo));
+         return (DefaultPowerOpInfo) New(typeof(Vmomi.Vm.DefaultPowerOpInfo));
       }
 
       /// <summary>
@@ -110,7 +110,7 @@ namespace Wellemex.Vm {
          internal PowerOpTypeOptional() {
          }
 
-         private PowerOpTypeOptional(Wellemex.Vm.DefaultPowerOpInfo.PowerOpType val) : base(val) {
+         private PowerOpTypeOptional(Vmomi.Vm.DefaultPowerOpInfo.PowerOpType val) : base(val) {
          }
 
          public override bool Equals(Object other) {
@@ -125,41 +125,41 @@ namespace Wellemex.Vm {
             return mValue.GetHashCode();
          }
 
-         public static implicit operator Wellemex.Vm.DefaultPowerOpInfo.PowerOpType (PowerOpTypeOptional obj) {
+         public static implicit operator Vmomi.Vm.DefaultPowerOpInfo.PowerOpType (PowerOpTypeOptional obj) {
             // Converting a wrapper that is empty or null throws, because a null value cannot be
             // unboxed to the enum.
-            return (Wellemex.Vm.DefaultPowerOpInfo.PowerOpType) obj.mValue;
+            return (Vmomi.Vm.DefaultPowerOpInfo.PowerOpType) obj.mValue;
          }
 
-         public static implicit operator Wellemex.Vm.DefaultPowerOpInfo.PowerOpTypeOptional (Wellemex.Vm.DefaultPowerOpInfo.PowerOpType val) {
+         public static implicit operator Vmomi.Vm.DefaultPowerOpInfo.PowerOpTypeOptional (Vmomi.Vm.DefaultPowerOpInfo.PowerOpType val) {
             return new PowerOpTypeOptional(val);
          }
 
-         public static Boolean operator == (PowerOpTypeOptional obj, Wellemex.Vm.DefaultPowerOpInfo.PowerOpType val) {
+         public static Boolean operator == (PowerOpTypeOptional obj, Vmomi.Vm.DefaultPowerOpInfo.PowerOpType val) {
             // A null wrapper never equals any value, so "obj != val" is true when obj is null.
             return (((Object) obj != null) && Object.Equals(obj.mValue, val));
          }
 
-         public static Boolean operator != (PowerOpTypeOptional obj, Wellemex.Vm.DefaultPowerOpInfo.PowerOpType val) {
+         public static Boolean operator != (PowerOpTypeOptional obj, Vmomi.Vm.DefaultPowerOpInfo.PowerOpType val) {
             return (! (obj == val));
          }
 
       }
 
       public class PowerOpTypeArray : VirtualInfrastructure.ArrayObject {
-         public Wellemex.Vm.DefaultPowerOpInfo.PowerOpType this[int index] {
+         public Vmomi.Vm.DefaultPowerOpInfo.PowerOpType this[int index] {
             get {
                // Elements are stored boxed, and unboxing fails if an element is not a PowerOpType.
                return (PowerOpType) GetElement(index);
             }
          }
-         public void Append(Wellemex.Vm.DefaultPowerOpInfo.PowerOpType item) {
+         public void Append(Vmomi.Vm.DefaultPowerOpInfo.PowerOpType item) {
             // The enum is boxed to reach the object overload. Without the cast, this call would
             // recurse.
             Append((object) item);
          }
 
-         public void Remove(Wellemex.Vm.DefaultPowerOpInfo.PowerOpType item) {
+         public void Remove(Vmomi.Vm.DefaultPowerOpInfo.PowerOpType item) {
             Remove((object) item);
          }
 
@@ -183,7 +183,7 @@ namespace Wellemex.Vm {
          internal StandbyActionTypeOptional() {
          }
 
-         private StandbyActionTypeOptional(Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType val) : base(val) {
+         private StandbyActionTypeOptional(Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType val) : base(val) {
          }
 
          public override bool Equals(Object other) {
@@ -195,37 +195,37 @@ namespace Wellemex.Vm {
             return mValue.GetHashCode();
          }
 
-         public static implicit operator Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType (StandbyActionTypeOptional obj) {
-            return (Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType) obj.mValue;
+         public static implicit operator Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType (StandbyActionTypeOptional obj) {
+            return (Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType) obj.mValue;
          }
 
-         public static implicit operator Wellemex.Vm.DefaultPowerOpInfo.StandbyActionTypeOptional (Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType val) {
+         public static implicit operator Vmomi.Vm.DefaultPowerOpInfo.StandbyActionTypeOptional (Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType val) {
             return new StandbyActionTypeOptional(val);
          }
 
-         public static Boolean operator == (StandbyActionTypeOptional obj, Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType val) {
+         public static Boolean operator == (StandbyActionTypeOptional obj, Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType val) {
             // A null wrapper never compares equal to an enum value.
             return (((Object) obj != null) && Object.Equals(obj.mValue, val));
          }
 
-         public static Boolean operator != (StandbyActionTypeOptional obj, Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType val) {
+         public static Boolean operator != (StandbyActionTypeOptional obj, Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType val) {
             return (! (obj == val));
          }
 
       }
 
       public class StandbyActionTypeArray : VirtualInfrastructure.ArrayObject {
-         public Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType this[int index] {
+         public Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType this[int index] {
             get {
                return (StandbyActionType) GetElement(index);
             }
          }
-         public void Append(Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType item) {
+         public void Append(Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType item) {
             // The boxing cast selects the base Append and avoids recursion.
             Append((object) item);
          }
 
-         public void Remove(Wellemex.Vm.DefaultPowerOpInfo.StandbyActionType item) {
+         public void Remove(Vmomi.Vm.DefaultPowerOpInfo.StandbyActionType item) {
             Remove((object) item);
          }
 

@@ -1,5 +1,5 @@
 using VirtualInfrastructure; 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
    /// <summary>
    /// Where a machine's files are located. Every path is an optional string, and null means not
    /// specified.
@@ -7,10 +7,10 @@ namespace Wellemex.Vm {
    public class FileInfo : DynamicData {
       
       ///Factory method for constructing a new FileInfo object
-      ///@return {Wellemex.Vm.FileInfo} A new FileInfo object
+      ///@return {Vmomi.Vm.FileInfo} A new FileInfo object
       
       public static FileInfo NewInstance() {
-         return (FileInfo) New(typeof(Wellemex.Vm.FileInfo));
+         return (FileInfo) New(typeof(Vmomi.Vm.FileInfo));
       }
 
       /// <summary>

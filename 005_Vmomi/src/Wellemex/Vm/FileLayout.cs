@@ -1,6 +1,6 @@
 using VirtualInfrastructure; 
-using Wellemex.Vm; 
-namespace Wellemex.Vm {
+using Vmomi.Vm; 
+namespace Vmomi.Vm {
    /// <summary>
    /// Read-only report of the files a machine uses. Every list starts as null until it is filled
    /// through the protected fields.
@@ -8,10 +8,10 @@ namespace Wellemex.Vm {
    public class FileLayout : DynamicData {
       
       ///Factory method for constructing a new FileLayout object
-      ///@return {Wellemex.Vm.FileLayout} A new FileLayout object
+      ///@return {Vmomi.Vm.FileLayout} A new FileLayout object
       
       public static FileLayout NewInstance() {
-         return (FileLayout) New(typeof(Wellemex.Vm.FileLayout));
+         return (FileLayout) New(typeof(Vmomi.Vm.FileLayout));
       }
 
       [FilteredAs("configFile")] [Optional]
@@ -32,14 +32,14 @@ namespace Wellemex.Vm {
       /// One DiskLayout per disk, matched to its disk by the DiskLayout Key.
       /// </summary>
       [FilteredAs("disk")] [Optional]
-      public Wellemex.Vm.FileLayout.DiskLayoutArray Disk {
+      public Vmomi.Vm.FileLayout.DiskLayoutArray Disk {
          get {
             return mDisk;
          }
       }
 
       [FilteredAs("snapshot")] [Optional]
-      public Wellemex.Vm.FileLayout.SnapshotLayoutArray Snapshot {
+      public Vmomi.Vm.FileLayout.SnapshotLayoutArray Snapshot {
          get {
             return mSnapshot;
          }
@@ -57,8 +57,8 @@ namespace Wellemex.Vm {
 
       protected VirtualInfrastructure.StringArray mConfigFile = null;
       protected VirtualInfrastructure.StringArray mLogFile = null;
-      protected Wellemex.Vm.FileLayout.DiskLayoutArray mDisk = null;
-      protected Wellemex.Vm.FileLayout.SnapshotLayoutArray mSnapshot = null;
+      protected Vmomi.Vm.FileLayout.DiskLayoutArray mDisk = null;
+      protected Vmomi.Vm.FileLayout.SnapshotLayoutArray mSnapshot = null;
       protected string mSwapFile = null;
       /// <summary>
       /// Files belonging to one disk. Key is an int that starts at -1 when unset, so -1 is not a
@@ -67,10 +67,10 @@ namespace Wellemex.Vm {
       public class DiskLayout : DynamicData {
          
          ///Factory method for constructing a new DiskLayout object
-         ///@return {Wellemex.Vm.FileLayout.DiskLayout} A new DiskLayout object
+         ///@return {Vmomi.Vm.FileLayout.DiskLayout} A new DiskLayout object
          
-         public static Wellemex.Vm.FileLayout.DiskLayout NewInstance() {
-            return (Wellemex.Vm.FileLayout.DiskLayout) New(typeof(Wellemex.Vm.FileLayout.DiskLayout));
+         public static Vmomi.Vm.FileLayout.DiskLayout NewInstance() {
+            return (Vmomi.Vm.FileLayout.DiskLayout) New(typeof(Vmomi.Vm.FileLayout.DiskLayout));
          }
 
          [FilteredAs("key")]
@@ -95,17 +95,17 @@ namespace Wellemex.Vm {
       }
 
       public class DiskLayoutArray : VirtualInfrastructure.ArrayObject {
-         public Wellemex.Vm.FileLayout.DiskLayout this[int index] {
+         public Vmomi.Vm.FileLayout.DiskLayout this[int index] {
             get {
                return (DiskLayout) GetElement(index);
             }
          }
-         public void Append(Wellemex.Vm.FileLayout.DiskLayout item) {
+         public void Append(Vmomi.Vm.FileLayout.DiskLayout item) {
             // The object cast calls the inherited Append.
             Append((object) item);
          }
 
-         public void Remove(Wellemex.Vm.FileLayout.DiskLayout item) {
+         public void Remove(Vmomi.Vm.FileLayout.DiskLayout item) {
             Remove((object) item);
          }
 
@@ -118,10 +118,10 @@ namespace Wellemex.Vm {
       public class SnapshotLayout : DynamicData {
          
          ///Factory method for constructing a new SnapshotLayout object
-         ///@return {Wellemex.Vm.FileLayout.SnapshotLayout} A new SnapshotLayout object
+         ///@return {Vmomi.Vm.FileLayout.SnapshotLayout} A new SnapshotLayout object
          
-         public static Wellemex.Vm.FileLayout.SnapshotLayout NewInstance() {
-            return (Wellemex.Vm.FileLayout.SnapshotLayout) New(typeof(Wellemex.Vm.FileLayout.SnapshotLayout));
+         public static Vmomi.Vm.FileLayout.SnapshotLayout NewInstance() {
+            return (Vmomi.Vm.FileLayout.SnapshotLayout) New(typeof(Vmomi.Vm.FileLayout.SnapshotLayout));
          }
 
          [FilteredAs("key")]
@@ -143,17 +143,17 @@ namespace Wellemex.Vm {
       }
 
       public class SnapshotLayoutArray : VirtualInfrastructure.ArrayObject {
-         public Wellemex.Vm.FileLayout.SnapshotLayout this[int index] {
+         public Vmomi.Vm.FileLayout.SnapshotLayout this[int index] {
             get {
                return (SnapshotLayout) GetElement(index);
             }
          }
-         public void Append(Wellemex.Vm.FileLayout.SnapshotLayout item) {
+         public void Append(Vmomi.Vm.FileLayout.SnapshotLayout item) {
             // The object cast avoids calling this same overload again.
             Append((object) item);
          }
 
-         public void Remove(Wellemex.Vm.FileLayout.SnapshotLayout item) {
+         public void Remove(Vmomi.Vm.FileLayout.SnapshotLayout item) {
             Remove((object) item);
          }
 

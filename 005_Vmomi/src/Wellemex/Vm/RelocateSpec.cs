@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Describes where a machine and its disks should be moved; every top-level field is optional,
     /// and a null field is treated as absent.

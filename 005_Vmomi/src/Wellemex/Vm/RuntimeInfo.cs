@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Read-only snapshot of a machine's live state as reported by the server; no setters, so
     /// values come only from deserialization.

@@ -1,7 +1,7 @@
 using System;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Proxy for a server-side snapshot; each call is sent through InvokeMethod by name, so the
     /// string must match the remote operation.

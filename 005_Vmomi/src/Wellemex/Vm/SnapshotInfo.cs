@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Tree of a machine's snapshots: the current one plus the top-level roots.
     /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// One node of the snapshot tree, pairing the snapshot reference with its display data.
     /// </summary>

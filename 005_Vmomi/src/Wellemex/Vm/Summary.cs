@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Summary of one machine, grouping config, runtime, guest and quick statistics; all read-only.
     /// </summary>

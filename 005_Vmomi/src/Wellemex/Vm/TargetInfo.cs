@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Names a target and, optionally, the configuration tags applied to it.
     /// </summary>

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm {
+namespace Vmomi.Vm {
     /// <summary>
     /// Settings for guest tools; each field is optional, and null leaves the server's setting
     /// unchanged.

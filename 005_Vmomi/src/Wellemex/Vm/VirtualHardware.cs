@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm
+namespace Vmomi.Vm
 {
    /// <summary>
    /// Hardware record for a virtual machine. Scalar fields start at -1 so an unset count can be
@@ -49,10 +49,10 @@ namespace Wellemex.Vm
       /// <summary>
       /// Marked optional, so a null device list is a legal value and is not an empty list.
       /// </summary>
-      protected Wellemex.Vm.Device.VirtualDeviceArray mDevice = null;
+      protected Vmomi.Vm.Device.VirtualDeviceArray mDevice = null;
       [VirtualInfrastructure.FilteredAs("device")]
       [VirtualInfrastructure.Optional]
-      public Wellemex.Vm.Device.VirtualDeviceArray Device
+      public Vmomi.Vm.Device.VirtualDeviceArray Device
       {
          get
          {

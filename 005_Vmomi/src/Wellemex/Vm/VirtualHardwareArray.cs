@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm
+namespace Vmomi.Vm
 {
    /// <summary>
    /// Typed list of hardware records. The indexer casts each stored element back to

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm
+namespace Vmomi.Vm
 {
    /// <summary>
    /// Describes the hardware choices a host offers. Most members are get-only here, so their values
@@ -30,9 +30,9 @@ namespace Wellemex.Vm
       /// Null until filled. It is not marked optional, so a received record is expected to carry
       /// it.
       /// </summary>
-      protected Wellemex.Vm.Device.VirtualDeviceOptionArray mVirtualDeviceOption = null;
+      protected Vmomi.Vm.Device.VirtualDeviceOptionArray mVirtualDeviceOption = null;
       [VirtualInfrastructure.FilteredAs("virtualDeviceOption")]
-      public Wellemex.Vm.Device.VirtualDeviceOptionArray VirtualDeviceOption
+      public Vmomi.Vm.Device.VirtualDeviceOptionArray VirtualDeviceOption
       {
          get
          {
@@ -83,9 +83,9 @@ namespace Wellemex.Vm
       /// Uses a long option even though VirtualHardware.MemoryMB is an int, so a large value read
       /// here may not fit when copied across.
       /// </summary>
-      protected Wellemex.Option.LongOption mMemoryMB = null;
+      protected Vmomi.Option.LongOption mMemoryMB = null;
       [VirtualInfrastructure.FilteredAs("memoryMB")]
-      public Wellemex.Option.LongOption MemoryMB
+      public Vmomi.Option.LongOption MemoryMB
       {
          get
          {
@@ -93,9 +93,9 @@ namespace Wellemex.Vm
          }
       }
 
-      protected Wellemex.Option.IntOption mNumPCIControllers = null;
+      protected Vmomi.Option.IntOption mNumPCIControllers = null;
       [VirtualInfrastructure.FilteredAs("numPCIControllers")]
-      public Wellemex.Option.IntOption NumPCIControllers
+      public Vmomi.Option.IntOption NumPCIControllers
       {
          get
          {
@@ -103,9 +103,9 @@ namespace Wellemex.Vm
          }
       }
 
-      protected Wellemex.Option.IntOption mNumIDEControllers = null;
+      protected Vmomi.Option.IntOption mNumIDEControllers = null;
       [VirtualInfrastructure.FilteredAs("numIDEControllers")]
-      public Wellemex.Option.IntOption NumIDEControllers
+      public Vmomi.Option.IntOption NumIDEControllers
       {
          get
          {
@@ -113,9 +113,9 @@ namespace Wellemex.Vm
          }
       }
 
-      protected Wellemex.Option.IntOption mNumUSBControllers = null;
+      protected Vmomi.Option.IntOption mNumUSBControllers = null;
       [VirtualInfrastructure.FilteredAs("numUSBControllers")]
-      public Wellemex.Option.IntOption NumUSBControllers
+      public Vmomi.Option.IntOption NumUSBControllers
       {
          get
          {
@@ -123,9 +123,9 @@ namespace Wellemex.Vm
          }
       }
 
-      protected Wellemex.Option.IntOption mNumSIOControllers = null;
+      protected Vmomi.Option.IntOption mNumSIOControllers = null;
       [VirtualInfrastructure.FilteredAs("numSIOControllers")]
-      public Wellemex.Option.IntOption NumSIOControllers
+      public Vmomi.Option.IntOption NumSIOControllers
       {
          get
          {
@@ -133,9 +133,9 @@ namespace Wellemex.Vm
          }
       }
 
-      protected Wellemex.Option.IntOption mNumPS2Controllers = null;
+      protected Vmomi.Option.IntOption mNumPS2Controllers = null;
       [VirtualInfrastructure.FilteredAs("numPS2Controllers")]
-      public Wellemex.Option.IntOption NumPS2Controllers
+      public Vmomi.Option.IntOption NumPS2Controllers
       {
          get
          {

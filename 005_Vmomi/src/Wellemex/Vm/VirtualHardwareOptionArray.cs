@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm
+namespace Vmomi.Vm
 {
    /// <summary>
    /// Typed list of hardware option records. The indexer casts each element to

@@ -5,7 +5,7 @@ namespace Vmomi.Vm.Customization
    /// <summary>
    /// Pairs one guest adapter with its IP settings.
    /// </summary>
-   public class AdapterMapping : VirtualInfrastructure.DynamicData
+   public class AdapterMapping : Vmomi.DynamicData
   {
 public static AdapterMapping NewInstance()
 { return (AdapterMapping) VirtualInfrastructure.DataObject.New(typeof(AdapterMapping)); }

@@ -2,7 +2,7 @@ using System;
 
 namespace Vmomi.Vm.Customization
 {
-   public class IPSettings : VirtualInfrastructure.DynamicData
+   public class IPSettings : Vmomi.DynamicData
   {
 /// <summary>
 /// Instances come from DataObject.New rather than a constructor, so the shared factory can set them

@@ -6,7 +6,7 @@ namespace Vmomi.Vm.Customization
   /// Base type for the ways an IP address is obtained. It has no fields of its own, and the
   /// subclasses carry the detail.
   /// </summary>
-  public class IpGenerator : VirtualInfrastructure.DynamicData
+  public class IpGenerator : Vmomi.DynamicData
   {
 public static IpGenerator NewInstance()
 { return (IpGenerator) VirtualInfrastructure.DataObject.New(typeof(IpGenerator)); }

@@ -6,14 +6,14 @@ namespace Vmomi.Vm.Device
    /// Describes a host disk mapped into a VM. Name is required and starts empty, PhysicalPartition
    /// is optional, and Exclusive is an optional bool wrapper that starts null.
    /// </summary>
-   public class HostDiskMappingInfo : VirtualInfrastructure.DynamicData
+   public class HostDiskMappingInfo : Vmomi.DynamicData
   {
 public static HostDiskMappingInfo NewInstance()
 { return (HostDiskMappingInfo) VirtualInfrastructure.DataObject.New(typeof(HostDiskMappingInfo)); }
        /// <summary>
        /// One partition on the host disk. Name and FileSystem start as empty strings.
        /// </summary>
-       public class PartitionInfo : VirtualInfrastructure.DynamicData
+       public class PartitionInfo : Vmomi.DynamicData
   {
 public static HostDiskMappingInfo.PartitionInfo NewInstance()
 { return (HostDiskMappingInfo.PartitionInfo) VirtualInfrastructure.DataObject.New(typeof(HostDiskMappingInfo.PartitionInfo)); }

@@ -6,14 +6,14 @@ namespace Vmomi.Vm.Device
    /// The mapping choices on offer. Every member is get-only, so the values come only from the
    /// factory or deserialization, never from client code.
    /// </summary>
-   public class HostDiskMappingOption : VirtualInfrastructure.DynamicData
+   public class HostDiskMappingOption : Vmomi.DynamicData
   {
 public static HostDiskMappingOption NewInstance()
 { return (HostDiskMappingOption) VirtualInfrastructure.DataObject.New(typeof(HostDiskMappingOption)); }
        /// <summary>
        /// One selectable partition. Its fields are read-only and start as "" or -1 until filled in.
        /// </summary>
-       public class PartitionOption : VirtualInfrastructure.DynamicData
+       public class PartitionOption : Vmomi.DynamicData
   {
 public static HostDiskMappingOption.PartitionOption NewInstance()
 { return (HostDiskMappingOption.PartitionOption) VirtualInfrastructure.DataObject.New(typeof(HostDiskMappingOption.PartitionOption)); }

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using VirtualInfrastructure;
-using Vmomi.Vmodl;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 

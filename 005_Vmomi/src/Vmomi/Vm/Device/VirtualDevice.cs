@@ -6,7 +6,7 @@ namespace Vmomi.Vm.Device
    /// Base type for every virtual device. Key starts at -1, which marks a device that has not yet
    /// been given a key.
    /// </summary>
-   public class VirtualDevice : VirtualInfrastructure.DynamicData
+   public class VirtualDevice : Vmomi.DynamicData
   {
 public static VirtualDevice NewInstance()
 { return (VirtualDevice) VirtualInfrastructure.DataObject.New(typeof(VirtualDevice)); }
@@ -27,18 +27,18 @@ public static VirtualDevice NewInstance()
        /// </summary>
        [VirtualInfrastructure.Optional]
        [VirtualInfrastructure.FilteredAs("deviceInfo")  ]
-       public VirtualInfrastructure.Description DeviceInfo {
+       public Vmomi.Description DeviceInfo {
          get{
            return mDeviceInfo;
          }
        }
-       protected VirtualInfrastructure.Description mDeviceInfo = null;
+       protected Vmomi.Description mDeviceInfo = null;
 
        /// <summary>
        /// Base type for what backs a device (file, host device, remote device or pipe). Consumers
        /// test the subtype to find out which it is.
        /// </summary>
-       public class BackingInfo : VirtualInfrastructure.DynamicData
+       public class BackingInfo : Vmomi.DynamicData
   {
 public static VirtualDevice.BackingInfo NewInstance()
 { return (VirtualDevice.BackingInfo) VirtualInfrastructure.DataObject.New(typeof(VirtualDevice.BackingInfo)); }
@@ -89,12 +89,12 @@ public static VirtualDevice.FileBackingInfo NewInstance()
        protected string mFileName = "";
 
        [VirtualInfrastructure.FilteredAs("datastore")  , VirtualInfrastructure.Optional]
-       public VirtualInfrastructure.Datastore Datastore {
+       public Vmomi.Datastore Datastore {
          get{
            return mDatastore;
          }
        }
-       protected VirtualInfrastructure.Datastore mDatastore = null;
+       protected Vmomi.Datastore mDatastore = null;
 
     }
    public class FileBackingInfoArray : VirtualInfrastructure.ArrayObject {
@@ -245,7 +245,7 @@ public static VirtualDevice.PipeBackingInfo NewInstance()
        /// <summary>
        /// All three flags default to false when not set.
        /// </summary>
-       public class ConnectInfo : VirtualInfrastructure.DynamicData
+       public class ConnectInfo : Vmomi.DynamicData
   {
 public static VirtualDevice.ConnectInfo NewInstance()
 { return (VirtualDevice.ConnectInfo) VirtualInfrastructure.DataObject.New(typeof(VirtualDevice.ConnectInfo)); }

@@ -66,7 +66,7 @@ public class AuthorizationManager  : PropertyContainer{
     public VirtualInfrastructure.PropertyPath System { get { return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "system"); } }
     public VirtualInfrastructure.PropertyPath Name { get { return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "name"); } }
     public VmomiSupport.MetaTypes.Vmomi.Description Info { get { return new VmomiSupport.MetaTypes.Vmomi.Description(_Provider, _Path + _Resolver + "info"); } }
-    public VmomiSupport.MetaTypes.Vmomi.StringArray Privilege { get { return new VmomiSupport.MetaTypes.Vmomi.StringArray(_Provider, _Path + _Resolver + "privilege"); } }
+    public VmomiSupport.MetaTypes.StringArray Privilege { get { return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "privilege"); } }
     static Type MirroredType = typeof(global::Vmomi.AuthorizationManager.Role);
   }
   /// <summary>

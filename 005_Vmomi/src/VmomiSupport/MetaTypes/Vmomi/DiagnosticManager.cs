@@ -100,8 +100,8 @@ namespace VmomiSupport.MetaTypes.Vmomi {
             /// LineText is a string array, so this returns an array helper whose own indexer
             /// selects a single line.
             /// </summary>
-            public StringArray LineText {
-                get { return new StringArray(_Provider, _Path + _Resolver + "lineText"); }
+            public VmomiSupport.MetaTypes.StringArray LineText {
+                get { return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "lineText"); }
             }
         }
         public class BundleInfo : DynamicData {

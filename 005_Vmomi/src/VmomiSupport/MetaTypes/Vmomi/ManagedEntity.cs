@@ -43,8 +43,8 @@ namespace VmomiSupport.MetaTypes.Vmomi {
         /// <summary>
         /// Integer array helper; elements are selected through IntArray.
         /// </summary>
-        public IntArray EffectiveRole {
-            get { return new IntArray(_Provider, _Path + _Resolver + "effectiveRole"); }
+        public VmomiSupport.MetaTypes.IntArray EffectiveRole {
+            get { return new VmomiSupport.MetaTypes.IntArray(_Provider, _Path + _Resolver + "effectiveRole"); }
         }
         public PropertyPath Permission {
             get { return new PropertyPath(_Provider, _Path + _Resolver + "permission"); }

@@ -51,15 +51,15 @@ namespace VmomiSupport.MetaTypes.Vmomi {
             }
         }
 
-        public StringArray MessageLocaleList {
+        public VmomiSupport.MetaTypes.StringArray MessageLocaleList {
             get {
-                return new StringArray(_Provider, _Path + _Resolver + "messageLocaleList");
+                return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "messageLocaleList");
             }
         }
 
-        public StringArray SupportedLocaleList {
+        public VmomiSupport.MetaTypes.StringArray SupportedLocaleList {
             get {
-                return new StringArray(_Provider, _Path + _Resolver + "supportedLocaleList");
+                return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "supportedLocaleList");
             }
         }
 

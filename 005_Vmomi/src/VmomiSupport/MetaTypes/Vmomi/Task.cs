@@ -220,9 +220,9 @@ namespace VmomiSupport.MetaTypes.Vmomi {
             }
         }
 
-        public MethodFault Error {
+        public VmomiSupport.MetaTypes.MethodFault Error {
             get {
-                return new MethodFault(_Provider, _Path + _Resolver + "error");
+                return new VmomiSupport.MetaTypes.MethodFault(_Provider, _Path + _Resolver + "error");
             }
         }
 
@@ -541,9 +541,9 @@ namespace VmomiSupport.MetaTypes.Vmomi {
             }
         }
 
-        public StringArray DomainList {
+        public VmomiSupport.MetaTypes.StringArray DomainList {
             get {
-                return new StringArray(_Provider, _Path + _Resolver + "domainList");
+                return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "domainList");
             }
         }
         

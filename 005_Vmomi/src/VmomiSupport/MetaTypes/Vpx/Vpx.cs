@@ -284,8 +284,8 @@ namespace VmomiSupport.MetaTypes.Vpx.FaultInjector {
       /// Typed as the generic MethodFault path, so members of any fault subtype are reached through
       /// that type's own path builders.
       /// </summary>
-      public  VmomiSupport.MetaTypes.Vmomi.MethodFault Fault {
-         get {return new VmomiSupport.MetaTypes.Vmomi.MethodFault(_Provider,(_Path+(_Resolver+"fault")));}
+      public  VmomiSupport.MetaTypes.MethodFault Fault {
+         get {return new VmomiSupport.MetaTypes.MethodFault(_Provider,(_Path+(_Resolver+"fault")));}
       }
 
       private static Type MirroredType = typeof(global::Vpx.FaultInjector.ExceptionAction);
@@ -639,8 +639,8 @@ namespace VmomiSupport.MetaTypes.Vpx.Profiler {
 
 
 
-         public  VmomiSupport.MetaTypes.Vmomi.StringArray Names {
-            get {return new VmomiSupport.MetaTypes.Vmomi.StringArray(_Provider,(_Path+(_Resolver+"names")));}
+         public  VmomiSupport.MetaTypes.StringArray Names {
+            get {return new VmomiSupport.MetaTypes.StringArray(_Provider,(_Path+(_Resolver+"names")));}
          }
 
          private static Type MirroredType = typeof(global::Vpx.Profiler.Query.NamesInfo);

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Naming rule whose only input is an optional Argument string.

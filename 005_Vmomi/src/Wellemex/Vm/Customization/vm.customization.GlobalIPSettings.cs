@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// DNS settings for the whole guest. Both lists are optional and start as null.

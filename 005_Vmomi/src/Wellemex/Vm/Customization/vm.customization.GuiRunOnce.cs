@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Commands to run once, held as a string list.

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Unattended GUI settings. The int fields start at -1, so unset values can be spotted.

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Workgroup or domain membership. All fields are optional and start as null.

@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Base for the identity variants. Only its subclasses carry data.

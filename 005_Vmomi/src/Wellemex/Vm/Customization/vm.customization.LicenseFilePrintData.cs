@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// License mode with an optional user count.

@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Linux options type with no fields. Its type alone marks the choice.

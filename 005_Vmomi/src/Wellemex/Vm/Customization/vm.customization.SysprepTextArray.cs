@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// Typed list. The indexer casts each element to SysprepText.

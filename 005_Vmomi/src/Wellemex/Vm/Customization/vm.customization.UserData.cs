@@ -1,5 +1,5 @@
 using VirtualInfrastructure;
-namespace Wellemex.Vm.Customization
+namespace Vmomi.Vm.Customization
 {
    /// <summary>
    /// User and computer identity. The strings default to empty and are required.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Wellemex.Vm.Device
+namespace Vmomi.Vm.Device
 {
    public class VirtualCdromOption : VirtualDeviceOption
    {
@@ -53,8 +53,8 @@ namespace Wellemex.Vm.Device
          /// The Exclusive option has no setter; its value changes only through the protected field.
          /// </summary>
          [VirtualInfrastructure.FilteredAs("exclusive")]
-         public Wellemex.Option.BoolOption Exclusive { get { return  mExclusive; } }
-         protected Wellemex.Option.BoolOption mExclusive = null;
+         public Vmomi.Option.BoolOption Exclusive { get { return  mExclusive; } }
+         protected Vmomi.Option.BoolOption mExclusive = null;
       }
 
       public class PassthroughBackingOptionArray : VirtualInfrastructure.ArrayObject
@@ -76,8 +76,8 @@ namespace Wellemex.Vm.Device
          /// backing.
          /// </summary>
          [VirtualInfrastructure.FilteredAs("exclusive")]
-         public Wellemex.Option.BoolOption Exclusive { get { return  mExclusive; } }
-         protected Wellemex.Option.BoolOption mExclusive = null;
+         public Vmomi.Option.BoolOption Exclusive { get { return  mExclusive; } }
+         protected Vmomi.Option.BoolOption mExclusive = null;
       }
 
       public class RemotePassthroughBackingOptionArray : VirtualInfrastructure.ArrayObject
@@ -192,8 +192,8 @@ namespace Wellemex.Vm.Device
       /// actual attached devices.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("devices")]
-      public Wellemex.Option.IntOption Devices { get { return  mDevices; } }
-      protected Wellemex.Option.IntOption mDevices = null;
+      public Vmomi.Option.IntOption Devices { get { return  mDevices; } }
+      protected Vmomi.Option.IntOption mDevices = null;
 
       /// <summary>
       /// SupportedDevice is optional and may be null when no type list is supplied.
@@ -311,12 +311,12 @@ namespace Wellemex.Vm.Device
       /// read-only for callers.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("numIDEDisks")]
-      public Wellemex.Option.IntOption NumIDEDisks { get { return  mNumIDEDisks; } }
-      protected Wellemex.Option.IntOption mNumIDEDisks = null;
+      public Vmomi.Option.IntOption NumIDEDisks { get { return  mNumIDEDisks; } }
+      protected Vmomi.Option.IntOption mNumIDEDisks = null;
 
       [VirtualInfrastructure.FilteredAs("numIDECdroms")]
-      public Wellemex.Option.IntOption NumIDECdroms { get { return  mNumIDECdroms; } }
-      protected Wellemex.Option.IntOption mNumIDECdroms = null;
+      public Vmomi.Option.IntOption NumIDECdroms { get { return  mNumIDECdroms; } }
+      protected Vmomi.Option.IntOption mNumIDECdroms = null;
    }
 
    public class VirtualIDEControllerOptionArray : VirtualInfrastructure.ArrayObject
@@ -359,20 +359,20 @@ namespace Wellemex.Vm.Device
       /// Each count here is an IntOption limit for devices on the PCI bus, not a current count.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("numSCSIControllers")]
-      public Wellemex.Option.IntOption NumSCSIControllers { get { return  mNumSCSIControllers; } }
-      protected Wellemex.Option.IntOption mNumSCSIControllers = null;
+      public Vmomi.Option.IntOption NumSCSIControllers { get { return  mNumSCSIControllers; } }
+      protected Vmomi.Option.IntOption mNumSCSIControllers = null;
 
       [VirtualInfrastructure.FilteredAs("numEthernetCards")]
-      public Wellemex.Option.IntOption NumEthernetCards { get { return  mNumEthernetCards; } }
-      protected Wellemex.Option.IntOption mNumEthernetCards = null;
+      public Vmomi.Option.IntOption NumEthernetCards { get { return  mNumEthernetCards; } }
+      protected Vmomi.Option.IntOption mNumEthernetCards = null;
 
       [VirtualInfrastructure.FilteredAs("numVideoCards")]
-      public Wellemex.Option.IntOption NumVideoCards { get { return  mNumVideoCards; } }
-      protected Wellemex.Option.IntOption mNumVideoCards = null;
+      public Vmomi.Option.IntOption NumVideoCards { get { return  mNumVideoCards; } }
+      protected Vmomi.Option.IntOption mNumVideoCards = null;
 
       [VirtualInfrastructure.FilteredAs("numSoundCards")]
-      public Wellemex.Option.IntOption NumSoundCards { get { return  mNumSoundCards; } }
-      protected Wellemex.Option.IntOption mNumSoundCards = null;
+      public Vmomi.Option.IntOption NumSoundCards { get { return  mNumSoundCards; } }
+      protected Vmomi.Option.IntOption mNumSoundCards = null;
    }
 
    public class VirtualPCIControllerOptionArray : VirtualInfrastructure.ArrayObject
@@ -415,12 +415,12 @@ namespace Wellemex.Vm.Device
       /// This count may be null when unset, like every other option field here.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("numKeyboards")]
-      public Wellemex.Option.IntOption NumKeyboards { get { return  mNumKeyboards; } }
-      protected Wellemex.Option.IntOption mNumKeyboards = null;
+      public Vmomi.Option.IntOption NumKeyboards { get { return  mNumKeyboards; } }
+      protected Vmomi.Option.IntOption mNumKeyboards = null;
 
       [VirtualInfrastructure.FilteredAs("numPointingDevices")]
-      public Wellemex.Option.IntOption NumPointingDevices { get { return  mNumPointingDevices; } }
-      protected Wellemex.Option.IntOption mNumPointingDevices = null;
+      public Vmomi.Option.IntOption NumPointingDevices { get { return  mNumPointingDevices; } }
+      protected Vmomi.Option.IntOption mNumPointingDevices = null;
    }
 
    public class VirtualPS2ControllerOptionArray : VirtualInfrastructure.ArrayObject
@@ -586,16 +586,16 @@ namespace Wellemex.Vm.Device
       /// This count may be null when unset, with no public setter.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("numSCSIDisks")]
-      public Wellemex.Option.IntOption NumSCSIDisks { get { return  mNumSCSIDisks; } }
-      protected Wellemex.Option.IntOption mNumSCSIDisks = null;
+      public Vmomi.Option.IntOption NumSCSIDisks { get { return  mNumSCSIDisks; } }
+      protected Vmomi.Option.IntOption mNumSCSIDisks = null;
 
       [VirtualInfrastructure.FilteredAs("numSCSICdroms")]
-      public Wellemex.Option.IntOption NumSCSICdroms { get { return  mNumSCSICdroms; } }
-      protected Wellemex.Option.IntOption mNumSCSICdroms = null;
+      public Vmomi.Option.IntOption NumSCSICdroms { get { return  mNumSCSICdroms; } }
+      protected Vmomi.Option.IntOption mNumSCSICdroms = null;
 
       [VirtualInfrastructure.FilteredAs("numSCSIPassthrough")]
-      public Wellemex.Option.IntOption NumSCSIPassthrough { get { return  mNumSCSIPassthrough; } }
-      protected Wellemex.Option.IntOption mNumSCSIPassthrough = null;
+      public Vmomi.Option.IntOption NumSCSIPassthrough { get { return  mNumSCSIPassthrough; } }
+      protected Vmomi.Option.IntOption mNumSCSIPassthrough = null;
 
       /// <summary>
       /// This is a list of the sharing modes that are offered, held in the array wrapper defined on
@@ -618,8 +618,8 @@ namespace Wellemex.Vm.Device
       /// field, it uses a BoolOption and has no setter.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("hotAddRemove")]
-      public Wellemex.Option.BoolOption HotAddRemove { get { return  mHotAddRemove; } }
-      protected Wellemex.Option.BoolOption mHotAddRemove = null;
+      public Vmomi.Option.BoolOption HotAddRemove { get { return  mHotAddRemove; } }
+      protected Vmomi.Option.BoolOption mHotAddRemove = null;
 
       /// <summary>
       /// -1 marks that no unit number has been given. The field is plain int here, whereas the
@@ -671,16 +671,16 @@ namespace Wellemex.Vm.Device
       /// This count may be null when unset. None of these option fields have a public setter.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("numFloppyDrives")]
-      public Wellemex.Option.IntOption NumFloppyDrives { get { return  mNumFloppyDrives; } }
-      protected Wellemex.Option.IntOption mNumFloppyDrives = null;
+      public Vmomi.Option.IntOption NumFloppyDrives { get { return  mNumFloppyDrives; } }
+      protected Vmomi.Option.IntOption mNumFloppyDrives = null;
 
       [VirtualInfrastructure.FilteredAs("numSerialPorts")]
-      public Wellemex.Option.IntOption NumSerialPorts { get { return  mNumSerialPorts; } }
-      protected Wellemex.Option.IntOption mNumSerialPorts = null;
+      public Vmomi.Option.IntOption NumSerialPorts { get { return  mNumSerialPorts; } }
+      protected Vmomi.Option.IntOption mNumSerialPorts = null;
 
       [VirtualInfrastructure.FilteredAs("numParallelPorts")]
-      public Wellemex.Option.IntOption NumParallelPorts { get { return  mNumParallelPorts; } }
-      protected Wellemex.Option.IntOption mNumParallelPorts = null;
+      public Vmomi.Option.IntOption NumParallelPorts { get { return  mNumParallelPorts; } }
+      protected Vmomi.Option.IntOption mNumParallelPorts = null;
    }
 
    public class VirtualSIOControllerOptionArray : VirtualInfrastructure.ArrayObject
@@ -766,8 +766,8 @@ namespace Wellemex.Vm.Device
       /// BoolOption instead of BoolOptional.
       /// </summary>
       [VirtualInfrastructure.FilteredAs("autoConnectDevices")]
-      public Wellemex.Option.BoolOption AutoConnectDevices { get { return  mAutoConnectDevices; } }
-      protected Wellemex.Option.BoolOption mAutoConnectDevices = null;
+      public Vmomi.Option.BoolOption AutoConnectDevices { get { return  mAutoConnectDevices; } }
+      protected Vmomi.Option.BoolOption mAutoConnectDevices = null;
    }
 
    public class VirtualUSBControllerOptionArray : VirtualInfrastructure.ArrayObject

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using VirtualInfrastructure;
-using Wellemex.Option;
+using Vmomi.Option;
 
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
    /// <summary>       Device Option Summary. This data object contains a brief summary and default
    /// configuration info of not-in-use vitual device of a particular type.<para>     You can
    /// hypothetically add new device with the default configuration at a later time if desired.</para>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
    /// <summary>       The specification of an operation on a virtual device.</summary>
    public class VirtualDeviceSpec : DynamicData {
       public static VirtualDeviceSpec NewInstance() {

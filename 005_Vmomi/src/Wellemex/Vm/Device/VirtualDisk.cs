@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
    /// <summary>       The <see cref="VirtualDisk"/> data object type defines a virtual disk device for a virtual machine.
    /// </summary><remarks>         Common use cases the client might need to consider are:
    /// <list type="bullet"><item><term>        Add a new virtual disk resource.

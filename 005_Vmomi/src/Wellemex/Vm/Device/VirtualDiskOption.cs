@@ -1,4 +1,4 @@
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
 
 using VirtualInfrastructure;
 
@@ -22,12 +22,12 @@ public class VirtualDiskOption : VirtualDeviceOption {
    // PROPERTIES
    // Read-only properties
    [FilteredAs("capacityInKB")]
-   public Wellemex.Option.LongOption CapacityInKB { 
+   public Vmomi.Option.LongOption CapacityInKB { 
       // Null until the host supplies a capacity range, so callers must check before reading limits
       // from it.
       get {return this.mCapacityInKB; }
    }
-   protected Wellemex.Option.LongOption mCapacityInKB = null;
+   protected Vmomi.Option.LongOption mCapacityInKB = null;
 
    // Enums
 
@@ -176,25 +176,25 @@ public class VirtualDiskOption : VirtualDeviceOption {
       // PROPERTIES
       // Read-only properties
       [FilteredAs("diskModes")]
-      public Wellemex.Option.ChoiceOption DiskModes { 
+      public Vmomi.Option.ChoiceOption DiskModes { 
          get {return this.mDiskModes; }
       }
       /// <summary>
       /// A choice among the allowed disk modes; it stays null until the host fills it in.
       /// </summary>
-      protected Wellemex.Option.ChoiceOption mDiskModes = null;
+      protected Vmomi.Option.ChoiceOption mDiskModes = null;
 
       [FilteredAs("split")]
-      public Wellemex.Option.BoolOption Split { 
+      public Vmomi.Option.BoolOption Split { 
          get {return this.mSplit; }
       }
-      protected Wellemex.Option.BoolOption mSplit = null;
+      protected Vmomi.Option.BoolOption mSplit = null;
 
       [FilteredAs("writeThrough")]
-      public Wellemex.Option.BoolOption WriteThrough { 
+      public Vmomi.Option.BoolOption WriteThrough { 
          get {return this.mWriteThrough; }
       }
-      protected Wellemex.Option.BoolOption mWriteThrough = null;
+      protected Vmomi.Option.BoolOption mWriteThrough = null;
 
       [FilteredAs("growable")]
       public bool Growable { 
@@ -234,22 +234,22 @@ public class VirtualDiskOption : VirtualDeviceOption {
       // PROPERTIES
       // Read-only properties
       [FilteredAs("diskMode")]
-      public Wellemex.Option.ChoiceOption DiskMode { 
+      public Vmomi.Option.ChoiceOption DiskMode { 
          get {return this.mDiskMode; }
       }
-      protected Wellemex.Option.ChoiceOption mDiskMode = null;
+      protected Vmomi.Option.ChoiceOption mDiskMode = null;
 
       [FilteredAs("split")]
-      public Wellemex.Option.BoolOption Split { 
+      public Vmomi.Option.BoolOption Split { 
          get {return this.mSplit; }
       }
-      protected Wellemex.Option.BoolOption mSplit = null;
+      protected Vmomi.Option.BoolOption mSplit = null;
 
       [FilteredAs("writeThrough")]
-      public Wellemex.Option.BoolOption WriteThrough { 
+      public Vmomi.Option.BoolOption WriteThrough { 
          get {return this.mWriteThrough; }
       }
-      protected Wellemex.Option.BoolOption mWriteThrough = null;
+      protected Vmomi.Option.BoolOption mWriteThrough = null;
 
       [FilteredAs("growable")]
       public bool Growable { 
@@ -286,22 +286,22 @@ public class VirtualDiskOption : VirtualDeviceOption {
       // PROPERTIES
       // Read-only properties
       [FilteredAs("diskMode")]
-      public Wellemex.Option.ChoiceOption DiskMode { 
+      public Vmomi.Option.ChoiceOption DiskMode { 
          get {return this.mDiskMode; }
       }
-      protected Wellemex.Option.ChoiceOption mDiskMode = null;
+      protected Vmomi.Option.ChoiceOption mDiskMode = null;
 
       [FilteredAs("split")]
-      public Wellemex.Option.BoolOption Split { 
+      public Vmomi.Option.BoolOption Split { 
          get {return this.mSplit; }
       }
-      protected Wellemex.Option.BoolOption mSplit = null;
+      protected Vmomi.Option.BoolOption mSplit = null;
 
       [FilteredAs("writeThrough")]
-      public Wellemex.Option.BoolOption WriteThrough { 
+      public Vmomi.Option.BoolOption WriteThrough { 
          get {return this.mWriteThrough; }
       }
-      protected Wellemex.Option.BoolOption mWriteThrough = null;
+      protected Vmomi.Option.BoolOption mWriteThrough = null;
 
       [FilteredAs("growable")]
       public bool Growable { 
@@ -337,22 +337,22 @@ public class VirtualDiskOption : VirtualDeviceOption {
       // PROPERTIES
       // Read-only properties
       [FilteredAs("diskMode")]
-      public Wellemex.Option.ChoiceOption DiskMode { 
+      public Vmomi.Option.ChoiceOption DiskMode { 
          get {return this.mDiskMode; }
       }
-      protected Wellemex.Option.ChoiceOption mDiskMode = null;
+      protected Vmomi.Option.ChoiceOption mDiskMode = null;
 
       [FilteredAs("split")]
-      public Wellemex.Option.BoolOption Split { 
+      public Vmomi.Option.BoolOption Split { 
          get {return this.mSplit; }
       }
-      protected Wellemex.Option.BoolOption mSplit = null;
+      protected Vmomi.Option.BoolOption mSplit = null;
 
       [FilteredAs("writeThrough")]
-      public Wellemex.Option.BoolOption WriteThrough { 
+      public Vmomi.Option.BoolOption WriteThrough { 
          get {return this.mWriteThrough; }
       }
-      protected Wellemex.Option.BoolOption mWriteThrough = null;
+      protected Vmomi.Option.BoolOption mWriteThrough = null;
 
       [FilteredAs("growable")]
       public bool Growable { 
@@ -389,10 +389,10 @@ public class VirtualDiskOption : VirtualDeviceOption {
       // PROPERTIES
       // Read-only properties
       [FilteredAs("descriptorFileNameExtensions")]
-      public Wellemex.Option.ChoiceOption DescriptorFileNameExtensions { 
+      public Vmomi.Option.ChoiceOption DescriptorFileNameExtensions { 
          get {return this.mDescriptorFileNameExtensions; }
       }
-      protected Wellemex.Option.ChoiceOption mDescriptorFileNameExtensions = null;
+      protected Vmomi.Option.ChoiceOption mDescriptorFileNameExtensions = null;
 
    }
    public class RawDiskVer2BackingOptionArray : ArrayObject {
@@ -449,22 +449,22 @@ public class VirtualDiskOption : VirtualDeviceOption {
       // Read-only properties
       [Optional]
       [FilteredAs("descriptorFileNameExtensions")]
-      public Wellemex.Option.ChoiceOption DescriptorFileNameExtensions { 
+      public Vmomi.Option.ChoiceOption DescriptorFileNameExtensions { 
          get {return this.mDescriptorFileNameExtensions; }
       }
-      protected Wellemex.Option.ChoiceOption mDescriptorFileNameExtensions = null;
+      protected Vmomi.Option.ChoiceOption mDescriptorFileNameExtensions = null;
 
       [FilteredAs("compatibilityMode")]
-      public Wellemex.Option.ChoiceOption CompatibilityMode { 
+      public Vmomi.Option.ChoiceOption CompatibilityMode { 
          get {return this.mCompatibilityMode; }
       }
-      protected Wellemex.Option.ChoiceOption mCompatibilityMode = null;
+      protected Vmomi.Option.ChoiceOption mCompatibilityMode = null;
 
       [FilteredAs("diskMode")]
-      public Wellemex.Option.ChoiceOption DiskMode { 
+      public Vmomi.Option.ChoiceOption DiskMode { 
          get {return this.mDiskMode; }
       }
-      protected Wellemex.Option.ChoiceOption mDiskMode = null;
+      protected Vmomi.Option.ChoiceOption mDiskMode = null;
 
    }
    public class RawDiskMappingVer1BackingOptionArray : ArrayObject {

@@ -1,4 +1,4 @@
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
 
 using VirtualInfrastructure;
 

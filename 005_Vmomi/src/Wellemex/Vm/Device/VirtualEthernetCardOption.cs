@@ -1,4 +1,4 @@
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
 
 using VirtualInfrastructure;
 
@@ -17,22 +17,22 @@ public class VirtualEthernetCardOption : VirtualDeviceOption {
 
    // PROPERTIES
    [FilteredAs("supportedOUI")]
-   public Wellemex.Option.ChoiceOption SupportedOUI {
+   public Vmomi.Option.ChoiceOption SupportedOUI {
       get { return this.mSupportedOUI; }
    }
-   protected Wellemex.Option.ChoiceOption mSupportedOUI = null;
+   protected Vmomi.Option.ChoiceOption mSupportedOUI = null;
 
    [FilteredAs("macType")]
-   public Wellemex.Option.ChoiceOption MacType {
+   public Vmomi.Option.ChoiceOption MacType {
       get { return this.mMacType; }
    }
-   protected Wellemex.Option.ChoiceOption mMacType = null;
+   protected Vmomi.Option.ChoiceOption mMacType = null;
 
    [FilteredAs("wakeOnLanEnabled")]
-   public Wellemex.Option.BoolOption WakeOnLanEnabled {
+   public Vmomi.Option.BoolOption WakeOnLanEnabled {
       get { return this.mWakeOnLanEnabled; }
    }
-   protected Wellemex.Option.BoolOption mWakeOnLanEnabled = null;
+   protected Vmomi.Option.BoolOption mWakeOnLanEnabled = null;
 
    // Enums
    public enum MacTypes {

@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
-using Wellemex.Option;
+using Vmomi.Option;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
 /// <summary>
 /// A virtual mouse.
 /// </summary>
@@ -104,10 +104,10 @@ public class DeviceBackingOption
    /// <summary>
    /// Read-only; stays null until the protected field is filled, so callers must check for null.
    /// </summary>
-   [FilteredAs("hostPointingDevice")] public Wellemex.Option.ChoiceOption HostPointingDevice {
+   [FilteredAs("hostPointingDevice")] public Vmomi.Option.ChoiceOption HostPointingDevice {
       get { return mHostPointingDevice; }
    }
-   protected Wellemex.Option.ChoiceOption mHostPointingDevice = null;
+   protected Vmomi.Option.ChoiceOption mHostPointingDevice = null;
 /// <summary>
 /// Kinds of host pointing devices.
 /// </summary>

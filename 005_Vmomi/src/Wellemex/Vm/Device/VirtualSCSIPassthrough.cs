@@ -1,8 +1,8 @@
 using System.ComponentModel;
-using Wellemex.Option;
+using Vmomi.Option;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
 /// <summary>
 /// A SCSI passthrough device.
 /// </summary>

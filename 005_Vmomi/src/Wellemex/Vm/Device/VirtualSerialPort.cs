@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Runtime.InteropServices;
-using Wellemex.Option;
+using Vmomi.Option;
 using VirtualInfrastructure;
 
-namespace Wellemex.Vm.Device {
+namespace Vmomi.Vm.Device {
 /// <summary>
 /// A virtual serial port.
 /// </summary>
@@ -161,10 +161,10 @@ public class VirtualSerialPortOption
    /// <summary>
    /// Read-only option; null until filled through the protected field.
    /// </summary>
-   [FilteredAs("yieldOnPoll")] public Wellemex.Option.BoolOption YieldOnPoll {
+   [FilteredAs("yieldOnPoll")] public Vmomi.Option.BoolOption YieldOnPoll {
       get { return mYieldOnPoll; }
    }
-   protected Wellemex.Option.BoolOption mYieldOnPoll = null;
+   protected Vmomi.Option.BoolOption mYieldOnPoll = null;
 /// <summary>
 /// This data type defines whether a remote PipeBackingInfo end should act as a
 /// <c>client</c> or a <c>server</c>.
@@ -284,18 +284,18 @@ public class PipeBackingOption
    /// <summary>
    /// Choice of end point, read-only and null until filled.
    /// </summary>
-   [FilteredAs("endpoint")] public Wellemex.Option.ChoiceOption Endpoint {
+   [FilteredAs("endpoint")] public Vmomi.Option.ChoiceOption Endpoint {
       get { return mEndpoint; }
    }
-   protected Wellemex.Option.ChoiceOption mEndpoint = null;
+   protected Vmomi.Option.ChoiceOption mEndpoint = null;
 
    /// <summary>
    /// Says whether noRxLoss can be set; the null default means no information was given.
    /// </summary>
-   [FilteredAs("noRxLoss")] public Wellemex.Option.BoolOption NoRxLoss {
+   [FilteredAs("noRxLoss")] public Vmomi.Option.BoolOption NoRxLoss {
       get { return mNoRxLoss; }
    }
-   protected Wellemex.Option.BoolOption mNoRxLoss = null;
+   protected Vmomi.Option.BoolOption mNoRxLoss = null;
 }
 
 /// <summary>

@@ -3,10 +3,8 @@
 using System.Xml.Serialization;
 using VirtualInfrastructure;
 using VI = VirtualInfrastructure;
-using VirtualInfrastructure.Manageability;
-using VI_ = VirtualInfrastructure._;
 
-namespace Wellemex.Vm.Device
+namespace Vmomi.Vm.Device
 {
    /// <summary>
    /// Sound card device description with no fields of its own; everything it carries comes from
@@ -74,17 +72,17 @@ namespace Wellemex.Vm.Device
          /// The cast fails if a stored element is not this backing type; a null element is returned
          /// as null.
          /// </summary>
-         public new Wellemex.Vm.Device.VirtualSoundCard.DeviceBackingInfo this[int index] {get{return ((Wellemex.Vm.Device.VirtualSoundCard.DeviceBackingInfo) GetElement(index));}}
+         public new Vmomi.Vm.Device.VirtualSoundCard.DeviceBackingInfo this[int index] {get{return ((Vmomi.Vm.Device.VirtualSoundCard.DeviceBackingInfo) GetElement(index));}}
          #region Methods
          /// <summary>
          /// Typing the parameter keeps other backing types out when callers go through this
          /// wrapper.
          /// </summary>
-         public void Append(Wellemex.Vm.Device.VirtualSoundCard.DeviceBackingInfo item)
+         public void Append(Vmomi.Vm.Device.VirtualSoundCard.DeviceBackingInfo item)
          {
             base.Append(item);
          }
-         public void Remove(Wellemex.Vm.Device.VirtualSoundCard.DeviceBackingInfo item)
+         public void Remove(Vmomi.Vm.Device.VirtualSoundCard.DeviceBackingInfo item)
          {
             base.Remove(item);
          }
@@ -100,13 +98,13 @@ namespace Wellemex.Vm.Device
       /// Hides the base indexer. Code holding an ArrayObject reference still gets the untyped
       /// element.
       /// </summary>
-      public new Wellemex.Vm.Device.VirtualSoundCard this[int index] {get{return ((Wellemex.Vm.Device.VirtualSoundCard) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualSoundCard this[int index] {get{return ((Vmomi.Vm.Device.VirtualSoundCard) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualSoundCard item)
+      public void Append(Vmomi.Vm.Device.VirtualSoundCard item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualSoundCard item)
+      public void Remove(Vmomi.Vm.Device.VirtualSoundCard item)
       {
          base.Remove(item);
       }
@@ -164,13 +162,13 @@ namespace Wellemex.Vm.Device
       /// </summary>
       public class DeviceBackingOptionArray : VirtualInfrastructure.ArrayObject
       {
-         public new Wellemex.Vm.Device.VirtualSoundCardOption.DeviceBackingOption this[int index] {get{return ((Wellemex.Vm.Device.VirtualSoundCardOption.DeviceBackingOption) GetElement(index));}}
+         public new Vmomi.Vm.Device.VirtualSoundCardOption.DeviceBackingOption this[int index] {get{return ((Vmomi.Vm.Device.VirtualSoundCardOption.DeviceBackingOption) GetElement(index));}}
          #region Methods
-         public void Append(Wellemex.Vm.Device.VirtualSoundCardOption.DeviceBackingOption item)
+         public void Append(Vmomi.Vm.Device.VirtualSoundCardOption.DeviceBackingOption item)
          {
             base.Append(item);
          }
-         public void Remove(Wellemex.Vm.Device.VirtualSoundCardOption.DeviceBackingOption item)
+         public void Remove(Vmomi.Vm.Device.VirtualSoundCardOption.DeviceBackingOption item)
          {
             base.Remove(item);
          }
@@ -182,13 +180,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualSoundCardOptionArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualSoundCardOption this[int index] {get{return ((Wellemex.Vm.Device.VirtualSoundCardOption) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualSoundCardOption this[int index] {get{return ((Vmomi.Vm.Device.VirtualSoundCardOption) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualSoundCardOption item)
+      public void Append(Vmomi.Vm.Device.VirtualSoundCardOption item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualSoundCardOption item)
+      public void Remove(Vmomi.Vm.Device.VirtualSoundCardOption item)
       {
          base.Remove(item);
       }
@@ -213,13 +211,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualUSBArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualUSB this[int index] {get{return ((Wellemex.Vm.Device.VirtualUSB) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualUSB this[int index] {get{return ((Vmomi.Vm.Device.VirtualUSB) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualUSB item)
+      public void Append(Vmomi.Vm.Device.VirtualUSB item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualUSB item)
+      public void Remove(Vmomi.Vm.Device.VirtualUSB item)
       {
          base.Remove(item);
       }
@@ -243,13 +241,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualUSBOptionArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualUSBOption this[int index] {get{return ((Wellemex.Vm.Device.VirtualUSBOption) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualUSBOption this[int index] {get{return ((Vmomi.Vm.Device.VirtualUSBOption) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualUSBOption item)
+      public void Append(Vmomi.Vm.Device.VirtualUSBOption item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualUSBOption item)
+      public void Remove(Vmomi.Vm.Device.VirtualUSBOption item)
       {
          base.Remove(item);
       }
@@ -295,13 +293,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualVideoCardArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualVideoCard this[int index] {get{return ((Wellemex.Vm.Device.VirtualVideoCard) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualVideoCard this[int index] {get{return ((Vmomi.Vm.Device.VirtualVideoCard) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualVideoCard item)
+      public void Append(Vmomi.Vm.Device.VirtualVideoCard item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualVideoCard item)
+      public void Remove(Vmomi.Vm.Device.VirtualVideoCard item)
       {
          base.Remove(item);
       }
@@ -324,12 +322,12 @@ namespace Wellemex.Vm.Device
       /// class, never by callers.
       /// </summary>
       [VI.Optional][VI.FilteredAs("videoRamSizeInKB")]
-      public Wellemex.Option.LongOption VideoRamSizeInKB {get{return mVideoRamSizeInKB;}}
+      public Vmomi.Option.LongOption VideoRamSizeInKB {get{return mVideoRamSizeInKB;}}
 
       /// <summary>
       /// Stays null when the option does not report a RAM size.
       /// </summary>
-      protected Wellemex.Option.LongOption mVideoRamSizeInKB = null;
+      protected Vmomi.Option.LongOption mVideoRamSizeInKB = null;
       #endregion Fields and (Auto-)Properties
 #pragma warning disable 109 // Needed for array covariance
 #pragma warning restore 109 // Needed for array covariance
@@ -344,13 +342,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualVideoCardOptionArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualVideoCardOption this[int index] {get{return ((Wellemex.Vm.Device.VirtualVideoCardOption) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualVideoCardOption this[int index] {get{return ((Vmomi.Vm.Device.VirtualVideoCardOption) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualVideoCardOption item)
+      public void Append(Vmomi.Vm.Device.VirtualVideoCardOption item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualVideoCardOption item)
+      public void Remove(Vmomi.Vm.Device.VirtualVideoCardOption item)
       {
          base.Remove(item);
       }
@@ -374,13 +372,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualVmxnetArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualVmxnet this[int index] {get{return ((Wellemex.Vm.Device.VirtualVmxnet) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualVmxnet this[int index] {get{return ((Vmomi.Vm.Device.VirtualVmxnet) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualVmxnet item)
+      public void Append(Vmomi.Vm.Device.VirtualVmxnet item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualVmxnet item)
+      public void Remove(Vmomi.Vm.Device.VirtualVmxnet item)
       {
          base.Remove(item);
       }
@@ -404,13 +402,13 @@ namespace Wellemex.Vm.Device
    /// </summary>
    public class VirtualVmxnetOptionArray : VirtualInfrastructure.ArrayObject
    {
-      public new Wellemex.Vm.Device.VirtualVmxnetOption this[int index] {get{return ((Wellemex.Vm.Device.VirtualVmxnetOption) GetElement(index));}}
+      public new Vmomi.Vm.Device.VirtualVmxnetOption this[int index] {get{return ((Vmomi.Vm.Device.VirtualVmxnetOption) GetElement(index));}}
       #region Methods
-      public void Append(Wellemex.Vm.Device.VirtualVmxnetOption item)
+      public void Append(Vmomi.Vm.Device.VirtualVmxnetOption item)
       {
          base.Append(item);
       }
-      public void Remove(Wellemex.Vm.Device.VirtualVmxnetOption item)
+      public void Remove(Vmomi.Vm.Device.VirtualVmxnetOption item)
       {
          base.Remove(item);
       }

@@ -14,10 +14,10 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
       /// <summary>
       /// VM list is an array builder, so single VMs can be selected from it.
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachineArray Vm { get {return new VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachineArray(_Provider, _Path + _Resolver + "vm");} }
+      public VmomiSupport.MetaTypes.Vmomi.VirtualMachineArray Vm { get {return new VmomiSupport.MetaTypes.Vmomi.VirtualMachineArray(_Provider, _Path + _Resolver + "vm");} }
    }
          
-   public class AffinityRuleSpecArray : VirtualInfrastructure.PropertyContainer {
+   public class AffinityRuleSpecArray : VmomiSupport.PropertyContainer {
       internal AffinityRuleSpecArray(Type pt, string pp) : base(pt, pp) { }
       public AffinityRuleSpec this[global::Vmomi.Cluster.AffinityRuleSpec key] { get { return new AffinityRuleSpec(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

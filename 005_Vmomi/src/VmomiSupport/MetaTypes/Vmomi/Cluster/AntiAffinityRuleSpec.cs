@@ -14,10 +14,10 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
       /// <summary>
       /// VM array path, built just like the affinity rule's.
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachineArray Vm { get {return new VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachineArray(_Provider, _Path + _Resolver + "vm");} }
+      public VmomiSupport.MetaTypes.Vmomi.VirtualMachineArray Vm { get {return new VmomiSupport.MetaTypes.Vmomi.VirtualMachineArray(_Provider, _Path + _Resolver + "vm");} }
    }
          
-   public class AntiAffinityRuleSpecArray : VirtualInfrastructure.PropertyContainer {
+   public class AntiAffinityRuleSpecArray : VmomiSupport.PropertyContainer {
       internal AntiAffinityRuleSpecArray(Type pt, string pp) : base(pt, pp) { }
       public AntiAffinityRuleSpec this[global::Vmomi.Cluster.AntiAffinityRuleSpec key] { get { return new AntiAffinityRuleSpec(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

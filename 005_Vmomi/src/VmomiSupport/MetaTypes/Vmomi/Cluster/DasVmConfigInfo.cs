@@ -11,7 +11,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
       /// <summary>
       /// Key refers to a virtual machine, so the path continues through the VM path builder.
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachine Key { get {return new VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachine(_Provider, _Path + _Resolver + "key");} }
+      public VmomiSupport.MetaTypes.Vmomi.VirtualMachine Key { get {return new VmomiSupport.MetaTypes.Vmomi.VirtualMachine(_Provider, _Path + _Resolver + "key");} }
       public VirtualInfrastructure.PropertyPath RestartPriority { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "restartPriority");} }
       public VirtualInfrastructure.PropertyPath PowerOffOnIsolation { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "powerOffOnIsolation");} }
    }
@@ -19,7 +19,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
    /// <summary>
    /// Keyed array of per-VM HA overrides.
    /// </summary>
-   public class DasVmConfigInfoArray : VirtualInfrastructure.PropertyContainer {
+   public class DasVmConfigInfoArray : VmomiSupport.PropertyContainer {
       internal DasVmConfigInfoArray(Type pt, string pp) : base(pt, pp) { }
       /// <summary>
       /// Each element is keyed by the entry's VM key passed through QK; two entries with the same

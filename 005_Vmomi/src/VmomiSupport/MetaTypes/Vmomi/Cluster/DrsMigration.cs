@@ -14,17 +14,17 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
       /// </summary>
       public VirtualInfrastructure.PropertyPath Key { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "key");} }
       public VirtualInfrastructure.PropertyPath Time { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "time");} }
-      public VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachine Vm { get {return new VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachine(_Provider, _Path + _Resolver + "vm");} }
+      public VmomiSupport.MetaTypes.Vmomi.VirtualMachine Vm { get {return new VmomiSupport.MetaTypes.Vmomi.VirtualMachine(_Provider, _Path + _Resolver + "vm");} }
       public VirtualInfrastructure.PropertyPath CpuLoad { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "cpuLoad");} }
       public VirtualInfrastructure.PropertyPath MemoryLoad { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "memoryLoad");} }
       /// <summary>
       /// Source and Destination are typed as host builders, so host properties can be reached
       /// beneath them.
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem Source { get {return new VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem(_Provider, _Path + _Resolver + "source");} }
+      public VmomiSupport.MetaTypes.Vmomi.HostSystem Source { get {return new VmomiSupport.MetaTypes.Vmomi.HostSystem(_Provider, _Path + _Resolver + "source");} }
       public VirtualInfrastructure.PropertyPath SourceCpuLoad { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "sourceCpuLoad");} }
       public VirtualInfrastructure.PropertyPath SourceMemoryLoad { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "sourceMemoryLoad");} }
-      public VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem Destination { get {return new VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem(_Provider, _Path + _Resolver + "destination");} }
+      public VmomiSupport.MetaTypes.Vmomi.HostSystem Destination { get {return new VmomiSupport.MetaTypes.Vmomi.HostSystem(_Provider, _Path + _Resolver + "destination");} }
       public VirtualInfrastructure.PropertyPath DestinationCpuLoad { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "destinationCpuLoad");} }
       public VirtualInfrastructure.PropertyPath DestinationMemoryLoad { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "destinationMemoryLoad");} }
    }
@@ -32,7 +32,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
    /// <summary>
    /// Keyed array of migrations, addressed by each migration's Key.
    /// </summary>
-   public class DrsMigrationArray : VirtualInfrastructure.PropertyContainer {
+   public class DrsMigrationArray : VmomiSupport.PropertyContainer {
       internal DrsMigrationArray(Type pt, string pp) : base(pt, pp) { }
       /// <summary>
       /// The element path is the array path plus QK(key.Key); only the key of the passed object

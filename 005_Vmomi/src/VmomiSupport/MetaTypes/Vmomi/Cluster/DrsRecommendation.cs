@@ -22,7 +22,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
    /// <summary>
    /// Keyed array of recommendations.
    /// </summary>
-   public class DrsRecommendationArray : VirtualInfrastructure.PropertyContainer {
+   public class DrsRecommendationArray : VmomiSupport.PropertyContainer {
       internal DrsRecommendationArray(Type pt, string pp) : base(pt, pp) { }
       /// <summary>
       /// Elements are addressed by the recommendation Key passed through QK.

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
       /// yields just its own segment name.
       /// </summary>
       static public DrsVmConfigInfo PropertyPath { get {return new DrsVmConfigInfo(MirroredType, "");} }
-      public VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachine Key { get {return new VmomiSupport.MetaTypes.Vmomi.VM.VirtualMachine(_Provider, _Path + _Resolver + "key");} }
+      public VmomiSupport.MetaTypes.Vmomi.VirtualMachine Key { get {return new VmomiSupport.MetaTypes.Vmomi.VirtualMachine(_Provider, _Path + _Resolver + "key");} }
       public VirtualInfrastructure.PropertyPath Enabled { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "enabled");} }
       public VirtualInfrastructure.PropertyPath Behavior { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "behavior");} }
    }
@@ -22,7 +22,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
    /// Indexer over a keyed array of DRS per-VM configs; elements are addressed by key, not by
    /// position.
    /// </summary>
-   public class DrsVmConfigInfoArray : VirtualInfrastructure.PropertyContainer {
+   public class DrsVmConfigInfoArray : VmomiSupport.PropertyContainer {
       internal DrsVmConfigInfoArray(Type pt, string pp) : base(pt, pp) { }
       /// <summary>
       /// The element path is the array path plus QK of the entry's own Key, so an entry with a null

@@ -11,7 +11,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
       /// <summary>
       /// Host continues through the host path builder.
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem Host { get {return new VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem(_Provider, _Path + _Resolver + "host");} }
+      public VmomiSupport.MetaTypes.Vmomi.HostSystem Host { get {return new VmomiSupport.MetaTypes.Vmomi.HostSystem(_Provider, _Path + _Resolver + "host");} }
       public VirtualInfrastructure.PropertyPath Rating { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "rating");} }
    }
          

@@ -18,7 +18,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Cluster {
    /// <summary>
    /// Keyed array of rules, addressed by rule Key.
    /// </summary>
-   public class RuleInfoArray : VirtualInfrastructure.PropertyContainer {
+   public class RuleInfoArray : VmomiSupport.PropertyContainer {
       internal RuleInfoArray(Type pt, string pp) : base(pt, pp) { }
       public RuleInfo this[global::Vmomi.Cluster.RuleInfo key] { get { return new RuleInfo(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

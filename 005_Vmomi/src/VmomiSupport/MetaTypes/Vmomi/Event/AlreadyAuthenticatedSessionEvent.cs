@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new AlreadyAuthenticatedSessionEvent PropertyPath { get {return new AlreadyAuthenticatedSessionEvent(MirroredType, "");} }
    }
          
-   public class AlreadyAuthenticatedSessionEventArray : VirtualInfrastructure.PropertyContainer {
+   public class AlreadyAuthenticatedSessionEventArray : VmomiSupport.PropertyContainer {
       internal AlreadyAuthenticatedSessionEventArray(Type pt, string pp) : base(pt, pp) { }
       public AlreadyAuthenticatedSessionEvent this[global::Vmomi.Event.AlreadyAuthenticatedSessionEvent key] { get { return new AlreadyAuthenticatedSessionEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -14,7 +14,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VirtualInfrastructure.PropertyPath IpAddress { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "ipAddress");} }
    }
          
-   public class BadUsernameSessionEventArray : VirtualInfrastructure.PropertyContainer {
+   public class BadUsernameSessionEventArray : VmomiSupport.PropertyContainer {
       internal BadUsernameSessionEventArray(Type pt, string pp) : base(pt, pp) { }
       public BadUsernameSessionEvent this[global::Vmomi.Event.BadUsernameSessionEvent key] { get { return new BadUsernameSessionEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

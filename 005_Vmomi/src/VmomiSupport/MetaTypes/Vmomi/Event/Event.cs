@@ -27,7 +27,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
    /// <summary>
    /// Keyed event array; an element path comes from the event Key through QK.
    /// </summary>
-   public class EventArray : VirtualInfrastructure.PropertyContainer {
+   public class EventArray : VmomiSupport.PropertyContainer {
       internal EventArray(Type pt, string pp) : base(pt, pp) { }
       /// <summary>
       /// The path depends only on key.Key, so the argument's runtime subtype does not affect it.

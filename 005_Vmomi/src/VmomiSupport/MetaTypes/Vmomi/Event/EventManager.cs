@@ -214,8 +214,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       /// <summary>
       /// Typed as MethodFault so that fault-specific member paths can be chained after "reason".
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.Fault.MethodFault Reason {
-         get { return new VmomiSupport.MetaTypes.Vmomi.Fault.MethodFault(_Provider, _Path + _Resolver + "reason"); }
+      public VmomiSupport.MetaTypes.MethodFault Reason {
+         get { return new VmomiSupport.MetaTypes.MethodFault(_Provider, _Path + _Resolver + "reason"); }
       }
    }
    public class TemplateUpgradeFailedEventArray : PropertyContainer {
@@ -322,8 +322,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       /// Generic entity reference; the subclasses below give typed references to specific kinds of
       /// entity.
       /// </summary>
-      public VmomiSupport.MetaTypes.Vmomi.ManagedEntity.ManagedEntity Entity {
-         get { return new VmomiSupport.MetaTypes.Vmomi.ManagedEntity.ManagedEntity(_Provider, _Path + _Resolver + "entity"); }
+      public VmomiSupport.MetaTypes.Vmomi.ManagedEntity Entity {
+         get { return new VmomiSupport.MetaTypes.Vmomi.ManagedEntity(_Provider, _Path + _Resolver + "entity"); }
       }
    }
 }
@@ -339,8 +339,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.Folder.Folder Folder {
-         get { return new VmomiSupport.MetaTypes.Vmomi.Folder.Folder(_Provider, _Path + _Resolver + "folder"); }
+      public VmomiSupport.MetaTypes.Vmomi.Folder Folder {
+         get { return new VmomiSupport.MetaTypes.Vmomi.Folder(_Provider, _Path + _Resolver + "folder"); }
       }
    }
 }
@@ -356,8 +356,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.Datacenter.Datacenter Datacenter {
-         get { return new VmomiSupport.MetaTypes.Vmomi.Datacenter.Datacenter(_Provider, _Path + _Resolver + "datacenter"); }
+      public VmomiSupport.MetaTypes.Vmomi.Datacenter Datacenter {
+         get { return new VmomiSupport.MetaTypes.Vmomi.Datacenter(_Provider, _Path + _Resolver + "datacenter"); }
       }
    }
 }
@@ -373,8 +373,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.ComputeResource.ComputeResource ComputeResource {
-         get { return new VmomiSupport.MetaTypes.Vmomi.ComputeResource.ComputeResource(_Provider, _Path + _Resolver + "computeResource"); }
+      public VmomiSupport.MetaTypes.Vmomi.ComputeResource ComputeResource {
+         get { return new VmomiSupport.MetaTypes.Vmomi.ComputeResource(_Provider, _Path + _Resolver + "computeResource"); }
       }
    }
 }
@@ -390,8 +390,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.ResourcePool.ResourcePool ResourcePool {
-         get { return new VmomiSupport.MetaTypes.Vmomi.ResourcePool.ResourcePool(_Provider, _Path + _Resolver + "resourcePool"); }
+      public VmomiSupport.MetaTypes.Vmomi.ResourcePool ResourcePool {
+         get { return new VmomiSupport.MetaTypes.Vmomi.ResourcePool(_Provider, _Path + _Resolver + "resourcePool"); }
       }
    }
 }
@@ -407,8 +407,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem Host {
-         get { return new VmomiSupport.MetaTypes.Vmomi.HostSystem.HostSystem(_Provider, _Path + _Resolver + "host"); }
+      public VmomiSupport.MetaTypes.Vmomi.HostSystem Host {
+         get { return new VmomiSupport.MetaTypes.Vmomi.HostSystem(_Provider, _Path + _Resolver + "host"); }
       }
    }
 }
@@ -424,8 +424,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.VirtualMachine.VirtualMachine Vm {
-         get { return new VmomiSupport.MetaTypes.Vmomi.VirtualMachine.VirtualMachine(_Provider, _Path + _Resolver + "vm"); }
+      public VmomiSupport.MetaTypes.Vmomi.VirtualMachine Vm {
+         get { return new VmomiSupport.MetaTypes.Vmomi.VirtualMachine(_Provider, _Path + _Resolver + "vm"); }
       }
    }
 }
@@ -441,8 +441,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.Datastore.Datastore Datastore {
-         get { return new VmomiSupport.MetaTypes.Vmomi.Datastore.Datastore(_Provider, _Path + _Resolver + "datastore"); }
+      public VmomiSupport.MetaTypes.Vmomi.Datastore Datastore {
+         get { return new VmomiSupport.MetaTypes.Vmomi.Datastore(_Provider, _Path + _Resolver + "datastore"); }
       }
    }
 }
@@ -496,8 +496,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       }
 
 
-      public VmomiSupport.MetaTypes.Vmomi.Event.ElementDescriptionArray Category {
-         get { return new VmomiSupport.MetaTypes.Vmomi.Event.ElementDescriptionArray(_Provider, _Path + _Resolver + "category"); }
+      public VmomiSupport.MetaTypes.Vmomi.ElementDescriptionArray Category {
+         get { return new VmomiSupport.MetaTypes.Vmomi.ElementDescriptionArray(_Provider, _Path + _Resolver + "category"); }
       }
       /// <summary>
       /// EventDetailArray is nested in this class, so it is not written with a fully qualified
@@ -620,8 +620,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
          }
 
 
-         public VmomiSupport.MetaTypes.Vmomi.ManagedEntity.ManagedEntity Entity {
-            get { return new VmomiSupport.MetaTypes.Vmomi.ManagedEntity.ManagedEntity(_Provider, _Path + _Resolver + "entity"); }
+         public VmomiSupport.MetaTypes.Vmomi.ManagedEntity Entity {
+            get { return new VmomiSupport.MetaTypes.Vmomi.ManagedEntity(_Provider, _Path + _Resolver + "entity"); }
          }
          /// <summary>
          /// Gives how far entity matching extends below the named entity.

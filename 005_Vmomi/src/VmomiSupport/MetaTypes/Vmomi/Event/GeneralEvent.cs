@@ -15,7 +15,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VirtualInfrastructure.PropertyPath Message { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "message");} }
    }
          
-   public class GeneralEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralEventArray : VmomiSupport.PropertyContainer {
       internal GeneralEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralEvent this[global::Vmomi.Event.GeneralEvent key] { get { return new GeneralEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new GeneralHostErrorEvent PropertyPath { get {return new GeneralHostErrorEvent(MirroredType, "");} }
    }
          
-   public class GeneralHostErrorEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralHostErrorEventArray : VmomiSupport.PropertyContainer {
       internal GeneralHostErrorEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralHostErrorEvent this[global::Vmomi.Event.GeneralHostErrorEvent key] { get { return new GeneralHostErrorEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

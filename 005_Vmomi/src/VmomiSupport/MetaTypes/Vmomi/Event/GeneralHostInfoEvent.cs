@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new GeneralHostInfoEvent PropertyPath { get {return new GeneralHostInfoEvent(MirroredType, "");} }
    }
          
-   public class GeneralHostInfoEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralHostInfoEventArray : VmomiSupport.PropertyContainer {
       internal GeneralHostInfoEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralHostInfoEvent this[global::Vmomi.Event.GeneralHostInfoEvent key] { get { return new GeneralHostInfoEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new GeneralHostWarningEvent PropertyPath { get {return new GeneralHostWarningEvent(MirroredType, "");} }
    }
          
-   public class GeneralHostWarningEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralHostWarningEventArray : VmomiSupport.PropertyContainer {
       internal GeneralHostWarningEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralHostWarningEvent this[global::Vmomi.Event.GeneralHostWarningEvent key] { get { return new GeneralHostWarningEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -14,7 +14,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VmomiSupport.MetaTypes.Vmomi.Event.ManagedEntityEventArgument Entity { get {return new VmomiSupport.MetaTypes.Vmomi.Event.ManagedEntityEventArgument(_Provider, _Path + _Resolver + "entity");} }
    }
          
-   public class GeneralUserEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralUserEventArray : VmomiSupport.PropertyContainer {
       internal GeneralUserEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralUserEvent this[global::Vmomi.Event.GeneralUserEvent key] { get { return new GeneralUserEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new GeneralVmErrorEvent PropertyPath { get {return new GeneralVmErrorEvent(MirroredType, "");} }
    }
          
-   public class GeneralVmErrorEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralVmErrorEventArray : VmomiSupport.PropertyContainer {
       internal GeneralVmErrorEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralVmErrorEvent this[global::Vmomi.Event.GeneralVmErrorEvent key] { get { return new GeneralVmErrorEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new GeneralVmInfoEvent PropertyPath { get {return new GeneralVmInfoEvent(MirroredType, "");} }
    }
          
-   public class GeneralVmInfoEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralVmInfoEventArray : VmomiSupport.PropertyContainer {
       internal GeneralVmInfoEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralVmInfoEvent this[global::Vmomi.Event.GeneralVmInfoEvent key] { get { return new GeneralVmInfoEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new GeneralVmWarningEvent PropertyPath { get {return new GeneralVmWarningEvent(MirroredType, "");} }
    }
          
-   public class GeneralVmWarningEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GeneralVmWarningEventArray : VmomiSupport.PropertyContainer {
       internal GeneralVmWarningEventArray(Type pt, string pp) : base(pt, pp) { }
       public GeneralVmWarningEvent this[global::Vmomi.Event.GeneralVmWarningEvent key] { get { return new GeneralVmWarningEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -15,7 +15,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VirtualInfrastructure.PropertyPath Message { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "message");} }
    }
          
-   public class GlobalMessageChangedEventArray : VirtualInfrastructure.PropertyContainer {
+   public class GlobalMessageChangedEventArray : VmomiSupport.PropertyContainer {
       internal GlobalMessageChangedEventArray(Type pt, string pp) : base(pt, pp) { }
       public GlobalMessageChangedEvent this[global::Vmomi.Event.GlobalMessageChangedEvent key] { get { return new GlobalMessageChangedEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -14,7 +14,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VirtualInfrastructure.PropertyPath IpAddress { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "ipAddress");} }
    }
          
-   public class NoAccessUserEventArray : VirtualInfrastructure.PropertyContainer {
+   public class NoAccessUserEventArray : VmomiSupport.PropertyContainer {
       internal NoAccessUserEventArray(Type pt, string pp) : base(pt, pp) { }
       public NoAccessUserEvent this[global::Vmomi.Event.NoAccessUserEvent key] { get { return new NoAccessUserEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new ServerStartedSessionEvent PropertyPath { get {return new ServerStartedSessionEvent(MirroredType, "");} }
    }
          
-   public class ServerStartedSessionEventArray : VirtualInfrastructure.PropertyContainer {
+   public class ServerStartedSessionEventArray : VmomiSupport.PropertyContainer {
       internal ServerStartedSessionEventArray(Type pt, string pp) : base(pt, pp) { }
       public ServerStartedSessionEvent this[global::Vmomi.Event.ServerStartedSessionEvent key] { get { return new ServerStartedSessionEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new SessionEvent PropertyPath { get {return new SessionEvent(MirroredType, "");} }
    }
          
-   public class SessionEventArray : VirtualInfrastructure.PropertyContainer {
+   public class SessionEventArray : VmomiSupport.PropertyContainer {
       internal SessionEventArray(Type pt, string pp) : base(pt, pp) { }
       public SessionEvent this[global::Vmomi.Event.SessionEvent key] { get { return new SessionEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

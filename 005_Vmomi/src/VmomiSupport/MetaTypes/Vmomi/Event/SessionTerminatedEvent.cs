@@ -15,7 +15,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VirtualInfrastructure.PropertyPath TerminatedUsername { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "terminatedUsername");} }
    }
          
-   public class SessionTerminatedEventArray : VirtualInfrastructure.PropertyContainer {
+   public class SessionTerminatedEventArray : VmomiSupport.PropertyContainer {
       internal SessionTerminatedEventArray(Type pt, string pp) : base(pt, pp) { }
       public SessionTerminatedEvent this[global::Vmomi.Event.SessionTerminatedEvent key] { get { return new SessionTerminatedEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

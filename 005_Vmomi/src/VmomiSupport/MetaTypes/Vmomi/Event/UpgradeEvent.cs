@@ -15,7 +15,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       public VirtualInfrastructure.PropertyPath Message { get {return new VirtualInfrastructure.PropertyPath(_Provider, _Path + _Resolver + "message");} }
    }
          
-   public class UpgradeEventArray : VirtualInfrastructure.PropertyContainer {
+   public class UpgradeEventArray : VmomiSupport.PropertyContainer {
       internal UpgradeEventArray(Type pt, string pp) : base(pt, pp) { }
       public UpgradeEvent this[global::Vmomi.Event.UpgradeEvent key] { get { return new UpgradeEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

@@ -20,7 +20,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
    /// <summary>
    /// Keyed array of login events, addressed by event Key.
    /// </summary>
-   public class UserLoginSessionEventArray : VirtualInfrastructure.PropertyContainer {
+   public class UserLoginSessionEventArray : VmomiSupport.PropertyContainer {
       internal UserLoginSessionEventArray(Type pt, string pp) : base(pt, pp) { }
       public UserLoginSessionEvent this[global::Vmomi.Event.UserLoginSessionEvent key] { get { return new UserLoginSessionEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

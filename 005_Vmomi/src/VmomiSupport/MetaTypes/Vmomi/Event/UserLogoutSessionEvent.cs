@@ -13,7 +13,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
       static public new UserLogoutSessionEvent PropertyPath { get {return new UserLogoutSessionEvent(MirroredType, "");} }
    }
          
-   public class UserLogoutSessionEventArray : VirtualInfrastructure.PropertyContainer {
+   public class UserLogoutSessionEventArray : VmomiSupport.PropertyContainer {
       internal UserLogoutSessionEventArray(Type pt, string pp) : base(pt, pp) { }
       public UserLogoutSessionEvent this[global::Vmomi.Event.UserLogoutSessionEvent key] { get { return new UserLogoutSessionEvent(_Provider, _Path + PropertyContainer.QK(key.Key)); } }
    }

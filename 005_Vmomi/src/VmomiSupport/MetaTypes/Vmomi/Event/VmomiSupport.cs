@@ -829,7 +829,7 @@ namespace VmomiSupport.MetaTypes.Vmomi.Event {
        /// <summary>
        /// Property path operator for inherited property <c>reason</c>
        /// </summary>
-       public VmomiSupport.MetaTypes.Vmomi.MethodFault Reason { get { return new VmomiSupport.MetaTypes.Vmomi.MethodFault(_Provider, _Path + _Resolver + "reason"); } }
+       public VmomiSupport.MetaTypes.MethodFault Reason { get { return new VmomiSupport.MetaTypes.MethodFault(_Provider, _Path + _Resolver + "reason"); } }
 
        //Mirrored type used to resolve path chains in MetaTypes
        private static System.Type MirroredType = typeof(global::Vmomi.Event.DrsResourceConfigureFailedEvent);

@@ -14,8 +14,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Fault {
       /// Hides the inherited Reason member with new, so a caller sees the fault-typed path only
       /// through this class.
       /// </summary>
-      new public VmomiSupport.MetaTypes.Vmomi.Fault.MethodFault Reason {
-         get { return new VmomiSupport.MetaTypes.Vmomi.Fault.MethodFault(_Provider, _Path + _Resolver + "reason"); }
+      new public VmomiSupport.MetaTypes.MethodFault Reason {
+         get { return new VmomiSupport.MetaTypes.MethodFault(_Provider, _Path + _Resolver + "reason"); }
       }
    }
 }

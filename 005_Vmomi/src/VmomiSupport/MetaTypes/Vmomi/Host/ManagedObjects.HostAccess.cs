@@ -167,8 +167,8 @@ namespace VmomiSupport.MetaTypes.Vmomi.Host {
       public class Result : DynamicData {
          internal Result(System.Type pt, String pp) : base(pt, pp) {}
          public static new NetworkConfig.Result PropertyPath { get { return new NetworkConfig.Result(MirroredType, ""); } }
-         public StringArray VnicDevice { get { return new StringArray(_Provider, _Path + _Resolver + "vnicDevice"); } }
-         public StringArray ConsoleVnicDevice { get { return new StringArray(_Provider, _Path + _Resolver + "consoleVnicDevice"); } }
+         public VmomiSupport.MetaTypes.StringArray VnicDevice { get { return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "vnicDevice"); } }
+         public VmomiSupport.MetaTypes.StringArray ConsoleVnicDevice { get { return new VmomiSupport.MetaTypes.StringArray(_Provider, _Path + _Resolver + "consoleVnicDevice"); } }
          static System.Type MirroredType = typeof(global::Vmomi.Host.NetworkConfig.Result);
       }
    }

@@ -7,8 +7,8 @@ using System.Collections;
 using VpxClient.Common;
 using VpxClient.Common.Util;
 using VpxClient.Common.UICommands;
-using VpxClient.Common.Inventory;
-using VpxClient.Common.Util.Wizards;
+using static VpxClient.Common.Inventory;
+using static VpxClient.Common.Util.Wizards;
 
 using EvteTo.CustomControls;
 
@@ -17,7 +17,6 @@ using ManagedObject=VirtualInfrastructure.ManagedObject;
 using AuthorizationManager = Vmomi.AuthorizationManager;
 using Authorization = VpxClient.Common.Util.Wizards.Authorization;
 using Resource = VpxClient.Common.Localization.Resource;
-using Inventory = Vmomi.Inventory;
 using VM = Vmomi.VirtualMachine;
 using HostSystem = Vmomi.HostSystem;
 

@@ -12,7 +12,7 @@ using VpxClient.Common.InventoryData;
 
 namespace VpxClient
 {
-   public class AclView : VpxClient.Common.Util.ViewData
+   public class AclView : VpxClient.ViewData
    {
       private AclList aclList;
       private EvteTo.CustomControls.ColumnHeaderEx columnHeaderExUser;

@@ -6,13 +6,14 @@ using EvteTo.CustomControls;
 
 using Vmomi.Alarm;
 using VmomiSupport;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 
-using VpxClient.Common.Globals;
-using VpxClient.Common.ViewData;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Controls;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
+using MetaTypes = VmomiSupport.MetaTypes;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 
 namespace VpxClient
 {

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using VMDBCOMLib;
 using EvteTo.CustomControls;
-using Vpx.Util.Helper;
+using static Vpx.Util.Helper;
 using Vpx.Util;
 
 namespace VpxClient

@@ -11,7 +11,7 @@ using VpxClient.Common.Localization;
 
 namespace VpxClient
 {
-   public abstract class AlarmListBase : VpxClient.Common.Util.ListViewData
+   public abstract class AlarmListBase : VpxClient.ListViewData
    {
       abstract protected void CreateSubItemsFor(ListViewItem item);
       abstract protected void UpdateItemData(ListViewItem item, Vmomi.Alarm.AlarmInfo alarmInfo,

@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Vmomi = VirtualInfrastructure;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
-using VmomiSupport = VirtualInfrastructure.Support;
 using EvteTo.CustomControls; 
 
 namespace VpxClient {
@@ -25,7 +23,7 @@ namespace VpxClient {
       public override void PropSpecAppend( Vmomi.Core.PropertyCollector.PropertySpec propSpec ) {
         // Only the triggered alarm state of each entity is requested; rows are built from these
         // states.
-        propSpec.PathSet.Append( (Vmomi.PropertyPath)(VmomiSupport.PropertyContainer) VmomiSupport.MetaTypes.Vmomi.ManagedEntity.PropertyPath.TriggeredAlarmState );
+        propSpec.PathSet.Append( (VirtualInfrastructure.PropertyPath)(VmomiSupport.PropertyContainer) VmomiSupport.MetaTypes.Vmomi.ManagedEntity.PropertyPath.TriggeredAlarmState );
       }
 
       /// <summary>
@@ -191,7 +189,7 @@ namespace VpxClient {
       #region Events
       public override void OnLinkLabelClicked( TextObject textObject ) {
 
-          Vmomi.ManagedObject mo = Common.Globals.Vmomi.mData.GetObjectFromSuid( textObject.LinkLabelText );
+          VirtualInfrastructure.ManagedObject mo = Common.Globals.Vmomi.mData.GetObjectFromSuid( textObject.LinkLabelText );
           if ( mo != null ) {
 
               // The column name comes from the tag on the column header that owns the clicked

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using VpxClient.Common;
-using VmomiSupport = VirtualInfrastructure.Support ;
 using Vmomi = VirtualInfrastructure ;
 using VirtualInfrastructure;
 using EvteTo.CustomControls;

@@ -4,11 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
-using EvteTo.VpxUtil;
-using VpxClient.util;
-using VpxClient.Util.Common;
-using Vpx.Util.Wizards;
-using VpxClientResources;
+using static Vpx.Util.Wizards;
 
 
 namespace VpxClient
@@ -337,7 +333,7 @@ namespace VpxClient
 			// Assumes at least one selected row; the row's ItemInfo.Tag holds the alarm key as a
 			// string, passed on together with this view's path.
 			ItemInfo ii = (ItemInfo) mAlarmList.SelectedItems[0].Tag;
-			Alarm.EditAlarm(this, (string) ii.Tag, this.Path);
+			Vpx.Util.Wizards.Alarm.EditAlarm(this, (string) ii.Tag, this.Path);
 			
 		}
 

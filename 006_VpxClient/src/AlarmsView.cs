@@ -2,16 +2,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Vmomi.Alarm;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using Vmomi.Fault;
 using VirtualInfrastructure;
 using EvteTo.CustomControls;
 
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Controls;
-using VpxClient.Common.ViewData;
-using VpxClient.Common.Device;
-using VpxClient.Common.Operation;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 

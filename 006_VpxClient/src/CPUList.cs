@@ -8,7 +8,7 @@ using EvteTo.CustomControls.Util;
 using vmdb=VMDBCOMLib;
 using vmapp=VMAPPSDKLib;
 using Vpx.Util;
-using Vpx.Util.Commands;
+using static Vpx.Util.Commands;
 
 namespace VpxClient
 {

@@ -7,7 +7,6 @@ using VmomiSupport;
 using VirtualInfrastructure;
 using Vmomi.Core;
 using Vmomi.Scheduler;
-using Vmomi.VpxSettings;
 
 using VpxClient;
 using VpxClient.Common;

@@ -1,23 +1,19 @@
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
 using System;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using System.ComponentModel;
 using Vmomi.Host;
 using VmomiSupport;
 using System.Drawing;
 using System.Data;
 using VpxClient.Common.Controls;
-using VpxClient.Common.Globals;
-using VpxClient.Common.ListViewItems;
-using Vmomi.Internal;
+using static VpxClient.Common.Globals;
 using System.Windows.Forms;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using Vmomi;
-using VpxClient.Common.UiCommands;
-using VpxClient.Common.Utils;
-using VirtualInfrastructure.Data;
+using static VpxClient.Common.UiCommands;
 
 namespace VpxClient
 {

@@ -1,16 +1,15 @@
 using VpxClient.Common.Localization;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using VpxClient.Common.Controls;
-using VpxClient.Common.Globals;
-using VpxClient.Common.ListViewItems;
+using static VpxClient.Common.Globals;
 using System.Windows.Forms;
 using VirtualInfrastructure;
 using Vmomi;
 using Vmomi.Vm;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 
 
 namespace VpxClient

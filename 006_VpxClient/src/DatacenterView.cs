@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 
 using System.Windows.Forms;
 using VmomiSupport;
-using Vim;
 
 
 using VpxClient.Common.Localization;

@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using Vmomi = EvteTo.Vim;
-using PropPath = VmomiSupport.MetaTypes.Vmomi.Datastore.PropertyPath;
+using PropPath = VmomiSupport.MetaTypes.Vmomi.Datastore;
 using System.Drawing.Drawing2D;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Controls;
 
 namespace VpxClient
@@ -64,7 +63,7 @@ namespace VpxClient
             {
                 // Only the Summary property is watched. Its changes reach OnUpdates, which is the
                 // only caller of DoRefresh.
-                CreateFilter(PropPath.Summary_);
+                CreateFilter(PropPath.PropertyPath.Summary_);
             }
             catch (Exception ex)
             {

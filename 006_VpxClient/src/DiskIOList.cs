@@ -6,7 +6,7 @@ using EvteTo.CustomControls;
 using vmdb=VMDBCOMLib;
 using vmapp=VMAPPSDKLib;
 using Vpx.Util;
-using Vpx.Util.Commands;
+using static Vpx.Util.Commands;
 
 namespace VpxClient
 {

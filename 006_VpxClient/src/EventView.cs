@@ -5,7 +5,6 @@ namespace VpxClient
    using System.Windows.Forms;
    using System.Data;
    using EvteTo.CustomControls;
-   using Infrastructure;
    using EvteTo.CustomControls.Win32;
 
    public class EventView : ViewData

@@ -7,7 +7,7 @@ using VMDBCOMLib;
 using EvteTo.CustomControls;
 using Vpx.Common;
 using Vpx.Util;
-using Vpx.Util.Helper;
+using static Vpx.Util.Helper;
 
 namespace VpxClient
 {

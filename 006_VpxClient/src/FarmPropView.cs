@@ -1,6 +1,6 @@
 using VpxClient.Common.Controls;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VpxClient.Maps;
 
 namespace VpxClient

@@ -8,7 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using EvteTo.CustomControls;
 
 using ManagedObject = VirtualInfrastructure.ManagedObject;

@@ -9,8 +9,6 @@ namespace VpxClient
    using VpxClient.Common.Util;
    using VpxClient.Common.Localization;
    using VpxClient.Common.InventoryData;
-   using VpxClient.Common.Model;
-   using VpxClient.Plugin;
    using VpxClient.Common;
    using Vmomi;
    using VmomiSupport;

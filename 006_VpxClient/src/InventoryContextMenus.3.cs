@@ -216,11 +216,11 @@ namespace VpxClient
             // Properties is hidden unless the host is connected, not legacy, and the selected
             // datastore reports the type "VMFS"; a null mDsInfo also hides it, which guards the
             // fsv access.
-            if ( hNode.ConnectionState != VirtualInfrastructure.ServedEntity.ConnectionState.connected ||
+            if ( hNode.ConnectionState != Vmomi.HostSystem.ConnectionState.connected ||
                hNode.IsLegacy() || mDsInfo == null || mDsInfo.fsv.Type != "VMFS" ) {
                mDatastoreProps.Visible = false;
             }
-            if ( hNode.ConnectionState != VirtualInfrastructure.ServedEntity.ConnectionState.connected ) {
+            if ( hNode.ConnectionState != Vmomi.HostSystem.ConnectionState.connected ) {
                miDatastoreBrowse.Visible = false;
             }
             // The browse privilege is checked only while the item is still visible, so a host that
@@ -297,7 +297,7 @@ namespace VpxClient
          // Properties shows only for a connected host whose user holds the host network
          // configuration privilege.
          mNetworkProperties.Visible = 
-                           ( hNode.ConnectionState == VirtualInfrastructure.ServedEntity.ConnectionState.connected &&
+                           ( hNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected &&
                              Helper.CheckPrivilegeOnEntity( (Vmomi.ManagedEntity) mo, VmomiSupport.PrivilegeIds.Host.Config.Network ));
       }
       public void ComputeNetworkMenu( VirtualInfrastructure.ManagedObject mo) {

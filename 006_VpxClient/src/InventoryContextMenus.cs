@@ -8,13 +8,13 @@ namespace VpxClient
     using System.Security.Cryptography;
     using VpxClient.Common.Util;
 	using System.Text;
-    using VpxClient.Main;
-    using VpxClient.Common.UiCommands;
+    using static VpxClient.Common.UiCommands;
     using VpxClient.Common;
     using VirtualInfrastructure;
     using VmomiSupport;
-    using DatastoreList;
+    using static DatastoreList;
     using Vmomi;
+    using HostSystem = Vmomi.HostSystem;
 
 	public partial class InventoryContextMenus : System.Windows.Forms.UserControl
 	{

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VMAPPSDKLib;
 using Vpx.Util;
-using Vpx.Util.Wizards;
+using static Vpx.Util.Wizards;
 using ButtonState = EvteTo.CustomControls.ButtonState;
 
 namespace VpxClient
@@ -14,7 +14,7 @@ namespace VpxClient
 	/// This toolbar assumes its Parent is an InventoryView; the navigation methods cast Parent to
 	/// that type.
 	/// </summary>
-	public class InventoryToolbar : EvteTo.CustomControls.ViewData
+	public class InventoryToolbar : VpxClient.ViewData
 	{
 		protected EvteTo.CustomControls.ButtonEx m_backButton;
 		protected EvteTo.CustomControls.ButtonEx m_forwardButton;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Vmomi = VpxClient.Vmomi;
 using VirtualInfrastructure;
 using VpxClient.Common;
 using EvteTo.CustomControls;

@@ -10,10 +10,10 @@ using VirtualInfrastructure;
 using VmomiSupport;
 using Vmomi;
 using VpxClient.Common.Util;
-using VpxClient.Common.Resources;
 using VpxClient.Common.Localization;
 using VpxClient.Common;
-using VpxClient.Common.Messaging;
+using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
+using DataObject = VirtualInfrastructure.DataObject;
 
 namespace VpxClient
 {

@@ -18,7 +18,6 @@ using VirtualInfrastructure.Utils;
 using VmomiAccess=Vmomi.Directory;
 using EvteTo.CustomControls;
 
-using VpxClient.Common.Process;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.Common;

@@ -3,9 +3,7 @@ using System.Collections.Specialized;
 using System.Windows.Forms;
 
 using EvteTo.CustomControls;
-using EvteTo.CustomControls.Column;
 using EvteTo.CustomControls.Controls;
-using EvteTo.CustomControls.SortStrategy;
 
 using VMDBCOMLib;
 

@@ -5,17 +5,16 @@ using System.Drawing;
 using System.Collections;
 using System.Text;
 using EvteTo.CustomControls.Win32;
-using Vmomi = VmomiSupport.VI2Binding;
 using INode = VpxClient.Common.InventoryData.InventoryTreeNode;
 using ButtonState = EvteTo.CustomControls.ButtonState;
-using ManagedEntity = VmomiSupport.VI2Binding.ManagedEntity;
+using ManagedEntity = Vmomi.ManagedEntity;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using VpxClient.Common;
-using VpxClient.Preferences;
 using System.ComponentModel;
 using VpxClient.Common.Util;
 using VmomiSupport;
+using Localization = VpxClient.Common.Localization;
 
 namespace VpxClient
 {
@@ -1517,15 +1516,15 @@ namespace VpxClient
             {
                 // Set ConnectionState message in node.supplementaltext
                 switch(host.ConnectionState){
-                    case VmomiSupport.VI2Binding.HostSystem.ConnectionState.connected:
+                    case Vmomi.HostSystem.ConnectionState.connected:
                         info.supplementalText = "";
                         info.isConnected = true;
                         break;
-                    case VmomiSupport.VI2Binding.HostSystem.ConnectionState.disconnected:
+                    case Vmomi.HostSystem.ConnectionState.disconnected:
                         info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Disconnected");
                         info.isConnected = false;
                         break;
-                    case VmomiSupport.VI2Binding.HostSystem.ConnectionState.notResponding:
+                    case Vmomi.HostSystem.ConnectionState.notResponding:
                         info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.NotResponding");
                         info.isConnected = false;
                         break;
@@ -1535,8 +1534,8 @@ namespace VpxClient
                 {
                     // When a host is both unreachable and in maintenance mode, both texts are
                     // kept, concatenated. Otherwise maintenance mode replaces the text.
-                    if (host.ConnectionState == VmomiSupport.VI2Binding.HostSystem.ConnectionState.notResponding ||
-                        host.ConnectionState == VmomiSupport.VI2Binding.HostSystem.ConnectionState.disconnected)
+                    if (host.ConnectionState == Vmomi.HostSystem.ConnectionState.notResponding ||
+                        host.ConnectionState == Vmomi.HostSystem.ConnectionState.disconnected)
                     {
                         // Only display when connectionstate is notresponding or disconnected
                         info.supplementalText += Localization.Resource.GetString("vpxClient.NavView.MaintenanceMode");
@@ -1553,23 +1552,23 @@ namespace VpxClient
             if (iTreeNode.ManagedObject is Vmomi.VirtualMachine)
             {
                 switch (((VpxClient.Common.InventoryData.VirtualMachineNode)iTreeNode).ConnectionState){
-                case VmomiSupport.VI2Binding.VirtualMachine.ConnectionState.connected:
+                case Vmomi.VirtualMachine.ConnectionState.connected:
                     info.supplementalText = "";
                     info.isConnected = true;
                     break;
-                case VmomiSupport.VI2Binding.VirtualMachine.ConnectionState.disconnected:
+                case Vmomi.VirtualMachine.ConnectionState.disconnected:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Disconnected");
                     info.isConnected = false;
                     break;
-                case VmomiSupport.VI2Binding.VirtualMachine.ConnectionState.orphaned:
+                case Vmomi.VirtualMachine.ConnectionState.orphaned:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Orphaned");
                     info.isConnected = false;
                     break;
-                case VmomiSupport.VI2Binding.VirtualMachine.ConnectionState.inaccessible:
+                case Vmomi.VirtualMachine.ConnectionState.inaccessible:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Inaccessible");
                     info.isConnected = false;
                     break;
-                case VmomiSupport.VI2Binding.VirtualMachine.ConnectionState.invalid:
+                case Vmomi.VirtualMachine.ConnectionState.invalid:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Invalid");
                     info.isConnected = false;
                     break;
@@ -2055,11 +2054,11 @@ namespace VpxClient
         }
 
 
-        private void OnRenameComplete( VmomiSupport.VI2Binding.TaskInfo info )
+        private void OnRenameComplete( Vmomi.TaskInfo info )
         {
             try
             {
-                if ( info.State_ == VmomiSupport.VI2Binding.TaskInfo.State.success )
+                if ( info.State_ == Vmomi.TaskInfo.State.success )
                 {
                     TreeNode node = GetNode(
                         Globals.Vmomi.InventoryData.GetNodeFromObject(info.Entity));

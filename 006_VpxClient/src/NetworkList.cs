@@ -3,8 +3,6 @@ using System.Collections.Specialized;
 using System.Windows.Forms;
 
 using EvteTo.CustomControls;
-using EvteTo.CustomControls.Column;
-using EvteTo.CustomControls.SortStrategy;
 
 using VMDBCOMLib;
 using Vpx.Util;

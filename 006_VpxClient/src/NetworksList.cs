@@ -7,11 +7,12 @@ using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using VmomiSupport;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
+using InventoryData = VpxClient.Common.InventoryData;
 
 namespace VpxClient
 {

@@ -1,5 +1,4 @@
 using VmomiSupport;
-using WinFormsUtils;
 using Drawing = System.Drawing;
 using Windows = System.Windows.Forms;
 using VpxClient.Common.Localization;

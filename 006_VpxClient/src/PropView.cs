@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Reflection;
 using EvteTo.CustomControls;
 using VmomiSupport;
-using WinFormsUtils;
 using VpxClient.Common;
 using VpxClient.Common.Controls;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Logging;
 using VpxClient.Common.Util;
 using Vmomi;
 

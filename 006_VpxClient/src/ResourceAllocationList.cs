@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using VpxClient.Common;
-using VpxClient.Common.Events;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
@@ -13,10 +12,9 @@ using EvteTo.CustomControls;
 using VirtualInfrastructure;
 using VmomiSupport;
 using Vmomi;
-using VmomiSupport.ManagedObjectReferenceTypes;
-using Security;
-using SecurityImpl;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
+using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient
 {

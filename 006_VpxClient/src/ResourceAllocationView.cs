@@ -4,11 +4,12 @@ using System.Windows.Forms;
 using System.Text;
 using EvteTo.CustomControls;
 using VpxClient.Common.Controls;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Localization;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 using vclient = Vmomi;
+using LinkBehavior = System.Windows.Forms.LinkBehavior;
 
 namespace VpxClient
 {

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using vclient = Vmomi;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Globals;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.Globals;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 using VpxClient.Common.Controls;
 

@@ -3,7 +3,7 @@ namespace VpxClient
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using VpxClient.Win32;
+    using EvteTo.CustomControls.Win32;
 
     public class ServerCombo : ComboBox
     {

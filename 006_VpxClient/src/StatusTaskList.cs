@@ -13,7 +13,6 @@ namespace VpxClient
    using Vmomi.Core;
    using VmomiSupport;
    using VpxClient.Common;
-   using VpxClient.Common.Internal;
    using VpxClient.Common.Localization;
    using VpxClient.Common.Util;
    using Path = VirtualInfrastructure.PropertyPath;

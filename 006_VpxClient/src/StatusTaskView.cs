@@ -1,14 +1,11 @@
 using System;
 using System.Windows.Forms;
 using VpxClient.Common;
-using VpxClient.Common.HeaderLabel;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 
-using Vim25Api;
 using Vmomi;
 
-using VpxClient.Common.AppTabContent;
 namespace VpxClient
 {
 	public class StatusTaskView : ViewData

@@ -7,12 +7,8 @@ using EvteTo.CustomControls;
 using EvteTo.CustomControls.Win32;
 
 using VpxClient.Common;
-using VpxClient.Common.View;
-using VpxClient.Common.Audit;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.NotificationCenter;
-using VpxClient.Common.CenteredInventory;
 
 namespace VpxClient
 {

@@ -3,11 +3,10 @@ using EvteTo.CustomControls;
 using System.Windows.Forms;
 using System.Collections;
 using VmomiSupport;
-using VMDataVmomiBinding;
-using Vmomi = VMDataVmomiBinding;
 using VirtualInfrastructure;
 using MetaTypes = VmomiSupport.MetaTypes;
 using PrivilegeIds = VmomiSupport.PrivilegeIds;
+using LinkBehavior = System.Windows.Forms.LinkBehavior;
 
 namespace VpxClient
 {

@@ -6,7 +6,6 @@ using EvteTo.CustomControls;
 using EvteTo.CustomControls.Util;
 using EvteTo.CustomControls.Win32;
 
-using Vmodl;
 using Vmomi;
 using VmomiSupport;
 

@@ -9,18 +9,16 @@ using EvteTo.CustomControls;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 
-using Localizer = VpxClient.Common.Localization.Localizer;
 using Resource = VpxClient.Common.Localization.Resource;
 using VpxClient.Common.Controls;
-using VpxClient.Common.D3DChart;
-using VpxClient.Common.Layout;
 using VpxClient.Common.Util;
-using VpxClient.Common.View;
 
 using Vmomi.Scheduler;
 using VmomiSupport;
 using Vmomi.Core;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
+using MetaTypes = VmomiSupport.MetaTypes;
+using static Vmomi.Core.PropertyCollector;
 
 namespace VpxClient
 {
@@ -251,7 +249,7 @@ namespace VpxClient
             if (taskArray != null) {
                 // With several tasks selected, only the first one is rescheduled.
                 ScheduledTaskInfo taskInfo = (ScheduledTaskInfo) taskArray[0];
-                TaskScheduler.RescheduleTask (taskInfo.ScheduledTask);
+                Common.UiCommands.TaskScheduler.RescheduleTask (taskInfo.ScheduledTask);
             }
         }
 	}

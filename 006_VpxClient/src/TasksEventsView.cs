@@ -4,22 +4,16 @@ using EvteTo.CustomControls;
 
 using VmomiSupport;
 
-using VirtualInfrastructure.Views;
 using VirtualInfrastructure.Utils;
 using VirtualInfrastructure;
 
 using VpxClient.Common.Util;
 using VpxClient.Common.Controls;
-using VpxClient.Common.SDK;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Service;
 
-using VirtualInfrastructure.Mo;
 using Vmomi.Core;
-using Metadata = VpxClient.Common.PropertyLists.Metadata;
 using ManagedObject = VirtualInfrastructure.ManagedObject;
-using VpxClient.Common.History;
 
 namespace VpxClient
 {

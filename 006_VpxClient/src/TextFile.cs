@@ -1,6 +1,5 @@
 namespace VpxClient
 {
-   using Infrastructure;
    using EvteTo.CustomControls;
    using VpxClient.Common.Util;
 

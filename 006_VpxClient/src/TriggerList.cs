@@ -7,8 +7,6 @@ namespace VpxClient
     using Vmomi.Alarm;
     using VpxClient.Alarm;
     using VpxClient.Common.Localization;
-    using VpxClient.Common.SystemBase;
-    using VpxClient.Common.UIBase;
     using VpxClient.Common.Util;
     using VirtualInfrastructure.Utils;
     using EvteTo.CustomControls;

@@ -13,8 +13,6 @@ namespace VpxClient
 	/// </summary>
 	public delegate bool ListViewExFilterItem(ListViewItem item);
 
-	public delegate void ResAllocCanExit(bool canExit);
-
 	public delegate void SelectionChangedEventHandler(object sender);
 
 	public delegate void StringEventHandler(object sender, StringEventArgs e);

@@ -8,7 +8,7 @@ namespace VpxClient
    using EvteTo.CustomControls;
    using VMDBCOMLib;
 
-   public class VMConfig : System.Windows.Forms.Form
+   public class VMResources : System.Windows.Forms.Form
    {
       private System.Windows.Forms.TabPage    m_diskIOPage;
       private System.Windows.Forms.TabPage    m_cpuPage;
@@ -44,7 +44,7 @@ namespace VpxClient
       private EvteTo.CustomControls.ColumnHeaderEx m_networkBurstColumn;
       private EvteTo.CustomControls.ColumnHeaderEx m_networkTrafficShapingColumn;
 
-      public VMConfig()
+      public VMResources()
       {
          // Required for Windows Form Designer support
          //
@@ -156,7 +156,7 @@ namespace VpxClient
       /// </summary>
       private void InitializeComponent()
       {
-         System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(VMConfig));
+         System.Resources.ResourceManager resources = new System.Resources.ResourceManager("VpxClient.VMConfig", typeof(VMResources).Assembly);
          this.m_tabControl = new System.Windows.Forms.TabControl();
          this.m_cpuPage = new System.Windows.Forms.TabPage();
          this.m_cpuList = new CPUList();

@@ -7,18 +7,23 @@ using System.Windows.Forms;
 using VpxClient.Common.Util;
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Logging;
 using ListViewSubItem = System.Windows.Forms.ListViewItem.ListViewSubItem;
 
 using VmomiSupport;
 using Vmomi;
 using VirtualMachine = Vmomi.VirtualMachine;
+using HostSystem = Vmomi.HostSystem;
+using ComputeResource = Vmomi.ComputeResource;
+using ResourcePool = Vmomi.ResourcePool;
+using Datacenter = Vmomi.Datacenter;
+using Folder = Vmomi.Folder;
 using VirtualInfrastructure;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Util;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient
 {

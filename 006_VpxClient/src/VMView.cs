@@ -7,7 +7,6 @@ using EvteTo.CustomControls;
 using EvteTo.CustomControls.Win32;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using VpxClient.Common.Interfaces;
 using VpxClient.Common.Localization;
 
 

@@ -4,8 +4,4 @@ using EvteTo.CustomControls;
 
 namespace VpxClient
 {
-	/// <summary>
-	/// Same shape as EventHandler, so handlers take sender and plain EventArgs.
-	/// </summary>
-	public delegate void VmdbDisconnectEventHandler(object sender, EventArgs e);
 }

@@ -7,6 +7,5 @@ namespace VpxClient
    /// </summary>
    public delegate void PerfSummarySelectHandler(object source);
    public delegate void ActionSelectHandler(object source);
-   public delegate void TriggerSelectHandler(object source);
    public delegate void PerfThumbnailSelectHandler(object source);
 }

@@ -73,7 +73,7 @@ namespace VpxClient
         {
             Log.FileName = NextLogFilename;
             I18N.Init("");
-            EvteTo.CustomControls.Localization.I18N.Init("");
+            VpxClient.Common.Localization.I18N.Init("");
             mTxtAuth = VpxClient.Common.Localization.Resource.GetString("VpxMain.Main.Connecting");
             mTxtLoad = VpxClient.Common.Localization.Resource.GetString("VpxMain.Main.LoadingInventory");
             mTxtMeta = VpxClient.Common.Localization.Resource.GetString("VpxMain.Main.RetrievingMetedata");
@@ -127,7 +127,7 @@ namespace VpxClient
             {
                 // Get preferred log file index
                 string preferredNextIndexString = null;
-                Helper.RegKey.GetPreferencesProp(LOG_FILE_INDEX_REG_KEY, out preferredNextIndexString);
+                Helper.RegKey.GetPreferencesProp(LOG_FILE_INDEX_REG_KEY, ref preferredNextIndexString);
                 int preferredNextIndex = -1;
                 if (preferredNextIndexString != null && preferredNextIndexString != string.Empty)
                 {
@@ -231,7 +231,7 @@ namespace VpxClient
                 if (version != 0 && version > THIS_CLIENT_VERSION)
                 {
                     VpxDebug.Assert(downloadUrl != "", "The server did not specify a download URL");
-                    ForumUpgradingNotification notifyForm = new ForumUpgradingNotification(downloadUrl);
+                    FormUpgradingNotification notifyForm = new FormUpgradingNotification(downloadUrl);
                     notifyForm.ShowDialog();
                     // again, all this is called from the UI thread so we shouldn't be able to quit before the download has completed, so 
                     // this next line is safe
@@ -267,7 +267,7 @@ namespace VpxClient
                 mCnxSpec.ConnectEventHandler = new VirtualInfrastructure.ServerConnection.EventHandler(OnConnectEvent);
                 mCnxSpec.Client = this;
                 string timeout = null;
-                Helper.RegKey.GetPreferencesProp(CMD_TIMEOUT_REG_KEY, out timeout);
+                Helper.RegKey.GetPreferencesProp(CMD_TIMEOUT_REG_KEY, ref timeout);
                 if (timeout != null && timeout != string.Empty)
                 {
                     mCnxSpec.UseDefaultOrServerDefinedRemoteMethodTimeout = true;
@@ -289,7 +289,7 @@ namespace VpxClient
         private void OnConnectEvent(VirtualInfrastructure.ServerConnection.EventArgs args)
         {
             I18N.ReInit();
-            if (args.Type == VirtualInfrastructure.ServerConnection.EventType.Error)
+            if (args.Type == VirtualInfrastructure.ServerConnection.EventType.ErrorConnecting)
             {
                 // XXX bug 313953, hide ConnectForm until we can abandon this Error-to-string type stuff 
                 // (which is a bit crappy, no show-stopper though)
@@ -324,13 +324,13 @@ namespace VpxClient
                     return;
                 }
             }
-            else if (args.Type == VirtualInfrastructure.ServerConnection.EventType.ConnectCreated)
+            else if (args.Type == VirtualInfrastructure.ServerConnection.EventType.ConnectionSuccess)
             {
                 mConnectForm.Invoke(new ShowStatus(mConnectForm.WaitStatus), mTxtLoad);
                 // XXX postInit is run in the thread callback after the event is fired
                 mConnectForm.Invoke(new ConnectionCreated(PostInit), args.ServiceInstance, args.ServiceContent);
             }
-            else if (args.Type == VirtualInfrastructure.ServerConnection.EventType.Disconnected)
+            else if (args.Type == VirtualInfrastructure.ServerConnection.EventType.Disconnection)
             {
                 mCnxSpec.ConnectEventHandler = null;
                 OnServerDisconnected();
@@ -355,7 +355,7 @@ namespace VpxClient
             mMainForm.Show();
             // everything is in place now.
 
-            Log.Trace("main UI displayed", Log.TraceType.perf);
+            Log.Trace("main UI displayed", Log.TraceType.Profiling);
             if (mConnectAndLogin)
             {
                 mConnectForm.Hide();
@@ -479,25 +479,25 @@ namespace VpxClient
                         case 'r':
                             break;
                         case 'e':
-                            Log.Enabled |= Log.TraceType.errors;
+                            Log.Enabled |= Log.TraceType.Error;
                             break;
                         case 'w':
-                            Log.Enabled |= Log.TraceType.warnings;
+                            Log.Enabled |= Log.TraceType.Warning;
                             break;
                         case 'c':
-                            Log.Enabled |= Log.TraceType.critpath;
+                            Log.Enabled |= Log.TraceType.CriticalInfo;
                             break;
                         case 'q':
-                            Log.Enabled |= Log.TraceType.info;
+                            Log.Enabled |= Log.TraceType.QuickInfo;
                             break;
                         case 'p':
-                            Log.Enabled |= Log.TraceType.perf;
+                            Log.Enabled |= Log.TraceType.Profiling;
                             break;
                         case 's':
-                            Log.Enabled |= Log.TraceType.serverLog;
+                            Log.Enabled |= Log.TraceType.ServerMessages;
                             break;
                         case 'd':
-                            Log.Enabled |= Log.TraceType.misc;
+                            Log.Enabled |= Log.TraceType.DetailedInfo;
                             break;
                     }
                 }

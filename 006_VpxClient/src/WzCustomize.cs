@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
 using EvteTo;
+using Version = EvteTo.Version;
+using GuestOSType = VpxClient.ImageCustomization.GuestOSType;
 
 namespace VpxClient
 {

@@ -5,6 +5,7 @@ namespace VpxClient
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Xml;
+	using GuestOSType = VpxClient.ImageCustomization.GuestOSType;
 
 	/// <summary>
 	/// Summary description for WzCustomizeCpuName.

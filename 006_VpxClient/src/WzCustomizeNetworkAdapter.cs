@@ -6,6 +6,7 @@ namespace VpxClient
    using System.ComponentModel;
    using System.Windows.Forms;
    using System.Xml.Serialization;
+   using GuestOSType = VpxClient.ImageCustomization.GuestOSType;
 
    //-----------------------------------------------------------------------------
    /// <summary>

@@ -7,7 +7,6 @@ using System.Xml;
 
 using EvteTo.CustomControls;
 using Vpx.Util;
-using Vpx.Common.Authoring;
 
 namespace VpxClient
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Vpx.Util;
-using Vpx.Common.Authoring;
+using GuestOSType = VpxClient.ImageCustomization.GuestOSType;
 
 namespace VpxClient
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Vpx.Util;
-using Vpx.Common.Authoring;
 
 namespace VpxClient
 {

@@ -5,7 +5,6 @@ namespace VpxClient
     using System.ComponentModel;
     using System.Windows.Forms;
     using VMDBCOMLib;
-    using CryptoSupport;
     using Vpx.Util;
 
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using VMDBCOMLib;
 
-using EvteTo.CustomControls.Wizard;
 
 namespace VpxClient
 {

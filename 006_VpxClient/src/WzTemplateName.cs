@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
-using VpxClientCommon;
 using VMDBCOMLib;
 
 namespace VpxClient

@@ -8,6 +8,7 @@ namespace VpxClient
     using EvteTo.CustomControls;
     using EvteTo.CustomControls.Win32;
     using VMDBCOMLib;
+    using ButtonState = EvteTo.CustomControls.ButtonState;
 
     /// <summary>
     /// Panel that wraps the template list and its toolbar, forwarding most view operations to the

@@ -5,7 +5,7 @@ using EvteTo.CustomControls;
 using Vim = Vmomi;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 using VpxClient.HostConfig;
 using VpxClient.HostConfig.EthernetVSwitches;
@@ -99,7 +99,7 @@ namespace VpxClient {
 		private void miNewScheduledTask_Click(object sender, System.EventArgs e)
 		{
 
-			TaskScheduler.AddSchedule(null);
+			Common.UiCommands.TaskScheduler.AddSchedule(null);
 		}
 
 		private void miRunScheduledTask_Click(object sender, System.EventArgs e)
@@ -116,7 +116,7 @@ namespace VpxClient {
 		private void miScheduledTaskProperties_Click(object sender, System.EventArgs e)
 		{
 			SchedulerTaskInfo taskInfo = (SchedulerTaskInfo)mEntities[0];
-			TaskScheduler.RescheduleTask(taskInfo.ScheduledTask);
+			Common.UiCommands.TaskScheduler.RescheduleTask(taskInfo.ScheduledTask);
 		}
 
 		private void miVmShutDownGuest_Click(object sender, System.EventArgs e)
@@ -205,7 +205,7 @@ namespace VpxClient {
 
 		private void miAddHost_Click(object sender, System.EventArgs e)
 		{
-			Cluster.AddHost( (Vim.ClusterComputeResource)mEntities[0], null );
+			Common.UiCommands.Cluster.AddHost( (Vim.ClusterComputeResource)mEntities[0], null );
 		}
 
 		private void miClusterRemove_Click(object sender, System.EventArgs e)
@@ -553,7 +553,7 @@ namespace VpxClient {
 		private void miClusterSettings_Click(object sender, System.EventArgs e)
 		{
 			Vmomi.ClusterComputeResource cluster = mEntities[0] as Vmomi.ClusterComputeResource;
-			Cluster.Edit(cluster);
+			Common.UiCommands.Cluster.Edit(cluster);
 		}
 
 		private void miRelocateVmFiles_Click (object sender, System.EventArgs e)

@@ -25,7 +25,7 @@ namespace ServerStandIn
       public Fault(string type, params object[] fields) : base(type) { Data = Val.Data(type, fields); }
    }
 
-   public class ServerCore
+   public partial class ServerCore
    {
       public readonly object Lock = new object();
       public string Address = "127.0.0.1";
@@ -156,6 +156,20 @@ namespace ServerStandIn
 
       #region Methods
 
+      /// <summary>
+      /// The methods the job areas add, by wire name; each area's file (ServerCore.Area.cs) registers
+      /// its own from a static field initializer.
+      /// </summary>
+      static Dictionary<string, Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val>> sMethods;
+
+      static bool Register(string method, Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val> run)
+      {
+         if (sMethods == null)
+            sMethods = new Dictionary<string, Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val>>();
+         sMethods[method] = run;
+         return true;
+      }
+
       /// <summary>Reply of a waitForUpdates that stays open.</summary>
       internal static readonly Val Pending = new Val();
 
@@ -166,6 +180,9 @@ namespace ServerStandIn
       {
          if (target == null)
             throw new Fault("vmodl.fault.ManagedObjectNotFound");
+         Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val> run;
+         if (sMethods != null && sMethods.TryGetValue(method, out run))
+            return run(this, s, target, args);
          switch (method)
          {
             case "retrieveContent":

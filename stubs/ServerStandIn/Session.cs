@@ -131,6 +131,9 @@ namespace ServerStandIn
       void Reply(string cmd, string path, Val value, string status)
       {
          List<string[]> batch = new List<string[]>();
+         // A fault carries its message, as the client reads it (FaultObject.Msg is not optional).
+         if (status == "error" && value != null && value.Get("msg") == null)
+            value = value.With("msg", Val.Str(value.Type));
          if (value != null)
             batch.Add(new string[] { "SET", cmd + path, Val.Document(value) });
          batch.Add(new string[] { "SET", cmd + "status/", status });

@@ -11,13 +11,13 @@ namespace VpxClient.AddHostWizard
    using VpxClient.Common;
    using VpxClient.Common.Localization;
    using VpxClient.Common.Util;
-   using VpxClient.Common.EventHandling;
 
    using VpxClient.TaskScheduler;
    using VpxClient.TocWizard;
 
    using Vmomi.Action;
    using VirtualInfrastructure;
+   using InventoryData = VpxClient.Common.InventoryData;
 
    /// <summary>
    /// Wizard for adding a host to the inventory.

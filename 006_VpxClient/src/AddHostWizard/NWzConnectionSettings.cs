@@ -4,12 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Vmomi;
-using VpxClient.Common.Globals;
-using VpxClient.Common.LWPDelegates;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.PropertiesDialog.Pages;
 using Resource = VpxClient.Common.Localization.Resource;
+using Fault = Vmomi.Fault;
 
 namespace VpxClient.AddHostWizard
 {

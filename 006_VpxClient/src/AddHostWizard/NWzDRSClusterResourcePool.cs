@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using VpxClient.Common;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Vpxa;
-using VpxClient.Common.Vmdb;
 
 namespace VpxClient.AddHostWizard
 {

@@ -1,7 +1,7 @@
 using System;
-using Vmomi = VpxClient.Vmomi;
 using VpxClient.Common.Localization;
 using VpxClient.Common;
+using Util = VpxClient.Common.Util;
 
 namespace VpxClient.Admin
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using EvteTo.Vim.Cdk;
-using EvteTo.Vim.Cdk.UI;
 using VpxClient.Common.Util;
 using VpxClient.Common;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.Vmdb;
 
 namespace VpxClient.Admin
 {

@@ -6,7 +6,7 @@ using System.Text;
 using VirtualInfrastructure;
 using VmomiSupport;
 
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using EvteTo.CustomControls;
 
 using Button = System.Windows.Forms.Button;
@@ -15,7 +15,6 @@ using CheckBox = System.Windows.Forms.CheckBox;
 using VpxClient.Common.Localization;
 using VpxClient.Common;
 using VpxClient.Common.Util;
-using VpxClient.Common.UiHelpers;
 using VpxClient.HostConfig;
 
 

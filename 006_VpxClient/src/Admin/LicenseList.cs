@@ -5,14 +5,8 @@ using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VirtualInfrastructure ;
 using VirtualInfrastructure.Utils ;
-using VirtualInfrastructure.Flex ;
-using VirtualInfrastructure.DeferredTask ;
 using VpxClient.Common.Util;
-using VpxClient.Common.UIControls;
-using VpxClient.InvTree;
-using VpxClient.Common.ExtRemoteConsole;
 using VpxClient.Common.Localization;
-using VpxClient.Navigator.TreeControl.DataAccess;
 using Vmomi;
 using VpxClient.Common;
 namespace VpxClient.Admin

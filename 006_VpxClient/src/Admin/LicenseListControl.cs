@@ -8,7 +8,7 @@ using M = VmomiSupport.MetaTypes;
 
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using Vmomi;
 namespace VpxClient.Admin
 {

@@ -1,7 +1,6 @@
 namespace VpxClient.Admin
 {
     using System;
-    using Vmomi = VpxClient.Vmomi;
     using VpxClient.Common.Localization;
     using System.Windows.Forms;
 

@@ -4,7 +4,7 @@ namespace VpxClient.Admin {
    using System.Text;
    using System.Windows.Forms;
 
-   using VpxClient.Common.UICommands.SessionManagement;
+   using static VpxClient.Common.UICommands.SessionManagement;
    
    using VpxClient.Common.Localization;
 

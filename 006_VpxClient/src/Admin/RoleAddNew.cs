@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using Vmomi = EvteTo.Vim;
 
 namespace VpxClient.Admin
 {

@@ -14,7 +14,6 @@ using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 using VpxClient.Common;
 
-using Vmomi = Vmomi;
 
 using EvteTo.CustomControls;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using VpxClient.Common.Localization;
-using Vmomi.AuthorizationManager;
+using static Vmomi.AuthorizationManager;
 
 using VirtualInfrastructure;
 using VpxClient.Common;

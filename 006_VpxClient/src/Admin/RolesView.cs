@@ -4,14 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Vim = Vmomi.VirtualInfrastructure;
-using VmomiSupport = Vmomi.VmomiSupport;
 
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using EvteTo.CustomControls;
 using Vmomi.Core;
 using Vmomi;
+using UICommands = VpxClient.Common.UICommands;
 
 
 namespace VpxClient.Admin {

@@ -376,11 +376,11 @@ namespace VpxClient.Admin
          this.mCheckboxNavView.TabStyleButtons = false;
          this.mCheckboxNavView.ToolbarProp = "";
          this.mCheckboxNavView.TopSeparator = false;
-         this.mCheckboxNavView.TreeFilter = ((VpxClient.Maps.NavView.TreeFilters)(((((VpxClient.Maps.NavView.TreeFilters.ComputeResourceFolders | VpxClient.Maps.NavView.TreeFilters.HostSystems) 
-            | VpxClient.Maps.NavView.TreeFilters.VirtualMachines) 
-            | VpxClient.Maps.NavView.TreeFilters.ComputeResources) 
-            | VpxClient.Maps.NavView.TreeFilters.ResourcePools)));
-         this.mCheckboxNavView.TreeStyle = VpxClient.Maps.NavView.TreeStyles.Physical;
+         this.mCheckboxNavView.TreeFilter = ((VpxClient.NavView.TreeFilters)(((((VpxClient.NavView.TreeFilters.ComputeResourceFolders | VpxClient.NavView.TreeFilters.HostSystems) 
+            | VpxClient.NavView.TreeFilters.VirtualMachines) 
+            | VpxClient.NavView.TreeFilters.ComputeResources) 
+            | VpxClient.NavView.TreeFilters.ResourcePools)));
+         this.mCheckboxNavView.TreeStyle = VpxClient.NavView.TreeStyles.Physical;
          this.mCheckboxNavView.ViewID = EvteTo.CustomControls.ViewID.Network;
          this.mCheckboxNavView.ViewType = EvteTo.CustomControls.ViewType.NRM;
          this.mCheckboxNavView.Visible = ((bool)(resources.GetObject("mCheckboxNavView.Visible")));

@@ -1,4 +1,3 @@
-using Vmomi = Vmomi.Sessions;
 
 namespace VpxClient.Admin
 {

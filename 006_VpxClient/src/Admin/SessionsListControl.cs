@@ -9,7 +9,7 @@ using EvteTo.CustomControls;
 using VpxClient.Common.Util.Formatting;
 using VpxClient.Common.Localization;
 using VpxClient.Common.UICommands;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 
 namespace VpxClient.Admin
 {

@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using VmomiA = Vmomi.Alarm;
 using VmomiE = Vmomi.Event;
-using Vim25Api = Vmomi.Vim25Api;
 using VpxClient.Common;
-using AxTomSawyerPrintEngineLib;
-using TomSawyerPrintEngineLib;
-using VpxClient.CoachingContext;
 
 namespace VpxClient.Alarm
 {

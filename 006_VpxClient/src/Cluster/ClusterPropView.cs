@@ -4,13 +4,10 @@ using System.Windows.Forms;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 
-using VmomiClasses.ConfigSubsystem;
-using VmomiClasses.ReflectionSubsystem;
 
 using EvteTo.CustomControls;
 
 using VpxClient.Common;
-using VpxClient.Common.Cluster;
 using VpxClient.Common.Controls;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;

@@ -13,6 +13,7 @@ using VpxClient.Common.InventoryData;
 using VpxClient.Common.Controls;
 using VirtualInfrastructure.Utils;
 using EvteTo.CustomControls;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient.Cluster
 {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Vpx = VirtualInfrastructure.Vpx;
 using VpxClient.Common;
 using VpxClient.Common.Controls;
 using VpxClient.Common.Util;

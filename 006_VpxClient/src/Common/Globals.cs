@@ -9,14 +9,9 @@ using System.Resources;
 using System.IO;
 using System.Net.Sockets;
 using VirtualInfrastructure;
-using VpxClient.Common.VmCommands;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.WizardModel;
-using VpxClient.Common.Wizards.VmProvision;
-using VpxClient.Common.MksControl;
-using VpxClient.Common.Views;
 using Vmomi;
 
 namespace VpxClient.Common

@@ -5,7 +5,6 @@ using VirtualInfrastructure;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.Views;
 using Vmomi;
 using Component = System.ComponentModel.Component;
 

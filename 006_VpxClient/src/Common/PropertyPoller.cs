@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using Vmomi;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 
 
 

@@ -6,12 +6,13 @@ using System.Windows.Forms;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using Vmomi;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Controls;
 using VmomiSupport;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient.Common
 {

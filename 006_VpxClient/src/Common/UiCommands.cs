@@ -8,7 +8,6 @@ namespace VpxClient.Common
     using Vmomi;
     using Vmomi.Host;
     using VmomiSupport;
-    using VpxClient.Cluster.ClusterProperties.Drs;
     using VpxClient.VM;
     using VpxClient.Common;
     using VpxClient.Common.InventoryData;
@@ -30,6 +29,7 @@ namespace VpxClient.Common
     using Vmomi.Scheduler;
     using Vmomi.Event;
     using Vmomi.Cluster;
+    using MetaTypes = VmomiSupport.MetaTypes;
 
 
     //
@@ -232,7 +232,7 @@ namespace VpxClient.Common
                     DatacenterNode dcNode = (DatacenterNode)Globals.Vmomi.InventoryData.GetNodeFromObject(datacenter);
 
                     Vmomi.Folder parent;
-                    if (NavView.TreeStyles.Hosts_VMs == Globals.TheNavView.TreeStyle)
+                    if (NavView.TreeStyles.Physical == Globals.TheNavView.TreeStyle)
                     {
                             parent = (Vmomi.Folder)dcNode.RootComputeResourceFolder.ManagedObject;
                     }
@@ -262,7 +262,7 @@ namespace VpxClient.Common
 
                 DatacenterNode dcNode = (DatacenterNode)Globals.Vmomi.InventoryData.GetNodeFromObject(dc);
 
-                if (NavView.TreeStyles.Hosts_VMs == Globals.TheNavView.TreeStyle)
+                if (NavView.TreeStyles.Physical == Globals.TheNavView.TreeStyle)
                 {
                     if (dcNode != null && dcNode.RootComputeResourceFolder == null)
                         return false;

@@ -4,7 +4,6 @@ using VirtualInfrastructure;
 using System.Windows.Forms;
 using System.Threading;
 using Vmomi;
-using Vmomi.View;
 
 
 namespace VpxClient.DatastoreBrowserClient

@@ -5,7 +5,6 @@ using VirtualInfrastructure.Utils;
 using Vmomi;
 using EvteTo.CustomControls;
 using VpxClient.Common;
-using VpxClient.Common.OsInterfaces;
 using VpxClient.Common.Util;
 using RegKey = VpxClient.Common.Util.Helper.RegKey;
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VpxClient.Common;
+using Localization = VpxClient.Common.Localization;
 
 namespace VpxClient.HostConfig
 {

@@ -12,11 +12,9 @@ namespace VpxClient.HostConfig {
    using VpxClient.Common.Util;
 
    using Vmomi.Core;
-   using Vmomi.Core.Types;
    using Vmomi.Host;
    using PropertyCollector = Vmomi.Core.PropertyCollector;
    using VmomiSupport;
-   using VmomiSupport.OnlineHelp;
 
    /// <summary>
    /// Summary description for DNSConfig.
@@ -320,7 +318,7 @@ namespace VpxClient.HostConfig {
          this.headerLabel1.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("headerLabel1.AutoScrollMargin")));
          this.headerLabel1.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("headerLabel1.AutoScrollMinSize")));
          this.headerLabel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("headerLabel1.BackgroundImage")));
-         this.headerLabel1.BorderStyle = EvteTo.CustomControls.HeaderLabel.Style.DottedLine;
+         this.headerLabel1.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.headerLabel1.Caption = "Host Identification";
          this.headerLabel1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("headerLabel1.Dock")));
          this.headerLabel1.Enabled = ((bool)(resources.GetObject("headerLabel1.Enabled")));
@@ -342,7 +340,7 @@ namespace VpxClient.HostConfig {
          this.headerLabel4.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("headerLabel4.AutoScrollMargin")));
          this.headerLabel4.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("headerLabel4.AutoScrollMinSize")));
          this.headerLabel4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("headerLabel4.BackgroundImage")));
-         this.headerLabel4.BorderStyle = EvteTo.CustomControls.HeaderLabel.Style.Line;
+         this.headerLabel4.BorderStyle = VpxClient.HeaderLabel.Style.Line;
          this.headerLabel4.Caption = "DNS and Routing";
          this.headerLabel4.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("headerLabel4.Dock")));
          this.headerLabel4.Enabled = ((bool)(resources.GetObject("headerLabel4.Enabled")));
@@ -408,7 +406,7 @@ namespace VpxClient.HostConfig {
          this.headerLabel2.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("headerLabel2.AutoScrollMargin")));
          this.headerLabel2.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("headerLabel2.AutoScrollMinSize")));
          this.headerLabel2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("headerLabel2.BackgroundImage")));
-         this.headerLabel2.BorderStyle = EvteTo.CustomControls.HeaderLabel.Style.DottedLine;
+         this.headerLabel2.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.headerLabel2.Caption = "DNS Servers";
          this.headerLabel2.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("headerLabel2.Dock")));
          this.headerLabel2.Enabled = ((bool)(resources.GetObject("headerLabel2.Enabled")));
@@ -496,7 +494,7 @@ namespace VpxClient.HostConfig {
          this.headerLabel5.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("headerLabel5.AutoScrollMargin")));
          this.headerLabel5.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("headerLabel5.AutoScrollMinSize")));
          this.headerLabel5.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("headerLabel5.BackgroundImage")));
-         this.headerLabel5.BorderStyle = EvteTo.CustomControls.HeaderLabel.Style.DottedLine;
+         this.headerLabel5.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.headerLabel5.Caption = "Search Domains";
          this.headerLabel5.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("headerLabel5.Dock")));
          this.headerLabel5.Enabled = ((bool)(resources.GetObject("headerLabel5.Enabled")));
@@ -562,7 +560,7 @@ namespace VpxClient.HostConfig {
          this.headerLabel3.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("headerLabel3.AutoScrollMargin")));
          this.headerLabel3.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("headerLabel3.AutoScrollMinSize")));
          this.headerLabel3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("headerLabel3.BackgroundImage")));
-         this.headerLabel3.BorderStyle = EvteTo.CustomControls.HeaderLabel.Style.DottedLine;
+         this.headerLabel3.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.headerLabel3.Caption = "Default Gateways";
          this.headerLabel3.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("headerLabel3.Dock")));
          this.headerLabel3.Enabled = ((bool)(resources.GetObject("headerLabel3.Enabled")));

@@ -3,17 +3,9 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using VpxCryptoUtil;
-using VpxClient.Common.Constants;
-using VpxClient.Common.DBObjects;
-using VpxClient.Common.Interfaces;
+using static VpxClient.Common.Constants;
 using VpxClient.Common.Localization;
-using VpxClient.Common.ManagedObjects;
-using VpxClient.Common.Security;
 using VpxClient.Common.Util;
-using VpxClient.Common.View;
-using VpxClient.Common.WizardFramework;
-using VpxClient.Common.Constants.ControlNames;
 using EvteTo.CustomControls;
 
 namespace VpxClient.HostConfig

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VpxClient.Common.Util;
-using VpxClient.Common.DataObj;
 
 namespace VpxClient.HostConfig
 {

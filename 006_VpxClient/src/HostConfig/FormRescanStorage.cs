@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using EvteTo.Vim;
-using EvteTo.Vui;
 
 
 namespace VpxClient.HostConfig

@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using EvteTo.Vim;
-using Vmomi.VimCommon;
 using VirtualInfrastructure.Utils ;
 using EvteTo.CustomControls;
-using VpxClient.InventoryContent;
 namespace VpxClient.HostConfig
 {
 	/// <summary>

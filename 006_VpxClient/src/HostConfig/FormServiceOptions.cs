@@ -9,8 +9,6 @@ using VirtualInfrastructure.Utils;
 
 namespace VpxClient.HostConfig
 {
-	using HostConfig = Vmomi.Host;
-
 	public class FormServiceOptions : FormPropertiesBase 
 	{
       private PanelEx panelEx1;
@@ -22,8 +20,8 @@ namespace VpxClient.HostConfig
       private System.Windows.Forms.Button mStopButton;
       private System.Windows.Forms.Button mStartButton;
       private System.Windows.Forms.Label mStatus;
-      private HostConfig.Service mServiceInfo;
-      private HostConfig.ServiceSystem mServiceSystem;
+      private Vmomi.Host.Service mServiceInfo;
+      private Vmomi.Host.ServiceSystem mServiceSystem;
       private string mServiceName;
       private string mAuto;
       private string mManual;
@@ -41,9 +39,9 @@ namespace VpxClient.HostConfig
 			//
 			InitializeComponent();
 
-         mAuto = TypeOps.ServerGivenEnumName(HostConfig.Service.Policy.automatic);
-         mManual = TypeOps.ServerGivenEnumName(HostConfig.Service.Policy.off);
-         mNormal = TypeOps.ServerGivenEnumName(HostConfig.Service.Policy.on);
+         mAuto = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.automatic);
+         mManual = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.off);
+         mNormal = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.on);
 
          this.mStartButton.Click += new EventHandler(this.mStartButton_Click);
          this.mStopButton.Click += new EventHandler(this.mStopButton_Click);
@@ -56,7 +54,7 @@ namespace VpxClient.HostConfig
       /// <summary>
       /// serviceInfo must not be null; its Key is used to find the service again after each action.
       /// </summary>
-      public void Init(HostConfig.Service serviceInfo, string sName)
+      public void Init(Vmomi.Host.Service serviceInfo, string sName)
       {
          VpxDebug.Assert(null != serviceInfo);
 
@@ -118,7 +116,7 @@ namespace VpxClient.HostConfig
       /// Must be set before any start, stop or restart button is clicked; those handlers and
       /// RefreshServiceInfo call it without a null check.
       /// </summary>
-      public HostConfig.ServiceSystem ServiceSystem 
+      public Vmomi.Host.ServiceSystem ServiceSystem 
       {
          set { mServiceSystem = value; }
       }
@@ -141,8 +139,8 @@ namespace VpxClient.HostConfig
       /// </summary>
       private void RefreshServiceInfo()
       {
-         HostConfig.ServiceArray aServices = mServiceSystem.GetServiceInfo().Service;
-         foreach( HostConfig.Service svc in aServices)
+         Vmomi.Host.ServiceArray aServices = mServiceSystem.GetServiceInfo().Service;
+         foreach( Vmomi.Host.Service svc in aServices)
          {
             if(svc.Key == mServiceInfo.Key)
             {
@@ -155,7 +153,7 @@ namespace VpxClient.HostConfig
          }
       }
 
-      public HostConfig.Service ChangedServiceInfo
+      public Vmomi.Host.Service ChangedServiceInfo
       {
          // Null means neither a start, stop or restart succeeded nor a policy radio changed, so
          // the caller can skip refreshing its view.

@@ -10,7 +10,6 @@ using VpxClient.Common.Localization;
 
 using LSource = Vmomi.LicenseManager.LicenseSource;
 using LServer = Vmomi.LicenseManager.LicenseServer;
-using LServerAvailability = Vmomi.LicenseManager.LicenseServerAvailability;
 using LLicense = Vmomi.LicenseManager.LocalLicense;
 
 namespace VpxClient.HostConfig

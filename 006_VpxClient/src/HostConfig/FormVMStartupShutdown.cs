@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using Vmomi;
 using Vmomi.Host;
 using EvteTo.CustomControls;
-using VpxClient.Common.Dataserviceable;
-using VpxClient.Common.FormBase;
 using VpxClient.Common.Localization;
-using VpxClient.Common.TaskBase;
 using VpxClient.Common.Util;
 
 namespace VpxClient.HostConfig {

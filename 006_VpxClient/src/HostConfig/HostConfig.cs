@@ -11,9 +11,6 @@ namespace VpxClient.HostConfig
    using VpxClient.Common.Util;
    using VpxClient.Common.InventoryData;
    using VpxClient.Common.Localization;
-   using VpxClient.Common.Wizard;
-   using VpxClient.Common.VpxdConnection;
-   using VpxClient.Common.VmomiConnection;
 
    using Vmomi = Vmomi;
    using VmomiSupport = VmomiSupport;

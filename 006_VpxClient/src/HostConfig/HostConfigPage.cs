@@ -3,9 +3,8 @@ using System.Drawing;
 using VpxClient.Common.Util;
 using VpxClient.HostConfig;
 using VirtualInfrastructure;
-using Vmomi.Mo;
 using Vmomi.Host;
-using Vmomi.Task;
+using static Vmomi.Task;
 
 namespace VpxClient.HostConfig
 {

@@ -12,6 +12,7 @@ using VpxClient.Common.Util;
 using Vmomi.Option;
 using VmomiSupport;
 using VirtualInfrastructure.Events;
+using LicenseManager = Vmomi.LicenseManager;
 
 namespace VpxClient.HostConfig
 {
@@ -645,13 +646,13 @@ namespace VpxClient.HostConfig
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(LicenseConfig));
 			this.mEditSourceLink = new EvteTo.CustomControls.LinkLabelEx();
-			this.mLicensedFeaturesHeader = new VpxClient.HostConfig.HeaderLabel();
-			this.staticLicenseSources = new VpxClient.HostConfig.HeaderLabel();
+			this.mLicensedFeaturesHeader = new VpxClient.HeaderLabel();
+			this.staticLicenseSources = new VpxClient.HeaderLabel();
 			this.mRowLicenseServer = new VpxClient.HostConfig.ConfigSummaryRow();
 			this.mRowLicenseFile = new VpxClient.HostConfig.ConfigSummaryRow();
-			this.staticHostEditionHeader = new VpxClient.HostConfig.HeaderLabel();
+			this.staticHostEditionHeader = new VpxClient.HeaderLabel();
 			this.mEditEditionLink = new EvteTo.CustomControls.LinkLabelEx();
-			this.mAddOnsHeader = new VpxClient.HostConfig.HeaderLabel();
+			this.mAddOnsHeader = new VpxClient.HeaderLabel();
 			this.mAddOnsLink = new EvteTo.CustomControls.LinkLabelEx();
 			this.panelHostFeatures = new System.Windows.Forms.Panel();
 			this.panelAddOnFeatures = new System.Windows.Forms.Panel();
@@ -694,7 +695,7 @@ namespace VpxClient.HostConfig
 			this.mLicensedFeaturesHeader.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("mLicensedFeaturesHeader.AutoScrollMargin")));
 			this.mLicensedFeaturesHeader.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("mLicensedFeaturesHeader.AutoScrollMinSize")));
 			this.mLicensedFeaturesHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("mLicensedFeaturesHeader.BackgroundImage")));
-			this.mLicensedFeaturesHeader.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.Line;
+			this.mLicensedFeaturesHeader.BorderStyle = VpxClient.HeaderLabel.Style.Line;
 			this.mLicensedFeaturesHeader.Caption = "Licensed Features";
 			this.mLicensedFeaturesHeader.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("mLicensedFeaturesHeader.Dock")));
 			this.mLicensedFeaturesHeader.Enabled = ((bool)(resources.GetObject("mLicensedFeaturesHeader.Enabled")));
@@ -716,7 +717,7 @@ namespace VpxClient.HostConfig
 			this.staticLicenseSources.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("staticLicenseSources.AutoScrollMargin")));
 			this.staticLicenseSources.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("staticLicenseSources.AutoScrollMinSize")));
 			this.staticLicenseSources.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("staticLicenseSources.BackgroundImage")));
-			this.staticLicenseSources.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.DottedLine;
+			this.staticLicenseSources.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
 			this.staticLicenseSources.Caption = "License Sources";
 			this.staticLicenseSources.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("staticLicenseSources.Dock")));
 			this.staticLicenseSources.Enabled = ((bool)(resources.GetObject("staticLicenseSources.Enabled")));
@@ -782,7 +783,7 @@ namespace VpxClient.HostConfig
 			this.staticHostEditionHeader.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("staticHostEditionHeader.AutoScrollMargin")));
 			this.staticHostEditionHeader.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("staticHostEditionHeader.AutoScrollMinSize")));
 			this.staticHostEditionHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("staticHostEditionHeader.BackgroundImage")));
-			this.staticHostEditionHeader.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.DottedLine;
+			this.staticHostEditionHeader.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
 			this.staticHostEditionHeader.Caption = "ESX Server License Type";
 			this.staticHostEditionHeader.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("staticHostEditionHeader.Dock")));
 			this.staticHostEditionHeader.Enabled = ((bool)(resources.GetObject("staticHostEditionHeader.Enabled")));
@@ -832,7 +833,7 @@ namespace VpxClient.HostConfig
 			this.mAddOnsHeader.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("mAddOnsHeader.AutoScrollMargin")));
 			this.mAddOnsHeader.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("mAddOnsHeader.AutoScrollMinSize")));
 			this.mAddOnsHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("mAddOnsHeader.BackgroundImage")));
-			this.mAddOnsHeader.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.DottedLine;
+			this.mAddOnsHeader.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
 			this.mAddOnsHeader.Caption = "Add-Ons";
 			this.mAddOnsHeader.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("mAddOnsHeader.Dock")));
 			this.mAddOnsHeader.Enabled = ((bool)(resources.GetObject("mAddOnsHeader.Enabled")));

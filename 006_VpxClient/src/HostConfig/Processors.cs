@@ -9,10 +9,11 @@ namespace VpxClient.HostConfig {
    using VpxClient.Common.Localization;
    using VpxClient.Common.InventoryData;
    using VpxClient.Common.Util;
-   using Vmomi.Core.PropertyCollector;
+   using static Vmomi.Core.PropertyCollector;
    using Vmomi.Host;
    using VmomiSupport;
    using Vci = Vmomi;
+   using MetaTypes = VmomiSupport.MetaTypes;
 
    /// <summary>
    /// Host settings page for processor details; hyperthreading can be edited only with the

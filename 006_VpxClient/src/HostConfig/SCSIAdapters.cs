@@ -14,6 +14,7 @@ using Resource = VpxClient.Common.Localization.Resource;
 using Dialogs = VpxClient.Common.Util.Dialogs;
 using Format = VpxClient.Common.Util.Format;
 using Helper = VpxClient.Common.Util.Helper;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 
 #endregion
 

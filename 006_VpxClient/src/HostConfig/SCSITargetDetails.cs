@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using EvteTo.CustomControls;
-using EvteTo.Win32;
 using System.Windows.Forms;
 using Vmomi.Host;
 using VpxClient.Common.Localization;
@@ -516,7 +515,7 @@ namespace VpxClient.HostConfig
                 // nothing.
                 if ((mStorageSystem != null) && (lvi.SubItems[1].Text != ""))
                 {
-                    HostConfig.DatastoresAndVolumes.FormMultipathing formMultipathing = new HostConfig.DatastoresAndVolumes.FormMultipathing();
+                    VpxClient.HostConfig.DatastoresAndVolumes.FormMultipathing formMultipathing = new VpxClient.HostConfig.DatastoresAndVolumes.FormMultipathing();
                     formMultipathing.SetData(mStorageSystem, lvi.SubItems[1].Text);
                     formMultipathing.ShowDialog();
                 }

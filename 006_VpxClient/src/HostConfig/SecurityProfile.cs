@@ -7,8 +7,9 @@ using EvteTo.CustomControls;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VirtualInfrastructure;
+using Globals = VpxClient.Common.Globals;
 
 namespace VpxClient.HostConfig
 {
@@ -425,14 +426,14 @@ namespace VpxClient.HostConfig
 		this.viewIDObject1 = new EvteTo.CustomControls.ViewIDObject();
 		this.mlinkFirewallProperties = new EvteTo.CustomControls.LinkLabelEx();
 		this.panelFirewallOpenPorts = new System.Windows.Forms.Panel();
-		this.headerLabel2 = new VpxClient.HostConfig.HeaderLabel();
+		this.headerLabel2 = new VpxClient.HeaderLabel();
 		this.mlinkEditDelegate = new EvteTo.CustomControls.LinkLabelEx();
 		this.staticVMDelegate = new System.Windows.Forms.Label();
 		this.staticVMDelegateLabel = new System.Windows.Forms.Label();
 		this.panelDelegate = new System.Windows.Forms.Panel();
 		this.mRowUserName = new VpxClient.HostConfig.ConfigSummaryRow();
-		this.staticHeader = new VpxClient.HostConfig.HeaderLabel();
-		this.staticFirewallHeader = new VpxClient.HostConfig.HeaderLabel();
+		this.staticHeader = new VpxClient.HeaderLabel();
+		this.staticFirewallHeader = new VpxClient.HeaderLabel();
 		this.panelDelegate.SuspendLayout();
 		this.SuspendLayout();
 		// 
@@ -498,7 +499,7 @@ namespace VpxClient.HostConfig
 		this.headerLabel2.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("headerLabel2.AutoScrollMargin")));
 		this.headerLabel2.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("headerLabel2.AutoScrollMinSize")));
 		this.headerLabel2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("headerLabel2.BackgroundImage")));
-		this.headerLabel2.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.DottedLine;
+		this.headerLabel2.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
 		this.headerLabel2.Caption = null;
 		this.headerLabel2.Closed = false;
 		this.headerLabel2.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("headerLabel2.Dock")));
@@ -641,7 +642,7 @@ namespace VpxClient.HostConfig
 		this.staticHeader.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("staticHeader.AutoScrollMargin")));
 		this.staticHeader.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("staticHeader.AutoScrollMinSize")));
 		this.staticHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("staticHeader.BackgroundImage")));
-		this.staticHeader.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.Line;
+		this.staticHeader.BorderStyle = VpxClient.HeaderLabel.Style.Line;
 		this.staticHeader.Caption = "Security Profile";
 		this.staticHeader.Closed = false;
 		this.staticHeader.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("staticHeader.Dock")));
@@ -664,7 +665,7 @@ namespace VpxClient.HostConfig
 		this.staticFirewallHeader.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("staticFirewallHeader.AutoScrollMargin")));
 		this.staticFirewallHeader.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("staticFirewallHeader.AutoScrollMinSize")));
 		this.staticFirewallHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("staticFirewallHeader.BackgroundImage")));
-		this.staticFirewallHeader.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.DottedLine;
+		this.staticFirewallHeader.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
 		this.staticFirewallHeader.Caption = "Firewall";
 		this.staticFirewallHeader.Closed = false;
 		this.staticFirewallHeader.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("staticFirewallHeader.Dock")));

@@ -3,15 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using VmomiSupport;
 using VirtualInfrastructure;
-using VirtualInfrastructure.Util;
 using VpxClient.Common;
 using Vmomi.Host;
 using Vmomi;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient.HostConfig
 {

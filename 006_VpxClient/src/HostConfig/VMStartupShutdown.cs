@@ -7,6 +7,7 @@ namespace VpxClient.HostConfig
    using VpxClient.Common.Localization;
    using VpxClient.Common.Util;
    using VmomiSupport;
+   using PrivilegeIds = VmomiSupport.PrivilegeIds;
 
    /// <summary>
    /// VM Startup and Shutdown Page 
@@ -217,7 +218,7 @@ namespace VpxClient.HostConfig
           this.mRowDefaultStartupDelay = new VpxClient.HostConfig.ConfigSummaryRow();
           this.mRowStartStop = new VpxClient.HostConfig.ConfigSummaryRow();
           this.mPropertiesLinkButton = new VpxClient.HostConfig.LinkButton();
-          this.staticHeader = new VpxClient.HostConfig.HeaderLabel();
+          this.staticHeader = new VpxClient.HeaderLabel();
           this.mBottomPanel = new System.Windows.Forms.Panel();
           this.staticStartupOrder = new System.Windows.Forms.Label();
           this.mStartupOrderList = new VpxClient.HostConfig.VMStartupShutdownList();
@@ -363,7 +364,7 @@ namespace VpxClient.HostConfig
           this.staticHeader.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("staticHeader.AutoScrollMargin")));
           this.staticHeader.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("staticHeader.AutoScrollMinSize")));
           this.staticHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("staticHeader.BackgroundImage")));
-          this.staticHeader.BorderStyle = VpxClient.HostConfig.HeaderLabel.Style.Line;
+          this.staticHeader.BorderStyle = VpxClient.HeaderLabel.Style.Line;
           this.staticHeader.Caption = "Virtual Machine Startup and Shutdown";
           this.staticHeader.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("staticHeader.Dock")));
           this.staticHeader.Enabled = ((bool)(resources.GetObject("staticHeader.Enabled")));

@@ -3,9 +3,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Vmomi.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.InventoryData;
 using VirtualInfrastructure;
 using EvteTo.CustomControls;
@@ -509,7 +508,7 @@ namespace VpxClient.HostConfig
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(VMStartupShutdownList));
-			this.mList = new VpxClient.HostConfig.ListViewData();
+			this.mList = new VpxClient.ListViewData();
 			this.mOrderColumnHeader = new EvteTo.CustomControls.ColumnHeaderEx();
 			this.mVMColumnHeader = new EvteTo.CustomControls.ColumnHeaderEx();
 			this.mStartupColumnHeader = new EvteTo.CustomControls.ColumnHeaderEx();

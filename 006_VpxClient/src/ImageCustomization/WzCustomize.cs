@@ -12,7 +12,7 @@ using VmomiSupport.MetaTypes;
 using Vmomi;
 using Vmomi.Action;
 using Vmomi.Vm.Customization;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 
 namespace VpxClient.ImageCustomization
 {

@@ -5,12 +5,12 @@ using VpxClient.TocWizard;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 
-using CryptoSupport;
 using VirtualInfrastructure;
 
 namespace VpxClient.ImageCustomization
 {
    using TocWizard = VpxClient.TocWizard.TocWizard;
+   using Utils = VirtualInfrastructure.Utils;
 
 	public class WzCustomizeAdminPassword : TocWzPage
 	{

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Vmomi.Vm.Customization;
-using VimApi;
 
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;

@@ -3,14 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using VpxClient.Common.Data;
-using VpxClient.Common.Drawing;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Util;
 using VpxClient.TocWizard;
-using EvteTo.Common;
-using Vim25Api = EvteTo.Vim;
+using Globals = VpxClient.Common.Globals;
 
 namespace VpxClient.ImageCustomization
 {

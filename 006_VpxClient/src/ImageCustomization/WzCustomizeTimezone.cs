@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.TocWizard;
-using Vmomi = VpxClient.Vmomi;
-using Vim = VpxClient.Vim;
 using VpxClient.Common;
 
 namespace VpxClient.ImageCustomization

@@ -5,8 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.TocWizard;
-using Vmomi = VpxClient.Vmomi;
-using Vim = VpxClient.Vim;
 using VpxClient.Common;
 
 namespace VpxClient.LegacyTemplateUpgrade
@@ -83,7 +81,7 @@ namespace VpxClient.LegacyTemplateUpgrade
    private void InitializeComponent()
    {
             ResourceManager resources = new ResourceManager(typeof(WzSelectDatastore));
-            this.mDatastoreView = new VpxClient.LegacyTemplateUpgrade.DatastoreView();
+            this.mDatastoreView = new VpxClient.DatastoreView();
             this.SuspendLayout();
             // 
             // mDatastoreView

@@ -6,9 +6,6 @@ using VpxClient.Common;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;
 using VpxClient.TocWizard;
-using VpxClient.Vmomi;
-using Vmomi = VpxClient.Vmomi;
-using Vim = VpxClient.Vim;
 
 namespace VpxClient.LegacyTemplateUpgrade
 {
@@ -93,7 +90,7 @@ namespace VpxClient.LegacyTemplateUpgrade
    private void InitializeComponent()
    {
             ResourceManager resources = new ResourceManager(typeof(WzSelectFolder));
-            this.mNavView = new VpxClient.LegacyTemplateUpgrade.NavView();
+            this.mNavView = new VpxClient.NavView();
             this.SuspendLayout();
             // 
             // mNavView
@@ -136,11 +133,11 @@ namespace VpxClient.LegacyTemplateUpgrade
             this.mNavView.TabIndex = ((int)(resources.GetObject("mNavView.TabIndex")));
             this.mNavView.TabStyleButtons = false;
             this.mNavView.TopSeparator = false;
-            this.mNavView.TreeFilter = ((VpxClient.LegacyTemplateUpgrade.NavView.TreeFilters)(((((VpxClient.LegacyTemplateUpgrade.NavView.TreeFilters.ComputeResourceFolders | VpxClient.LegacyTemplateUpgrade.NavView.TreeFilters.HostSystems) 
-            | VpxClient.LegacyTemplateUpgrade.NavView.TreeFilters.VirtualMachines) 
-            | VpxClient.LegacyTemplateUpgrade.NavView.TreeFilters.ComputeResources) 
-            | VpxClient.LegacyTemplateUpgrade.NavView.TreeFilters.ResourcePools)));
-            this.mNavView.TreeStyle = VpxClient.LegacyTemplateUpgrade.NavView.TreeStyles.Physical;
+            this.mNavView.TreeFilter = ((VpxClient.NavView.TreeFilters)(((((VpxClient.NavView.TreeFilters.ComputeResourceFolders | VpxClient.NavView.TreeFilters.HostSystems) 
+            | VpxClient.NavView.TreeFilters.VirtualMachines) 
+            | VpxClient.NavView.TreeFilters.ComputeResources) 
+            | VpxClient.NavView.TreeFilters.ResourcePools)));
+            this.mNavView.TreeStyle = VpxClient.NavView.TreeStyles.Physical;
             this.mNavView.ViewID = EvteTo.CustomControls.ViewID.Empty;
             this.mNavView.ViewType = EvteTo.CustomControls.ViewType.TreeView;
             this.mNavView.Visible = ((bool)(resources.GetObject("mNavView.Visible")));

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using Op = VpxClient.Common.Localization.Resource;
 using EvteTo.CustomControls;
 using Vmomi = VirtualInfrastructure;
+using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
 
 namespace VpxClient.LegacyTemplateUpgrade
 {

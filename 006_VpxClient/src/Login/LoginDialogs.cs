@@ -1,7 +1,7 @@
 namespace VpxClient.Login
 {
     using System.Windows.Forms;
-    using VpxClient.Utils;
+    using VpxClient.Common.Util;
 
     internal static class LoginDialogs
     {

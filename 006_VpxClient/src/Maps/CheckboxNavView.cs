@@ -5,14 +5,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
-using VmomiSupport = VpxClient.Common.VmomiSupport;
 
 using VpxClient.Common;
-using VpxClient.Plugins;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.UIExtension;
+using VirtualInfrastructure;
 
-using VirtualInfrastructure.Data.ManagedTypeInfo;
 
 #endregion
 

@@ -7,7 +7,6 @@ using VpxClient.Admin;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.InventoryData;
-using VpxClient.Extensions;
 
 namespace VpxClient.Maps
 {

@@ -8,9 +8,7 @@ namespace VpxClient.Maps
    using EvteTo.CustomControls;
    using VirtualInfrastructure;
    using VpxClient.Common;
-   using VpxClient.Common.Drawing;
    using VpxClient.Common.InventoryData;
-   using VpxClient.Common.Logging;
    using VpxClient.Common.Localization;  
 
    /// <summary>

@@ -11,8 +11,8 @@ using VmomiSupport;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.InventoryData;
-using VpxClient.Extensions;
 using VpxClient.Admin;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient.Maps
 {

@@ -9,7 +9,6 @@ using VpxClient.Common;
 using VmomiSupport;
 using g=VpxClient.Common.Globals;
 using VpxClient.Common.Localization;
-using VpxClient.Common.GraphControl;
 
 namespace VpxClient.Maps
 {

@@ -12,7 +12,6 @@ using	System.Collections.Specialized;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.Common;
-using Vmomi = VirtualInfrastructure.Memory;
 
 using VpxClient.Performance;
 
@@ -1152,7 +1151,7 @@ namespace VpxClient.Performance
       /////////////////////////////////////////////////////////////////////////
       private void PopulateDefaultMetrics(PerformanceView.MetricGroupItem item)
       {
-          VirtualInfrastructure.Memory.PerformanceManager.MetricIdArray defaultMetrics = new VirtualInfrastructure.Memory.PerformanceManager.MetricIdArray();
+          Vmomi.PerformanceManager.MetricIdArray defaultMetrics = new Vmomi.PerformanceManager.MetricIdArray();
 
           Util.PopulateMetrics(new Util.AddMetricsDelegate(defaultMetrics.Append), item, mCounterData.Metrics, mChartType, mMetricInstances);
 

@@ -1,8 +1,6 @@
 using System.Collections;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using VirtualInfrastructure.VirtualEntity.Factory;
-using Vmomi.FaultException;
 
 namespace VpxClient.Performance
 {

@@ -1,7 +1,5 @@
 using System.Collections;
 using VirtualInfrastructure.Utils;
-using VirtualInfrastructure.VirtualEntity.Factory;
-using Vmomi.FaultException;
 
 namespace VpxClient.Performance
 {

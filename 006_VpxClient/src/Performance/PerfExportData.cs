@@ -1,5 +1,5 @@
 using System.Collections;
-using Vmomi.PerformanceManager;
+using static Vmomi.PerformanceManager;
 using VirtualInfrastructure;
 
 namespace VpxClient.Performance

@@ -1,7 +1,6 @@
 using System;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using Vmomi.FaultException;
 
 
 namespace VpxClient.Performance

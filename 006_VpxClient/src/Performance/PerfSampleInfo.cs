@@ -1,5 +1,4 @@
 using VirtualInfrastructure.Utils;
-using Vmomi.FaultException;
 
 namespace VpxClient.Performance
 {

@@ -14,7 +14,6 @@ using VMMonitor=Vmomi.PerformanceManager;
 using VMNetwork=Vmomi.Network;
 using VMServInst=Vmomi.ServiceInstance;
 using VMSession=Vmomi.SessionManager;
-using VMView=Vmomi.ViewManager;
 using VMVM=Vmomi.VirtualMachine;
 
 namespace VpxClient.Performance

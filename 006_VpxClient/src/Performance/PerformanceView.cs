@@ -13,10 +13,8 @@ using EvteTo.CustomControls;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.CustomControls;
 using VpxClient.HostConfig;
 
-using Vmomi = VpxClient.Common.Vmomi;
 
 namespace VpxClient.Performance
 {

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VmomiMgr  = Vmomi.PerformanceManager;
 
 namespace VpxClient.Performance

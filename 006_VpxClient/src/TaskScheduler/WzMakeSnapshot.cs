@@ -6,14 +6,8 @@ using Vmomi.Action;
 using Vmomi.Scheduler;
 using Microsoft.Win32;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Misc;
 using VpxClient.Common.Util;
-using VmomiSupport.Conversions;
 using VmomiSupport.MetaTypes;
-using VmomiSupport.ObjectModel;
-using VmomiSupport.Rep;
-using VmomiSupport.Rep.ObjectModel;
-using VmomiSupport.Rep.SimpleAPI;
 
 namespace VpxClient.TaskScheduler
 {

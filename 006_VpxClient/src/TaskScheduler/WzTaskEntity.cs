@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using EvteTo.CustomControls;
 
-using Vim25;
 using Vmomi;
 using VpxClient.Common;
 using VpxClient;
@@ -12,7 +11,6 @@ using VpxClient.Common.Localization;
 
 using VpxClient.TocWizard;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.Operations;
 using Util = VpxClient.Common.Util;
 
 namespace VpxClient.TaskScheduler {
@@ -183,7 +181,7 @@ namespace VpxClient.TaskScheduler {
       #region Windows Form Designer generated code
       private void InitializeComponent() {
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(WzTaskEntity));
-         this.mNavView = new EvteTo.CustomControls.NavView();
+         this.mNavView = new VpxClient.NavView();
          this.SuspendLayout();
          // 
          // mNavView
@@ -227,8 +225,8 @@ namespace VpxClient.TaskScheduler {
          this.mNavView.TabIndex = ((int)(resources.GetObject("mNavView.TabIndex")));
          this.mNavView.TabStyleButtons = false;
          this.mNavView.TopSeparator = false;
-         this.mNavView.TreeFilter = EvteTo.CustomControls.NavView.TreeFilters.ComputeResourceFolders | EvteTo.CustomControls.NavView.TreeFilters.HostSystems | EvteTo.CustomControls.NavView.TreeFilters.VirtualMachines | EvteTo.CustomControls.NavView.TreeFilters.ComputeResources | EvteTo.CustomControls.NavView.TreeFilters.ResourcePools;
-         this.mNavView.TreeStyle = EvteTo.CustomControls.NavView.TreeStyles.Physical;
+         this.mNavView.TreeFilter = VpxClient.NavView.TreeFilters.ComputeResourceFolders | VpxClient.NavView.TreeFilters.HostSystems | VpxClient.NavView.TreeFilters.VirtualMachines | VpxClient.NavView.TreeFilters.ComputeResources | VpxClient.NavView.TreeFilters.ResourcePools;
+         this.mNavView.TreeStyle = VpxClient.NavView.TreeStyles.Physical;
          this.mNavView.ViewID = EvteTo.CustomControls.ViewID.ViewOne;
          this.mNavView.ViewType = EvteTo.CustomControls.ViewType.Simple;
          this.mNavView.Visible = ((bool)(resources.GetObject("mNavView.Visible")));

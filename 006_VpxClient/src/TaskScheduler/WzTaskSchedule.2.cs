@@ -4,7 +4,6 @@ using Vmomi.Scheduler;
 using VpxClient.Common.Localization;
 using System.Globalization;
 using VirtualInfrastructure.Utils;
-using VpxClient.VimService;
 using VpxClient.TocWizard;
 namespace VpxClient.TaskScheduler
 {

@@ -3,7 +3,6 @@ using VpxClient.Common;
 
 namespace VpxClient.Toolbars
 {
-    using Vmomi = VmomiSupport.BaseTypes;
 
 	public partial class DatacenterToolbar 
 	{

@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 
-using Vmomi = VmomiSupport.BaseTypes;
 
 namespace VpxClient.Toolbars
 {
@@ -103,7 +102,7 @@ namespace VpxClient.Toolbars
                     // In the Hosts and Clusters view the folder goes under the host root folder,
                     // otherwise under the VM root folder. This matches the icon that
                     // RefreshToolbar picks.
-                    if (Globals.TheNavView.TreeStyle == NavView.TreeStyles.HostsAndClusters)
+                    if (Globals.TheNavView.TreeStyle == NavView.TreeStyles.Physical)
                     {
                         Folder.CreateFolder(mRootHostFolder);
                     }
@@ -130,7 +129,7 @@ namespace VpxClient.Toolbars
         /// </summary>
         private void RefreshToolbar()
         {
-            if (Globals.TheNavView.TreeStyle == NavView.TreeStyles.HostsAndClusters)
+            if (Globals.TheNavView.TreeStyle == NavView.TreeStyles.Physical)
             {
                 mButtonNewFolder.BackgroundImageEx = new System.Drawing.Bitmap(
                     Resource.GetImage("buttons/new-folder"));

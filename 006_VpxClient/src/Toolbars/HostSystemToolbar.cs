@@ -5,10 +5,9 @@ using VmomiSupport;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 
-using Vmomi = VmomiSupport.BaseTypes;
 
 namespace VpxClient.Toolbars
 {

@@ -6,6 +6,7 @@ using VpxClient.Common;
 using VpxClient.Common.Localization;
 
 using EvteTo.CustomControls;
+using ButtonState = EvteTo.CustomControls.ButtonState;
 
 namespace VpxClient.Toolbars
 {

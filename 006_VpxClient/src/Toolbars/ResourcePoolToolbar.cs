@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using VmomiSupport;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 
-using Vmomi = VmomiSupport.BaseTypes;
 
 namespace VpxClient.Toolbars
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using VmomiSupport;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 
 namespace VpxClient.Toolbars
@@ -47,11 +47,11 @@ namespace VpxClient.Toolbars
                 case "NewFolder":
                     // Both casts assume a Folder. The container gives this toolbar only to objects
                     // of type VirtualMachineFolder.
-                    Folder.CreateFolder((VmomiSupport.BaseTypes.Folder) mManagedObject);
+                    Folder.CreateFolder((Vmomi.Folder) mManagedObject);
                     break;
 
                 case "NewVM":
-                    VirtualMachine.NewVM((VmomiSupport.BaseTypes.Folder) mManagedObject);
+                    VirtualMachine.NewVM((Vmomi.Folder) mManagedObject);
                     break;
             }
 		}
@@ -61,7 +61,7 @@ namespace VpxClient.Toolbars
         public override void DisableNoPrivilegeButtons()
         {
             // Both privilege checks below use this same folder entity.
-            VmomiSupport.BaseTypes.ManagedEntity me = (VmomiSupport.BaseTypes.ManagedEntity) ManagedObject;
+            Vmomi.ManagedEntity me = (Vmomi.ManagedEntity) ManagedObject;
             EvteTo.CustomControls.ButtonEx button = GetButton("NewFolder");
             if (Helper.ShowNewFolderCommandInFolder(ManagedObject) == false)
             {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using VmomiV = Vmomi.Vcenter;
-using VmomiS = Vmomi.Setting;
 using VpxClient.Common.ControlBinding;
 
 namespace VpxClient.VCConfig

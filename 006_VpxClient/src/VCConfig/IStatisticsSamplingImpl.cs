@@ -1,6 +1,5 @@
 using VpxClient.Common.ControlBinding;
 
-using Vmomi = EvteTo.Vim;
 
 namespace VpxClient.VCConfig
 {

@@ -1,6 +1,4 @@
 using System.Collections;
-using VmomiV = Vmomi.Vcenter;
-using VmomiS = Vmomi.Setting;
 
 namespace VpxClient.VCConfig
 {

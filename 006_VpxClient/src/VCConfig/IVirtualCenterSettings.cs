@@ -1,4 +1,3 @@
-using VmomiS = Vmomi.Setting;
 
 namespace VpxClient.VCConfig
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.TocWizard;
-using VpxClient.Common.VM;
 
 namespace VpxClient.VCConfig
 {

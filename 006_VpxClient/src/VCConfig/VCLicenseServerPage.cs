@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using VpxClient.TocWizard;
-using VpxClient.TocWizard.TocWizard;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Connect;
 using VpxClient;
 
 namespace VpxClient.VCConfig
@@ -75,7 +73,7 @@ namespace VpxClient.VCConfig
       {
          // Base validation runs only after this page's own check passes.
          if (!DoValidateConnectionString())
-            return TocWizard.PageValidationResult.Invalid;
+            return TocWizard.TocWizard.PageValidationResult.Invalid;
 
          return base.ValidateData();
       }

@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VpxClientCommon.VCWz;
 
 using VpxClient.Common.Localization;
-using VpxClient.Common.Data.Binding;
-using VpxClient.Preferences;
 
 namespace VpxClient.VCConfig
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using VpxClient.Common.Localization;
-using VpxClient.Common.Threading;
 
 namespace VpxClient.VCConfig
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using VmomiSupport = Vmomi.VmomiSupport;
 
-using VpxClient.Common.Interfaces;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Globals;
-using VpxClient.Common.Message;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Util;
 
 namespace VpxClient.VCConfig

@@ -1,7 +1,6 @@
 namespace VpxClient.VM {
    using System;
    using System.Windows.Forms;
-   using VpxClient.Common.Console;
 
    /// <summary>
    /// Shows a virtual machine's pending question as one radio button per choice and sends the

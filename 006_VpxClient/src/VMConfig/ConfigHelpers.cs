@@ -11,6 +11,8 @@ using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 
 using VpxClient.Common.Localization;
+using ConfigInfo = Vmomi.Vm.ConfigInfo;
+using NetworkInfo = Vmomi.Vm.NetworkInfo;
 
 //
 // This file contains static methods that abstract out some of the details

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Vmomi        = EvteTo.Vim;
 namespace VpxClient.VMConfig
 {
    /// <summary>
@@ -451,7 +450,7 @@ namespace VpxClient.VMConfig
             }
 
             // available nodes.
-            bool isPowerOn = (mCE.VMPowerState != EvteTo.Vim.VirtualMachine.PowerState.poweredOff);
+            bool isPowerOn = (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff);
             bool nodeAvailable = mCE.mBmgrSCSI.NodeAvailable(isPowerOn);
 
             // A plug-and-play device needs a free SCSI node right now, because a new controller

@@ -12,7 +12,7 @@ namespace VpxClient.VMConfig
     /// </summary>
     public class DiskCapControl : System.Windows.Forms.UserControl
     {
-        private NumericUpdownEx nudex;
+        private NumericUpDownEx nudex;
         private System.Windows.Forms.ComboBox cmb;
         private System.ComponentModel.Container components = null;
 
@@ -373,7 +373,7 @@ namespace VpxClient.VMConfig
         private void InitializeComponent()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(DiskCapControl));
-            this.nudex = new NumericUpdownEx();
+            this.nudex = new NumericUpDownEx();
             this.cmb = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.nudex)).BeginInit();
             this.SuspendLayout();

@@ -9,7 +9,6 @@ using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Plugins;
 
 namespace VpxClient.VMConfig
 {

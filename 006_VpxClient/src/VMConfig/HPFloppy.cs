@@ -1,14 +1,10 @@
 using System;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using VpxClient.Common.CustomControls;
 using System.Windows.Forms;
 using System.Drawing;
 using VpxClient.Common.Localization;
-using VmConfigUpdates;
 
-using Vmomi = VI.Vmomi;
-using VmomiUpdates = VI.Updates;
 
 namespace VpxClient.VMConfig
 {
@@ -52,7 +48,7 @@ namespace VpxClient.VMConfig
          InitializeComponent();
       }
 
-      public HPFloppy(VpxClient.ConfigEditor ce) : base(ce)
+      public HPFloppy(VpxClient.VMConfig.ConfigEditor ce) : base(ce)
       {
          //
          // Required for Windows Form Designer support

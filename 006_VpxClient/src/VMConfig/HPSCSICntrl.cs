@@ -141,7 +141,7 @@ namespace VpxClient.VMConfig {
 			mBtnType.Visible = optionSupported;
 			// The model can be changed only while the machine is powered off and updates are
 			// allowed.
-			mBtnType.Enabled = optionSupported && mCE.VMPowerState==VirtualMachinePowerState.poweredOff && mCE.LimitChecker.AllowUpdate;
+			mBtnType.Enabled = optionSupported && mCE.VMPowerState==Vmomi.VirtualMachine.PowerState.poweredOff && mCE.LimitChecker.AllowUpdate;
 
 			//
 			// Sharing

@@ -16,7 +16,7 @@ namespace VpxClient.VMConfig
   /// This is definitely the most sophisticated of the pages, because there are three types
   /// of device backing, discretionary Yield On Poll support, and the possibility of connecting
   /// to named pipes on the other side of another VM.
-  public class HPSerial : HardwarePage.HPRemovableDevice
+  public class HPSerial : HPRemovableDevice
   {
     /// <summary>
     /// System.ComponentModel.Container instance.  Required by Windows Forms Designer.

@@ -451,7 +451,7 @@ namespace VpxClient.VMConfig {
             modeCtl.Visible = ( cm == VmDevice.VirtualDiskOption.CompatibilityMode.Virtual );
             // The same rule applies in every layout: the mode can change only with the edit
             // privilege, with the VM powered off, and when the limit checker allows updates.
-            modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.Vm.VirtualMachinePowerState.PoweredOff ) 
+            modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOff ) 
 				&& mCE.LimitChecker.AllowUpdate );
          }
        
@@ -475,7 +475,7 @@ namespace VpxClient.VMConfig {
          // Mode
          modeCtl.Visible = true;
          MoveBelow(grpDeviceNode, modeCtl);
-         modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.Vm.VirtualMachinePowerState.PoweredOff ) 
+         modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOff ) 
 			 && mCE.LimitChecker.AllowUpdate );
 
          // Nonpertinent stuff
@@ -509,7 +509,7 @@ namespace VpxClient.VMConfig {
          modeCtl.Visible = true;
          MoveBelow(grpDeviceNode, modeCtl);
          
-         modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.Vm.VirtualMachinePowerState.PoweredOff )
+         modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOff )
 			 && mCE.LimitChecker.AllowUpdate );
 
          // Nonpertinent stuff

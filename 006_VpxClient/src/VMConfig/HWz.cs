@@ -6,10 +6,7 @@ namespace VpxClient.VMConfig {
 	using System.Collections;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using VpxClient.Common.Auth;
 	using VpxClient.Common.Util;
-	using VpxClient.Common.Wizard;
-	using VpxClient.Common.ToolTip;
 	using VpxClient.VMConfig.HWzInternals;
 	using VpxClient.TocWizard;
 	

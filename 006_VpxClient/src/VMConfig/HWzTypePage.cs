@@ -5,9 +5,7 @@ namespace VpxClient.VMConfig {
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using VpxClient.Common.Util;
-	using VpxClient.Common.Auth;
 	using VpxClient.Common.Localization;
-	using VpxClient.Common.ToolTip;
 	using VpxClient.VMConfig.HWzInternals;
 	using VpxClient.TocWizard;
 	

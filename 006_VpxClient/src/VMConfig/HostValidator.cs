@@ -1,6 +1,6 @@
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VI = Vmomi;
 
 namespace VpxClient.VMConfig

@@ -12,6 +12,8 @@ using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.TaskScheduler;
 using VpxClient.TocWizard;
+using MetaTypes = VmomiSupport.MetaTypes;
+using InventoryData = VpxClient.Common.InventoryData;
 
 namespace VpxClient.VMConfig
 {

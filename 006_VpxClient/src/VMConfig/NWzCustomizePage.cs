@@ -18,6 +18,7 @@ using VpxClient.ImageCustomization;
 
 using Customization = Vmomi.Vm.Customization;
 using Specification = Vmomi.Vm.Customization.Specification;
+using Vm = Vmomi.Vm;
 
 namespace VpxClient.VMConfig
 {

@@ -1,4 +1,3 @@
-using Vmomi = VirtualInfrastructure.Vmodl ;
 
 
 namespace VpxClient.VMConfig

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.ManagedObjects.Inventory;
 using VpxClient.Common.Util;
 using VpxClient.TocWizard;
 using Vmomi;
@@ -201,7 +200,7 @@ namespace VpxClient.VMConfig {
       private void InitializeComponent() {
          System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager("VpxClient.VMConfig.NWzHostClusterPage", assembly);
-         this.navHosts = new VpxClient.Common.ManagedObjects.Inventory.NavView();
+         this.navHosts = new VpxClient.NavView();
          this.SuspendLayout();
          // 
          // navHosts
@@ -240,16 +239,16 @@ namespace VpxClient.VMConfig {
          this.navHosts.TabIndex = ((int)(resources.GetObject("navHosts.TabIndex")));
          this.navHosts.TabStyleButtons = false;
          this.navHosts.TopSeparator = false;
-         this.navHosts.TreeFilter = (VpxClient.Common.ManagedObjects.Inventory.NavView.TreeFilters.ComputeResourceFolders |
-                                     VpxClient.Common.ManagedObjects.Inventory.NavView.TreeFilters.HostSystems |
-                                     VpxClient.Common.ManagedObjects.Inventory.NavView.TreeFilters.VirtualMachines |
-                                     VpxClient.Common.ManagedObjects.Inventory.NavView.TreeFilters.ComputeResources |
-                                     VpxClient.Common.ManagedObjects.Inventory.NavView.TreeFilters.ResourcePools);
-         this.navHosts.TreeStyle = VpxClient.Common.ManagedObjects.Inventory.NavView.TreeStyles.Physical;
+         this.navHosts.TreeFilter = (VpxClient.NavView.TreeFilters.ComputeResourceFolders |
+                                     VpxClient.NavView.TreeFilters.HostSystems |
+                                     VpxClient.NavView.TreeFilters.VirtualMachines |
+                                     VpxClient.NavView.TreeFilters.ComputeResources |
+                                     VpxClient.NavView.TreeFilters.ResourcePools);
+         this.navHosts.TreeStyle = VpxClient.NavView.TreeStyles.Physical;
          this.navHosts.ViewID = EvteTo.CustomControls.ViewID.VIEW_HOSTSANDCLUSTERS;
          this.navHosts.ViewType = EvteTo.CustomControls.ViewType.PhysicalView;
          this.navHosts.Visible = ((bool)(resources.GetObject("navHosts.Visible")));
-         this.navHosts.SelectionChanged += new VpxClient.Common.ManagedObjects.Inventory.NavView.SelectionChangedEventHandler(this.navHosts_SelectionChanged);
+         this.navHosts.SelectionChanged += new VpxClient.SelectionChangedEventHandler(this.navHosts_SelectionChanged);
          // 
          // $this
          // 

@@ -421,7 +421,7 @@ namespace VpxClient.VMConfig
           this.lblName = new System.Windows.Forms.Label();
           this.lblFolder = new System.Windows.Forms.Label();
           this.txtName = new EvteTo.CustomControls.ValidatingTextBox();
-          this.navFolders = new VpxClient.VMConfig.NavView();
+          this.navFolders = new VpxClient.NavView();
           this.lblHostClient = new System.Windows.Forms.Label();
           this.SuspendLayout();
           // 
@@ -477,11 +477,11 @@ namespace VpxClient.VMConfig
           this.navFolders.TabStyleButtons = false;
           this.navFolders.ToolbarProp = "";
           this.navFolders.TopSeparator = false;
-          this.navFolders.TreeFilter = ((VpxClient.VMConfig.NavView.TreeFilters)((VpxClient.VMConfig.NavView.TreeFilters.VirtualMachineFolders | VpxClient.VMConfig.NavView.TreeFilters.VirtualMachines)));
-          this.navFolders.TreeStyle = VpxClient.VMConfig.NavView.TreeStyles.Virtual;
+          this.navFolders.TreeFilter = ((VpxClient.NavView.TreeFilters)((VpxClient.NavView.TreeFilters.VirtualMachineFolders | VpxClient.NavView.TreeFilters.VirtualMachines)));
+          this.navFolders.TreeStyle = VpxClient.NavView.TreeStyles.Virtual;
           this.navFolders.ViewID = EvteTo.CustomControls.ViewID.VIRTUAL_MACHINE;
           this.navFolders.ViewType = EvteTo.CustomControls.ViewType.LOGICAL;
-          this.navFolders.SelectionChanged += new VpxClient.VMConfig.SelectionChangedEventHandler(this.nav_SelectionChanged);
+          this.navFolders.SelectionChanged += new VpxClient.SelectionChangedEventHandler(this.nav_SelectionChanged);
           // 
           // lblHostClient
           // 

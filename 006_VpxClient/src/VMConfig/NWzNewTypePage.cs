@@ -10,11 +10,7 @@ using EvteTo.CustomControls;
 using VmomiSupport;
 
 using VpxClient.TocWizard;
-using VpxClient.Licensing.Common;
 using VpxClient.Common.Util;
-using VpxClient.Common.CLI;
-using VpxClient.Common.Client;
-using VpxClient.Common.DataAccess;
 using VpxClient;
 
 namespace VpxClient.VMConfig
@@ -30,7 +26,7 @@ namespace VpxClient.VMConfig
          InitializeComponent();
       }
 
-      public NWzNewTypePage(TocWizard myBoss) : base(myBoss)
+      public NWzNewTypePage(TocWizard.TocWizard myBoss) : base(myBoss)
       {
          InitializeComponent();
          // Set before mActivated becomes true, so this default does not call ChangeNewType.
@@ -70,7 +66,7 @@ namespace VpxClient.VMConfig
          }
       }
 
-      public override TocWizard.PageValidationResult ValidateData()
+      public override TocWizard.TocWizard.PageValidationResult ValidateData()
       {
          // Cleared on leaving the page, so later radio changes do not reach the wizard until the
          // next activation.

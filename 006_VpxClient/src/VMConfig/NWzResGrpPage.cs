@@ -8,8 +8,7 @@ using VmomiSupport;
 
 using VpxClient.TocWizard;
 using VpxClient.Common.Util;
-using VpxClient.Common.DataAccess;
-using VpxClient.Common.ResourceTreeNav;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 
 namespace VpxClient.VMConfig
 {
@@ -50,7 +49,7 @@ namespace VpxClient.VMConfig
                   
       }
 
-      public NWzResGrpPage(TocWizard myBoss) : base(myBoss)
+      public NWzResGrpPage(TocWizard.TocWizard myBoss) : base(myBoss)
       {
          // This call is required by the Windows Form Designer.
          InitializeComponent();
@@ -161,14 +160,14 @@ namespace VpxClient.VMConfig
          mNWz.NextEnabled = result;
       }
 
-      public override TocWizard.PageValidationResult ValidateData()
+      public override TocWizard.TocWizard.PageValidationResult ValidateData()
       {
          VpxDebug.Assert(mSelGroup != null);
 
          // Commits the choice. OnActivate and AddSummaryItems read it back through OutResPool.
          mNWz.EstablishResourceGroup(mSelGroup);
 
-         return TocWizard.PageValidationResult.OK;
+         return TocWizard.TocWizard.PageValidationResult.OK;
       }
 
 
@@ -210,7 +209,7 @@ namespace VpxClient.VMConfig
          this.label1 = new System.Windows.Forms.Label();
          this.label2 = new System.Windows.Forms.Label();
          this.imgGroups = new System.Windows.Forms.ImageList(this.components);
-         this.navGroups = new VpxClient.Common.ResourceTreeNav.NavView();
+         this.navGroups = new VpxClient.NavView();
          this.SuspendLayout();
          // 
          // label1
@@ -299,12 +298,12 @@ namespace VpxClient.VMConfig
          this.navGroups.TabIndex = ((int)(res.GetObject("navGroups.TabIndex")));
          this.navGroups.TabStyleButtons = false;
          this.navGroups.TopSeparator = false;
-         this.navGroups.TreeFilter = ((VpxClient.Common.ResourceTreeNav.NavView.TreeFilters)((VpxClient.Common.ResourceTreeNav.NavView.TreeFilters.VirtualMachineFolders | VpxClient.Common.ResourceTreeNav.NavView.TreeFilters.VirtualMachines)));
-         this.navGroups.TreeStyle = VpxClient.Common.ResourceTreeNav.NavView.TreeStyles.Virtual;
+         this.navGroups.TreeFilter = ((VpxClient.NavView.TreeFilters)((VpxClient.NavView.TreeFilters.VirtualMachineFolders | VpxClient.NavView.TreeFilters.VirtualMachines)));
+         this.navGroups.TreeStyle = VpxClient.NavView.TreeStyles.Virtual;
          this.navGroups.ViewID = EvteTo.CustomControls.ViewID.Invalid;
          this.navGroups.ViewType = EvteTo.CustomControls.ViewType.Invalid;
          this.navGroups.Visible = ((bool)(res.GetObject("navGroups.Visible")));
-         this.navGroups.SelectionChanged += new VpxClient.Common.ResourceTreeNav.SelectionChangedEventHandler(this.navGroups_SelectionChanged);
+         this.navGroups.SelectionChanged += new VpxClient.SelectionChangedEventHandler(this.navGroups_SelectionChanged);
          // 
          // NWzResGrpPage
          // 

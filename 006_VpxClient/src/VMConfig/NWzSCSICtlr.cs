@@ -4,14 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common;
-using VpxClient.Wizard;
-using VpxClient.UIUtil;
 using VpxClient.TocWizard;
 using VirtualInfrastructure;
 using DESC = Vmomi.Vm;
 using NEWDESC = Vmomi.Vm.Device;
-using DESCW = Vmomi.VmWizard;
-using VIM = VirtualInfrastructure.Vim;
 #endregion
 
 namespace VpxClient.VMConfig

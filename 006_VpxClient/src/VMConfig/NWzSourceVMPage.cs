@@ -223,7 +223,7 @@ namespace VpxClient.VMConfig
         private void InitializeComponent()
         {
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(NWzSourceVMPage));
-            mNavView = new VpxClient.Common.NavView();
+            mNavView = new VpxClient.NavView();
             this.SuspendLayout();
             // 
             // mNavView
@@ -269,11 +269,11 @@ namespace VpxClient.VMConfig
             this.mNavView.TabStyleButtons = false;
             this.mNavView.ToolbarProp = "";
             this.mNavView.TopSeparator = false;
-            this.mNavView.TreeFilter = ((VpxClient.Common.NavView.TreeFilters)((((VpxClient.Common.NavView.TreeFilters.ComputeResourceFolders | VpxClient.Common.NavView.TreeFilters.HostSystems)
-                        | VpxClient.Common.NavView.TreeFilters.VirtualMachines)
-                        | VpxClient.Common.NavView.TreeFilters.ComputeResources)
-                        | VpxClient.Common.NavView.TreeFilters.ResourcePools));
-            this.mNavView.TreeStyle = VpxClient.Common.NavView.TreeStyles.Physical;
+            this.mNavView.TreeFilter = ((VpxClient.NavView.TreeFilters)((((VpxClient.NavView.TreeFilters.ComputeResourceFolders | VpxClient.NavView.TreeFilters.HostSystems)
+                        | VpxClient.NavView.TreeFilters.VirtualMachines)
+                        | VpxClient.NavView.TreeFilters.ComputeResources)
+                        | VpxClient.NavView.TreeFilters.ResourcePools));
+            this.mNavView.TreeStyle = VpxClient.NavView.TreeStyles.Physical;
             this.mNavView.ViewID = EvteTo.CustomControls.ViewID.None;
             this.mNavView.ViewType = EvteTo.CustomControls.ViewType.Explorer;
             this.mNavView.Visible = ((bool)(resources.GetObject("mNavView.Visible")));

@@ -70,7 +70,7 @@ namespace VpxClient.VMConfig
          this.linkWarning4.LinkArea = new System.Windows.Forms.LinkArea(0, this.linkWarning4.Text.Length);
 
       }
-      public NWzTypicalNICPage(TocWizard myBoss) : base(myBoss)
+      public NWzTypicalNICPage(TocWizard.TocWizard myBoss) : base(myBoss)
       {
          InitializeComponent();
 

@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 
 using VirtualInfrastructure;
+using Utils = VirtualInfrastructure.Utils;
 
 
 public class OPGeneral : GenericPage {

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using Vmomi = Vmomi.Vm;
 using VirtualInfrastructure;
 
 namespace VpxClient.VMConfig
 {
+	using Vmomi = Vmomi.Vm;
 	/// <summary>
 	/// Settings page for the power-off, restart and suspend actions and for the guest scripts run
 	/// around power events.

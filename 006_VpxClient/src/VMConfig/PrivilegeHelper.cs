@@ -3,6 +3,7 @@ using System;
 using VmomiSupport;
 
 using VpxClient.Common.Util;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 
 
 namespace VpxClient.VMConfig

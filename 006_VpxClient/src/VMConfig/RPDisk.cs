@@ -12,6 +12,7 @@ using EvteTo.CustomControls;
 
 using VpxClient.Common;
 using VpxClient.Common.Util;
+using Localization = VpxClient.Common.Localization;
 
 namespace VpxClient.VMConfig
 {   

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Controls;
-using VpxClient.Common.Interfaces;
 using VirtualInfrastructure;
 
 namespace VpxClient.VMConfig

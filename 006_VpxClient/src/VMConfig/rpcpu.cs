@@ -463,7 +463,7 @@ namespace VpxClient.VMConfig
       private void InitializeComponent()
       {
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(RPCpu));
-         this.mResAlloc = new VpxClient.VMConfig.ResAlloc();
+         this.mResAlloc = new VpxClient.ResAlloc();
          this.SuspendLayout();
          //
          // mResAlloc

@@ -8,7 +8,7 @@ using Common = VpxClient.Common;
 
 using VirtualInfrastructure;
 
-using T = Vim.Vm.Device;
+using T = Vmomi.Vm.Device;
 
 using Localization = VpxClient.Common.Localization;
 

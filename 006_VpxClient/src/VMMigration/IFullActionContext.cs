@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using VmomiV = Vmomi.Vm;
 using VmomiC = Vmomi.Cluster;
-using VmomiD = Vmomi.Dvs;
 using VmomiH = Vmomi.Host;
 using VmomiManagedEntity = Vmomi.ManagedEntity;
 
@@ -30,5 +29,4 @@ namespace VpxClient.VMMigration
 		bool Validate(Vmomi.VirtualMachine virtualMachine);
 	}
 
-	public delegate void NavViewEventHandler(object source, NavViewEventArgs args);
 }

@@ -2,12 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using Vmomi = VpxClient.Vmomi;
-using VmomiWiz = VpxClient.Vmomi.Wizard;
 using System.Windows.Forms;
 using VpxClient.Common;
-using VpxClient.Common.Extension;
-using VpxClient.Common.NameValidation;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VpxClient.Common.Util;
-using VpxClient.Common.Logging;
 using VpxClient.Common.Localization;
 using VirtualInfrastructure;
 

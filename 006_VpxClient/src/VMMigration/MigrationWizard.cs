@@ -1,4 +1,3 @@
-using Vmomi = EvteTo.Vim;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using VpxClient.TocWizard;
 using VpxClient.Common.Localization;
 using VpxClient.Common.InventoryData;
-using NavView = VpxClient.Common.InventoryData.NavView;
+using NavView = VpxClient.NavView;
 using VpxClient.Common;
-using NavViewEventArgs = VpxClient.Common.InventoryData.NavViewEventArgs;
+using NavViewEventArgs = VpxClient.VMMigration.NavViewEventArgs;
 
 namespace VpxClient.VMMigration
 {
@@ -24,7 +24,7 @@ namespace VpxClient.VMMigration
          NavView.TreeFilters.HostSystems |
          NavView.TreeFilters.ComputeResources;
       
-      public MigrationWizardClusterPage(TocWizard wizard) : 
+      public MigrationWizardClusterPage(TocWizard.TocWizard wizard) : 
          base(wizard)
 		{
 			SetTreeFiters(sTreeFilters);

@@ -11,8 +11,8 @@ using VpxClient.TocWizard;
 using VpxClient.Common.Localization;
 using VpxClient.VMConfig;
 using VpxClient.Common.InventoryData;
-using NavView = VpxClient.Common.InventoryData.NavView;
-using NavViewEventArgs = VpxClient.Common.InventoryData.NavViewEventArgs;
+using NavView = VpxClient.NavView;
+using NavViewEventArgs = VpxClient.VMMigration.NavViewEventArgs;
 
 using VirtualInfrastructure;
 
@@ -86,7 +86,7 @@ namespace VpxClient.VMMigration
          InitializeComponent();
       }
 
-      public MigrationWizardDest(TocWizard myBoss) :
+      public MigrationWizardDest(TocWizard.TocWizard myBoss) :
          base(myBoss)
       {
          //
@@ -272,7 +272,7 @@ namespace VpxClient.VMMigration
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MigrationWizardDest));
          this.mLabelCompatibility = new System.Windows.Forms.Label();
          this.mUserControlCompatibility = new VpxClient.VMMigration.MigrationCompatibilityUserControl();
-         this.mUserControlNavView = new VpxClient.Common.InventoryData.UserControlNavView();
+         this.mUserControlNavView = new VpxClient.VMMigration.UserControlNavView();
          this.SuspendLayout();
          // 
          // mLabelCompatibility

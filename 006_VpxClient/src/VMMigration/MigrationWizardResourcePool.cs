@@ -226,9 +226,9 @@ namespace VpxClient.VMMigration
          this.mUserControlNavView.ToolbarProp = "";
          this.mUserControlNavView.TopSeparator = false;
          this.mUserControlNavView.TreeFilter = 
-            (VpxClient.Common.InventoryData.NavView.TreeFilters)(resources.GetObject("mUserControlNavView.TreeFilter"));
+            (VpxClient.NavView.TreeFilters)(resources.GetObject("mUserControlNavView.TreeFilter"));
          this.mUserControlNavView.TreeStyle =
-            (VpxClient.Common.InventoryData.NavView.TreeStyles)(resources.GetObject("mUserControlNavView.TreeStyle"));
+            (VpxClient.NavView.TreeStyles)(resources.GetObject("mUserControlNavView.TreeStyle"));
          this.mUserControlNavView.ViewID = 
             ((EvteTo.CustomControls.ViewID)(resources.GetObject("mUserControlNavView.ViewID")));
          this.mUserControlNavView.ViewType = 

@@ -4,13 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
-using VMWizards;
-using VpxClient.Widgets;
 using VmomiSupport;
 using Vmomi;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.Common.GUI;
 using VpxClient.Common.Util;
 using VpxClient.Common.InventoryData;
 using VpxClient;
@@ -144,7 +141,7 @@ namespace VpxClient.VMMigration
       {
          System.Resources.ResourceManager resources = 
             new System.Resources.ResourceManager(typeof(MigrationWizardSrcVM));
-         this.mNavView = new VpxClient.Common.InventoryData.NavView();
+         this.mNavView = new VpxClient.NavView();
          this.SuspendLayout();
          // 
          // mNavView
@@ -202,12 +199,12 @@ namespace VpxClient.VMMigration
          this.mNavView.ToolbarProp = "";
          this.mNavView.TopSeparator = false;
          this.mNavView.TreeFilter =
-             VpxClient.Common.InventoryData.NavView.TreeFilters.Datacenters |
-             VpxClient.Common.InventoryData.NavView.TreeFilters.VirtualMachineFolders |
-             VpxClient.Common.InventoryData.NavView.TreeFilters.VirtualMachines |
-             VpxClient.Common.InventoryData.NavView.TreeFilters.ComputeResources |
-             VpxClient.Common.InventoryData.NavView.TreeFilters.ResourcePools;
-         this.mNavView.TreeStyle = VpxClient.Common.InventoryData.NavView.TreeStyles.Physical;
+             VpxClient.NavView.TreeFilters.Datacenters |
+             VpxClient.NavView.TreeFilters.VirtualMachineFolders |
+             VpxClient.NavView.TreeFilters.VirtualMachines |
+             VpxClient.NavView.TreeFilters.ComputeResources |
+             VpxClient.NavView.TreeFilters.ResourcePools;
+         this.mNavView.TreeStyle = VpxClient.NavView.TreeStyles.Physical;
          this.mNavView.ViewID = ((EvteTo.CustomControls.ViewID)(resources.GetObject("mNavView.ViewID")));
          this.mNavView.ViewType = ((EvteTo.CustomControls.ViewType)(resources.GetObject("mNavView.ViewType")));
          this.mNavView.Visible = ((bool)(resources.GetObject("mNavView.Visible")));

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using VpxClient.Common;
 using EvteTo.CustomControls;
-using Vmomi = VIM.VIM25;
 namespace VpxClient.VMMigration {
    public class UserControlDiskLocator : System.Windows.Forms.UserControl {
       public UserControlDiskLocator() {

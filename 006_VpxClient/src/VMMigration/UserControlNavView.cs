@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using Vmomi = VirtualInfrastructure.Vmomi;
 using EvteTo.CustomControls;
 
 using VpxClient.Common;
@@ -56,7 +55,7 @@ namespace VpxClient.VMMigration
         private void InitializeComponent()
         {
             ResourceManager resources = new ResourceManager(typeof(UserControlNavView));
-            this.mNavView = new EvteTo.CustomControls.NavView();
+            this.mNavView = new VpxClient.NavView();
             this.SuspendLayout();
             // 
             // mNavView

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using EvteTo.CustomControls;
-using Vim = VirtualInfrastructure.Vim;
-using Vmomi = VirtualInfrastructure.Vmomi;
 
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;

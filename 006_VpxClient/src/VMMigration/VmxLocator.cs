@@ -4,7 +4,6 @@ using Common = VpxClient.Common;
 
 using VirtualInfrastructure;
 
-using T = Vim.Vm.Device;
 
 using Localization = VpxClient.Common.Localization;
 

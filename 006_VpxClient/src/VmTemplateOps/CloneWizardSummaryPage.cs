@@ -2,17 +2,14 @@ using System.Windows.Forms;
 
 using EvteTo.CustomControls;
 
-using Vim = VirtualInfrastructure.Vim;
-using Vmomi = VirtualInfrastructure.Vmomi;
 
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Util;
-using VpxClient.Common.TablePanel;
 using VpxClient.TocWizard;
-
 using VpxClient.VMConfig;
+
 
 namespace VpxClient.VmTemplateOps
 {

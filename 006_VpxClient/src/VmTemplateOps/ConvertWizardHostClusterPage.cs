@@ -5,15 +5,12 @@ using VpxClient.Common;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 
-using Vim = VirtualInfrastructure.Vim;
-using Vmomi = VirtualInfrastructure.Vmomi;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.TablePanel;
 using EvteTo.CustomControls;
 using System.Resources;
 using VpxClient.TocWizard;
-
 using VpxClient.VMConfig;
+
 
 namespace VpxClient.VmTemplateOps
 {
@@ -36,7 +33,7 @@ namespace VpxClient.VmTemplateOps
 
 			if (result == TocWizard.TocWizard.PageValidationResult.OK)
 			{
-				bool hostValidationResult = VpxClient.VmTemplateOps.HostValidator.ValidateHostSelection(mWizard);
+				bool hostValidationResult = VpxClient.VMConfig.HostValidator.ValidateHostSelection(mWizard);
                 if (hostValidationResult == true)
                 {
                     return TocWizard.TocWizard.PageValidationResult.OK;

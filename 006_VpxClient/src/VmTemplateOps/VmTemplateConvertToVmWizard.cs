@@ -5,19 +5,13 @@ namespace VpxClient.VmTemplateOps
 	using System.Windows.Forms;
 
 	using Vim	= Vmomi.VirtualMachine;
-
-
 	using VpxClient.VMConfig;
-	using VpxClient.Common.Args;
+
+
 	using EvteTo.CustomControls;
 	using VpxClient.Common.Util;
 	using VpxClient.Common;
-	using VpxClient.Common.Interfaces;
-	using VpxClient.Common.Toolbar;
-	using VpxClient.Common.GlobalTasks;
-	using VpxClient.Common.HostConnectAndRelocate;
 
-	using VpxClient.Common.Log;
 	using VpxClient.Common.Localization;
 
 	/// <summary>

@@ -3,14 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using VirtualInfrastructure;
 using EvteTo.CustomControls;
-using VpxClient.Common.Wizard;
 using VpxClient.Common.Util;
 using VpxClient.Common;
-using VpxClient.Common.Globals;
+using static VpxClient.Common.Globals;
 using VpxClient.Common.Localization;
 using Vmomi;
 using Vmomi.Cluster;
-using Vmomi.Licensing;
+using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
 
 namespace VpxClient.Cluster.AddHostToClusterWizard
 {

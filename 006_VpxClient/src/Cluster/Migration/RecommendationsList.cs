@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using VmomiSupport = Vmomi.VmomiSupport;
 
 namespace VpxClient.Cluster.Migration
 {

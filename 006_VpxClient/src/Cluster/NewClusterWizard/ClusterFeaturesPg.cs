@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VpxClient.Common.Util;
-using VpxClient.CommonControls;
 using VpxClient.Common.Localization;
 using VpxClient.TocWizard;
 using VirtualInfrastructure;

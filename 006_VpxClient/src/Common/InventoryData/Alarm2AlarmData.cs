@@ -1,9 +1,7 @@
 using System;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using VirtualInfrastructure.Primitives;
 using Vmomi.Alarm;
-using Vmomi.MO;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
 namespace VpxClient.Common.InventoryData

@@ -1,16 +1,12 @@
-using VMODL = VirtualInfrastructure.VMODL;
 using PropertyPath = VirtualInfrastructure.PropertyPath;
 using UpdatesHandler = VirtualInfrastructure.UpdatesHandler;
 using UpdatesManager = VirtualInfrastructure.UpdatesManager;
 using ManagedObject = VirtualInfrastructure.ManagedObject;
-using Alarm = Vmomi.Alarm.Alarm;
 using AlarmInfo = Vmomi.Alarm.AlarmInfo;
-using HostSystem = Vmomi.Host.HostSystem;
-using Task = Vmomi.Task.Task;
-using TaskInfo = Vmomi.Task.TaskInfo;
 
 namespace VpxClient.Common.InventoryData
 {
+   using Alarm = Vmomi.Alarm.Alarm;
    public class AlarmData
    {
       public delegate void AlarmRemovalHandler( Alarm alarm );

@@ -9,6 +9,7 @@ namespace VpxClient.Common.InventoryData {
    using VirtualInfrastructure.Utils;
    using VmomiSupport;
    using Mo = Vmomi;
+   using MetaTypes = VmomiSupport.MetaTypes;
 
    /// <summary>
    /// 'Strongly-typed' collection of InventoryTreeNode objects.

@@ -8,10 +8,11 @@ using VirtualInfrastructure.Utils;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 using Vmomi;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using Vmomi.Host;
 using Vmomi.Vm;
 using Vmomi.Cluster;
+using MetaTypes = VmomiSupport.MetaTypes;
 
 namespace VpxClient.Common.InventoryData
 {

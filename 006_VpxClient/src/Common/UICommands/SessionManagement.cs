@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using VirtualInfrastructure;
 using VpxClient.Common.Localization;
 using EvteTo;
+using Version = EvteTo.Version;
 
 namespace VpxClient.Common.UICommands
 {

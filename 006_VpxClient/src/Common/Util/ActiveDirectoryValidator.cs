@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using Vpx = VirtualInfrastructure.Vpx;
 
 using VpxClient.Common.Localization;
 

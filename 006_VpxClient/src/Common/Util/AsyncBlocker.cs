@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using Vmomi = VpxClient.Vmomi;
 using VirtualInfrastructure;
 using VpxClient.Common.Localization;
 

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Specialized;
 using System.Windows.Forms;
-using Vmomi = VpxClient.Vmomi;
 
 using VpxClient.Common.Localization;
 using System.Threading;
 using System.ComponentModel;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
-using VirtualInfrastructure.TypeDefs;
+using StringArray = VirtualInfrastructure.StringArray;
 
 namespace VpxClient.Common.Util
 {

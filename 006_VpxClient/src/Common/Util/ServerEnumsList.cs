@@ -7,6 +7,7 @@ using VirtualInfrastructure.Utils;
 using VpxClient.Common.Util;
 using VpxClient.Cluster.ClusterProperties.DRS;
 using VpxClient.Common.Localization;
+using Vmomi.Alarm;
 
 namespace VpxClient.Common.Util
 {

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Collections;
-using Vmomi = VpxClient.Vmomi;
 using VpxClient.Common.Localization;
-using Vim25 = Vim25Api;
 using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 

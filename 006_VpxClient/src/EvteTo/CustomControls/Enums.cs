@@ -61,6 +61,7 @@ namespace EvteTo.CustomControls
 		Triggered, Undefined, UserGroupsPane_GroupTab, UserGroupsPane_UserTab, VIEWID_ACL,
 		VIEWID_ALARM, VIEWID_EVENT, VIEWID_HOST, VIEWID_MAPS, VIEWID_TASK_EVENT, VIEWID_VM,
 		VIEW_HOSTSANDCLUSTERS, VIRTUALMACHINE, VIRTUAL_MACHINE, VM, VMDetailsConsole, VMView, VMViewId,
+		Admin, Licenses, Sessions, SystemLogs,
 		VM_Console, VM_Summary, VM_VIEW, VMs, View0, ViewOne, ViewVms, Virtual, VirtualMachines
 	}
 

@@ -5,7 +5,6 @@ using Vmomi;
 using VpxClient.Common;
 using VirtualInfrastructure;
 using EvteTo.CustomControls;
-using VpxClient.Common.ClientFilter;
 
 namespace VpxClient.Host.SystemLog
 {

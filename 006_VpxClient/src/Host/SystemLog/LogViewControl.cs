@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using VpxClient.UI;
 using VirtualInfrastructure;
 using Vmomi;
 using EvteTo.CustomControls;
-using VpxClient.Common.ClientFilter;
 
 
 namespace VpxClient.Host.SystemLog

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using VirtualInfrastructure.Utils;
 using VirtualInfrastructure;
-using VirtualInfrastructure.Forms;
 using VpxClient.Common;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
@@ -16,7 +15,7 @@ namespace VpxClient.Host.SystemLog
    /// Displays a full system log.
    /// Contains a combo box of the possible logs and a view of its entries
    /// </summary>
-   public class SystemLogs : EvteTo.CustomControls.ViewData
+   public class SystemLogs : VpxClient.ViewData
    {
       /// <summary>
       /// Constructor.

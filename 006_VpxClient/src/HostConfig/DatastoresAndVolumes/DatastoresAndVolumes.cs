@@ -3,10 +3,9 @@ using vim = Vmomi;
 
 using VpxClient.Common;
 using VpxClient.Common.Util;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Localization;
 using VpxClient.Common.InventoryData;
-using VpxClient.Common.Framework;
 
 namespace VpxClient.HostConfig.DatastoresAndVolumes
 {
@@ -28,11 +27,11 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 
         private const string FILESYSTEM_VMFS = "vmfs";
         private const string FILESYSTEM_NFS = "nfs";
-        private EvteTo.CustomControls.LinkButton mAddLinkButton;
+        private VpxClient.HostConfig.LinkButton mAddLinkButton;
         private System.Windows.Forms.Label staticTitle;
         private System.Windows.Forms.Label staticDetails;
         private System.Windows.Forms.Panel mDetailsPanel;
-        private EvteTo.CustomControls.LinkButton mPropertiesLinkButton;
+        private VpxClient.HostConfig.LinkButton mPropertiesLinkButton;
         private System.Windows.Forms.Panel mTopPanel;
         private System.Windows.Forms.Panel mBottomPanel;
         private Vmomi.Host.StorageSystem mStorageSystem = null;
@@ -42,11 +41,11 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
         private Vmomi.Host.DatastoreSystem mDatastoreSystem = null;
         private Vmomi.Host.DiagnosticSystem mDiagnosticSystem = null;
         private DatastoreView mDatastoreView;
-        private EvteTo.CustomControls.LinkButton mRemoveLinkButton;
-        private EvteTo.CustomControls.LinkButton mUpgradeLink;
+        private VpxClient.HostConfig.LinkButton mRemoveLinkButton;
+        private VpxClient.HostConfig.LinkButton mUpgradeLink;
         private Vmomi.HostSystem mHostSystem;
         private Vmomi.Host.StorageDeviceInfo mStorage;
-        private EvteTo.CustomControls.LinkButton mRefreshBtn;
+        private VpxClient.HostConfig.LinkButton mRefreshBtn;
         private Vmomi.Host.DiskPartitionInfoArray mArrDiskPartitions;
 
         public DatastoresAndVolumes()
@@ -262,16 +261,16 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(DatastoresAndVolumes));
             this.staticTitle = new System.Windows.Forms.Label();
-            this.mAddLinkButton = new EvteTo.CustomControls.LinkButton();
+            this.mAddLinkButton = new VpxClient.HostConfig.LinkButton();
             this.mDetailsPanel = new System.Windows.Forms.Panel();
             this.staticDetails = new System.Windows.Forms.Label();
-            this.mPropertiesLinkButton = new EvteTo.CustomControls.LinkButton();
+            this.mPropertiesLinkButton = new VpxClient.HostConfig.LinkButton();
             this.mTopPanel = new System.Windows.Forms.Panel();
-            this.mRefreshBtn = new EvteTo.CustomControls.LinkButton();
-            this.mRemoveLinkButton = new EvteTo.CustomControls.LinkButton();
-            this.mDatastoreView = new VpxClient.HostConfig.DatastoresAndVolumes.DatastoreView();
+            this.mRefreshBtn = new VpxClient.HostConfig.LinkButton();
+            this.mRemoveLinkButton = new VpxClient.HostConfig.LinkButton();
+            this.mDatastoreView = new VpxClient.DatastoreView();
             this.mBottomPanel = new System.Windows.Forms.Panel();
-            this.mUpgradeLink = new EvteTo.CustomControls.LinkButton();
+            this.mUpgradeLink = new VpxClient.HostConfig.LinkButton();
             this.mTopPanel.SuspendLayout();
             this.mBottomPanel.SuspendLayout();
             this.SuspendLayout();

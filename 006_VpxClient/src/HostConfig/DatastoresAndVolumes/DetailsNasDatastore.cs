@@ -71,7 +71,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.mLabelFolder = new System.Windows.Forms.Label();
          this.label2 = new System.Windows.Forms.Label();
          this.mDiskCapacity = new EvteTo.CustomControls.DiskCapacity();
-         this.staticHeader1 = new VpxClient.HostConfig.DatastoresAndVolumes.HeaderLabel();
+         this.staticHeader1 = new VpxClient.HeaderLabel();
          this.SuspendLayout();
          // 
          // mLabelDatastoreName
@@ -220,7 +220,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.staticHeader1.AutoScrollMargin = ( (System.Drawing.Size)( resources.GetObject( "staticHeader1.AutoScrollMargin" ) ) );
          this.staticHeader1.AutoScrollMinSize = ( (System.Drawing.Size)( resources.GetObject( "staticHeader1.AutoScrollMinSize" ) ) );
          this.staticHeader1.BackgroundImage = ( (System.Drawing.Image)( resources.GetObject( "staticHeader1.BackgroundImage" ) ) );
-         this.staticHeader1.BorderStyle = VpxClient.HostConfig.DatastoresAndVolumes.HeaderLabel.Style.DottedLine;
+         this.staticHeader1.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.staticHeader1.Caption = null;
          this.staticHeader1.Dock = ( (System.Windows.Forms.DockStyle)( resources.GetObject( "staticHeader1.Dock" ) ) );
          this.staticHeader1.Enabled = ( (bool)( resources.GetObject( "staticHeader1.Enabled" ) ) );

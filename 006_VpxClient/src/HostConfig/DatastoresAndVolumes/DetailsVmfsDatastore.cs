@@ -6,11 +6,12 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
    using System.Windows.Forms;
 
    using Vmomi.Host;
-   using Vmomi.Datastore;
+   using static Vmomi.Datastore;
     using VpxClient.Common.Localization;
    using VirtualInfrastructure;
      
    using EvteTo.CustomControls;
+   using Utils = VirtualInfrastructure.Utils;
 
    /// <summary> 
    /// Details view of a VMFS datastore.
@@ -339,7 +340,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
          this.mFailoverPolicy = new System.Windows.Forms.Label();
          this.staticLocation = new System.Windows.Forms.Label();
          this.mDiskCapacity = new EvteTo.CustomControls.DiskCapacity();
-         this.staticHeader1 = new VpxClient.HostConfig.DatastoresAndVolumes.HeaderLabel();
+         this.staticHeader1 = new VpxClient.HeaderLabel();
          this.mPanelMultipathing = new System.Windows.Forms.Panel();
          this.mDetailsLocationValue = new EvteTo.CustomControls.LabelEx();
          this.mDatastoreNameLabel = new EvteTo.CustomControls.LabelEx();
@@ -844,7 +845,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
          this.staticHeader1.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("staticHeader1.AutoScrollMargin")));
          this.staticHeader1.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("staticHeader1.AutoScrollMinSize")));
          this.staticHeader1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("staticHeader1.BackgroundImage")));
-         this.staticHeader1.BorderStyle = VpxClient.HostConfig.DatastoresAndVolumes.HeaderLabel.Style.DottedLine;
+         this.staticHeader1.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.staticHeader1.Caption = null;
          this.staticHeader1.Closed = false;
          this.staticHeader1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("staticHeader1.Dock")));

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using VirtualInfrastructure;
-using VpxClient.CommonControls;
 using VpxClient.Common;
 using VpxClient.HostConfig;
 

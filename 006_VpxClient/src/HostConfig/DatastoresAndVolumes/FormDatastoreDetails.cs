@@ -8,7 +8,6 @@ using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 using VpxClient.Common;
 
-using Vmomi = VpxClient.Common.Vmomi;
 using System.ComponentModel;
 
 
@@ -1392,7 +1391,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.Controls.Add(this.panelEx1);
          this.Enabled = ((bool)(resources.GetObject("$this.Enabled")));
          this.Font = ((System.Drawing.Font)(resources.GetObject("$this.Font")));
-         this.FormCloseStyle = VpxClient.Common.FormPropertiesBase.FormCloseStyles.Close;
+         this.FormCloseStyle = VpxClient.HostConfig.FormPropertiesBase.FormCloseStyles.Close;
          this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
          this.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("$this.ImeMode")));
          this.Location = ((System.Drawing.Point)(resources.GetObject("$this.Location")));
@@ -1422,7 +1421,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
             dlg.StorageInfo = mStorage;
             // This reads the selected extent's tag, so a selection must exist when the button is
             // clicked.
-            VpxClient.Common.Vmomi.Host.ScsiDisk.Partition partition = (VpxClient.Common.Vmomi.Host.ScsiDisk.Partition) mListExtents.GetItemTag(mListExtents.SelectedItems[0]);
+            Vmomi.Host.ScsiDisk.Partition partition = (Vmomi.Host.ScsiDisk.Partition) mListExtents.GetItemTag(mListExtents.SelectedItems[0]);
 
             dlg.SetData(mStorageSystem, partition.DiskName);
             dlg.ShowDialog();

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using VpxClient.Common;
 using VpxClient.HostConfig;
 using VpxClient.Common.Localization;
-using VpxClient.CustomControls;
-using Vim25Api;
 
 
 namespace VpxClient.HostConfig.DatastoresAndVolumes

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
-using VpxClient.Common.Logger;
 using VpxClient.Common.Util;
 using VpxClient.TocWizard;
 using Vmomi;
@@ -170,7 +169,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 			}
 			
 			StorageDeviceInfo hostStorageInfo = mParent.StorageInfo;
-			HostScsiTopology topology = hostStorageInfo.ScsiTopology;
+			ScsiTopology topology = hostStorageInfo.ScsiTopology;
 						
 			// Redraw is suppressed while the rows are added, and turned back on after the first
 			// row is selected.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
-using VirtualInfrastructure.Forms;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;

@@ -14,7 +14,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
       private System.Collections.ArrayList mRemoveLinks;
       private System.Collections.ArrayList mEditLinks;
       private System.Collections.ArrayList mSwitches;
-      private VpxClient.Common.Util.LinkButton mAddSwitchLinkButton;
+      private VpxClient.HostConfig.LinkButton mAddSwitchLinkButton;
       private System.Windows.Forms.Panel mBottomPanel;
       private Vmomi.Host.NetworkSystem mNetworkSystem;
       private Vmomi.Host.VMotionSystem mVmotionSystem;
@@ -25,7 +25,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
       private VpxClient.Common.InventoryData.HostSystemNode mHostNode;
       private Vmomi.NetworkArray mHostNetworks;
       private int mMinWidth;
-      private VpxClient.Common.Util.LinkButton mRefreshBtn;
+      private VpxClient.HostConfig.LinkButton mRefreshBtn;
       private int mMinHeight;
       public Vmomi.Host.NetworkSystem NetworkSystem
       { get { return mNetworkSystem; } }
@@ -220,7 +220,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                         System.Windows.Forms.AnchorStyles.Right) ;
 
             mSwitchHeaders.Add(lbl);
-            VpxClient.Common.Util.LinkButton removeLink = new VpxClient.Common.Util.LinkButton();
+            VpxClient.HostConfig.LinkButton removeLink = new VpxClient.HostConfig.LinkButton();
             removeLink.Anchor = (System.Windows.Forms.AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
             removeLink.Text = VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.EthernetVSwitches.Remove");
             // The Tag carries the VirtualSwitch that the remove and edit handlers act on.
@@ -230,7 +230,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
             removeLink.Enabled = base.IsHostConnected && this.HasModifyPrivilege;
             mBottomPanel.Controls.Add(removeLink);
 
-            VpxClient.Common.Util.LinkButton editLink = new VpxClient.Common.Util.LinkButton();
+            VpxClient.HostConfig.LinkButton editLink = new VpxClient.HostConfig.LinkButton();
             editLink.Anchor = (System.Windows.Forms.AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
             editLink.Text = VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.EthernetVSwitches.Edit");
             editLink.Tag = vs;
@@ -295,9 +295,9 @@ namespace VpxClient.HostConfig.EthernetVSwitches
       {
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(EthernetVSwitches));
          this.headerLabel1 = new HeaderLabel();
-         this.mAddSwitchLinkButton = new VpxClient.Common.Util.LinkButton();
+         this.mAddSwitchLinkButton = new VpxClient.HostConfig.LinkButton();
          this.mBottomPanel = new System.Windows.Forms.Panel();
-         this.mRefreshBtn = new VpxClient.Common.Util.LinkButton();
+         this.mRefreshBtn = new VpxClient.HostConfig.LinkButton();
          this.SuspendLayout();
          // 
          // headerLabel1
@@ -430,8 +430,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
       {
          try
          {
-            VpxClient.Common.Util.LinkButton link =
-               (VpxClient.Common.Util.LinkButton)sender;
+            VpxClient.HostConfig.LinkButton link =
+               (VpxClient.HostConfig.LinkButton)sender;
             Vmomi.Host.VirtualSwitch virtualSwitch =
                (Vmomi.Host.VirtualSwitch)(link.Tag);
             FormEthernetVSwitches frm = new FormEthernetVSwitches();
@@ -448,8 +448,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
       {
          try
          {
-            VpxClient.Common.Util.LinkButton link =
-               (VpxClient.Common.Util.LinkButton)sender;
+            VpxClient.HostConfig.LinkButton link =
+               (VpxClient.HostConfig.LinkButton)sender;
             Vmomi.Host.VirtualSwitch virtualSwitch =
                (Vmomi.Host.VirtualSwitch)(link.Tag);
             if (virtualSwitch != null)

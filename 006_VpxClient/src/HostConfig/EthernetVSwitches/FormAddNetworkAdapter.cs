@@ -8,6 +8,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
    using VpxClient.Common;
    using VpxClient.Common.Localization;
    using VpxClient.Common.Util;
+   using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
 
    /// <summary>
    /// Dialog that lists physical adapters not on this switch and, on OK, moves the checked ones

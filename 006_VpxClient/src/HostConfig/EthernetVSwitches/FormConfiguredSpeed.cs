@@ -17,7 +17,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
 	/// Lets the user pick a link speed and duplex for one physical adapter, or autonegotiation, and
 	/// pushes the choice to the host on apply.
 	/// </summary>
-	public class FormConfiguredSpeed : VpxClient.Common.Util.FormPropertiesBase
+	public class FormConfiguredSpeed : VpxClient.HostConfig.FormPropertiesBase
 	{
 		private EvteTo.CustomControls.PanelEx mBackgroundPanel;
 		private System.Windows.Forms.GroupBox mGroupBox;

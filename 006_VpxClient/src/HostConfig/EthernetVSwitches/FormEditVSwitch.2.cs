@@ -2,18 +2,14 @@ using System;
 using System.Windows.Forms;
 using VirtualInfrastructure;
 using VpxClient.Common;
-using VpxClient.Common.Tasklist;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
-using VpxClient.CommonControlsVi2;
 using Vmomi.Host;
-using EvteTo.Vim;
 using EvteTo.CustomControls;
-using VpxClient.Exceptions;
 
 namespace VpxClient.HostConfig.EthernetVSwitches
 {
-  public partial class FormEditVSwitch : VpxClient.CommonControlsVi2.FormPropertiesBase
+  public partial class FormEditVSwitch : VpxClient.HostConfig.FormPropertiesBase
    {
 
     // Indicates whether the values are valid and changes applied successfully

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using FoundationTypes = EvteTo.Vim;
-using EvteTo.Tools.Console;
-using EvteTo.HostClient;
 using System.Collections.Generic;
 
 namespace VpxClient.HostConfig.EthernetVSwitches

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using VpxClient.Common;
-using VpxClient.Common.Context;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using Vmomi.Host;

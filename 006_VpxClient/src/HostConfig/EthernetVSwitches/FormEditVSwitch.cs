@@ -3,15 +3,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using VpxClient.Common.Forms;
 using VpxClient.Common.Localization;
-using VpxClient.Common.UIUtil;
 using VpxClient.Common.Util;
 using Vmomi.Host;
 
 using vPortGroupSpec = Vmomi.Host.PortGroup.Specification;
-using vPortGroupPolicy = Vmomi.Host.PortGroup.Policy;
-using vPhysicalNicPolicy = Vmomi.Host.PhysicalNic.NicPolicy;
 using vNetworkPolicy = Vmomi.Host.NetworkPolicy;
 
 namespace VpxClient.HostConfig.EthernetVSwitches

@@ -869,7 +869,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
           this.AutoScroll = true;
           this.Controls.Add(this.mTabControl);
           this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-          this.FormCloseStyle = VpxClient.Common.FormPropertiesBase.FormCloseStyles.Close;
+          this.FormCloseStyle = VpxClient.HostConfig.FormPropertiesBase.FormCloseStyles.Close;
           this.MaximizeBox = true;
           this.Name = "FormEthernetVSwitches";
           this.Controls.SetChildIndex(this.mTabControl, 0);

@@ -6,7 +6,6 @@ namespace VpxClient.HostConfig.EthernetVSwitches
    using System.ComponentModel;
    using System.Windows.Forms;
 
-   using Vim25Api;
 
    using VpxClient.HostConfig;
 
@@ -16,7 +15,6 @@ namespace VpxClient.HostConfig.EthernetVSwitches
    using VpxClient.Common.Util;
    using VpxClient.Common.Localization;
 
-   using Vmomi = Vim25Api;
 
    public class PoliciesReadOnly : System.Windows.Forms.UserControl
    {

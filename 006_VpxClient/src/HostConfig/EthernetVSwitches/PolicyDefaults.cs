@@ -1,9 +1,6 @@
 using System;
-using VpxClient.InventoryTrees;
 using VpxClient.Common.Util;
-using VpxClient.Common.TaskResultHandler;
 using VpxClient.Common;
-using EvteTo.Vim;
 
 using System.Drawing;
 using System.ComponentModel;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using VirtualInfrastructure;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
-using Iid_Config;
 using Vmomi;
 using Vmomi.Host;
 

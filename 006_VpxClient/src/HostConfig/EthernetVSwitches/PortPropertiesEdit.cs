@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VirtualInfrastructure.Vi;
 using Vmomi.Host;
-using Vmomi.Data;
 using EvteTo.CustomControls;
 
 namespace VpxClient.HostConfig.EthernetVSwitches

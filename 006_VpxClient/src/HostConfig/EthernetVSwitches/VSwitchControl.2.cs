@@ -7,12 +7,11 @@ namespace VpxClient.HostConfig.EthernetVSwitches
    using System.Drawing;
    using System.Windows.Forms;
 
-   using EvteTo.Vim;
    using EvteTo.CustomControls;
 
    using VpxClient.Common;
-   using VpxClient.Common.CmnVim;
    using VpxClient.Common.Localization;
+   using ButtonState = EvteTo.CustomControls.ButtonState;
 
    /// <summary>
    /// Box listing the physical adapters to the right of the switch, with each in-use adapter wired

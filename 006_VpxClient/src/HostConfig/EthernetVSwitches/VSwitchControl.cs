@@ -8,7 +8,6 @@ using VpxClient.Common.Localization;
 using Vmomi;
 using Vmomi.Host;
 using VirtualInfrastructure;
-using Iid_Config;
 
 namespace VpxClient.HostConfig.EthernetVSwitches
 {

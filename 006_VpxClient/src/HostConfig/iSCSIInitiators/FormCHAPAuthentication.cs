@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 
-using Vmomi = VpxClient.Vmodl;
 
 namespace VpxClient.HostConfig.iSCSIInitiators
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Vmomi.Host.InternetScsiHba;
+using static Vmomi.Host.InternetScsiHba;
 
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;

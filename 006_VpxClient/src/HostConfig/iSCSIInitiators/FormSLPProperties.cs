@@ -8,7 +8,7 @@ using EvteTo.CustomControls;
 using VpxClient.Common.Util;
 
 using VirtualInfrastructure.Utils;
-using Vmomi.Host.InternetScsiHba;
+using static Vmomi.Host.InternetScsiHba;
 
 namespace VpxClient.HostConfig.iSCSIInitiators
 {

@@ -7,10 +7,7 @@ using VpxClientCommon = VpxClient.Common;
 using VpxClientCommonUtil = VpxClient.Common.Util;
 
 using EvteTo.CustomControls;
-using VirtualInfrastructure.Manage.HostConfig;
 
-using VpxInventory = VirtualInfrastructure.Inventory;
-using VpxMgmt = VirtualInfrastructure.Manage;
 
 namespace VpxClient.HostConfig.iSCSIInitiators {
 	/// <para>Declaration:</para>

@@ -6,7 +6,6 @@ using VirtualInfrastructure.Utils;
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using VpxClient.Common.VimControls.HostConfig.iSCSIInitiators;
 
 namespace VpxClient.HostConfig.iSCSIInitiators
 {

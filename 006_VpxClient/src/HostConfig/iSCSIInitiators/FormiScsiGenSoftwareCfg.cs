@@ -5,7 +5,6 @@ using System.Data;
 using System.Resources;
 using System.Windows.Forms;
 using VmomiHost = Vmomi.Host;
-using Vmomi.Types;
 using VpxClient.Common.Util;
 using EvteTo.CustomControls;
 

@@ -158,7 +158,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
             mDetails_ModelLabel = new EvteTo.CustomControls.LabelEx();
             staticModel = new System.Windows.Forms.Label();
             mDetails_DeviceName = new EvteTo.CustomControls.LabelEx();
-            mEditLinkButton = new VpxClient.HostConfig.iSCSIInitiators.LinkButton();
+            mEditLinkButton = new VpxClient.HostConfig.LinkButton();
             mDetails_iSCSINameLabel = new System.Windows.Forms.TextBox();
             // Layout is suspended while many properties change, so the panel is not laid out again
             // after each one.

@@ -7,15 +7,13 @@ using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using EvteTo.CustomControls;
 using VpxClient.Common.Localization;
-using VpxClient.Common.SoapWrapper;
-using VpxClient.Common.UiActions;
-using VpxClient.Common.UiCommands;
+using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 using VpxClient.Common;
 using Vmomi;
-using Vmomi.Core.PropertyCollector;
+using static Vmomi.Core.PropertyCollector;
 using Vmomi.Vm;
-using PropertyPath = VmomiSupport.MetaTypes.Vmomi.VirtualMachine.PropertyPath;
+using PropertyPath = VmomiSupport.MetaTypes.Vmomi.VirtualMachine;
 
 namespace VpxClient.VM.Snapshot
 {
@@ -159,7 +157,7 @@ namespace VpxClient.VM.Snapshot
          objSpec.Obj = (ManagedObject)mVirtualMachine;
          PropertySpec propSpec = PropertySpec.NewInstance();
          propSpec.Type = typeof(Vmomi.VirtualMachine);
-         propSpec.PathSet.Append(PropertyPath.Snapshot);
+         propSpec.PathSet.Append(PropertyPath.PropertyPath.Snapshot);
 
          filterSpec.ObjectSet.Append(objSpec);
          filterSpec.PropSet.Append(propSpec);
@@ -184,7 +182,7 @@ namespace VpxClient.VM.Snapshot
          {
             foreach (Change change in update.ChangeSet)
             {
-               if (change.Name == PropertyPath.Snapshot)
+               if (change.Name == PropertyPath.PropertyPath.Snapshot)
                {
                   // A null value means the machine has no snapshots, and BuildSnapshotTree handles
                   // that case.

@@ -1,14 +1,10 @@
 namespace VpxClient.VMConfig.HWzInternals {
-   using Vim = Vmomi.Vim;
    using System.Windows.Forms;
 
    using VpxClient.Common;
    using VpxClient.Common.Util;
    using VpxClient.Common.Localization;
-   using VpxClient.Common.Console;
-   using VpxClient.Common.SpecEditor.VM;
    using VpxClient.Common.ControlBinding;
-   using VpxClient.Common.SpecEditor.Converters;
 
    /// <summary>
    /// Base for hardware wizard pages. It holds the owning wizard and the device builder the page

@@ -34,7 +34,7 @@ namespace VpxClient.VMConfig.HWzInternals
                 // Unknown option types give null after a debug assert. CreatePageGroup then
                 // returns null, and the wizard leaves that device kind out.
                 pagemgr = null;
-                VirtualInfrastructure.VpxDebug.Assert(false, "Not implemented", "Page manager not implemented");
+                VpxClient.VpxDebug.Assert(false, "Not implemented", "Page manager not implemented");
             }
             return pagemgr;
         }

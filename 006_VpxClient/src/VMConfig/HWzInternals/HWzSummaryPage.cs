@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using VmCustomControls;
 using VirtualInfrastructure;
 using VpxClient.TocWizard;
 using VpxClient.Common.Localization;

@@ -15,7 +15,7 @@ namespace VpxClient.VMConfig.HWzInternals
         protected ListViewSummaryWriter() { }
         public ListViewSummaryWriter(ListView list)
         {
-            VirtualInfrastructure.VpxDebug.Assert((null != list));
+            VpxClient.VpxDebug.Assert((null != list));
             this.mListView = list;
         }
 
@@ -45,7 +45,7 @@ namespace VpxClient.VMConfig.HWzInternals
                 loc = name;
             }
 
-            VirtualInfrastructure.VpxDebug.Assert((null != loc));
+            VpxClient.VpxDebug.Assert((null != loc));
             return loc;
         }
 
@@ -67,8 +67,8 @@ namespace VpxClient.VMConfig.HWzInternals
 
         public void AddItem(string caption, string text)
         {
-            VirtualInfrastructure.VpxDebug.Assert(null != caption);
-            VirtualInfrastructure.VpxDebug.Assert(null != text);
+            VpxClient.VpxDebug.Assert(null != caption);
+            VpxClient.VpxDebug.Assert(null != text);
 
             // Without a list view, the protected constructor's case, items are dropped silently.
             if (null != this.mListView)

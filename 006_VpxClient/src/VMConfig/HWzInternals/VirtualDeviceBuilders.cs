@@ -4,12 +4,8 @@ using VpxClient.VMConfig.HWzInternals.Ethernet;
 using VpxClient.VMConfig.HWzInternals.FloppyDisk;
 using VpxClient.VMConfig.HWzInternals.ParallelPort;
 using VpxClient.VMConfig.HWzInternals.SerialPort;
-using VpxClient.VMConfig.HWzInternals.Sound;
 using VpxClient.VMConfig.HWzInternals.Scsi;
-using VpxClient.VMConfig.HWzInternals.Storage;
-using VpxClient.VMConfig.HWzInternals.USB;
 using VpxClient.VMConfig.HWzInternals.HardDisk;
-using VpxClient.VMConfig.HWzInternals.Storage.NewSharedDevice;
 
 namespace VpxClient.VMConfig.HWzInternals
 {

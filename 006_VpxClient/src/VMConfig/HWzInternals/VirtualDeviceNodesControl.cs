@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VpxClient.Common.Interfaces;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.Common.ControlBinding;

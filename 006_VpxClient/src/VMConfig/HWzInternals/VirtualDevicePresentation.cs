@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using VirtualInfrastructure;
-using Vim = Vmomi.Vmodl;
 using Vm = Vmomi.Vm;
-using VpxClient.Common.DataModel;
 using VpxClient.Common.Localization;
 
 namespace VpxClient.VMConfig.HWzInternals

@@ -1,20 +1,14 @@
 using System.Collections;
 
 using Vm = Vmomi.Vm;
-
-using Vim = Vmomi.Vmodl;
-using Vmomi.VM;
-using Vmomi.Vim;
-
 using VpxClient.VMConfig.HWzInternals.HardDisk;
-using VpxClient.Common.DataModel;
+
+
 
 using VirtualInfrastructure;
 using VpxClient.TocWizard;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
-using VpxClient.TocWizard.Pages;
-using Vmomi.Core.Types;
 
 namespace VpxClient.VMConfig.HWzInternals
 {

@@ -32,7 +32,7 @@ namespace Vpx.Util
             // false.
             if (path != null && path.Count == 1)
             {
-               string pathType = VpxClient.Inventory.PathToTypeEx ((string)path [0]);
+               string pathType = Vpx.Util.Inventory.PathToTypeEx ((string)path [0]);
                if (pathType == "host")
                {
                   // Enable 'Export'ing of performance data for hosts.
@@ -42,7 +42,7 @@ namespace Vpx.Util
                {
                   // Enable 'Export'ing of performance data for powered-on VMs only.
                   // Cannot enable on powered-off VMs because there is NO performance data for powered-off VMs.
-                  ctx = VpxClient.Globals.CreateContext ();
+                  ctx = Vpx.Util.Globals.CreateContext ();
                   // Compares with "0" as a string; a missing value does not match and gives false,
                   // and a failed lookup ends in the catch below.
                   return (string)ctx [path [0] + "info/activeLroCount"] == "0";
@@ -75,10 +75,10 @@ namespace Vpx.Util
          {
             if (path != null && path.Count == 1)
             {
-               string pathType = VpxClient.Inventory.PathToTypeEx ((string)path [0]);
+               string pathType = Vpx.Util.Inventory.PathToTypeEx ((string)path [0]);
                if (pathType == "host")
                {
-                  ctx = VpxClient.Globals.CreateContext ();
+                  ctx = Vpx.Util.Globals.CreateContext ();
                   string connectionState = (string)ctx [path [0] + "info/state"];
                   // Only a host whose state is "connected" can be exported; other states, and vm
                   // or other path types, give false.

@@ -807,11 +807,11 @@ namespace Vpx.Util
 
             public static void ShowVMResources(VmdbContext ctx, string path)
             {
-                VpxClient.VMConfig dlg = null;
+                VpxClient.VMResources dlg = null;
 
                 try
                 {
-                    dlg = new VpxClient.VMConfig();
+                    dlg = new VpxClient.VMResources();
                     dlg.VmdbContext = ctx;
                     dlg.Path = path;
 

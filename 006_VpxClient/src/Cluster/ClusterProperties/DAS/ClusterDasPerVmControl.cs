@@ -4,10 +4,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using VmomiUtil = Vmomi.Util;
-using Metadata = Vmomi.Metadata;
-using CoreTypes = Vmomi.CoreTypes;
-using Vim = Vmomi.Vim4;
 using ServerObjects = Vmomi.Cluster;
 
 using EvteTo.CustomControls;

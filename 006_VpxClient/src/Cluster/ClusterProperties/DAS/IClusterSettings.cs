@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
-using Vmomi = Vmomi.Cluster;
 using Vmomi.Option;
 
 namespace VpxClient.Cluster.ClusterProperties.DAS
 {
+	using Vmomi = Vmomi.Cluster;
 	/// <summary>
 	/// Cluster HA settings bound to the property page controls.
 	/// </summary>

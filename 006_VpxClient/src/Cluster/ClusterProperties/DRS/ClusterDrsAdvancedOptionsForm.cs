@@ -1,5 +1,4 @@
 using System.Collections;
-using Vmomi = VirtualInfrastructure.Messages;
 using Winform = System.Windows.Forms;
 
 namespace VpxClient.Cluster.ClusterProperties.DRS
@@ -7,7 +6,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 	public class ClusterDrsAdvancedOptionsForm : System.Windows.Forms.Form
 	{
 
-		private Vmomi.Option.OptionValueArray mOptions = new VirtualInfrastructure.Messages.Option.OptionValueArray();
+		private Vmomi.Option.OptionValueArray mOptions = new Vmomi.Option.OptionValueArray();
 		private System.Windows.Forms.TextBox mTextBoxValue;
 		private System.Windows.Forms.TextBox mTextBoxOption;
 		private System.Windows.Forms.Label staticLabelTitles;
@@ -171,7 +170,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 			}
 			if ( ! bFound )
 			{
-				Vmomi.Option.OptionValue ovalue = new VirtualInfrastructure.Messages.Option.OptionValue();
+				Vmomi.Option.OptionValue ovalue = new Vmomi.Option.OptionValue();
 				ovalue.Key = key;
 				ovalue.Value = val;
 				this.mOptions.Append( ovalue );

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using VpxClient.Common.ControlBinding;
-using VpxClient.Common.ImageLibrary;
 using VpxClient.Common.Localization;
 
 namespace VpxClient.Cluster.ClusterProperties.DRS

@@ -1,4 +1,3 @@
-using Vmomi = Vmomi.Cluster.DrsConfig;
 using Vmomi.Option;
 
 namespace VpxClient.Cluster.ClusterProperties.DRS

@@ -2,7 +2,6 @@ using Vmomi.Cluster;
 using VirtualInfrastructure;
 using VpxClient.Common.ControlBinding;
 using Vmomi.Option;
-using Vmomi.Entity;
 
 namespace VpxClient.Cluster.ClusterProperties.DRS
 {

@@ -4,14 +4,8 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using VmomiBaseObjectImpl = Vmomi.BaseObject;
 using VmomiClusterComputeResourceImpl = Vmomi.ClusterComputeResource;
-using VmomiDrsRuleImpl = Vmomi.DrsRule;
-using VmomiDrsVmConfigInfoImpl = Vmomi.DrsVmConfigInfo;
-using VmomiDrsVmConfigSpecImpl = Vmomi.DrsVmConfigSpec;
 using VmomiHostImpl = Vmomi.HostSystem;
-using VmomiDasVmConfigSpecImpl = Vmomi.DasVmConfigSpec;
-using VmomiDasVmConfigInfoImpl = Vmomi.DasVmConfigInfo;
 namespace VpxClient.Cluster.ClusterProperties.General
 {
    /// <summary>

@@ -5,7 +5,7 @@ namespace VpxClient.Cluster.ClusterProperties.General
     /// </summary>
     internal class ClusterGeneralPropertiesControl : System.Windows.Forms.UserControl
     {
-        private VpxClient.Cluster.IClusterEditor mClusterEditor;
+        private VpxClient.Cluster.ClusterProperties.General.IClusterEditor mClusterEditor;
         private System.Windows.Forms.GroupBox mClusterNameGroupBox;
         private System.Windows.Forms.TextBox mClusterNameTextBox;
         private System.Windows.Forms.GroupBox mClusterFeaturesGroupBox;
@@ -26,7 +26,7 @@ namespace VpxClient.Cluster.ClusterProperties.General
             mStaticEnableDrsLabel.Text = VpxClient.Common.Localization.Resource.GetString("Cluster.Drs.Description");
         }
 
-        public void Attach(VpxClient.Cluster.IClusterEditor clusterEditor)
+        public void Attach(VpxClient.Cluster.ClusterProperties.General.IClusterEditor clusterEditor)
         {
             // Only asserted in debug builds; a null editor here surfaces later in OnLoad.
             VpxDebug.Assert(null != clusterEditor);

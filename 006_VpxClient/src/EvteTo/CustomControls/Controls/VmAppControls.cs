@@ -6,10 +6,5 @@ namespace EvteTo.CustomControls.Controls
 {
 	#region StatMeter delegates
 	// Define statmeter delegates
-	public enum StatMeterStyle { StylePercent, StyleRange };
-	/// <summary>
-	/// Handlers receive only the source object, with no event arguments.
-	/// </summary>
-	public delegate void RescaleHandler(Object source);
 	#endregion
 }

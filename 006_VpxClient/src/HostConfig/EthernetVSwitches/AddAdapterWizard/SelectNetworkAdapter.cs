@@ -12,9 +12,9 @@ using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 using VpxClient.TocWizard;
 using EvteTo.CustomControls;
-using VpxClient.Common.Wizard;
 
 using Vmomi.Host;
+using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
 
 namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard
 {

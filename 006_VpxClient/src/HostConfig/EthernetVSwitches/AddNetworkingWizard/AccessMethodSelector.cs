@@ -280,7 +280,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
       /// </summary>
       private void InitializeComponent() {
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AccessMethodSelector));
-         this.mSeparator = new VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard.HeaderLabel();
+         this.mSeparator = new VpxClient.HeaderLabel();
          this.mNetworksLabel = new System.Windows.Forms.Label();
          this.mSpeedLabel = new System.Windows.Forms.Label();
          this.mCategoryRadioButton = new System.Windows.Forms.RadioButton();
@@ -297,7 +297,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
          this.mSeparator.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("mSeparator.AutoScrollMinSize")));
          this.mSeparator.BackColor = System.Drawing.Color.White;
          this.mSeparator.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("mSeparator.BackgroundImage")));
-         this.mSeparator.BorderStyle = VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard.HeaderLabel.Style.DottedLine;
+         this.mSeparator.BorderStyle = VpxClient.HeaderLabel.Style.DottedLine;
          this.mSeparator.Caption = null;
          this.mSeparator.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("mSeparator.Dock")));
          this.mSeparator.Enabled = ((bool)(resources.GetObject("mSeparator.Enabled")));

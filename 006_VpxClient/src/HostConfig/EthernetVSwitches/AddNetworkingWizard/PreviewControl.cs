@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
-using Util = VpxClient.Common.Util.Util;
+using Util = VpxClient.HostConfig.EthernetVSwitches.Util;
 
 namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
 {

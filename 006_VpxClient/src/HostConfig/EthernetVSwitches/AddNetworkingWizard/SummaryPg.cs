@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AxTomSawyer;
 using Vmomi;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;

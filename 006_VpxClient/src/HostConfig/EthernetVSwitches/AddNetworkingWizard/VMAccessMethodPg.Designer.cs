@@ -88,7 +88,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
         private System.Collections.ArrayList mPnicsInUse;
         private System.Windows.Forms.Panel mTopPanel;
 
-        public VMAccessMethodPg(VpxClient.TocWizard.TocWizard parent, VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard.Util.PortGroupType type) : base(parent)
+        public VMAccessMethodPg(VpxClient.TocWizard.TocWizard parent, VpxClient.HostConfig.EthernetVSwitches.Util.PortGroupType type) : base(parent)
         {
             InitializeComponent();
 
@@ -196,15 +196,15 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
 
             switch (mParent.Type)
             {
-                case VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard.Util.PortGroupType.VirtualMachine:
+                case VpxClient.HostConfig.EthernetVSwitches.Util.PortGroupType.VirtualMachine:
                     mTitle = VpxClient.Common.Localization.Resource.GetString("AddEthernetVSwitch.VMAccessMethodPg.Title");
                     mSubtitle = VpxClient.Common.Localization.Resource.GetString("AddEthernetVSwitch.VMAccessMethodPg.SubTitle");
                     break;
-                case VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard.Util.PortGroupType.vMotion:
+                case VpxClient.HostConfig.EthernetVSwitches.Util.PortGroupType.vMotion:
                     mTitle = VpxClient.Common.Localization.Resource.GetString("AddEthernetVSwitch.VMotionAccessMethodPg.Title");
                     mSubtitle = VpxClient.Common.Localization.Resource.GetString("AddEthernetVSwitch.VMotionAccessMethodPg.SubTitle");
                     break;
-                case VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard.Util.PortGroupType.ServiceConsole:
+                case VpxClient.HostConfig.EthernetVSwitches.Util.PortGroupType.ServiceConsole:
                     mTitle = VpxClient.Common.Localization.Resource.GetString("AddEthernetVSwitch.ServiceConsoleAccessMethodPg.Title");
                     mSubtitle = VpxClient.Common.Localization.Resource.GetString("AddEthernetVSwitch.ServiceConsoleAccessMethodPg.SubTitle");
                     break;

@@ -8,7 +8,6 @@ using VpxClient.Common;
 using VpxClient.Common.Localization;
 using VpxClient.Common.Util;
 
-using EvteTo.UI.CustomControls;
 using VpxClient.TocWizard;
 
 namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard

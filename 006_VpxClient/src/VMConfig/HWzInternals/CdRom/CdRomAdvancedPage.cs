@@ -3,7 +3,6 @@ namespace VpxClient.VMConfig.HWzInternals.CdRom {
    using System.Windows.Forms;
    using VpxClient.Common;
    using VpxClient.Common.Localization;
-   using VpxClient.Common.SpecEditor.Converters;
 
    /// <summary>
    /// Page that picks the IDE or SCSI node for the CD-ROM and will not let the wizard go on when
@@ -105,7 +104,7 @@ namespace VpxClient.VMConfig.HWzInternals.CdRom {
  		private void InitializeComponent()
  		{
          System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(CdRomAdvancedPage));
-         this.mVirtualDeviceNodes = new VpxClient.VMConfig.HWzInternals.CdRom.VirtualDeviceNodesControl();
+         this.mVirtualDeviceNodes = new VpxClient.VMConfig.HWzInternals.VirtualDeviceNodesControl();
          this.SuspendLayout();
          // 
          // mVirtualDeviceNodes

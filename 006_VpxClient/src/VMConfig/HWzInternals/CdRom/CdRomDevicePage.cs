@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.ComponentModel;
 using VpxClient.Common.Localization;
-using VpxClient.Common.TypeConverter;
 using VpxClient.Common.ControlBinding;
-using VpxClient.Wizard.Base;
 
 namespace VpxClient.VMConfig.HWzInternals.CdRom
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using VpxClient.Common;
-using VpxClient.CommonControls;
 using VpxClient.TocWizard;
 using VpxClient.Common.Localization;
 using Vmomi.Vm.Device;
@@ -38,7 +37,7 @@ namespace VpxClient.VMConfig.HWzInternals.Ethernet
          else if (VirtualEthernetBuilder.AdapterTypeEnum.E1000 == builder.AdapterType)
             adapterType = "E1000";
          else
-            VpxClient.Common.VpxDebug.Assert(false, "Unknown adapter type");
+            VpxClient.VpxDebug.Assert(false, "Unknown adapter type");
 
          SummaryWriter.AddSummaryItem 
             (Resource.GetString ("Ethernet.EthernetSummaryBuilder.AdapterType"), adapterType);
@@ -60,7 +59,7 @@ namespace VpxClient.VMConfig.HWzInternals.Ethernet
                networkSummary = valueLegacyNetwork.ToString ();
          }
          else 
-            VpxClient.Common.VpxDebug.Assert(false);
+            VpxClient.VpxDebug.Assert(false);
 
          SummaryWriter.AddLocalizedItem ("HWz.Ethernet.SummaryNetwork", networkSummary);
 

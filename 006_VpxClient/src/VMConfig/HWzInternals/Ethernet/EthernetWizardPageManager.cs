@@ -2,7 +2,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using VpxClient.Common;
-using VpxClient.CommonControls;
 using VpxClient.TocWizard;
 using VpxClient.Common.Localization;
 
@@ -32,7 +31,7 @@ namespace VpxClient.VMConfig.HWzInternals.Ethernet
       public override IEnumerable GetPages () 
       {
          // page1 is set only in the constructor, so a null here means construction failed.
-         VpxClient.Common.VpxDebug.Assert(!(null == page1));
+         VpxClient.VpxDebug.Assert(!(null == page1));
          ArrayList ret = new ArrayList ();
          ret.Add (page1);
 

@@ -6,6 +6,7 @@ using VpxClient.Common.ControlBinding;
 
 using Vmomi.Vm.Device;
 using VmomiVM = Vmomi.Vm;
+using VpxClient.Common.Localization;
 
 namespace VpxClient.VMConfig.HWzInternals.Ethernet 
 {

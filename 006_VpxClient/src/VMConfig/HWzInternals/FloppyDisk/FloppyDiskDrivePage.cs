@@ -3,7 +3,6 @@ using System.Xml.Schema;
 using VpxClient.Common.ControlBinding;
 using VpxClient.Common.Localization;
 using VpxClient.TocWizard;
-using EvteTo.Vim;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -347,8 +346,8 @@ namespace VpxClient.VMConfig.HWzInternals.FloppyDisk
             // when the location changes, reusing this binder.
             mDiskDrivesBinder = GuiMediator.Bind(GetDeviceBuilder().GetHostFloppyDrives(), mComboBoxDrives);
             GuiMediator.Bind(GetDeviceBuilder().ConnectAtPowerOnSwitch, mCheckBoxConnectAtPowerOn);
-            this.mRadioButtonClient.Tag = VpxClient.VMConfig.VirtualFloppyBuilder.DeviceLocations.Client;
-            this.mRadioButtonHost.Tag = VpxClient.VMConfig.VirtualFloppyBuilder.DeviceLocations.Host;
+            this.mRadioButtonClient.Tag = VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder.DeviceLocations.Client;
+            this.mRadioButtonHost.Tag = VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder.DeviceLocations.Host;
             
             // The Tags above hold the location each button stands for. They are assigned before
             // the buttons are bound here.
@@ -363,13 +362,13 @@ namespace VpxClient.VMConfig.HWzInternals.FloppyDisk
         /// Casts the base builder to the floppy builder. This throws InvalidCastException if the
         /// page is given any other builder type.
         /// </summary>
-        private VpxClient.VMConfig.VirtualFloppyBuilder FloppyEditor
+        private VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder FloppyEditor
         {
-            get { return (VpxClient.VMConfig.VirtualFloppyBuilder) GetDeviceBuilder(); }
+            get { return (VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder) GetDeviceBuilder(); }
         }
-        private VpxClient.VMConfig.VirtualFloppyBuilder GetDeviceBuilder()
+        private VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder GetDeviceBuilder()
         {
-            return (VpxClient.VMConfig.VirtualFloppyBuilder)base.GetDeviceBuilder();
+            return (VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder)base.GetDeviceBuilder();
         }
 
         private void mCheckBoxConnectAtPowerOn_CheckedChanged(object sender, EventArgs e)
@@ -463,7 +462,7 @@ namespace VpxClient.VMConfig.HWzInternals.FloppyDisk
             // A client drive cannot connect at power-on, so the box is cleared and locked.
             // Switching back to host always re-checks it, which discards whatever the user had
             // chosen earlier.
-            if (VpxClient.VMConfig.VirtualFloppyBuilder.DeviceLocations.Client
+            if (VpxClient.VMConfig.HWzInternals.FloppyDisk.VirtualFloppyBuilder.DeviceLocations.Client
                 == FloppyEditor.DeviceLocation)
             {
                 this.mCheckBoxConnectAtPowerOn.Enabled = false;

@@ -5,8 +5,8 @@ using VpxClient.TocWizard;
 using System.Windows.Forms;
 using VpxClient.Common.Localization;
 using VpxClient.Common.ControlBinding;
-
 using VpxClient.VMConfig.HWzInternals.SerialPort;
+
 
 namespace VpxClient.VMConfig.HWzInternals.FloppyDisk
 {

@@ -73,7 +73,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
          this.mGroupBoxVirtualDeviceNode = new System.Windows.Forms.GroupBox();
          this.mComboBoxVirtualDeviceNode = new System.Windows.Forms.ComboBox();
          this.mStaticLabelDeviceNode = new System.Windows.Forms.Label();
-         this.mDiskModeControl = new VpxClient.VMConfig.HWzInternals.HardDisk.DiskModeControl();
+         this.mDiskModeControl = new VpxClient.VMConfig.DiskModeControl();
          this.mGroupBoxVirtualDeviceNode.SuspendLayout();
          this.SuspendLayout();
          // 
@@ -178,7 +178,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
          this.mDiskModeControl.Font = ((System.Drawing.Font)(resources.GetObject("mDiskModeControl.Font")));
          this.mDiskModeControl.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("mDiskModeControl.ImeMode")));
          this.mDiskModeControl.Location = ((System.Drawing.Point)(resources.GetObject("mDiskModeControl.Location")));
-         this.mDiskModeControl.ModesAllowed = VpxClient.VMConfig.HWzInternals.HardDisk.DiskModeSet.Modern;
+         this.mDiskModeControl.ModesAllowed = VpxClient.VMConfig.DiskModeSet.Modern;
          this.mDiskModeControl.Name = "mDiskModeControl";
          this.mDiskModeControl.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("mDiskModeControl.RightToLeft")));
          this.mDiskModeControl.Size = ((System.Drawing.Size)(resources.GetObject("mDiskModeControl.Size")));

@@ -185,7 +185,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(HDDiskCapacityPage));
 			this.staticGroupBoxCapacity = new System.Windows.Forms.GroupBox();
-			this.mDiskCapControl = new VpxClient.VMConfig.HWzInternals.HardDisk.DiskCapControl();
+			this.mDiskCapControl = new VpxClient.VMConfig.DiskCapControl();
 			this.mCheckBoxWriteThrough = new System.Windows.Forms.CheckBox();
 			this.mCheckBoxSplit = new System.Windows.Forms.CheckBox();
 			this.mCheckBoxFlat = new System.Windows.Forms.CheckBox();

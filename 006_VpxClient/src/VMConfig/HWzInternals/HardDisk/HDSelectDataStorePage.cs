@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Vmomi = VpxClient.Vmomi;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
 
@@ -78,7 +77,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
 					// host count. Choosing it leaves the datastore null, so Next stays disabled.
 					if(datastore != null)
 					{
-						Vmomi.HostSystem.MORArray hostArray = datastore.GetHost();
+						Vmomi.Datastore.HostMountArray hostArray = datastore.GetHost();
 						long count = hostArray.Count;
 						listViewItem.SubItems.Add(count.ToString());
 					}

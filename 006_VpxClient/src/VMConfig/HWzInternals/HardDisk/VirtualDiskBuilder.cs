@@ -6,7 +6,7 @@ using VirtualInfrastructure;
 using VirtualInfrastructure.Utils;
 using Vmomi;
 using Vmomi.Host;
-using Vmomi.Host.DatastoreBrowser;
+using static Vmomi.Host.DatastoreBrowser;
 using Vmomi.Vm;
 using Vmomi.Vm.Device;
 using VpxClient.Common;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VpxClient.TocWizard;
 using VpxClient.Common.ControlBinding;
-using VpxClient.Common.InstanceManagement;
-using EvteTo.Vim;
 
 namespace VpxClient.VMConfig.HWzInternals.ParallelPort
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VpxClient.Common.ControlBinding;
 using VpxClient.Common.Localization;
 using VpxClient.VMConfig.HWzInternals.ParallelPort;
-using VpxClient.VMConfig.HWzInternals.SIO;
 
 namespace VpxClient.VMConfig.HWzInternals.ParallelPort
 {

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-
 using VpxClient.VMConfig.HWzInternals;
 using VpxClient.VMConfig.HWzInternals.SerialPort;
+
 
 namespace VpxClient.VMConfig.HWzInternals.SerialPort
 {

@@ -1,0 +1,609 @@
+#!/usr/bin/env python3
+"""Writes the .resx files that the forms and controls of 006_VpxClient read.
+
+Each `new ResourceManager(typeof(X))` (or `new ResourceManager("Name", assembly)`) in a method of
+006_VpxClient/src gets X.resx beside its .cs, holding every key that method reads, and
+006_VpxClient/Resx.targets gives each file the manifest name the code asks for.
+Layout: the control tree comes from the Controls.Add/AddRange calls of the method and of the base
+classes' InitializeComponent; the children of each container are stacked top to bottom (a label
+shares its row with its input, buttons share a row; a long column wraps), sized by control type;
+containers are sized to their content; Dock stays as the code sets it (a Splitter and its siblings
+get one). Texts come from the control names, leaving out product and company names. Images are
+left out (the casts take null). The run ends with a check that no sibling controls overlap.
+
+Run:  python3 tools/resxgen/resxgen.py [--dump keys.tsv]
+(--dump writes "manifest, key, cast, control type" lines and "manifest, @prefix, type" lines for
+ the ApplyResources targets, for a load test.)
+"""
+import hashlib
+import re
+import sys
+from pathlib import Path
+from xml.sax.saxutils import escape
+
+PART = Path(__file__).resolve().parents[2] / '006_VpxClient'
+M, GAP, MAXH = 8, 6, 560          # margin, gap between controls, column height before wrapping
+
+# ---------------------------------------------------------------- reading the C# files
+
+def scan(text):
+    """Return (code, bare): code has comments blanked, bare also has literal contents blanked."""
+    code, bare, i, n = list(text), list(text), 0, len(text)
+    while i < n:
+        if text.startswith('//', i) or text.startswith('/*', i):
+            j = text.find('\n', i) if text[i + 1] == '/' else text.find('*/', i) + 2
+            j = n if j < 2 else j
+            for k in range(i, j):
+                if text[k] != '\n':
+                    code[k] = bare[k] = ' '
+            i = j
+        elif text[i] in '"\'':
+            verbatim, j = text[i - 1:i] == '@' or text[i - 2:i] == '@$', i + 1
+            while j < n and text[j] != text[i] and (verbatim or text[j] != '\n'):
+                j += 2 if text[j] == '\\' and not verbatim else 1
+                if verbatim and text[j:j + 2] == '""':
+                    j += 2
+            for k in range(i + 1, min(j, n)):
+                bare[k] = ' '
+            i = j + 1
+        else:
+            i += 1
+    return ''.join(code), ''.join(bare)
+
+
+def block_end(bare, start):
+    """Index of the brace closing the one at start."""
+    depth = 0
+    for i in range(start, len(bare)):
+        depth += {'{': 1, '}': -1}.get(bare[i], 0)
+        if depth == 0:
+            return i
+    return len(bare)
+
+
+def enclosing_block(bare, pos):
+    depth = 0
+    for i in range(pos, -1, -1):
+        depth += {'}': 1, '{': -1}.get(bare[i], 0)
+        if depth < 0:
+            return i, block_end(bare, i)
+    return 0, len(bare)
+
+
+def namespace_at(bare, pos):
+    names = []
+    for m in re.finditer(r'\bnamespace\s+([\w.]+)\s*([{;])', bare):
+        if m.group(2) == ';' or m.start() < pos < block_end(bare, m.end() - 1):
+            names.append(m.group(1))
+    return '.'.join(names)
+
+
+RM = re.compile(r'(\w+)\s*=\s*new\s+(?:global::)?(?:System\.(?:Resources|ComponentModel)\.)?'
+                r'(?:Component)?ResourceManager\s*\(\s*(?:typeof\s*\(\s*(?:global::)?([\w.]+)\s*\)|"([\w.]+)")')
+NEW = re.compile(r'(?:this\.)?(\w+)\s*=\s*new\s+([\w.]+)\s*\(')
+OWNER = r'(?:\(\(\s*[\w.]+\s*\)\s*\(\s*([\w.]+)\s*\)\s*\)\s*\.|\b([\w.]+)\.)?'   # x. or ((T)(x)).
+ADD = re.compile(OWNER + r'Controls\s*\.\s*Add(Range)?\s*\(([^;]*)')
+DOCK = re.compile(OWNER + r'\bDock\s*=\s*(?:System\.Windows\.Forms\.)?DockStyle\.(\w+)')
+CAST = re.compile(r'\(\s*([A-Za-z_][\w.]*)\s*\)\s*\(?\s*$')
+
+
+class Unit:
+    """One ResourceManager: the keys its method reads and the controls it lays out."""
+    def __init__(self, manifest, cls, cs, owner):
+        self.manifest, self.cls, self.cs, self.owner, self.chain = manifest, cls, cs, owner, []
+        self.reads, self.applies, self.types, self.adds, self.docks = {}, [], {}, [], {}
+
+
+def parse(cs):
+    """The units of one file: each ResourceManager, and each InitializeComponent without one (whose
+    controls a derived class may place)."""
+    code, bare = scan(cs.read_text(encoding='utf-8-sig', errors='replace'))
+    spans = []
+    for m in RM.finditer(code):
+        var, typ, name = m.groups()
+        if typ:
+            ns, cls = typ.rpartition('.')[0] or namespace_at(bare, m.start()), typ.rpartition('.')[2]
+            manifest = ns + '.' + cls
+        else:
+            manifest, cls = name, name.rpartition('.')[2]
+        spans.append(enclosing_block(bare, m.start()))
+        if not re.search(r'\bInitializeComponent\s*\(\s*\)\s*$', bare[:spans[-1][0]]):
+            continue                      # a string table, not a form
+        yield read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+    for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
+        if not any(a <= m.end() <= b for a, b in spans):
+            u = Unit(None, None, cs, class_at(bare, m.start()))
+            yield read_body(u, code[m.end() - 1:block_end(bare, m.end() - 1)], None)
+
+
+def class_at(bare, pos):
+    """namespace.class of the innermost class around pos."""
+    cls = [c.group(1) for c in re.finditer(r'\bclass\s+(\w+)[^{;]*{', bare[:pos])
+           if pos < block_end(bare, c.end() - 1)]
+    return namespace_at(bare, pos) + '.' + (cls[-1] if cls else '')
+
+
+def read_body(u, body, var):
+    for n in NEW.finditer(body):
+        if n.group(1) != var:
+            u.types.setdefault(n.group(1), n.group(2).rpartition('.')[2])
+    for n in ADD.finditer(body):
+        args = re.sub(r'new\s+[\w.]+\s*\[\s*\]', '', n.group(4))
+        for child in re.findall(r'(?:this\.)?(\w+)', args)[:None if n.group(3) else 1]:
+            u.adds.append((owner(n), child))
+    for n in DOCK.finditer(body):
+        u.docks[owner(n)] = n.group(3)
+    for n in re.finditer(r'\b%s\s*\.\s*Get(Object|String)\s*\(\s*"([^"]+)"\s*\)' % var, var and body or ''):
+        cast = CAST.search(body[max(0, n.start() - 120):n.start()])
+        u.reads.setdefault(n.group(2), cast.group(1) if cast else 'string')
+    for n in re.finditer(r'\b%s\s*\.\s*ApplyResources\s*\(\s*(?:this\.)?([\w.]+)\s*,\s*"([^"]+)"' % var,
+                         var and body or ''):
+        u.applies.append(('$this' if n.group(1) == 'this' else n.group(1), n.group(2)))
+    return u
+
+
+def class_bases(cs):
+    """{namespace.class: (base as written, namespace, usings)} for the classes of one file."""
+    bare = scan(cs.read_text(encoding='utf-8-sig', errors='replace'))[1]
+    usings = re.findall(r'^\s*using\s+([\w.]+)\s*;', bare, re.M)
+    for m in re.finditer(r'\bclass\s+(\w+)\s*:\s*(?:global::)?([\w.]+)', bare):
+        ns = namespace_at(bare, m.start())
+        yield ns + '.' + m.group(1), (m.group(2), ns, usings)
+
+
+def base_of(name, bases, known):
+    """The unit of the base class of class name, found as C# would find its name."""
+    if name not in bases:
+        return None
+    base, ns, usings = bases[name]
+    scopes = ['.'.join(ns.split('.')[:i]) for i in range(ns.count('.') + 1, 0, -1)] + usings + ['']
+    full = [s + '.' + base if s else base for s in scopes]
+    return next((known[f] for f in full if f in known), None)
+
+
+def owner(m):
+    name = m.group(1) or m.group(2) or 'this'
+    return '$this' if name in ('this', 'base') else re.sub(r'^this\.', '', name)
+
+# ---------------------------------------------------------------- control kinds and texts
+
+KINDS = [('radio', r'RadioButton|^rb|Radio'), ('check', r'CheckBox|^chk'),
+         ('toolbar', r'ToolBar$'), ('status', r'StatusBar$'), ('button', r'Button|^btn'),
+         ('label', r'Label|^static|^lbl|Header(?!Panel)|Caption|Title'),
+         ('combo', r'ComboBox|^cmb|^cbo|Combo'), ('updown', r'UpDown|^nud'),
+         ('text', r'TextBox|Edit$|DateTimePicker|^txt|^tb|Text$'),
+         ('list', r'ListView|TreeView|ListBox|DataGrid|Grid$|List$|Tree$|^lv|^tv'),
+         ('group', r'GroupBox|^gb|^grp'), ('tabs', r'TabControl'), ('page', r'TabPage|Tab$|^tab'),
+         ('splitter', r'Splitter'), ('picture', r'PictureBox|Picture|Icon$|^pic'),
+         ('bar', r'ProgressBar|TrackBar|ScrollBar'),
+         ('column', r'ColumnHeader|Column$|^col'), ('menu', r'MenuItem|^mi[A-Z]|^menu'),
+         ('panel', r'Panel|UserControl|Container')]
+SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (80, 20),
+         'list': (360, 150), 'picture': (32, 32), 'bar': (200, 23), 'splitter': (3, 3),
+         'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
+ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
+        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl'}
+KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
+              'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
+              'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
+              'list': 'list view tree box',
+              'tabs': 'tab control', 'form': 'form frm dlg dialog page pg control user'}
+NAMES = set('7532bac1 486ef388 e7159cfe b3004226 adac2c19 f55170e6 10e2336f 8cf63c3e f54b1bb8 7d956a61 f7be5778 '
+            '1ea0b794 eecddd10 e68b0723 3a61e43c ba324ca7 5d503d65 61e7dd89 ab378b80 81cbe726 dd442c5a 33ceb62b'.split())
+ACRONYMS = {w.lower(): w for w in 'VM VMs CPU IP DNS SCSI iSCSI DRS HA NIC NICs TCP LUN LUNs VLAN ID '
+            'MB GB KB OS URL SSL OK CD DVD IDE USB MAC CHAP NFS SNMP SMTP DHCP HBA VLANs'.split()}
+BUTTONS = {'ok': 'OK', 'browse': 'Browse...', 'add': 'Add...', 'edit': 'Edit...', 'properties': 'Properties...'}
+
+
+def kind_of(name, typ):
+    for probe in (typ or '', name[2:] if re.match(r'm[A-Z_]', name) else name):
+        for kind, pat in KINDS:
+            if probe and re.search(pat, probe.lstrip('_')):
+                return kind
+    return 'custom'
+
+
+def words(name):
+    name = re.sub(r'(?<=[a-z])lbl$', 'Lbl', re.sub(r'^m(?=(link|lbl|txt|btn|chk)[A-Z])', '', name))
+    ws = re.findall(r'[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
+    for i in range(len(ws) - 1, 0, -1):         # VMotion, vSwitch: a lone v belongs to the next word
+        if ws[i - 1] in ('v', 'V'):
+            ws[i - 1:i + 1] = [ws[i - 1] + ws[i]]
+    return ws
+
+
+def plain(ws, kind):
+    """Leave out product and company names (kept as hashes so that this file names none)."""
+    def named(w):
+        w = w.lower()
+        return any(hashlib.sha1(x.encode()).hexdigest()[:8] in NAMES for x in (w, w[:-1], w[:-2]))
+    for i in range(len(ws) - 1):            # a name written as two words
+        if named(ws[i] + ws[i + 1]):
+            ws[i:i + 2] = ['', '']
+    ws = [w for w in ws if w and not named(w)]
+    return ws or ([] if kind == 'label' else ['Option'])
+
+
+def strip_roles(ws, kind, typ):
+    """Drop the words that name the control's kind (mButtonBrowse -> Browse)."""
+    role = ROLE | set(KIND_WORDS.get(kind, '').split()) | {w.lower() for w in words(typ or '')} | {'ex'}
+    for end in (0, -1):
+        while len(ws) > 1 and ws[end].lower() in role:
+            ws.pop(end)
+    return ws
+
+
+def sentence(ws):
+    out = []
+    for i, w in enumerate(ws):
+        w = ACRONYMS.get(w.lower(), w if w.isupper() and len(w) > 1 else w.lower())
+        out.append(w[0].upper() + w[1:] if i == 0 and not w[:1].isupper() else w)
+    return ' '.join(out)
+
+
+def caption(n):
+    ws = plain(strip_roles(words(n.name), n.kind, n.typ), n.kind)
+    if all(w.isdigit() for w in ws):      # label1, groupBox2: no name to go by
+        return ''
+    if n.kind == 'button' and len(ws) == 1 and ws[0].lower() in BUTTONS:
+        return BUTTONS[ws[0].lower()]
+    if n.kind == 'menu' and ws[-1].lower() in ('separator', 'sep', 'divider', 'line'):
+        return '-'
+    return sentence(ws)
+
+
+def title(cls):
+    ws = plain([w for w in strip_roles(words(cls), 'form', None) if len(w) > 1] or words(cls), 'label')
+    return sentence(['wizard' if w.lower() == 'wz' else w for w in ws])
+
+# ---------------------------------------------------------------- layout
+
+class Node:
+    def __init__(self, name, typ, order):
+        self.name, self.typ, self.order, self.kids, self.parent, self.added = name, typ, order, [], None, 0
+        self.kind = 'form' if name == '$this' else kind_of(name, typ)
+        self.loc, self.size, self.dock, self.paired, self.text, self.tab = (0, 0), (0, 0), None, False, '', 0
+
+
+def build_tree(chain):
+    """Nodes of the controls of the last unit of chain; the earlier units are its base classes."""
+    nodes, adds, docks, placed = {'$this': Node('$this', None, -1)}, [], {}, set()
+    for u in chain:
+        names = list(u.types) + sorted({k.rpartition('.')[0] for k in u.reads} | {a for a, _ in u.applies})
+        for name in names + [c for p, c in u.adds] + [p for p, c in u.adds]:
+            if name not in nodes:
+                nodes[name] = Node(name, u.types.get(name), len(nodes))
+        adds += u.adds
+        docks.update(u.docks)
+        placed |= {k.rpartition('.')[0] for k in u.reads if k.endswith(('.Location', '.Size'))}
+        placed |= {a for a, _ in u.applies}
+    for i, (p, c) in enumerate(adds):
+        if c != p and not is_ancestor(nodes[c], nodes[p]):
+            nodes[c].parent, nodes[c].added = nodes[p], i
+    for n in nodes.values():
+        n.dock = docks.get(n.name) or {'toolbar': 'Top', 'status': 'Bottom'}.get(n.kind)
+        if n.name != '$this' and n.kind not in ('menu', 'column'):
+            shown = n.parent or (nodes['$this'] if n.name in placed else None)
+            if shown:
+                shown.kids.append(n)
+    for n in nodes.values():
+        n.kids.sort(key=lambda k: k.order)
+        dock_splitters(n)
+    return nodes
+
+
+def dock_splitters(n):
+    """A Splitter must be docked: the first control added fills, the others dock beside it."""
+    kids = [k for k in sorted(n.kids, key=lambda k: k.added) if not k.dock]
+    if any(k.kind == 'splitter' for k in kids):
+        way = 'Top' if any(re.search('Top|Bottom|Upper|Lower', k.name) for k in kids) else 'Left'
+        fill = next((k for k in kids if k.kind not in ('button', 'label', 'splitter')), None)
+        for k in kids:
+            k.dock = 'Fill' if k is fill else {'button': 'Bottom', 'label': 'Top'}.get(k.kind, way)
+
+
+def is_ancestor(a, b):
+    while b is not None:
+        if b is a:
+            return True
+        b = b.parent
+    return False
+
+
+INPUTS = ('text', 'combo', 'updown')
+DIALOG_BUTTONS = {'OK', 'Cancel', 'Help', 'Close', 'Apply', 'Back', 'Next', 'Finish'}
+
+
+def text_width(s):
+    return 7 * len(s) + 10
+
+
+def measure(n):
+    """Give n its size and its children their places."""
+    for k in n.kids:
+        measure(k)
+    if not n.kids:
+        if n.kind in ('label', 'check', 'radio'):
+            n.size = (max(text_width(n.text) + (20 if n.kind != 'label' else 0), 60), 20)
+        elif n.kind == 'button':
+            n.size = (max(text_width(n.text), 75), 23)
+        else:
+            n.size = SIZES.get(n.kind, SIZES['custom'])
+        return
+    if n.kind == 'tabs':
+        w, h = max(k.size[0] for k in n.kids), max(k.size[1] for k in n.kids)
+        for k in n.kids:
+            k.loc, k.size = (4, 22), (w, h)
+        n.size = (w + 8, h + 26)
+        return
+    side = {d: [k for k in n.kids if k.dock == d] for d in ('Top', 'Bottom', 'Left', 'Right', 'Fill')}
+    free = [k for k in n.kids if k.dock in (None, 'None')]
+    free.sort(key=lambda k: k.kind == 'button' and k.text.rstrip('.') in DIALOG_BUTTONS)    # OK, Cancel last
+    dt, db = (sum(k.size[1] for k in side[d]) for d in ('Top', 'Bottom'))
+    dl, dr = (sum(k.size[0] for k in side[d]) for d in ('Left', 'Right'))
+    rows, partner = [], pairs(free)
+    for k in free:
+        last = rows[-1] if rows else None
+        if k in partner:                  # an input goes in the row of its label
+            if k.kind == 'label':
+                rows.append([k, partner[k]])
+        elif last and len(last) == 1 and last[0].kind == 'label' and k.kind in INPUTS and last[0].text:
+            last.append(k)
+        elif last and k.kind == 'button' and len(last) < 4 and all(x.kind == 'button' for x in last):
+            last.append(k)
+        else:
+            rows.append([k])
+    for r in rows:
+        r[0].paired = r[0].kind == 'label' and len(r) == 2 and r[1].kind in INPUTS
+    lw = max([text_width(r[0].text + ':') for r in rows if r[0].paired] + [0])
+    top = dt + (20 if n.kind == 'group' else M)
+    x0, y, right, bottom, colw = dl + M, top, 0, 0, 0
+    for row in rows:
+        h = max(k.size[1] for k in row)
+        if y + h > MAXH and y > top:
+            x0, y, colw = x0 + colw + 2 * GAP, top, 0
+        x = x0
+        for k in row:
+            if k.paired:
+                k.size = (lw, k.size[1])
+            k.loc, x = (x, y), x + k.size[0] + GAP
+        colw = max(colw, x - GAP - x0)
+        right, bottom, y = max(right, x - GAP), max(bottom, y + h), y + h + GAP
+    inner_w = max([right - dl + M if free else 0] + [k.size[0] for k in side['Fill']])
+    inner_h = max([bottom - dt + M if free else 0] + [k.size[1] for k in side['Fill'] + side['Left'] + side['Right']])
+    w = max([inner_w + dl + dr] + [k.size[0] for k in side['Top'] + side['Bottom']])
+    n.size = (max(w, 240), max(inner_h + dt + db, 120)) if n.name == '$this' else (w, inner_h + dt + db)
+    x = y = 0
+    for k in sorted(side['Top'] + side['Left'], key=lambda k: -k.added):     # the last added docks first
+        k.loc = (0, y) if k.dock == 'Top' else (x, dt)
+        x, y = x + (k.size[0] if k.dock == 'Left' else 0), y + (k.size[1] if k.dock == 'Top' else 0)
+    for k in side['Fill']:
+        k.loc = (dl, dt)
+
+
+def pairs(kids):
+    """Label and input named alike (staticLabelHostName, mTextBoxHostName), both ways."""
+    out = {}
+    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in kids}
+    for a in (k for k in kids if k.kind == 'label' and len(stem[k]) > 2):
+        b = next((k for k in kids if k.kind in INPUTS and k not in out and
+                  (stem[k].endswith(stem[a]) or stem[a].endswith(stem[k]) or stem[k].startswith(stem[a]))), None)
+        if b:
+            out[a], out[b] = b, a
+    return out
+
+
+def overlaps(n):
+    """Pairs of siblings whose rectangles overlap (sanity check): undocked ones, or one beside a Fill."""
+    free = [k for k in n.kids if k.dock in (None, 'None')]
+    bad = [(f.name, k.name) for f in n.kids if f.dock == 'Fill' for k in free]
+    if n.kind != 'tabs':
+        for i, a in enumerate(free):
+            for b in free[i + 1:]:
+                if a.loc[0] < b.loc[0] + b.size[0] and b.loc[0] < a.loc[0] + a.size[0] and \
+                        a.loc[1] < b.loc[1] + b.size[1] and b.loc[1] < a.loc[1] + a.size[1]:
+                    bad.append((a.name, b.name))
+    return bad + [p for k in n.kids for p in overlaps(k)]
+
+# ---------------------------------------------------------------- values
+
+WF, DR, CORE = 'System.Windows.Forms.%s, System.Windows.Forms', 'System.Drawing.%s, System.Drawing', \
+    'System.%s, mscorlib'
+NULLABLE = {'Image', 'Bitmap', 'Icon', 'ImageListStreamer', 'State'}
+ENUMS = {'AnchorStyles': 'Top, Left', 'DockStyle': 'None', 'ImeMode': 'NoControl', 'RightToLeft': 'Inherit',
+         'FlatStyle': 'Standard', 'HorizontalAlignment': 'Left', 'Appearance': 'Normal', 'ScrollBars': 'None',
+         'Shortcut': 'None', 'FormStartPosition': 'CenterScreen', 'ListViewAlignment': 'Top',
+         'LeftRightAlignment': 'Left', 'PictureBoxSizeMode': 'Normal', 'ErrorIconAlignment': 'MiddleRight',
+         'Border3DSide': 'All', 'Orientation': 'Horizontal', 'TabAppearance': 'Normal',
+         'TabAlignment': 'Top', 'BorderStyle': 'Fixed3D', 'Border3DStyle': 'Etched'}
+TRUE = {'Enabled', 'Visible', 'WordWrap', 'LabelWrap', 'IntegralHeight', 'ShowShortcut', 'ShowToolTips'}
+INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 13,
+        'MaxDropDownItems': 8, 'Indent': 19, 'MinSize': 25, 'MinExtra': 25, 'MinWidth': 10, 'Max': 4095}
+SIZES_FIXED = {'AutoScaleBaseSize': '5, 13', 'ImageSize': '16, 16', 'ItemSize': '0, 18'}
+
+
+def value(u, n, prop, cast):
+    """(text, type) for one key; type None means a string; None means leave the key out."""
+    t = cast.rpartition('.')[2]
+    if t in NULLABLE:
+        return None
+    if t == 'ListViewItem':       # Items.AddRange throws on null
+        return LIST_ITEM, None
+    if t == 'string':
+        return string_value(u, n, prop), None
+    if t in ('bool', 'Boolean'):
+        return str(prop in TRUE or bool(prop == 'Multiline' and multiline(n))), CORE % 'Boolean'
+    if t in ('int', 'Int32'):
+        return str(n.tab if prop == 'TabIndex' else INTS.get(prop, 0)), CORE % 'Int32'
+    if t == 'long':
+        return '0', CORE % 'Int64'
+    if t == 'char':
+        return '*' if 'pass' in n.name.lower() and n.kind == 'text' else '', CORE % 'Char'
+    if t == 'Font':
+        return 'Tahoma, 8.25pt', DR % t
+    if t == 'Point':
+        return '%d, %d' % ((6, 3) if prop == 'Padding' else n.loc if prop == 'Location' else (0, 0)), DR % t
+    if t == 'Size':
+        size = n.size if prop in ('Size', 'ClientSize') else (0, 0)
+        return SIZES_FIXED.get(prop, '%d, %d' % size), DR % t
+    if t == 'ContentAlignment':
+        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' else
+                'TopLeft' if n.kind == 'label' and prop == 'TextAlign' else 'MiddleLeft'), DR % t
+    if t == 'LinkArea':
+        return '0, %d' % len(string_value(u, n, 'Text')), WF % t
+    if t == 'RightToLeft' and n.name == '$this':
+        return 'No', WF % t
+    if t == 'DockStyle':
+        return n.dock or 'None', WF % t
+    if t == 'ScrollBars' and multiline(n):
+        return 'Vertical', WF % t
+    if t in ENUMS:
+        return ENUMS[t], WF % t
+    return '0', CORE % 'Int32'      # the project's own enums: 0 unboxes to any int-based enum
+
+
+def multiline(n):
+    return n.kind == 'text' and re.search(r'Description|Comment|Notes|Details|Log|Message|Error', n.name)
+
+
+def string_value(u, n, prop):
+    if prop == 'Text':
+        if n.name == '$this':
+            return title(u.cls)
+        return n.text + ':' if n.paired else n.text
+    if prop == 'Title':
+        return sentence(plain(strip_roles(words(n.name), 'form', n.typ), 'form'))
+    if prop == 'Filter':
+        return 'All files (*.*)|*.*'
+    m = re.match(r'Items(\d*)$', prop)
+    if m:
+        return 'Item %d' % (int(m.group(1) or 0) + 1)
+    return ''       # AccessibleName/Description, tool tips, SetError texts
+
+
+def texts(n):
+    for k in n.kids:
+        texts(k)
+    n.text = caption(n) if n.kind in ('label', 'button', 'check', 'radio', 'group', 'page', 'menu', 'column') else ''
+    options = [k for k in n.kids if k.text == 'Option']
+    for i, k in enumerate(options if len(options) > 1 else []):
+        k.text = 'Option %d' % (i + 1)
+
+
+def keys(u, nodes):
+    """Every key the method reads, with ApplyResources targets given the designer's usual keys."""
+    out = dict(u.reads)
+    for obj, prefix in u.applies:
+        n = nodes.get(obj)
+        if obj == '$this':
+            out.update({'$this.ClientSize': 'Size', '$this.Text': 'string'})
+        elif n and n.kind == 'column':
+            out.update({prefix + '.Text': 'string', prefix + '.Width': 'int'})
+        elif n and n.kind == 'menu':
+            out[prefix + '.Text'] = 'string'
+        elif n:
+            out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
+            if n.text:
+                out[prefix + '.Text'] = 'string'
+    return out
+
+
+def resx(u):
+    nodes = build_tree(u.chain + [u])
+    for n in nodes.values():
+        if not n.parent:
+            texts(n)
+    for i, n in enumerate(sorted(nodes.values(), key=lambda n: n.order)):
+        n.tab = i
+    measure(nodes['$this'])
+    alias = {p: nodes.get(o) for o, p in u.applies}
+    lines, ks = {}, keys(u, nodes)
+    for key, cast in ks.items():
+        obj, _, prop = key.rpartition('.')
+        n = alias.get(obj) or nodes.get(obj) or Node(obj, None, 0)
+        v = value(u, n, prop, cast)
+        if v is None:
+            continue
+        typ = ' type="%s"' % v[1] if v[1] else ' mimetype="%s"' % BINARY if v[0] is LIST_ITEM else ''
+        lines[key] = '  <data name="%s"%s><value>%s</value></data>' % (escape(key, {'"': '&quot;'}), typ,
+                                                                     escape(v[0]))
+    return lines, overlaps(nodes['$this']), ks
+
+
+BINARY = 'application/x-microsoft.net.object.binary.base64'
+# new ListViewItem("") as Mono's BinaryFormatter writes it
+LIST_ITEM = ''.join('''
+AAEAAAD/////AQAAAAAAAAAMAgAAAFdTeXN0ZW0uV2luZG93cy5Gb3JtcywgVmVyc2lvbj00LjAuMC4wLCBDdWx0dXJlPW5ldXRy
+YWwsIFB1YmxpY0tleVRva2VuPWI3N2E1YzU2MTkzNGUwODkMAwAAAFFTeXN0ZW0uRHJhd2luZywgVmVyc2lvbj00LjAuMC4wLCBD
+dWx0dXJlPW5ldXRyYWwsIFB1YmxpY0tleVRva2VuPWIwM2Y1ZjdmMTFkNTBhM2EFAQAAACFTeXN0ZW0uV2luZG93cy5Gb3Jtcy5M
+aXN0Vmlld0l0ZW0JAAAABFRleHQERm9udApJbWFnZUluZGV4B0NoZWNrZWQPU3RhdGVJbWFnZUluZGV4F1VzZUl0ZW1TdHlsZUZv
+clN1Ykl0ZW1zCUJhY2tDb2xvcglGb3JlQ29sb3IISW1hZ2VLZXkBBAAAAAAEBAETU3lzdGVtLkRyYXdpbmcuRm9udAMAAAAIAQgB
+FFN5c3RlbS5EcmF3aW5nLkNvbG9yAwAAABRTeXN0ZW0uRHJhd2luZy5Db2xvcgMAAAACAAAABgQAAAAACQUAAAD/////AP////8B
+Bfr///8UU3lzdGVtLkRyYXdpbmcuQ29sb3IEAAAABG5hbWUFdmFsdWUKa25vd25Db2xvcgVzdGF0ZQEAAAAJBwcDAAAACgAAAAAA
+AAAAGAABAAH5////+v///woAAAAAAAAAABoAAQAJBAAAAAUFAAAAE1N5c3RlbS5EcmF3aW5nLkZvbnQEAAAABE5hbWUEU2l6ZQVT
+dHlsZQRVbml0AQAEBAsYU3lzdGVtLkRyYXdpbmcuRm9udFN0eWxlAwAAABtTeXN0ZW0uRHJhd2luZy5HcmFwaGljc1VuaXQDAAAA
+AwAAAAYJAAAAC0RlamFWdSBTYW5zAAAEQQX2////GFN5c3RlbS5EcmF3aW5nLkZvbnRTdHlsZQEAAAAHdmFsdWVfXwAIAwAAAAAA
+AAAF9f///xtTeXN0ZW0uRHJhd2luZy5HcmFwaGljc1VuaXQBAAAAB3ZhbHVlX18ACAMAAAADAAAACw=='''.split())
+
+HEADER = '''<?xml version="1.0" encoding="utf-8"?>
+<root>
+  <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>
+  <resheader name="version"><value>2.0</value></resheader>
+  <resheader name="reader"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>
+  <resheader name="writer"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>
+'''
+
+# ---------------------------------------------------------------- main
+
+
+def main():
+    units, bases = [], {}
+    for cs in sorted((PART / 'src').rglob('*.cs')):
+        units += parse(cs)
+        bases.update(class_bases(cs))
+    known = {u.owner: u for u in units[::-1]}
+    for u in units:                      # base classes first: inherited controls keep their parents
+        base = base_of(u.owner, bases, known)
+        while base and base not in u.chain + [u]:
+            u.chain.insert(0, base)
+            base = base_of(base.owner, bases, known)
+    by_manifest, files, dump, total, bad = {}, {}, [], 0, []
+    for u in units:
+        if u.cls:
+            by_manifest.setdefault(u.manifest, []).append(u)
+    for manifest, us in sorted(by_manifest.items()):
+        us.sort(key=lambda u: -len(u.reads) - len(u.applies))      # the fullest reader lays out first
+        path = us[0].cs.parent / (us[0].cls + '.resx')
+        if path in files:
+            sys.exit('error: %s wanted by %s and %s' % (path, files[path], manifest))
+        files[path], lines, casts, ctl = manifest, {}, {}, {}
+        for u in us:                     # several methods reading one manifest share its keys
+            more, over, ks = resx(u)
+            for k, c in ks.items():
+                ctl.setdefault(k, u.types.get(k.rpartition('.')[0], ''))
+                if casts.setdefault(k, c).rpartition('.')[2] != c.rpartition('.')[2]:
+                    print('conflict: %s: %s read as %s and %s' % (manifest, k, casts[k], c))
+            lines = {**more, **lines}
+            bad += [(manifest, a, b) for a, b in over]
+            dump += ['%s\t@%s\t%s' % (manifest, p, u.types.get(o, '')) for o, p in u.applies]
+            if u is not us[0]:
+                print('note: %s is read in %s too' % (manifest, u.cs.relative_to(PART)))
+        dump += ['%s\t%s\t%s\t%s' % (manifest, k, c, ctl[k]) for k, c in casts.items()]
+        text = HEADER + '\n'.join(lines.values()) + '\n</root>\n'
+        path.write_text(text, encoding='utf-8')
+        total += len(text.encode())
+    items = '\n'.join('    <EmbeddedResource Update="%s" LogicalName="%s.resources" />'
+                      % (p.relative_to(PART), m) for p, m in sorted(files.items()))
+    (PART / 'Resx.targets').write_text(
+        '<Project>\n  <!-- Written by tools/resxgen/resxgen.py: the manifest name each form\'s ResourceManager '
+        'asks for. -->\n  <ItemGroup>\n%s\n  </ItemGroup>\n</Project>\n' % items, encoding='utf-8')
+    for m, a, b in bad:
+        print('overlap: %s: %s / %s' % (m, a, b))
+    print('%d .resx files, %d bytes, %d keys; layout check: %d overlapping sibling pairs'
+          % (len(files), total, sum(1 for d in dump if '\t@' not in d), len(bad)))
+    if '--dump' in sys.argv:
+        Path(sys.argv[sys.argv.index('--dump') + 1]).write_text('\n'.join(dump) + '\n')
+
+
+if __name__ == '__main__':
+    main()

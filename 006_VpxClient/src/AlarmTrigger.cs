@@ -327,9 +327,9 @@ namespace VpxClient
          // The global defaults are keyed by a settings name, which does not always match the
          // display name; for example, "Host State" uses "Host Connection".
          string prefixPath = "/vpx/global/trigger/#" + name + "/";
-         data.AddDefault("op", ctx.get_Value(prefixPath + "opcode"));
-         data.AddDefault("yellow", ctx.get_Value(prefixPath + "yellow"));
-         data.AddDefault("red", ctx.get_Value(prefixPath + "red"));
+         data.AddDefault("op", (string)ctx.get_Value(prefixPath + "opcode"));
+         data.AddDefault("yellow", (string)ctx.get_Value(prefixPath + "yellow"));
+         data.AddDefault("red", (string)ctx.get_Value(prefixPath + "red"));
       }
 
       void AddToDictionary(FieldData data)

@@ -41,7 +41,7 @@ namespace VpxClient {
                   index = HostVMImageIndex.VirtualMachineStuck;
                else if ( vmNode.IsTemplate )
                   index = HostVMImageIndex.VirtualMachineTemplate;
-               else if ( vmNode.PowerState == Vmomi.VirtualMachine.PowerState.poweredOn ) {
+               else if ( vmNode.PowerState == Vmomi.VirtualMachine.PowerState.PoweredOn ) {
                   index = HostVMImageIndex.VirtualMachineOn;
                } else {
                   index = HostVMImageIndex.VirtualMachine;
@@ -54,7 +54,7 @@ namespace VpxClient {
                // maintenance mode still shows the maintenance icon.
                if ( hostNode.InMaintenanceMode )
                   index = HostVMImageIndex.HostMaintanenceMode;
-               else if ( hostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected )
+               else if ( hostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected )
                   index = HostVMImageIndex.Host;
                else
                   index = HostVMImageIndex.HostDisconnected;
@@ -174,9 +174,9 @@ namespace VpxClient {
             Vmomi.Alarm.AlarmState state = ( Vmomi.Alarm.AlarmState )( ( AlarmItemInfo )item.Tag ).Tag;
             // Two separate checks; a status is either red or yellow, never both, and other
             // statuses count toward neither.
-            if ( state.OverallStatus == Vmomi.ManagedEntity.Status.red )
+            if ( state.OverallStatus == Vmomi.ManagedEntity.Status.Red )
                mCountRed++;
-            if ( state.OverallStatus == Vmomi.ManagedEntity.Status.yellow )
+            if ( state.OverallStatus == Vmomi.ManagedEntity.Status.Yellow )
                mCountYellow++;
          }
 

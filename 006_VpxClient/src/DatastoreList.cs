@@ -258,7 +258,7 @@ namespace VpxClient
 			textItem.TextList[0] = summary.Name;
 			// The read-only suffix only appears if mount info arrived before this summary; a later
 			// mount change does not rewrite the name by itself.
-			if (info.mountInfo != null && info.mountInfo.AccessMode_ == TypeOps.ServerGivenEnumName(Vim.Host.MountInfo.AccessMode.readOnly))
+			if (info.mountInfo != null && info.mountInfo.AccessMode_ == TypeOps.ServerGivenEnumName(Vim.Host.MountInfo.AccessMode.ReadOnly))
 			{
 				textItem.TextList[0] += (" " + Resource.GetString("Datastore.Readonly"));
 			}

@@ -45,6 +45,8 @@ namespace VpxClient
 		VirtualMachineOn,
 		VirtualMachineStuck,
 		VirtualMachineTemplate,
+		// No icon.
+		Unknown = -1,
 	}
 
 	public enum ImageIDs
@@ -94,7 +96,12 @@ namespace VpxClient
 		virtualMachine,
 		ResourcePool,
 		Datacenter,
-		Folder
+		Folder,
+		// The task status images, an image list of their own.
+		Tasks = 0,
+		Success = 0,
+		Error = 1,
+		Queued = 2
 	}
 
 

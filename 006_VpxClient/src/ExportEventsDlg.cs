@@ -690,7 +690,7 @@ namespace VpxClient
 
 		private void mBtnHelp_Click(object sender, System.EventArgs e)
 		{
-			VpxClient.Common.Util.Help.OpenHelp(VpxClient.Common.Util.Help.Skins.VIRTUALCENTER, this);
+			VpxClient.Common.Util.Help.OpenHelp(-1, this);
 		}
 
 		protected override void OnClosed(EventArgs e)

@@ -31,9 +31,9 @@ namespace VpxClient
 		private Panel mPanelContention;
 		private Panel mPanelVolatility;
 		private BarChart mChartVolatility;
-		private HeaderLabel mHeaderContention;
-		private HeaderLabel mHeaderVolatility;
-		private HeaderLabel mHeaderHotList;
+		private EvteTo.CustomControls.Controls.HeaderLabel mHeaderContention;
+		private EvteTo.CustomControls.Controls.HeaderLabel mHeaderVolatility;
+		private EvteTo.CustomControls.Controls.HeaderLabel mHeaderHotList;
 		private LinkLabel mLblHotHost1;
 		private LinkLabel mLblHotHost2;
 		private LinkLabel mLblHotHost3;

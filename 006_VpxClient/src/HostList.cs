@@ -464,7 +464,7 @@ namespace VpxClient
             returnIndex = HostImageIndex.HostMaintanenceMode;
          }
          else if (summary.Runtime.ConnectionState ==
-                   Vmomi.HostSystem.ConnectionState.connected)
+                   Vmomi.HostSystem.ConnectionState.Connected)
          {
             returnIndex = HostImageIndex.Host;
          }
@@ -500,12 +500,12 @@ namespace VpxClient
                         CreateHostFilter(hostMount.Key);
                      }
                   }
-                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.add)
+                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Add)
                   {
                      // An added element carries a single HostMount.
                      CreateHostFilter(((Vmomi.Datastore.HostMount)change.Val).Key);
                   }
-                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.remove)
+                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Remove)
                   {
                      // For a removed element, the host key comes from the array key in the change
                      // path, because no value is sent.
@@ -587,8 +587,8 @@ namespace VpxClient
                foreach (Vmomi.Core.PropertyCollector.Change change in objectUpdate.ChangeSet)
                {
                   if (change.Name == VmomiSupport.MetaTypes.Vmomi.HostSystem.PropertyPath.Summary &&
-                     (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.assign ||
-                      change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.add))
+                     (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Assign ||
+                      change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Add))
                   {
                      // A host without a row yet, such as on the first summary after mounting, is
                      // added instead of updated.
@@ -770,7 +770,7 @@ namespace VpxClient
                   {   
                      // A cluster host is destroyed only if it is in maintenance mode or not
                      // connected. Others are skipped silently.
-                     if (node.InMaintenanceMode || node.ConnectionState != Vmomi.HostSystem.ConnectionState.connected)
+                     if (node.InMaintenanceMode || node.ConnectionState != Vmomi.HostSystem.ConnectionState.Connected)
                      {
                         arrayCollection.Add(obj);
                      }

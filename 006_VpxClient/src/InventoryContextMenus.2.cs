@@ -154,7 +154,7 @@ namespace VpxClient
             // privilege.
             miVmAltCtrlDel.Enabled = 
                (mHostedInConsole || hostVm) &&
-               vmNode.PowerState == VirtualMachine.PowerState.poweredOn && 
+               vmNode.PowerState == VirtualMachine.PowerState.PoweredOn && 
                Helper.CheckPrivilegeOnEntity( vm, VmomiSupport.PrivilegeIds.VirtualMachine.Interact.ConsoleInteract);
 
             miVmAnswerQuestion.Enabled = 
@@ -189,7 +189,7 @@ namespace VpxClient
             // A powered-on machine is checked against the Migrate method with the hot-migrate
             // privilege. Any other power state, including suspended, is checked against Relocate
             // with the cold-migrate privilege.
-            if( vmNode.PowerState == VirtualMachine.PowerState.poweredOn)
+            if( vmNode.PowerState == VirtualMachine.PowerState.PoweredOn)
             {
                miCompleteVmotion.Enabled = miVmMigrate.Enabled = 
                   Helper.HasPrivilege(vm, disabledMethodList, VmomiSupport.MetaTypes.Vmomi.VirtualMachine.Migrate, VmomiSupport.PrivilegeIds.Resource.HotMigrate);
@@ -281,7 +281,7 @@ namespace VpxClient
             {
                // The migrate privilege is chosen per machine by power state, so a mixed selection
                // checks hot migration for some machines and cold migration for others.
-               if( vmNode.PowerState == VirtualMachine.PowerState.poweredOn)
+               if( vmNode.PowerState == VirtualMachine.PowerState.PoweredOn)
                {
                   migrateEnabled &= 
                      Helper.HasPrivilege(obj, disabledMethodList, VmomiSupport.MetaTypes.Vmomi.VirtualMachine.Migrate, VmomiSupport.PrivilegeIds.Resource.HotMigrate);
@@ -508,7 +508,7 @@ namespace VpxClient
             Vmomi.Host.Capability host46Capability = hostSystemNode.Capability;
 
             Directory.Instance.PermissionsManager.MethodsDisabledOnEntity(mHostSystem);
-            bool isConnected = hostSystemNode.ConnectionState == HostSystem.ConnectionState.connected;
+            bool isConnected = hostSystemNode.ConnectionState == HostSystem.ConnectionState.Connected;
 
             miHostNewVM.Enabled = Helper.ShowNewVmCommandInHost(hostSystemNode);
             // A missing capability record is treated like an unsupported feature, so the resource
@@ -520,7 +520,7 @@ namespace VpxClient
 
             if( miHostNewResourcePool.Visible)
             {
-               miHostNewResourcePool.Enabled = Helper.ShowNewResPoolCommandInHost( mEntities[0], hostSystemNode);
+               miHostNewResourcePool.Enabled = Helper.ShowNewResPoolCommandInHost( (VirtualInfrastructure.ManagedObject)mEntities[0], hostSystemNode);
             }
 
             miHostAddAlarm.Enabled = Helper.CheckPrivilegeOnEntity(mHostSystem, VmomiSupport.PrivilegeIds.Alarm.Create);
@@ -589,7 +589,7 @@ namespace VpxClient
             Vmomi.Host.Capability host46Capability = ((HostSystemNode)Globals.Vmomi.InventoryData.GetNodeFromObject(mHostSystem)).Capability;
             HostSystemNode hostSystemNode =  (HostSystemNode)Globals.Vmomi.InventoryData.GetNodeFromObject(mHostSystem);
             MethodNameISet disabledMethodList = Directory.Instance.PermissionsManager.MethodsDisabledOnEntity(mHostSystem);
-            bool isConnected = hostSystemNode.ConnectionState == HostSystem.ConnectionState.connected;
+            bool isConnected = hostSystemNode.ConnectionState == HostSystem.ConnectionState.Connected;
 
             // Capability items are hidden if any selected host lacks the feature or has no
             // capability record. Hidden items never reappear within this call.

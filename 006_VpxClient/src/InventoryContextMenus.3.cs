@@ -115,9 +115,9 @@ namespace VpxClient
          // several. Only the first task's state and entity are checked.
          bool singleSelection = (mEntities.Count == 1);
          // A task that is running can be neither run again nor removed.
-         miRunScheduledTask.Enabled = ((sInfo.State != Vmomi.TaskInfo.State.running) && singleSelection &&
+         miRunScheduledTask.Enabled = ((sInfo.State != Vmomi.TaskInfo.State.Running) && singleSelection &&
                                         Helper.HasPrivilege(sInfo.Entity, null, null, VmomiSupport.PrivilegeIds.ScheduledTask.Run));
-         miRemoveScheduledTask.Enabled  = ((sInfo.State != Vmomi.TaskInfo.State.running) &&
+         miRemoveScheduledTask.Enabled  = ((sInfo.State != Vmomi.TaskInfo.State.Running) &&
                                         Helper.HasPrivilege(sInfo.Entity, null, null, VmomiSupport.PrivilegeIds.ScheduledTask.Delete));
          miScheduledTaskProperties.Enabled = (Helper.HasPrivilege(sInfo.Entity, null, null, VmomiSupport.PrivilegeIds.ScheduledTask.Edit) && singleSelection);
       }
@@ -216,11 +216,11 @@ namespace VpxClient
             // Properties is hidden unless the host is connected, not legacy, and the selected
             // datastore reports the type "VMFS"; a null mDsInfo also hides it, which guards the
             // fsv access.
-            if ( hNode.ConnectionState != Vmomi.HostSystem.ConnectionState.connected ||
+            if ( hNode.ConnectionState != Vmomi.HostSystem.ConnectionState.Connected ||
                hNode.IsLegacy() || mDsInfo == null || mDsInfo.fsv.Type != "VMFS" ) {
                mDatastoreProps.Visible = false;
             }
-            if ( hNode.ConnectionState != Vmomi.HostSystem.ConnectionState.connected ) {
+            if ( hNode.ConnectionState != Vmomi.HostSystem.ConnectionState.Connected ) {
                miDatastoreBrowse.Visible = false;
             }
             // The browse privilege is checked only while the item is still visible, so a host that
@@ -297,7 +297,7 @@ namespace VpxClient
          // Properties shows only for a connected host whose user holds the host network
          // configuration privilege.
          mNetworkProperties.Visible = 
-                           ( hNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected &&
+                           ( hNode.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected &&
                              Helper.CheckPrivilegeOnEntity( (Vmomi.ManagedEntity) mo, VmomiSupport.PrivilegeIds.Host.Config.Network ));
       }
       public void ComputeNetworkMenu( VirtualInfrastructure.ManagedObject mo) {

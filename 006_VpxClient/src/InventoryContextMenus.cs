@@ -12,6 +12,7 @@ namespace VpxClient
     using VpxClient.Common;
     using VirtualInfrastructure;
     using VmomiSupport;
+    using PrivilegeIds = VmomiSupport.PrivilegeIds;
     using static DatastoreList;
     using Vmomi;
     using HostSystem = Vmomi.HostSystem;
@@ -420,7 +421,7 @@ namespace VpxClient
                     this.miFolderNewDatacenter.Visible = false;
                     this.miFolderNewVM.Enabled = Helper.ShowNewVmCommandInFolder(entity);
                     break;
-                case Inventory.Types.Folder:
+                case Inventory.Types.Unknown:
                 // Plain folders and unknown kinds are handled as generic folders that may hold
                 // datacenters, clusters and hosts but never virtual machines.
                 default:

@@ -14,6 +14,7 @@ using VpxClient.Common.Localization;
 using VpxClient.Common;
 using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
 using DataObject = VirtualInfrastructure.DataObject;
+using Utils = VirtualInfrastructure.Utils;
 
 namespace VpxClient
 {
@@ -195,10 +196,10 @@ namespace VpxClient
          if ( status == null ) {
             return "";
          }
-         if ( status == Vmomi.Vm.GuestInfo.ToolsStatus.toolsNotRunning ) {
+         if ( status == Vmomi.Vm.GuestInfo.ToolsStatus.ToolsNotRunning ) {
             return Resource.GetString("vpxClient.ListViewData.NotRunning");
          }
-         if ( status == Vmomi.Vm.GuestInfo.ToolsStatus.toolsNotInstalled ) {
+         if ( status == Vmomi.Vm.GuestInfo.ToolsStatus.ToolsNotInstalled ) {
             return Resource.GetString("vpxClient.ListViewData.NotInstalled");
          }
          return status.ToString();
@@ -405,15 +406,15 @@ namespace VpxClient
       {
          if (m_currListHierarchy == ListHierarchy.Self)
          {
-            return Vmomi.Event.EventFilterSpec.RecursionOption.self;
+            return Vmomi.Event.EventFilterSpec.RecursionOption.Self;
          }
          else if (m_currListHierarchy == ListHierarchy.Children)
          {
-            return Vmomi.Event.EventFilterSpec.RecursionOption.children;
+            return Vmomi.Event.EventFilterSpec.RecursionOption.Children;
          }
          else
          {
-            return Vmomi.Event.EventFilterSpec.RecursionOption.all;
+            return Vmomi.Event.EventFilterSpec.RecursionOption.All;
          }
       }
 
@@ -421,15 +422,15 @@ namespace VpxClient
       {
          if (m_currListHierarchy == ListHierarchy.Self)
          {
-            return Vmomi.TaskFilterSpec.RecursionOption.self;
+            return Vmomi.TaskFilterSpec.RecursionOption.Self;
          }
          else if (m_currListHierarchy == ListHierarchy.Children)
          {
-            return Vmomi.TaskFilterSpec.RecursionOption.children;
+            return Vmomi.TaskFilterSpec.RecursionOption.Children;
          }
          else
          {
-            return Vmomi.TaskFilterSpec.RecursionOption.all;
+            return Vmomi.TaskFilterSpec.RecursionOption.All;
          }
       }
 
@@ -1281,7 +1282,7 @@ namespace VpxClient
          // updates them; an object with an empty change set is skipped before enter or modify
          // handling, so an enter with no changes adds nothing.
          foreach (Vmomi.Core.PropertyCollector.ObjectUpdate o in objects) {
-            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.leave) {
+            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Leave) {
                 RemoveItem(o.Obj);
                 continue;
             }
@@ -1296,10 +1297,10 @@ namespace VpxClient
 
             // In array mode only the first change of an enter is read, and only an assign rebuilds
             // the list from the array; other ops on enter are ignored.
-            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.enter) {
+            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Enter) {
                if (m_partialUpdates || m_dataObjectArray) {
                   Vmomi.Core.PropertyCollector.Change change = o.ChangeSet[0];
-                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.assign) {
+                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Assign) {
                      AddItemsFromArray(change);
                   }
                } else {
@@ -1310,7 +1311,7 @@ namespace VpxClient
             // Data-object arrays are rebuilt wholesale on every modify; plain object lists update
             // the existing row in place. Partial-update mode falls through to the per-element
             // handling below.
-            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.modify) {
+            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Modify) {
                if (m_dataObjectArray) {
                   AddItemsFromArray(o.ChangeSet[0]);
                   continue;
@@ -1319,13 +1320,13 @@ namespace VpxClient
                   continue;
                }
             }
-            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.modify &&
+            if (o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Modify &&
                m_partialUpdates)
             {
                foreach (Vmomi.Core.PropertyCollector.Change change in o.ChangeSet)
                {
                   // dictionary key is RefID:Name:Index(if array)
-                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.add)
+                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Add)
                   {
                         ListViewItem item = AddItem(change.Val, null);
                         AddPartialUpdatesDictionary(item);
@@ -1336,7 +1337,7 @@ namespace VpxClient
                         // which is the key that GetKey must produce when rows are recorded in the
                         // partial-updates dictionary.
                         ListViewItem item = (ListViewItem)m_partialUpdatesDictionary[change.Name.Top.ArrayKey];
-                        if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.remove || change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.indirectRemove)
+                        if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Remove || change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.IndirectRemove)
                         {
                            if (item != null)
                            {
@@ -1378,16 +1379,16 @@ namespace VpxClient
             foreach (Vmomi.Core.PropertyCollector.Change change in o.ChangeSet) {
                // On enter only the first change is read as the field definition array, once for
                // each assign change in the set.
-               if ( o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.enter) {
+               if ( o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Enter) {
                      // and it has to be of type field.
-                     if ( change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.assign ) {
+                     if ( change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Assign ) {
                         AddColumns (o.ChangeSet[0]);
                      }
-               } else if ( o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.modify ) {
-                  if ( change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.add )  {
+               } else if ( o.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Modify ) {
+                  if ( change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Add )  {
                      AddCustomColumn (change.Val);
-                  } else if (change.Op_ ==  Vmomi.Core.PropertyCollector.Change.Op.remove ||
-                     change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.indirectRemove ) { 
+                  } else if (change.Op_ ==  Vmomi.Core.PropertyCollector.Change.Op.Remove ||
+                     change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.IndirectRemove ) { 
                      RemoveCustomColumn (change.Name.ArrayKey);
                   }
                   else {

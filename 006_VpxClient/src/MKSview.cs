@@ -327,7 +327,7 @@ namespace VpxClient
                foreach (Vmomi.Core.PropertyCollector.ObjectUpdate objUpdate in objUpdates)
                {
                   //At the last task, set lastReconnectTask = null
-                  if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.leave
+                  if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Leave
                      && (objUpdate.Obj == this.mLastReconnectTriggeringTask))
                   {
                      mLastReconnectTriggeringTask = null;
@@ -338,7 +338,7 @@ namespace VpxClient
                      if (change.Name == VirtualMachine.PropertyPath.Summary.Runtime.PowerState)
                      {
                         Vmomi.VirtualMachine.PowerState powerState = (Vmomi.VirtualMachine.PowerState)change.Val;
-                        if (powerState == Vmomi.VirtualMachine.PowerState.poweredOn)
+                        if (powerState == Vmomi.VirtualMachine.PowerState.PoweredOn)
                         {
                            mIsPoweredOn = true;
                         }
@@ -378,7 +378,7 @@ namespace VpxClient
                            && objUpdate.Obj != mLastReconnectTriggeringTask)
                         {
                            Vmomi.TaskInfo taskInfo = (Vmomi.TaskInfo)change.Val;
-                           if ((taskInfo.Name == VirtualMachine.Migrate) && (taskInfo.State_ == Vmomi.TaskInfo.State.running))
+                           if ((taskInfo.Name == VirtualMachine.Migrate) && (taskInfo.State_ == Vmomi.TaskInfo.State.Running))
                            {
                               mLastReconnectTriggeringTask = taskInfo.Task;
                               //Each time you get a live migration task you want to reconnect
@@ -393,7 +393,7 @@ namespace VpxClient
                      else if (change.Name == VirtualMachine.PropertyPath.Summary.Guest.ToolsStatus
                         && change.Val != null )
                      {
-                        if ((Vmomi.Vm.GuestInfo.ToolsStatus)change.Val == Vmomi.Vm.GuestInfo.ToolsStatus.toolsOk)
+                        if ((Vmomi.Vm.GuestInfo.ToolsStatus)change.Val == Vmomi.Vm.GuestInfo.ToolsStatus.ToolsOk)
                         {
                            mToolsOk = true;
                         }
@@ -482,7 +482,7 @@ namespace VpxClient
             return;
          }
 
-         if (!Helper.CheckPrivilegeOnEntity(mVirtualMachine, PrivilegeIds.VirtualMachine.Interact.ConsoleInteract))
+         if (!Helper.CheckPrivilegeOnEntity(mVirtualMachine, VmomiSupport.PrivilegeIds.VirtualMachine.Interact.ConsoleInteract))
          {
             return;
          }
@@ -805,7 +805,7 @@ namespace VpxClient
       {
          // A disconnected host connection state closes the console. Any other state reconnects it
          // if it isn't connected.
-         bool vmInvalid = ((VpxClient.Common.InventoryData.VirtualMachineNode)node).ConnectionState == Vmomi.VirtualMachine.ConnectionState.disconnected;
+         bool vmInvalid = ((VpxClient.Common.InventoryData.VirtualMachineNode)node).ConnectionState == Vmomi.VirtualMachine.ConnectionState.Disconnected;
          
          if (vmInvalid && mConnected)
          {

@@ -299,7 +299,7 @@ namespace VpxClient
                {
                   InventoryData.HostSystemNode hostNode = (InventoryData.HostSystemNode)
                      Globals.Vmomi.InventoryData.GetNodeFromObject( dragObj );
-                  if ( hostNode.ConnectionState != Vmomi.HostSystem.ConnectionState.connected &&
+                  if ( hostNode.ConnectionState != Vmomi.HostSystem.ConnectionState.Connected &&
                      !Util.Helper.HostInMaintenanceMode( dragObj ) )
                   {
                      // The base drop handler still runs before the error so the drag state is

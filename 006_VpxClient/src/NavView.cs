@@ -14,6 +14,7 @@ using VpxClient.Common;
 using System.ComponentModel;
 using VpxClient.Common.Util;
 using VmomiSupport;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 using Localization = VpxClient.Common.Localization;
 
 namespace VpxClient
@@ -924,7 +925,7 @@ namespace VpxClient
         {
             try
             {
-                Log.Trace("NavView: reinitializing the inventory tree", Log.TraceType.UIRebuild);
+                Log.Trace("NavView: reinitializing the inventory tree", Log.TraceType.Profiling);
                 mShowUpdates = showUpdates;
 
                 mTree.Nodes.Clear();
@@ -973,7 +974,7 @@ namespace VpxClient
                     Globals.Vmomi.InventoryData.InventoryChanged += mInventoryChangedHandler;
                 }
 
-                Log.Trace("NavView: finished building the inventory tree", Log.TraceType.UIRebuild);
+                Log.Trace("NavView: finished building the inventory tree", Log.TraceType.Profiling);
             }
             catch (Exception ex)
             {
@@ -1364,11 +1365,11 @@ namespace VpxClient
                 case Inventory.Types.Cluster:
                     // A cluster's own red or yellow status wins. Otherwise the icon falls back to
                     // its root pool's status.
-                    if (iTreeNode.OverallStatus == ManagedEntity.Status.red)
+                    if (iTreeNode.OverallStatus == ManagedEntity.Status.Red)
                     {
                         imageIndex = 8;
                     }
-                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.yellow)
+                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.Yellow)
                     {
                         imageIndex = 7;
                     }
@@ -1380,11 +1381,11 @@ namespace VpxClient
                         {
                             imageIndex = 6;
                         }
-                        else if (rootPool.OverallStatus == ManagedEntity.Status.red)
+                        else if (rootPool.OverallStatus == ManagedEntity.Status.Red)
                         {
                             imageIndex = 8;
                         }
-                        else if (rootPool.OverallStatus == ManagedEntity.Status.yellow)
+                        else if (rootPool.OverallStatus == ManagedEntity.Status.Yellow)
                         {
                             imageIndex = 7;
                         }
@@ -1411,19 +1412,19 @@ namespace VpxClient
                     {
                         imageIndex = 13;
                     }
-                    else if(iTreeNode.OverallStatus == ManagedEntity.Status.red ||
-                        hostNode.OverallStatus == ManagedEntity.Status.red ||
-                        resPoolNode.OverallStatus == ManagedEntity.Status.red)
+                    else if(iTreeNode.OverallStatus == ManagedEntity.Status.Red ||
+                        hostNode.OverallStatus == ManagedEntity.Status.Red ||
+                        resPoolNode.OverallStatus == ManagedEntity.Status.Red)
                     {                        
                         imageIndex = 12;
                     }
-                    else if(iTreeNode.OverallStatus == ManagedEntity.Status.yellow ||
-                        hostNode.OverallStatus == ManagedEntity.Status.yellow ||
-                        resPoolNode.OverallStatus == ManagedEntity.Status.yellow)
+                    else if(iTreeNode.OverallStatus == ManagedEntity.Status.Yellow ||
+                        hostNode.OverallStatus == ManagedEntity.Status.Yellow ||
+                        resPoolNode.OverallStatus == ManagedEntity.Status.Yellow)
                     {                        
                         imageIndex = 11;
                     }
-                    else if (hostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected)
+                    else if (hostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected)
                     {
                         imageIndex = 9;
                     }
@@ -1434,11 +1435,11 @@ namespace VpxClient
                     break;
 
                 case Inventory.Types.ResourcePool:
-                    if (iTreeNode.OverallStatus == ManagedEntity.Status.red)
+                    if (iTreeNode.OverallStatus == ManagedEntity.Status.Red)
                     {
                         imageIndex = 16;
                     }
-                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.yellow)
+                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.Yellow)
                     {
                         imageIndex = 15;
                     }
@@ -1453,15 +1454,15 @@ namespace VpxClient
                     {
                         imageIndex = 13;
                     }
-                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.red)
+                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.Red)
                     {
                         imageIndex = 12;
                     }
-                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.yellow)
+                    else if (iTreeNode.OverallStatus == ManagedEntity.Status.Yellow)
                     {
                         imageIndex = 11;
                     }
-                    else if (((VpxClient.Common.InventoryData.HostSystemNode)iTreeNode).ConnectionState == Vmomi.HostSystem.ConnectionState.connected)
+                    else if (((VpxClient.Common.InventoryData.HostSystemNode)iTreeNode).ConnectionState == Vmomi.HostSystem.ConnectionState.Connected)
                     {
                         imageIndex = 9;
                     }
@@ -1478,11 +1479,11 @@ namespace VpxClient
                         imageIndex = 21;
                     } else if (Globals.Vmomi.InventoryData.IsVirtualMachineTemplate((Vmomi.VirtualMachine)iTreeNode.ManagedObject)){
                         imageIndex = 24;
-                    } else if (iTreeNode.OverallStatus == ManagedEntity.Status.red){
+                    } else if (iTreeNode.OverallStatus == ManagedEntity.Status.Red){
                         imageIndex = 20;
-                    } else if (iTreeNode.OverallStatus == ManagedEntity.Status.yellow) {
+                    } else if (iTreeNode.OverallStatus == ManagedEntity.Status.Yellow) {
                         imageIndex = 19;
-                    }else if (((VpxClient.Common.InventoryData.VirtualMachineNode)iTreeNode).PowerState == Vmomi.VirtualMachine.PowerState.poweredOn) {
+                    }else if (((VpxClient.Common.InventoryData.VirtualMachineNode)iTreeNode).PowerState == Vmomi.VirtualMachine.PowerState.PoweredOn) {
                         imageIndex = 18;
                     } else {
                         imageIndex = 17;
@@ -1516,15 +1517,15 @@ namespace VpxClient
             {
                 // Set ConnectionState message in node.supplementaltext
                 switch(host.ConnectionState){
-                    case Vmomi.HostSystem.ConnectionState.connected:
+                    case Vmomi.HostSystem.ConnectionState.Connected:
                         info.supplementalText = "";
                         info.isConnected = true;
                         break;
-                    case Vmomi.HostSystem.ConnectionState.disconnected:
+                    case Vmomi.HostSystem.ConnectionState.Disconnected:
                         info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Disconnected");
                         info.isConnected = false;
                         break;
-                    case Vmomi.HostSystem.ConnectionState.notResponding:
+                    case Vmomi.HostSystem.ConnectionState.NotResponding:
                         info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.NotResponding");
                         info.isConnected = false;
                         break;
@@ -1534,8 +1535,8 @@ namespace VpxClient
                 {
                     // When a host is both unreachable and in maintenance mode, both texts are
                     // kept, concatenated. Otherwise maintenance mode replaces the text.
-                    if (host.ConnectionState == Vmomi.HostSystem.ConnectionState.notResponding ||
-                        host.ConnectionState == Vmomi.HostSystem.ConnectionState.disconnected)
+                    if (host.ConnectionState == Vmomi.HostSystem.ConnectionState.NotResponding ||
+                        host.ConnectionState == Vmomi.HostSystem.ConnectionState.Disconnected)
                     {
                         // Only display when connectionstate is notresponding or disconnected
                         info.supplementalText += Localization.Resource.GetString("vpxClient.NavView.MaintenanceMode");
@@ -1552,23 +1553,23 @@ namespace VpxClient
             if (iTreeNode.ManagedObject is Vmomi.VirtualMachine)
             {
                 switch (((VpxClient.Common.InventoryData.VirtualMachineNode)iTreeNode).ConnectionState){
-                case Vmomi.VirtualMachine.ConnectionState.connected:
+                case Vmomi.VirtualMachine.ConnectionState.Connected:
                     info.supplementalText = "";
                     info.isConnected = true;
                     break;
-                case Vmomi.VirtualMachine.ConnectionState.disconnected:
+                case Vmomi.VirtualMachine.ConnectionState.Disconnected:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Disconnected");
                     info.isConnected = false;
                     break;
-                case Vmomi.VirtualMachine.ConnectionState.orphaned:
+                case Vmomi.VirtualMachine.ConnectionState.Orphaned:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Orphaned");
                     info.isConnected = false;
                     break;
-                case Vmomi.VirtualMachine.ConnectionState.inaccessible:
+                case Vmomi.VirtualMachine.ConnectionState.Inaccessible:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Inaccessible");
                     info.isConnected = false;
                     break;
-                case Vmomi.VirtualMachine.ConnectionState.invalid:
+                case Vmomi.VirtualMachine.ConnectionState.Invalid:
                     info.supplementalText = Localization.Resource.GetString("vpxClient.NavView.Invalid");
                     info.isConnected = false;
                     break;
@@ -2058,7 +2059,7 @@ namespace VpxClient
         {
             try
             {
-                if ( info.State_ == Vmomi.TaskInfo.State.success )
+                if ( info.State_ == Vmomi.TaskInfo.State.Success )
                 {
                     TreeNode node = GetNode(
                         Globals.Vmomi.InventoryData.GetNodeFromObject(info.Entity));

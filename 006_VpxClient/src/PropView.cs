@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using EvteTo.CustomControls;
 using VmomiSupport;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 using VpxClient.Common;
 using VpxClient.Common.Controls;
 using VpxClient.Common.Localization;

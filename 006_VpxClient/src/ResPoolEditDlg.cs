@@ -153,7 +153,7 @@ namespace VpxClient
       
       private void SetDefaultShares(VpxClient.ResAlloc resAllocControl)
       {         
-         Vmomi.SharesInfo.Level sharesLevel = Vmomi.SharesInfo.Level.normal;
+         Vmomi.SharesInfo.Level sharesLevel = Vmomi.SharesInfo.Level.Normal;
          VpxClient.Common.Util.Helper.ShareType defaultType = VpxClient.Common.Util.Helper.ShareType.DISK;
          int factor = 1;
 
@@ -251,7 +251,7 @@ namespace VpxClient
 
 				// Only a custom level lets the user type a share value; other levels use the value
 				// passed in.
-				if (resAlloc.Shares.Level_ != Vmomi.SharesInfo.Level.custom)
+				if (resAlloc.Shares.Level_ != Vmomi.SharesInfo.Level.Custom)
 				{
 					resAllocControl.EnableSharesValue(false);	
 				}

@@ -11,6 +11,7 @@ using VpxClient.Common.Localization;
 using EvteTo.CustomControls;
 using VirtualInfrastructure;
 using VmomiSupport;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 using Vmomi;
 using static Vmomi.Core.PropertyCollector;
 using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
@@ -120,7 +121,7 @@ namespace VpxClient
       protected ResourceAllocationInfo GetThisResourceAllocation( ResourceConfigSpec rcs )
       {
          ResourceAllocationInfo ra = null;
-         if( ResourceType == ResourceType.Cpu )
+         if( ResourceType == ResourceType.CPU )
          {
             ra = rcs.CpuAllocation;
          }
@@ -342,7 +343,7 @@ namespace VpxClient
 
             if ( (string)tag == "min")
             {
-               if (ResourceType == ResourceType.Cpu)
+               if (ResourceType == ResourceType.CPU)
                   newRCS.CpuAllocation.Reservation = Convert.ToInt32(text);
                else if (ResourceType == ResourceType.Memory)
                {
@@ -364,7 +365,7 @@ namespace VpxClient
             }
             else if ( (string)tag == "max")
             {
-               if (ResourceType == ResourceType.Cpu)
+               if (ResourceType == ResourceType.CPU)
                   newRCS.CpuAllocation.Limit = Convert.ToInt32(text);
                else if (ResourceType == ResourceType.Memory)
                   newRCS.MemoryAllocation.Limit = Convert.ToInt32(text);
@@ -379,7 +380,7 @@ namespace VpxClient
                else
                   obj1.Disabled = true;
 
-               if (ResourceType == ResourceType.Cpu)
+               if (ResourceType == ResourceType.CPU)
                {
                   newRCS.CpuAllocation.Shares = SharesInfo.NewInstance();
                   newRCS.CpuAllocation.Shares.Level_ = (SharesInfo.Level)ServerEnumsList.mSharesInfoLevels.CsKey(text);
@@ -396,7 +397,7 @@ namespace VpxClient
             }
             else if ( (string)tag == "sharesValue" )
             {
-               if( ResourceType == ResourceType.Cpu )
+               if( ResourceType == ResourceType.CPU )
                {
                   newRCS.CpuAllocation.Shares = SharesInfo.NewInstance();
                   newRCS.CpuAllocation.Shares.Shares = Convert.ToInt32(text);
@@ -415,7 +416,7 @@ namespace VpxClient
             }
             else if ( (string)tag == "type" )
             {
-               if( ResourceType == ResourceType.Cpu )
+               if( ResourceType == ResourceType.CPU )
                   newRCS.CpuAllocation.ExpandableReservation = Helper.GetResourcePoolType(text);
                else if (ResourceType == ResourceType.Memory )
                   newRCS.MemoryAllocation.ExpandableReservation = Helper.GetResourcePoolType(text);

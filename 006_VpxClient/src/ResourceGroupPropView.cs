@@ -5,6 +5,7 @@ using static VpxClient.Common.Globals;
 using static VpxClient.Common.UiCommands;
 using VpxClient.Common.Util;
 using VpxClient.Common.Controls;
+using EvteTo.CustomControls;
 
 using VpxClient.Performance;
 using VirtualInfrastructure;

@@ -1203,13 +1203,13 @@ namespace VpxClient
 
         private void UndoRPSpecificExternallyRegisteredHandlers()
         {
-            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler(mManagedObject,
+            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler((Vmomi.ManagedEntity)mManagedObject,
                 VmomiSupport.MetaTypes.Vmomi.ResourcePool.UpdateConfig, this.OnDisabledMethodChange);
 
-            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler(mManagedObject,
+            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler((Vmomi.ManagedEntity)mManagedObject,
                 VmomiSupport.MetaTypes.Vmomi.ResourcePool.CreateResourcePool, this.OnDisabledMethodChange);
 
-            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler(mManagedObject,
+            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler((Vmomi.ManagedEntity)mManagedObject,
                 VmomiSupport.MetaTypes.Vmomi.Folder.CreateVm, this.OnDisabledMethodChange);
 
             // The poller must be destroyed here because each refresh creates a new one.
@@ -1359,12 +1359,12 @@ namespace VpxClient
             {
                 // A command is shown only when the method is enabled and the user also holds the
                 // matching privilege on this pool.
-                this.mCommandItemEditResourcePool.Visible = enabled && VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mManagedObject,
+                this.mCommandItemEditResourcePool.Visible = enabled && VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity((Vmomi.ManagedEntity)mManagedObject,
                      VmomiSupport.PrivilegeIds.Resource.EditPool);
             }
             else if (method == VmomiSupport.MetaTypes.Vmomi.ResourcePool.CreateResourcePool)
             {
-                this.mCommandItemNewResourcePool.Visible = enabled && VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mManagedObject,
+                this.mCommandItemNewResourcePool.Visible = enabled && VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity((Vmomi.ManagedEntity)mManagedObject,
                     VmomiSupport.PrivilegeIds.Resource.CreatePool);
             }
             else if (method == VmomiSupport.MetaTypes.Vmomi.Folder.CreateVm)

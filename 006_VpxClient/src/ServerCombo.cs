@@ -50,7 +50,7 @@ namespace VpxClient
                 {
                     base.SelectionStart = --selectionStart;
                 }
-                WinUserCall.MessageBeep(BeepType.IconExclamation);
+                WinUserCall.MessageBeep(BeepType.MB_ICONEXCLAMATION);
             }
         }
     }

@@ -53,6 +53,10 @@ namespace VpxClient
    {
       #region StatusTaskList variables
 
+      // Column positions of the task list, in the order AddSubItems fills them.
+      private enum TaskListColIndex { NameIndex, TargetIndex, StatusIndex, InitiatiedByIndex, QueueTimeIndex, StartTimeIndex, CompleteTimeIndex }
+      private enum TaskListContextMenuIndexes { Cancel }
+
       private int          mCountRunningTasks  = 0;   
       protected ArrayList  m_cancelledTask = new ArrayList();
       protected TaskType   mCollectionType = TaskType.Any;
@@ -147,12 +151,12 @@ namespace VpxClient
       {
          switch (status)
          {
-            case Vmomi.TaskInfo.State.error: 
+            case Vmomi.TaskInfo.State.Error: 
                return(int)TasksImageIndex.Error;
-            case Vmomi.TaskInfo.State.queued:
-            case Vmomi.TaskInfo.State.running:
+            case Vmomi.TaskInfo.State.Queued:
+            case Vmomi.TaskInfo.State.Running:
                return (int)TasksImageIndex.Queued;
-            case Vmomi.TaskInfo.State.success:
+            case Vmomi.TaskInfo.State.Success:
                return (int)TasksImageIndex.Success;
          }
          return (int)TasksImageIndex.Tasks;
@@ -162,13 +166,13 @@ namespace VpxClient
       {
          switch (status)
          {
-            case Vmomi.TaskInfo.State.error :
+            case Vmomi.TaskInfo.State.Error :
                return Resource.GetString("Common.Util.Error");
-            case Vmomi.TaskInfo.State.success:
+            case Vmomi.TaskInfo.State.Success:
                return Resource.GetString("vpxClient.StatusTaskList.Compltd");
-            case Vmomi.TaskInfo.State.running:
+            case Vmomi.TaskInfo.State.Running:
                return Resource.GetString("vpxClient.StatusTaskList.InProg");
-            case Vmomi.TaskInfo.State.queued:
+            case Vmomi.TaskInfo.State.Queued:
                return Resource.GetString("vpxClient.StatusTaskList.Queued");
             default:
                return "";
@@ -185,7 +189,7 @@ namespace VpxClient
          if ((p.TextList[0]) != text)
          {
             imgIndex = GetTaskStatusImageIndex(ti.State_);
-            if (ti.State_ == Vmomi.TaskInfo.State.error && (ti.Error != null))
+            if (ti.State_ == Vmomi.TaskInfo.State.Error && (ti.Error != null))
             {
                text = ti.Error.Message;
                Helper.ReplaceNewLine(ref text, ' ');
@@ -204,7 +208,7 @@ namespace VpxClient
          {
             p.TextList[0] = "Canceled";
             subItem.Text = p.TextList[0];
-            p.ImageIndex = GetTaskStatusImageIndex(Vmomi.TaskInfo.State.error);
+            p.ImageIndex = GetTaskStatusImageIndex(Vmomi.TaskInfo.State.Error);
          }
 
          // Level -1 switches the cell from a progress bar to text/image display once the task is
@@ -231,7 +235,7 @@ namespace VpxClient
          }
 
          ProgressObject progressObj = (ProgressObject)GetObject(item, item.SubItems[2]);
-         if (ti.State_ == Vmomi.TaskInfo.State.running)
+         if (ti.State_ == Vmomi.TaskInfo.State.Running)
          {
             // While running, text and image are cleared and only the bar level moves; a null
             // progress leaves the cell unchanged.
@@ -377,7 +381,7 @@ namespace VpxClient
             ProgressObject p = AddProgressSubItem(item, "", (int)TaskListColIndex.StatusIndex);
             // A running task with progress starts as a bar; every other case starts as status text
             // and image.
-            if ((ti.Progress != null) && ti.State_ == Vmomi.TaskInfo.State.running)
+            if ((ti.Progress != null) && ti.State_ == Vmomi.TaskInfo.State.Running)
             {
                p.Level = (int)ti.Progress;
             }
@@ -385,7 +389,7 @@ namespace VpxClient
             {
                strState = GetTaskStatusText(ti.State_);
                p.ImageIndex = GetTaskStatusImageIndex(ti.State_);
-               if (ti.State_ == Vmomi.TaskInfo.State.error && (ti.Error != null))
+               if (ti.State_ == Vmomi.TaskInfo.State.Error && (ti.Error != null))
                {
                   strState = ti.Error.Msg;
                   Helper.ReplaceNewLine(ref strState,' ');
@@ -464,7 +468,7 @@ namespace VpxClient
          Vmomi.ManagedEntity rootObj = (Vmomi.ManagedEntity)Globals.Vmomi.InventoryData.Root.ManagedObject;
          // Cancelling needs the global cancel privilege on the inventory root; without it the menu
          // item stays disabled.
-         if (Helper.CheckPrivilegeOnEntity(rootObj, PrivilegeIds.Global.CancelTask))
+         if (Helper.CheckPrivilegeOnEntity(rootObj, VmomiSupport.PrivilegeIds.Global.CancelTask))
          {
             // The candidate list is rebuilt on each menu opening from the current selection,
             // keeping only tasks that are cancelable and not already cancelled.
@@ -672,10 +676,10 @@ namespace VpxClient
                spec.Entity.Entity = (Vmomi.ManagedEntity)ManagedObject;
                spec.Entity.Recursion = GetTaskRecursionOption();
 
-               spec.State.Append(Vmomi.TaskInfo.State.error);
-               spec.State.Append(Vmomi.TaskInfo.State.success);
-               spec.State.Append(Vmomi.TaskInfo.State.queued);
-               spec.State.Append(Vmomi.TaskInfo.State.running);
+               spec.State.Append(Vmomi.TaskInfo.State.Error);
+               spec.State.Append(Vmomi.TaskInfo.State.Success);
+               spec.State.Append(Vmomi.TaskInfo.State.Queued);
+               spec.State.Append(Vmomi.TaskInfo.State.Running);
 
                CreateHistoryCollector(Globals.Vmomi.ServiceContent.TaskManager, spec);
             }
@@ -721,7 +725,7 @@ namespace VpxClient
                // This assumes every recent row has TaskInfo, which AddItem ensures by skipping
                // rows without one.
                Vmomi.TaskInfo ti = ((TaskItemInfo)li.Tag).TaskInfo;
-               if (ti.State_ == Vmomi.TaskInfo.State.running || ti.State_ == Vmomi.TaskInfo.State.queued )
+               if (ti.State_ == Vmomi.TaskInfo.State.Running || ti.State_ == Vmomi.TaskInfo.State.Queued )
                   mCountRunningTasks++;
             }
 

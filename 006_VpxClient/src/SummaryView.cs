@@ -1341,7 +1341,7 @@ namespace VpxClient
         VpxClient.Common.InventoryData.VirtualMachineNode node = (VpxClient.Common.InventoryData.VirtualMachineNode)VpxClient.Common.Globals.Vmomi.InventoryData.GetNodeFromObject(mVirtualMachine);
         // Polling runs only while the view is visible and the inventory node reports the machine
         // powered on. If the node is missing, polling stops.
-        mQuickstatPoll.Enabled = Visible && null != node && (Vmomi.VirtualMachine.PowerState.poweredOn == node.PowerState);
+        mQuickstatPoll.Enabled = Visible && null != node && (Vmomi.VirtualMachine.PowerState.PoweredOn == node.PowerState);
      }
 
      private void OnExtraConfigChange(VpxClient.Common.InventoryData.VirtualMachineNode node, Vmomi.Option.OptionValueArray extraConfig)
@@ -1488,7 +1488,7 @@ namespace VpxClient
                {
                   // Check if task has finished
                   if (ou.Obj.GetType() == typeof(Vmomi.Task) &&
-                  (Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.OBJECT_KIND_LEAVE == ou.Kind_))
+                  (Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Leave == ou.Kind_))
                   {
                      RemoveActiveTask(ou.Obj);
                   }
@@ -1501,7 +1501,7 @@ namespace VpxClient
                         Vmomi.Vm.Summary summary = (Vmomi.Vm.Summary)change.Val;
                         RefreshWidgets(summary);
                         if (null != summary && null != summary.Runtime &&
-                            Vmomi.VirtualMachine.PowerState.poweredOn == summary.Runtime.PowerState)
+                            Vmomi.VirtualMachine.PowerState.PoweredOn == summary.Runtime.PowerState)
                         {
                            // Polling is re-enabled only when a summary reports the machine powered
                            // on. Turning it off is left to the poll callback's own check.
@@ -1608,7 +1608,7 @@ namespace VpxClient
             // A powered-on machine needs the hot-migrate privilege and any other state needs
             // cold-migrate. The privilege recorded on the item at creation is replaced by this
             // per-state choice.
-            if (null != node && Vmomi.VirtualMachine.PowerState.poweredOn == node.PowerState)
+            if (null != node && Vmomi.VirtualMachine.PowerState.PoweredOn == node.PowerState)
             {
                hotMigratePrivilege = PrivilegeIds.Resource.HotMigrate;
             }
@@ -1727,8 +1727,8 @@ namespace VpxClient
          {
             // Only queued or running tasks are added. A task first seen in a final state is never
             // listed.
-            if (info.State_ == Vmomi.TaskInfo.State.queued ||
-               info.State_ == Vmomi.TaskInfo.State.running)
+            if (info.State_ == Vmomi.TaskInfo.State.Queued ||
+               info.State_ == Vmomi.TaskInfo.State.Running)
             {
                mActiveTasks.Add(tag, info.DescriptionId);
             }
@@ -1737,8 +1737,8 @@ namespace VpxClient
          {
             // A known task is removed once it reports error or success. Other states leave it in
             // the list.
-            if (info.State_ == Vmomi.TaskInfo.State.error ||
-               info.State_ == Vmomi.TaskInfo.State.success)
+            if (info.State_ == Vmomi.TaskInfo.State.Error ||
+               info.State_ == Vmomi.TaskInfo.State.Success)
             {
                RemoveActiveTask(tag);
             }
@@ -1792,13 +1792,13 @@ namespace VpxClient
             // Power states other than the three listed leave the state text unchanged.
             switch( summary.Runtime.PowerState )
             {
-               case Vmomi.VirtualMachine.PowerState.poweredOn:
+               case Vmomi.VirtualMachine.PowerState.PoweredOn:
                   mLinkLabelState.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.PoweredOn");
                   break;
-               case Vmomi.VirtualMachine.PowerState.poweredOff:
+               case Vmomi.VirtualMachine.PowerState.PoweredOff:
                   mLinkLabelState.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.PoweredOff");
                   break;
-               case Vmomi.VirtualMachine.PowerState.suspended:
+               case Vmomi.VirtualMachine.PowerState.Suspended:
                   mLinkLabelState.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.Suspended");
                   break;
             }
@@ -1823,19 +1823,19 @@ namespace VpxClient
             mLabelTools.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.NotRunning");
             if (null != summary.Guest.ToolsStatus)
             {
-               if (Vmomi.Vm.GuestInfo.ToolsStatus.toolsOk == summary.Guest.ToolsStatus)
+               if (Vmomi.Vm.GuestInfo.ToolsStatus.ToolsOk == summary.Guest.ToolsStatus)
                {
                   mLabelTools.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.Ok");
                }
-               else if (Vmomi.Vm.GuestInfo.ToolsStatus.toolsOld == summary.Guest.ToolsStatus)
+               else if (Vmomi.Vm.GuestInfo.ToolsStatus.ToolsOld == summary.Guest.ToolsStatus)
                {
                   mLabelTools.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.OutofDate");
                }
-               else if (Vmomi.Vm.GuestInfo.ToolsStatus.toolsNotRunning == summary.Guest.ToolsStatus)
+               else if (Vmomi.Vm.GuestInfo.ToolsStatus.ToolsNotRunning == summary.Guest.ToolsStatus)
                {
                   mLabelTools.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.NotRunning");
                }
-               else if (Vmomi.Vm.GuestInfo.ToolsStatus.toolsNotInstalled == summary.Guest.ToolsStatus)
+               else if (Vmomi.Vm.GuestInfo.ToolsStatus.ToolsNotInstalled == summary.Guest.ToolsStatus)
                {
                   mLabelTools.Text = VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.NotInstalled");
                }

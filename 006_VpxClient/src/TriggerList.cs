@@ -448,7 +448,7 @@ namespace VpxClient
                 }
                 else
                 {
-                    ((StateAlarmExpression)expression).Operator = StateAlarmExpression.StateOperator.IsUnEqual;
+                    ((StateAlarmExpression)expression).Operator = StateAlarmExpression.StateOperator.IsUnequal;
                 }
             }
         }

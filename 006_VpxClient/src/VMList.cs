@@ -357,7 +357,7 @@ namespace VpxClient
                 {
                     VirtualMachineNode vmNode = (VirtualMachineNode)
                         VpxClient.Common.Globals.Vmomi.InventoryData.GetNodeFromObject(Vm);
-                    if (vmNode != null && vmNode.PowerState != VirtualMachine.PowerState.poweredOn)
+                    if (vmNode != null && vmNode.PowerState != VirtualMachine.PowerState.PoweredOn)
                     {
                         visable = false;
                     }
@@ -419,7 +419,7 @@ namespace VpxClient
             {
                 type = VMImageIndex.VirtualMachineTemplate;
             }
-            else if (summary.Runtime.PowerState == VirtualMachine.PowerState.poweredOn)
+            else if (summary.Runtime.PowerState == VirtualMachine.PowerState.PoweredOn)
             {
                 type = VMImageIndex.VirtualMachineOn;
             }
@@ -957,7 +957,7 @@ namespace VpxClient
                 {
                     VirtualMachineNode vmNode = (VirtualMachineNode)
                         Globals.Vmomi.InventoryData.GetNodeFromObject(vm);
-                    if (vmNode.PowerState != VirtualMachine.PowerState.poweredOn)
+                    if (vmNode.PowerState != VirtualMachine.PowerState.PoweredOn)
                     {
                         poweredOffVmsList.Add(vm);
                     }
@@ -988,9 +988,9 @@ namespace VpxClient
 
                 // Editing is allowed only in the three steady power states. An exception from the
                 // lookup is shown to the user and blocks the edit.
-                if ( node.PowerState == VirtualMachine.PowerState.poweredOn ||
-                     node.PowerState == VirtualMachine.PowerState.poweredOff ||
-                     node.PowerState == VirtualMachine.PowerState.suspended )
+                if ( node.PowerState == VirtualMachine.PowerState.PoweredOn ||
+                     node.PowerState == VirtualMachine.PowerState.PoweredOff ||
+                     node.PowerState == VirtualMachine.PowerState.Suspended )
                 {
                     return true;
                 }

@@ -52,7 +52,7 @@ namespace VpxClient
 				// it.
 				mComboNetwork.Items.Add("Retrieving...");
 
-				if( mCtx.get_Value(hostRef + "conf/VMotionEnabled") == "1" )
+				if( (string)mCtx.get_Value(hostRef + "conf/VMotionEnabled") == "1" )
 				{
 					mRadioYes.Checked = true;
 					// Next stays off while the network list loads, so an enabled host cannot be
@@ -160,7 +160,7 @@ namespace VpxClient
 						mTxtGateway.Text, 
 						mComboNetwork.Text);
 				}
-				else if( mCtx.get_Value(WzView.GetParameter("host") + "conf/VMotionEnabled") == "1" )
+				else if( (string)mCtx.get_Value(WzView.GetParameter("host") + "conf/VMotionEnabled") == "1" )
 				{
 					Vpx.Util.Commands.Host.DisableMigration(mCtx, 
 						WzView.GetParameter("host"));

@@ -124,8 +124,8 @@ namespace VpxClient
 		 VMDBCOMLib.VmdbContext ctx = Vpx.Util.Globals.CreateContext();
 		 // A status of "error" keeps the user on the page with the host's message. Anything else
 		 // counts as success.
-		 if (ctx.get_Value(cmd.StatusPath) == "error") {
-			 Vpx.Util.Dialogs.ShowError(ctx.get_Value(cmd.StatusPath + "error/errMsg"), "Error");
+		 if ((string)ctx.get_Value(cmd.StatusPath) == "error") {
+			 Vpx.Util.Dialogs.ShowError((string)ctx.get_Value(cmd.StatusPath + "error/errMsg"), "Error");
 			 return;
 		 }
 

@@ -237,7 +237,7 @@ namespace VpxClient {
 				ClusterNode clusterNode =
 					(ClusterNode) Globals.Vmomi.InventoryData.GetNodeFromObject (obj.GetParent ());
 				if (clusterNode.DrsConfig.Enabled
-						&& clusterNode.DrsConfig.DefaultVmBehavior == Vim.Cluster.DrsConfigInfo.DrsBehavior.fullyAutomated)
+						&& clusterNode.DrsConfig.DefaultVmBehavior == Vim.Cluster.DrsConfigInfo.DrsBehavior.FullyAutomated)
 				{
 					return true;
 				}

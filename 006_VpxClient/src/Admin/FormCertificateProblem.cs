@@ -102,7 +102,7 @@ namespace VpxClient.Admin
         /// </summary>
         private void InitializeComponent()
         {
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(FormCertificateProblem));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormCertificateProblem));
             this.mLabelDownloadFrom = new System.Windows.Forms.Label();
             this.mTextBoxHost = new System.Windows.Forms.TextBox();
             this.mTextBoxErrorText = new System.Windows.Forms.TextBox();

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using VmomiSupport;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 using VirtualInfrastructure=VirtualInfrastructure;
 
 using VpxClient.Common.UICommands;

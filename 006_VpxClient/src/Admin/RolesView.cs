@@ -206,8 +206,8 @@ namespace VpxClient.Admin {
             PropertyCollector.ObjectUpdateArray objArray = fUpdate.ObjectSet;
             foreach (PropertyCollector.ObjectUpdate update in objArray) {
                VpxDebug.Assert(null != update);
-               if (update.Kind_ == PropertyCollector.ObjectUpdate.Kind.enter ||
-                   update.Kind_ == PropertyCollector.ObjectUpdate.Kind.modify) {
+               if (update.Kind_ == PropertyCollector.ObjectUpdate.Kind.Enter ||
+                   update.Kind_ == PropertyCollector.ObjectUpdate.Kind.Modify) {
                   //  Populate role list.
                   Vmomi.AuthorizationManager.RoleArray roleArray;
                   // Only the first change of each update is read, so the filter must watch

@@ -445,7 +445,7 @@ namespace VpxClient.Admin
                   {
                      // Only non-null values and REMOVE operations are handled; any other change
                      // with a null value is skipped entirely.
-                     if (c.Val != null || c.Op_ == Change.Op.REMOVE)
+                     if (c.Val != null || c.Op_ == Change.Op.Remove)
                      {
                         // Message changes are matched by property path before the session
                         // branches, so a REMOVE of the message passes a null string to the message
@@ -458,9 +458,9 @@ namespace VpxClient.Admin
                         else
                         {
                            // Check if the user session is being modified
-                           if( change.Kind_ == ObjectUpdate.Kind.ENTER)
+                           if( change.Kind_ == ObjectUpdate.Kind.Enter)
                            {
-                              if (c.Op_ == Change.Op.ASSIGN)
+                              if (c.Op_ == Change.Op.Assign)
                               {
                                  if (c.Val is Vmomi.UserSessionArray)
                                  {
@@ -468,21 +468,21 @@ namespace VpxClient.Admin
                                  }
                               }
                            }
-                           else if (change.Kind_ == ObjectUpdate.Kind.MODIFY)
+                           else if (change.Kind_ == ObjectUpdate.Kind.Modify)
                            {   // One user session is being modified
                               // This cast runs before the operation is checked; for REMOVE and
                               // INDIRECT_REMOVE the value is expected to be null.
                               Vmomi.UserSession us = (Vmomi.UserSession)c.Val;
-                              if (c.Op_ == Change.Op.ASSIGN) 
+                              if (c.Op_ == Change.Op.Assign) 
                               {
                                  sessionsListControl.UpdateSession(us);
                               }
-                              else if (c.Op_ == Change.Op.ADD) 
+                              else if (c.Op_ == Change.Op.Add) 
                               {
                                  sessionsListControl.AddSession(us); 
                               }
-                              else if (c.Op_ == Change.Op.REMOVE ||
-                                 c.Op_ == Change.Op.INDIRECT_REMOVE) 
+                              else if (c.Op_ == Change.Op.Remove ||
+                                 c.Op_ == Change.Op.IndirectRemove) 
                               {
                                  VpxDebug.Assert(us == null);
                                  // A removed session carries no value, so the session to drop is

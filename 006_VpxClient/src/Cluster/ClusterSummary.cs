@@ -1,4 +1,5 @@
 using VmomiSupport;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -713,12 +714,12 @@ namespace VpxClient.Cluster
                     drsEnabledString = Resource.GetString("Cluster.ClusterSummary.Enabled");
 
                     if (drsConfigSpec.DefaultVmBehavior == (Vmomi.Cluster.DrsConfigInfo.DrsBehavior) 
-                        Vmomi.Cluster.DrsConfigInfo.DrsBehavior.fullyAutomated)
+                        Vmomi.Cluster.DrsConfigInfo.DrsBehavior.FullyAutomated)
                     {
                         automationLevel = Resource.GetString("Cluster.ClusterSummary.FullyAuto");
                     }
                     else if (drsConfigSpec.DefaultVmBehavior == 
-                        (Vmomi.Cluster.DrsConfigInfo.DrsBehavior) Vmomi.Cluster.DrsConfigInfo.DrsBehavior.partiallyAutomated)
+                        (Vmomi.Cluster.DrsConfigInfo.DrsBehavior) Vmomi.Cluster.DrsConfigInfo.DrsBehavior.PartiallyAutomated)
                     {
                         automationLevel = Resource.GetString("Cluster.ClusterSummary.PartiallyAutomated");
                     }
@@ -771,7 +772,7 @@ namespace VpxClient.Cluster
             for (int idx = 0; idx < VMs.Count; idx++)
             {
                 Vmomi.Vm.RuntimeInfo runtimeInfo = VMs[idx].GetRuntime();
-                if (Vmomi.VirtualMachine.PowerState.poweredOn == runtimeInfo.PowerState)
+                if (Vmomi.VirtualMachine.PowerState.PoweredOn == runtimeInfo.PowerState)
                 {
                     ++nPoweredOnVMCount;
                 }

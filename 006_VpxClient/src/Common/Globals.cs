@@ -415,7 +415,7 @@ namespace VpxClient.Common
          /// </summary>
          public static int GetAlarmCounterId(string groupname)
          {
-            string key = groupname + "." + "usage" + "." + PerformanceManager.CounterInfo.RollupType.average.ToString();
+            string key = groupname + "." + "usage" + "." + PerformanceManager.CounterInfo.RollupType.Average.ToString();
             PerformanceManager.CounterInfo info = mAlarmCounterInfoDictionary[key] as PerformanceManager.CounterInfo;
             if (info != null)
             {

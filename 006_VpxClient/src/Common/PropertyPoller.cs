@@ -160,7 +160,7 @@ namespace VpxClient.Common
 			{
 				Log.Trace( "polling requested sooner than the interval; reason: " +
 					( PollingReason.TimerFired == reason ? "timer tick" : "poller restart" ) +
-					( null != mOnPoll ? "; target is " + mOnPoll.Target.GetType().Name : "" ), Log.TraceType.Communication );
+					( null != mOnPoll ? "; target is " + mOnPoll.Target.GetType().Name : "" ), Log.TraceType.ServerMessages );
 				return;
 			}
 

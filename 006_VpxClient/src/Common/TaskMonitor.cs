@@ -29,6 +29,8 @@ namespace VpxClient.Common
 			None				= 0x0,
 			ShowResult			= 0x1,
 			WaitForCompletion	= 0x2,
+			CloseOnSuccess		= 0x4,
+			AutoClose			= 0x8,
 		}
 
 		public delegate void TaskCompletionHandler( TaskInfo taskInfo );
@@ -190,7 +192,7 @@ namespace VpxClient.Common
 				VpxDebug.Assert(change.Name == MetaTypes.Vmomi.Task.PropertyPath.Info);
 				mTaskInfo = (TaskInfo) change.Val;
 				// Success and error are the terminal states; other states only report progress.
-				if (mTaskInfo.State_ == TaskInfo.State.success || mTaskInfo.State_ == TaskInfo.State.error)
+				if (mTaskInfo.State_ == TaskInfo.State.Success || mTaskInfo.State_ == TaskInfo.State.Error)
 					mTaskCompleted = true;
 
 				if ((mOptions & Options.ShowResult) > 0)
@@ -226,6 +228,14 @@ namespace VpxClient.Common
 					// clear the callback to allow its natural death
 					mOnTaskCompletion		= null;
 					mOnTaskProgress			= null;
+					// The progress form closes itself with AutoClose, and with CloseOnSuccess only
+					// when the task succeeded.
+					if (mProgressForm != null &&
+						((mOptions & Options.AutoClose) > 0 ||
+						((mOptions & Options.CloseOnSuccess) > 0 && mTaskInfo.State_ == TaskInfo.State.Success)))
+					{
+						mProgressForm.Close();
+					}
 				}
 			}
 		}

@@ -1320,7 +1320,7 @@ namespace VpxClient.Common
                 }
 
                 if (clusterNode.DrsConfig != null &&
-                    clusterNode.DrsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.manual &&
+                    clusterNode.DrsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.Manual &&
                     !Globals.Vmomi.InventoryData.ClusterHasHost(cluster))
                 {
                     Dialogs.ShowError(
@@ -1395,7 +1395,7 @@ namespace VpxClient.Common
                     ClusterNode clusterNode = (ClusterNode)Globals.Vmomi.InventoryData.GetNodeFromObject(cluster);
                     if (clusterNode != null &&
                         clusterNode.DrsConfig.Enabled &&
-                        clusterNode.DrsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.manual)
+                        clusterNode.DrsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.Manual)
                     {
                         Vmomi.Cluster.HostRecommendationArray recommendedHosts = cluster.RecommendHostsForVm(vm, null);
                         // When there are recommendations and the user closes the dialog without
@@ -1449,7 +1449,7 @@ namespace VpxClient.Common
                         ClusterNode clusterNode = (ClusterNode)Globals.Vmomi.InventoryData.GetNodeFromObject(cluster);
                         if (clusterNode != null &&
                             clusterNode.DrsConfig.Enabled &&
-                            clusterNode.DrsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.manual)
+                            clusterNode.DrsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.Manual)
                         {
                             found = true;
                             break;
@@ -1685,7 +1685,7 @@ namespace VpxClient.Common
 									// operation is forced back to "hard", because guest operations
 									// go through the tools.
 									if ((guestInfo.ToolsStatus_ == null) ||
-											(guestInfo.ToolsStatus_ != Vmomi.Vm.GuestInfo.ToolsStatus.toolsOk))
+											(guestInfo.ToolsStatus_ != Vmomi.Vm.GuestInfo.ToolsStatus.ToolsOk))
 									{
 										// We don't check the toolsOld case, because default behavior
 										// is still fine, but we ought to warn the user that the currently

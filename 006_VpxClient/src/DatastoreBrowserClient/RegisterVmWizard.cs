@@ -215,7 +215,7 @@ namespace VpxClient.DatastoreBrowserClient {
       private void OnRegisterVmTaskCompletion(TaskInfo taskInfo)
       {
          // Only the error state raises a dialog; a null task info or any other state is ignored.
-         if(taskInfo != null && TaskInfo.State.error == taskInfo.State_) {
+         if(taskInfo != null && TaskInfo.State.Error == taskInfo.State_) {
             string caption = Resource.GetString("DatastoreBrowserClient.RegisterVmWizard.RegisterVM");
             Dialogs.ShowError(taskInfo.Error.Message, caption);
          }

@@ -62,7 +62,7 @@ namespace VpxClient.DevTools
 		/// </summary>
 		private void OnServerRequest(VirtualInfrastructure.Events.ServerRequest.Request r)
 		{
-			if (r.activity == VirtualInfrastructure.Events.ServerRequest.Activity.pre) {
+			if (r.activity == VirtualInfrastructure.Events.ServerRequest.Activity.Begin) {
 				AddItem(r);
 			} else {
 				for (int i = mList.Items.Count - 1; i >=0; i--) {

@@ -30,7 +30,7 @@ namespace VpxClient.HostConfig {
          get
          {
             return (ManagedObject != null && Helper.CheckPrivilegeOnEntity(ManagedObject as Vmomi.ManagedEntity,
-                                                                           PrivilegeIds.Host.Config.Network));
+                                                                           VmomiSupport.PrivilegeIds.Host.Config.Network));
          }
       }
 

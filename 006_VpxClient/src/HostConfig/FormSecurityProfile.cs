@@ -817,6 +817,15 @@ namespace VpxClient.HostConfig
       private const int CHECKED = 1;
       private const int NOT_CHECKED = 0;
 
+      // Column of the check box, and the number of images in its strip (empty and ticked box).
+      private enum ToggleImageId { CHECKBOX = 0, TEXTBOXANDCHECKBOX = 2 }
+      // Image of a rule set row.
+      private enum CategoryImageId { TE = 0 }
+      // Sub-item positions of a rule set row, in the order AddServicePorts appends them.
+      private enum ListPos { CheckBox, Label, InPorts, OutPorts, Protocols, Status }
+      // Column positions of listServices, in the order the columns are added.
+      private enum ColumnPos { CheckBox, Label, InPorts, OutPorts, Protocols, Startup }
+
       // Array of services which are enabled/disabled per user indication
       private ArrayList          mArrayEnabled  = null;
       private ArrayList          mArrayDisabled = null;
@@ -870,7 +879,7 @@ namespace VpxClient.HostConfig
          // settings for the check box column.
          this.colCheckBox.ColumnImageCount = (int) ToggleImageId.TEXTBOXANDCHECKBOX;
 
-         mHelpID = (int) VpxClient.Common.Constants.Constants.HelpEnums.FirewallProperties;
+         mHelpID = -1; // the firewall topic's help id is not known; -1 opens the default topic
       }
       #endregion
    }

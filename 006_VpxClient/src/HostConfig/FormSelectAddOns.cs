@@ -89,12 +89,12 @@ namespace VpxClient.HostConfig
 
          // we want only FeatureStateOptional 
          // (see FeatureStateManaged and FeatureStateRequired)
-         if( Vmomi.LicenseManager.FeatureInfo.StateOptional == feature.State_ )
+         if( feature.State_ == Vmomi.LicenseManager.FeatureInfo.State.Optional )
          {           
             // valid reservation is when there is non zero reservation
             // and it has the proper state (see LicenseReservationState)
             if( reservationInfo != null && reservationInfo.State_ !=
-              Vmomi.LicenseManager.ReservationInfo.State.None)
+              Vmomi.LicenseManager.ReservationInfo.State.NotUsed)
                return CHECKEDBOX_INDEX;
             else 
               return CLEAREDBOX_INDEX;

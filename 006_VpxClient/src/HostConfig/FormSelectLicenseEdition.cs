@@ -34,8 +34,8 @@ namespace VpxClient.HostConfig
           // These statics are filled here rather than where they are declared, so each new form
           // sets them before a caller can use the AvailableEditions or ProductEdition setters,
           // which both compare against them.
-          FULL_EDITION = TypeOps.ServerGivenEnumName(Vmomi.LicenseManager.LicenseKey.Server);
-          EXP_EDITION = TypeOps.ServerGivenEnumName(Vmomi.LicenseManager.LicenseKey.Server_Starter);
+          FULL_EDITION = TypeOps.ServerGivenEnumName(Vmomi.LicenseManager.LicenseKey.EsxFull);
+          EXP_EDITION = TypeOps.ServerGivenEnumName(Vmomi.LicenseManager.LicenseKey.EsxExpress);
           mHelpID = 1070;
 		}
 		protected override void Dispose( bool disposing )

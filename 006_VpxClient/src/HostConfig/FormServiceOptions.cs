@@ -39,9 +39,9 @@ namespace VpxClient.HostConfig
 			//
 			InitializeComponent();
 
-         mAuto = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.automatic);
-         mManual = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.off);
-         mNormal = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.on);
+         mAuto = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.Automatic);
+         mManual = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.Off);
+         mNormal = TypeOps.ServerGivenEnumName(Vmomi.Host.Service.Policy.On);
 
          this.mStartButton.Click += new EventHandler(this.mStartButton_Click);
          this.mStopButton.Click += new EventHandler(this.mStopButton_Click);

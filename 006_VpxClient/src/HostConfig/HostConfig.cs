@@ -60,7 +60,7 @@ namespace VpxClient.HostConfig
 
             // Set before LayoutPage, because the licensed-features link and each new page read the
             // connection flag.
-            IsHostConnected = mHostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected;
+            IsHostConnected = mHostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected;
             mConnectionState = mHostNode.ConnectionState;
          }
 
@@ -687,7 +687,7 @@ namespace VpxClient.HostConfig
       {
          if( mHostNode != null)
          {
-            IsHostConnected = mHostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected;
+            IsHostConnected = mHostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected;
             // The list is rebuilt only when the state actually changes. The connection flag above
             // is set on every change event.
             if( mConnectionState != mHostNode.ConnectionState )

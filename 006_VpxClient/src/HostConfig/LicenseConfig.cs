@@ -185,18 +185,18 @@ namespace VpxClient.HostConfig
 
 			switch (reservation.State_)
 			{
-				case LicenseManager.ReservationInfo.State.notUsed:
+				case LicenseManager.ReservationInfo.State.NotUsed:
 					return Resource.GetString("HostConfig.LicenseConfig.NotUsed");
 
-				case LicenseManager.ReservationInfo.State.noLicense:
+				case LicenseManager.ReservationInfo.State.NoLicense:
 					return Resource.GetString("HostConfig.LicenseConfig.NoLic");
 
-				case LicenseManager.ReservationInfo.State.unlicensedUse:
+				case LicenseManager.ReservationInfo.State.UnlicensedUse:
 					return Resource.GetString("HostConfig.LicenseConfig.UnLicUse");
 
 				// Licensed text needs the feature info for its cost unit, so the key must also be
 				// in hashFeatures.
-				case LicenseManager.ReservationInfo.State.licensed:
+				case LicenseManager.ReservationInfo.State.Licensed:
 					return String.Format( Resource.GetString("HostConfig.LicenseFeatureList.LicensedFor"),
 										  reservation.Required.ToString(),
 										  GetUnitLabel(featureInfo.CostUnit_, reservation.Required) );
@@ -297,11 +297,11 @@ namespace VpxClient.HostConfig
 			}
 			else
 			{
-				if (feature.State_ == LicenseManager.FeatureInfo.State.implicitState)
+				if (feature.State_ == LicenseManager.FeatureInfo.State.Enabled)
 				{
 					mImplicitFeatures[feature.Key] = feature;
 				}
-				else if (feature.State_ == LicenseManager.FeatureInfo.State.optional)
+				else if (feature.State_ == LicenseManager.FeatureInfo.State.Optional)
 				{
 					mOptionalFeatures[feature.Key] = feature;
 				}
@@ -400,7 +400,7 @@ namespace VpxClient.HostConfig
 
 				LicenseManager.AvailabilityInfoArray infoAry = null;
 
-				mHasLicensePrivilege = Helper.CheckPrivilegeOnEntity(mManagedObject as ManagedEntity, PrivilegeIds.Global.Licenses);
+				mHasLicensePrivilege = Helper.CheckPrivilegeOnEntity(mManagedObject as ManagedEntity, VmomiSupport.PrivilegeIds.Global.Licenses);
 				if (mHasLicensePrivilege)
 				{
 					// Query the license manager for source availability.  The result is typically completely different from

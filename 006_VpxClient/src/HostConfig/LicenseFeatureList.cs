@@ -96,13 +96,13 @@ using EvteTo.CustomControls;
 
          switch( reserve.State_)
          {
-            case Vmomi.LicenseManager.ReservationInfo.State.notUsed:
+            case Vmomi.LicenseManager.ReservationInfo.State.NotUsed:
                return Resource.GetString("HostConfig.LicenseFeatureList.NotUsed");
-            case Vmomi.LicenseManager.ReservationInfo.State.noLicense:
+            case Vmomi.LicenseManager.ReservationInfo.State.NoLicense:
                return Resource.GetString("HostConfig.LicenseFeatureList.NoLic");
-            case Vmomi.LicenseManager.ReservationInfo.State.unlicensedUse:
+            case Vmomi.LicenseManager.ReservationInfo.State.UnlicensedUse:
                return Resource.GetString("HostConfig.LicenseFeatureList.UnLicUse");
-            case Vmomi.LicenseManager.ReservationInfo.State.licensed:
+            case Vmomi.LicenseManager.ReservationInfo.State.Licensed:
                return String.Format( Resource.GetString("HostConfig.LicenseFeatureList.LicensedFor"),
                                      reserve.Required.ToString(),
                                      GetUnitLabel( feature.CostUnit_, reserve.Required));
@@ -333,7 +333,7 @@ using EvteTo.CustomControls;
                   {
                      mProductEdition = feature.Key;
                      mEditionName = feature.FeatureName;
-                     if (reserve.State_ == Vmomi.LicenseManager.ReservationInfo.State.unlicensedUse)
+                     if (reserve.State_ == Vmomi.LicenseManager.ReservationInfo.State.UnlicensedUse)
                         mEditionName += " (Unlicensed Use)";
                   }
                }
@@ -370,14 +370,14 @@ using EvteTo.CustomControls;
 
       private void AddFeatureLine( Vmomi.LicenseManager.FeatureInfo feature, Vmomi.LicenseManager.ReservationInfo reserve, System.Windows.Forms.Panel featurePanel, ref int nLineOffset)
       {
-         // In implicit mode only unused features are listed, and without a status column.
+         // In implicit mode only enabled (implicit) features are listed, and without a status column.
          // Otherwise only optional features are listed.
-         if( mShowImplicitFeatures && feature.State_ != Vmomi.LicenseManager.FeatureInfo.State.unused)
+         if( mShowImplicitFeatures && feature.State_ != Vmomi.LicenseManager.FeatureInfo.State.Enabled)
          {
             return;
          }
 
-         if( !mShowImplicitFeatures && feature.State_ != Vmomi.LicenseManager.FeatureInfo.State.optional)
+         if( !mShowImplicitFeatures && feature.State_ != Vmomi.LicenseManager.FeatureInfo.State.Optional)
          {
             return;
          }

@@ -64,7 +64,7 @@ namespace VpxClient.HostConfig {
 
       public bool HasModifyPrivilege {
          get {
-            return (ManagedObject != null) && Helper.CheckPrivilegeOnEntity(ManagedObject as Vmomi.ManagedEntity, PrivilegeIds.Host.Config.HyperThreading);
+            return (ManagedObject != null) && Helper.CheckPrivilegeOnEntity(ManagedObject as Vmomi.ManagedEntity, VmomiSupport.PrivilegeIds.Host.Config.HyperThreading);
          }
       }
 

@@ -347,11 +347,11 @@ namespace VpxClient.HostConfig
       ArrayList arrAccepted = new ArrayList();
       foreach (Vmomi.Host.Ruleset.Rule rule in ruleSet.Rule_)
       {
-        if (bInPorts && rule.Direction_ == Vmomi.Host.Ruleset.Rule.Direction.inbound)
+        if (bInPorts && rule.Direction_ == Vmomi.Host.Ruleset.Rule.Direction.Inbound)
         {
           arrAccepted.Add(rule);
         }
-        else if (!bInPorts && rule.Direction_ == Vmomi.Host.Ruleset.Rule.Direction.outbound)
+        else if (!bInPorts && rule.Direction_ == Vmomi.Host.Ruleset.Rule.Direction.Outbound)
         {
           arrAccepted.Add(rule);
         }

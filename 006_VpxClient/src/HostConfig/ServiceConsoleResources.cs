@@ -217,7 +217,7 @@ namespace VpxClient.HostConfig
 					}
 					
 					bool isHostEditable = Helper.CheckPrivilegeOnEntity(
-								(HostSystem)ManagedObject, PrivilegeIds.Host.Config.Resources);
+								(HostSystem)ManagedObject, VmomiSupport.PrivilegeIds.Host.Config.Resources);
 					// Root nodes never get the edit link, whatever the privilege.
 					mAdvancedEditLink.Enabled = (null != mTreeResourcePools.SelectedNode.Parent) &&
 												(isHostEditable == true) && IsHostConnected;
@@ -253,7 +253,7 @@ namespace VpxClient.HostConfig
 				return false;
 
 			return (Helper.CheckPrivilegeOnEntity((HostSystem)ManagedObject,
-			        PrivilegeIds.Host.Config.Resources) && IsHostConnected);
+			        VmomiSupport.PrivilegeIds.Host.Config.Resources) && IsHostConnected);
 		}
 
 		protected override void Dispose(bool disposing)

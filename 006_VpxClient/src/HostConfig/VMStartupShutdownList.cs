@@ -242,10 +242,10 @@ namespace VpxClient.HostConfig
 				}
                 Vmomi.Host.AutoStartManager.AutoPowerInfo api =
                     Vmomi.Host.AutoStartManager.AutoPowerInfo.NewInstance();
-				api.StartAction = Vmomi.Host.AutoStartManager.Action.none.ToString();
-				api.StopAction = Vmomi.Host.AutoStartManager.Action.none.ToString();
+				api.StartAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None);
+				api.StopAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None);
 				api.StartOrder = -1;
-				api.WaitForHeartbeat = Vmomi.Host.AutoStartManager.AutoPowerInfo.WaitHeartbeatSetting.no;
+				api.WaitForHeartbeat = Vmomi.Host.AutoStartManager.AutoPowerInfo.WaitHeartbeatSetting.No;
 				api.Key = vm;
 
 				mConfig.PowerInfo.Append( api );
@@ -264,7 +264,7 @@ namespace VpxClient.HostConfig
 				{
 					mOrderedStartup.Add(api);
 				}
-				else if ( Vmomi.Host.AutoStartManager.Action.none.ToString() == api.StartAction )
+				else if ( VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None) == api.StartAction )
 				{
 					mNoStartup.Add( api );
 				}
@@ -320,7 +320,7 @@ namespace VpxClient.HostConfig
 			obj.ImageIndex = 0;
 
 			obj = mList.GetObject(item, item.SubItems[2]) as TextObject;
-			if ( api.StartAction == Vmomi.Host.AutoStartManager.Action.none.ToString() )
+			if ( api.StartAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None) )
 			{
 				obj.TextList[0] = VpxClient.Common.Localization.Resource.GetString("HostConfig.iSCSIInitiators.Disabled");
 			}
@@ -375,19 +375,19 @@ namespace VpxClient.HostConfig
 		string GetStopActionDisplay(string sAction)
 		{
 			// The comparison ignores case. Any unknown action is returned as raw text.
-			if (sAction.ToLower() == Vmomi.Host.AutoStartManager.Action.guestShutdown.ToString().ToLower())
+			if (sAction.ToLower() == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.GuestShutdown).ToLower())
 			{
 				return VpxClient.Common.Localization.Resource.GetString("HostConfig.VMStartupShutdownList.ShutDownGuest");
 			}
-			else if (sAction.ToLower() == Vmomi.Host.AutoStartManager.Action.powerOff.ToString().ToLower())
+			else if (sAction.ToLower() == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.PowerOff).ToLower())
 			{
 				return VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.Poweroff");
 			}
-			else if (sAction.ToLower() == Vmomi.Host.AutoStartManager.Action.suspend.ToString().ToLower())
+			else if (sAction.ToLower() == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.Suspend).ToLower())
 			{
 				return VpxClient.Common.Localization.Resource.GetString("vpxClient.SummaryView.Suspend");
 			}
-			else if ( sAction.ToLower() == Vmomi.Host.AutoStartManager.Action.none.ToString().ToLower() )
+			else if ( sAction.ToLower() == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None).ToLower() )
 			{
 				return VpxClient.Common.Localization.Resource.GetString("HostConfig.iSCSIInitiators.Disabled");
 			}
@@ -434,7 +434,7 @@ namespace VpxClient.HostConfig
 				if ( mCatManual.Index < listItem.Index )
 				{
 					//If it is under the Manual cat  we should set the start action to none
-					api.StartAction = Vmomi.Host.AutoStartManager.Action.none.ToString();
+					api.StartAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None);
 					api.StartOrder = -1;
 				}
 				else if ( mCatAny.Index < listItem.Index )
@@ -442,26 +442,26 @@ namespace VpxClient.HostConfig
 					//If it is under the unordered 
 					//	start action to any (unless start action = none)
                     api.StartOrder = -1;//none
-					if (api.StartAction == Vmomi.Host.AutoStartManager.Action.none.ToString())
+					if (api.StartAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None))
 					{
-						api.StartAction = Vmomi.Host.AutoStartManager.Action.powerOn.ToString();
+						api.StartAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.PowerOn);
 					}
-					if (api.StopAction == Vmomi.Host.AutoStartManager.Action.none.ToString())
+					if (api.StopAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None))
 					{
-						api.StopAction = Vmomi.Host.AutoStartManager.Action.systemDefault.ToString();
+						api.StopAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.SystemDefault);
 					}
 				}
 				else
 				{
 					//If it is under the ordered Startup
 					api.StartOrder = i;		// The start order is hte index onthe list view.
-					if (api.StartAction == Vmomi.Host.AutoStartManager.Action.none.ToString())
+					if (api.StartAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None))
 					{
-						api.StartAction = Vmomi.Host.AutoStartManager.Action.powerOn.ToString();
+						api.StartAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.PowerOn);
 					}
-					if (api.StopAction == Vmomi.Host.AutoStartManager.Action.none.ToString())
+					if (api.StopAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None))
 					{
-						api.StopAction = Vmomi.Host.AutoStartManager.Action.systemDefault.ToString();
+						api.StopAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.SystemDefault);
 					}
 				}
 				// A delay of -1 means "use the host default". When no default could be read in

@@ -372,7 +372,7 @@ namespace VpxClient.ImageCustomization
 					mIncludeServerLicense.Checked = true;
 				}
 
-  			   if(licensedata.AutoMode_ == LicenseFilePrintData.AutoMode.perServer) 
+  			   if(licensedata.AutoMode_ == LicenseFilePrintData.AutoMode.PerServer) 
 				{
 					mRadioPerServer.Checked = true;
                // AutoUsers is optional; when absent the connection box keeps whatever it held,
@@ -419,14 +419,14 @@ namespace VpxClient.ImageCustomization
 
 				if(mRadioPerServer.Checked) 
 				{
-					sysprep.LicenseFilePrintData.AutoMode_ = LicenseFilePrintData.AutoMode.perServer;
+					sysprep.LicenseFilePrintData.AutoMode_ = LicenseFilePrintData.AutoMode.PerServer;
 					// Convert.ToInt32 throws on text that is not a valid 32-bit integer, so this
 					// depends on the text box holding only digits within range.
 					sysprep.LicenseFilePrintData.AutoUsers = (IntOptional)Convert.ToInt32(mTxtMaxConnections.Text);
 				} 
 				else 
 				{
-					sysprep.LicenseFilePrintData.AutoMode_ = LicenseFilePrintData.AutoMode.perSeat;
+					sysprep.LicenseFilePrintData.AutoMode_ = LicenseFilePrintData.AutoMode.PerSeat;
 				}
 			}
 			else

@@ -258,12 +258,12 @@ namespace VpxClient.Performance
             rangeNode.Text = r.Description;
             rangeNode.Tag = r;
 
-            if (r.RangeType == PerformanceView.RangeTypes.Realtime && group.RealTimeGroup != null)
+            if (r.RangeType == PerformanceView.RangeTypes.Current && group.RealTimeGroup != null)
             {
                rangeNode.ImageIndex = (int)TreeImages.Current;
                rangeNode.SelectedImageIndex = (int)TreeImages.Current;
             }
-            else if (r.RangeType != PerformanceView.RangeTypes.Realtime && group.SummarizedGroup != null)
+            else if (r.RangeType != PerformanceView.RangeTypes.Current && group.SummarizedGroup != null)
             {
                rangeNode.ImageIndex = (int)TreeImages.Historical;
                rangeNode.SelectedImageIndex = (int)TreeImages.Historical;
@@ -698,7 +698,7 @@ namespace VpxClient.Performance
             // The range picks both the metric set and the counter group. Realtime uses the
             // realtime data, and every other range uses the summarized data. The group item is
             // changed in place.
-            if (mSelectedRange.RangeType == PerformanceView.RangeTypes.Realtime)
+            if (mSelectedRange.RangeType == PerformanceView.RangeTypes.Current)
             {
                mMetrics = mParent.CounterData.RealTimeMetrics;
                mSelectedMetricGroup.Group = mSelectedMetricGroup.RealTimeGroup;

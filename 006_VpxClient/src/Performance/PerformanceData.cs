@@ -295,7 +295,7 @@ namespace VpxClient.Performance
                     // A real-time range on anything other than a resource pool or cluster asks for
                     // the provider refresh rate as the interval, or 0 when current stats are not
                     // supported. Every other case sends no interval.
-                    if (PerformanceView.RangeItem.ItemType.PerfRealtime == item.RangeType &&
+                    if (PerformanceView.RangeTypes.Current == item.RangeType &&
                         mManagedEntity is ResourcePool == false &&
                         mManagedEntity is ClusterComputeResource == false)
                     {
@@ -381,7 +381,7 @@ namespace VpxClient.Performance
                     s.Format = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(VMMonitor.Format.Normal);
                     // Same interval rule as RetrieveData: the refresh rate, or 0, for real-time
                     // ranges on non-pool, non-cluster entities, otherwise none.
-                    if (PerformanceView.RangeItem.ItemType.PerfRealtime == item.RangeType &&
+                    if (PerformanceView.RangeTypes.Current == item.RangeType &&
                         mManagedEntity is ResourcePool == false &&
                         mManagedEntity is ClusterComputeResource == false)
                     {

@@ -48,7 +48,7 @@ namespace VpxClient.TaskScheduler
          mMethodAction = new MethodAction();
 
          // Initialize Page  Schedule
-         mPageSchedule = new WzTaskSchedule(this, WzTaskSchedule.TaskScheduleType.ADD);
+         mPageSchedule = new WzTaskSchedule(this, 0);
       }
 
       #endregion Constructor

@@ -50,11 +50,11 @@ namespace VpxClient.TaskScheduler
             // Checks run in this order and the first checked button wins. When only "Any" is
             // checked, none match and null is returned.
             if (mRadioAcceptPoweredOff.Checked)
-               return (VirtualMachine.PowerStateOptional) VirtualMachine.PowerState.poweredOff;
+               return (VirtualMachine.PowerStateOptional) VirtualMachine.PowerState.PoweredOff;
             else if (mRadioAcceptPoweredOn.Checked)
-               return (VirtualMachine.PowerStateOptional) VirtualMachine.PowerState.poweredOn;
+               return (VirtualMachine.PowerStateOptional) VirtualMachine.PowerState.PoweredOn;
             else if (mRadioAcceptSuspended.Checked)
-               return (VirtualMachine.PowerStateOptional) VirtualMachine.PowerState.suspended;
+               return (VirtualMachine.PowerStateOptional) VirtualMachine.PowerState.Suspended;
             else
                return null;
          }                  

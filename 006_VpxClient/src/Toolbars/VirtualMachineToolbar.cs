@@ -81,7 +81,7 @@ namespace VpxClient.Toolbars {
 
       // Power State of the VM
       private VirtualMachine.PowerState mPowerState =
-             VirtualMachine.PowerState.poweredOff;
+             VirtualMachine.PowerState.PoweredOff;
 
       // Connected clients devices
       private ArrayList mConnectedDevices = null;
@@ -424,13 +424,13 @@ namespace VpxClient.Toolbars {
 
          if (!vmNode.IsTemplate) {
             switch (vmNode.PowerState) {
-               case VirtualMachine.PowerState.poweredOff:
+               case VirtualMachine.PowerState.PoweredOff:
                   StickButton(ID_POWEROFF_VM);
                   break;
-               case VirtualMachine.PowerState.poweredOn:
+               case VirtualMachine.PowerState.PoweredOn:
                   StickButton(ID_POWERON_VM);
                   break;
-               case VirtualMachine.PowerState.suspended:
+               case VirtualMachine.PowerState.Suspended:
                   StickButton(ID_SUSPEND_VM);
                   break;
             }
@@ -674,7 +674,7 @@ namespace VpxClient.Toolbars {
          // value, so the connected list is fetched again below.
          if ((string)button.Tag == DEV_STATE_CONNECTED) {
             // Disconnect an already connected floppy device
-            if (mPowerState == VirtualMachine.PowerState.poweredOn) {
+            if (mPowerState == VirtualMachine.PowerState.PoweredOn) {
                mConnectedDevices = Globals.Vmomi.ClientDeviceMKS.
                                    GetConnectedClientDevices(mManagedObject as
                                                               VirtualMachine);
@@ -712,7 +712,7 @@ namespace VpxClient.Toolbars {
                mIdToConnect = id;
                ConfigSpec spec = GetVmReconfigSpec(id);
                Task task = mVirtualMachine.Reconfigure(spec);
-               TaskMonitor.Watch(task, OnVmFloppyDisconnectComplete);
+               TaskMonitor.Watch(task, new TaskMonitor.TaskCompletionHandler(OnVmFloppyDisconnectComplete));
             } else {
                button.Enabled = true;
                button.State = ButtonState.Enabled;
@@ -756,7 +756,7 @@ namespace VpxClient.Toolbars {
             // Reality check before disconnecting client device. Common scenario is
             //  when VM reset is done, since the VMX file is reloaded, client device
             // connection is lost. Show disconnected mouse over text on the button.
-            if (mPowerState == VirtualMachine.PowerState.poweredOn) {
+            if (mPowerState == VirtualMachine.PowerState.PoweredOn) {
                mConnectedDevices = Globals.Vmomi.ClientDeviceMKS.
                                    GetConnectedClientDevices(mManagedObject as
                                                               VirtualMachine);
@@ -823,7 +823,7 @@ namespace VpxClient.Toolbars {
          VirtualDeviceSpec devSpec = VirtualDeviceSpec.NewInstance();
          devSpec.Device = (VirtualDevice)mClientConnectableDevices[id];
          devSpec.Device.Connectable.Connected = false;
-         devSpec.Operation_ = VirtualDeviceSpec.Operation.edit;
+         devSpec.Operation_ = VirtualDeviceSpec.Operation.Edit;
          vmConfigSpec.DeviceChange.Append(devSpec);
          return vmConfigSpec;
       }
@@ -897,9 +897,9 @@ namespace VpxClient.Toolbars {
       private void SetClientDeviceButtonState(ButtonEx button) {
          // Device buttons are usable only while powered on. They show as Activated only when the
          // device server reports the device connected and the VM config also marks it connected.
-         button.State = (mPowerState == VirtualMachine.PowerState.poweredOn) ? ButtonState.
+         button.State = (mPowerState == VirtualMachine.PowerState.PoweredOn) ? ButtonState.
                                                                                Enabled : ButtonState.Disabled;  // Default state
-         if (mPowerState == VirtualMachine.PowerState.poweredOn) {
+         if (mPowerState == VirtualMachine.PowerState.PoweredOn) {
             mConnectedDevices = Globals.Vmomi.ClientDeviceMKS.
                                 GetConnectedClientDevices(mManagedObject as
                                                            VirtualMachine);

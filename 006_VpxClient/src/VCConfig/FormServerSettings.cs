@@ -441,7 +441,7 @@ namespace VpxClient.VCConfig
 			{
                 // Cancelling the selection keeps the user on the invalid page. Only a page that
                 // validates is detached and cleared, which lets AfterSelect install the new one.
-                if (mActivePage.ValidateData() == HResult.S_OK)
+                if (mActivePage.ValidateData() == TocWizard.TocWizard.PageValidationResult.OK)
                 {
                     mActivePage.Hide();
                     if (mPanelContainer.Controls.Contains(mActivePage))
@@ -494,7 +494,7 @@ namespace VpxClient.VCConfig
 		{
 			if (mActivePage != null)
 			{
-                if (mActivePage.ValidateData() != HResult.S_OK)
+                if (mActivePage.ValidateData() != TocWizard.TocWizard.PageValidationResult.OK)
                 {
                     DialogResult = DialogResult.None;
                 }

@@ -118,7 +118,7 @@ namespace VpxClient.VCConfig
       /// </summary>
       private void InitializeComponent()
       {
-         System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(VCDatabaseSettingsPage));
+         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VCDatabaseSettingsPage));
          this.groupBox1 = new System.Windows.Forms.GroupBox();
          this.label2 = new System.Windows.Forms.Label();
          this.mTextBoxDBPasswordConfirm = new System.Windows.Forms.TextBox();

@@ -250,6 +250,16 @@ namespace VpxClient.VMConfig
 
       static bool forcingSelection = false;
 
+      // Builds the controls; the constructors below fill them for a VM.
+      public ConfigEditor()
+      {
+         InitializeComponent();
+         mAllPages = new HardwarePageArray();
+         SizeF autoScale = Form.GetAutoScaleSize( Font);
+         mScalingSize = new SizeF( autoScale.Width / AutoScaleBaseSize.Width,
+                                   autoScale.Height / AutoScaleBaseSize.Height);
+      }
+
       // Constructs a ConfigEditor panel for a given configuration.
       public ConfigEditor( Vim.VirtualMachine vm) : this( vm, null)
       {
@@ -418,7 +428,7 @@ namespace VpxClient.VMConfig
          }
          
          // A SCSI controller is only added while the VM is powered off.
-         if( mVMPowerState != VmomiClType.PowerState.poweredOff)
+         if( mVMPowerState != VmomiClType.PowerState.PoweredOff)
          {
             // We do not support hot add of SCSI controllers.
             return null;
@@ -443,13 +453,13 @@ namespace VpxClient.VMConfig
          vControl.BusNumber = bus;
          
          vControl.SharedBus = 
-            Vmomi.Vm.Device.VirtualSCSIController.Sharing.noSharing;
+            Vmomi.Vm.Device.VirtualSCSIController.Sharing.NoSharing;
 
          Vim.Vm.Device.VirtualDeviceSpec
             spec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
          spec.Device = vControl;
          spec.Operation_ = 
-                     Vim.Vm.Device.VirtualDeviceSpec.Operation.add;
+                     Vim.Vm.Device.VirtualDeviceSpec.Operation.Add;
 
          mSpec.DeviceChange.Append( spec);
          // The tag must be set before AddHardwareItem, which reads tag.label to name the row.
@@ -514,12 +524,12 @@ namespace VpxClient.VMConfig
           // A suspended VM allows neither add nor remove, whatever the privileges. Any state that
           // is neither suspended nor powered off also needs the limit checker's hot add and hot
           // remove permissions.
-          if (mVMPowerState == Vim.VirtualMachine.PowerState.suspended)
+          if (mVMPowerState == Vim.VirtualMachine.PowerState.Suspended)
           {
               mAddOK = false;
               mRemoveOK = false;
           }
-          else if ( mVMPowerState == Vim.VirtualMachine.PowerState.poweredOff)
+          else if ( mVMPowerState == Vim.VirtualMachine.PowerState.PoweredOff)
           {          
               // determine privileges: unprivileged add/remove of devices
               // are blocked altogether, but if you can modify *anything*
@@ -874,13 +884,13 @@ namespace VpxClient.VMConfig
 
             // For a removed device the summary shows replaced first, then deleted when the file is
             // destroyed, and otherwise plain removal.
-            if( cookie.spec.Operation_ == Vim.Vm.Device.VirtualDeviceSpec.Operation.remove)
+            if( cookie.spec.Operation_ == Vim.Vm.Device.VirtualDeviceSpec.Operation.Remove)
             {
                if( tag.op == DeviceOp.Replaced)
                {
                   summary = Resource.GetString( "CfgEdit.HPRemoved.ReplacedSummary");
                }
-               else if( cookie.spec.FileOperation_ == Vim.Vm.Device.VirtualDeviceSpec.FileOperation.destroy)
+               else if( cookie.spec.FileOperation_ == Vim.Vm.Device.VirtualDeviceSpec.FileOperation.Destroy)
                {
                   summary = Resource.GetString( "CfgEdit.HPRemoved.DeletedSummary");
                }
@@ -1287,7 +1297,7 @@ namespace VpxClient.VMConfig
          OPPowerManagement pg = new OPPowerManagement( this);
          // The power management page is listed only when it is not disabled. It shares the power
          // image.
-         if( pg.State != PageState.Disabled)
+         if( pg.State != OPPowerManagement.States.None)
          {
             AddGenericItem( mListOptions, pg, 1);
          }
@@ -1445,7 +1455,7 @@ namespace VpxClient.VMConfig
             if( cookie.spec.Operation_ == null)
             {
                cookie.spec.Operation_ =
-                         Vim.Vm.Device.VirtualDeviceSpec.Operation.edit;
+                         Vim.Vm.Device.VirtualDeviceSpec.Operation.Edit;
             }
 
             DeviceTagObject tag = cookie.spec.ClientTag as DeviceTagObject;
@@ -1471,7 +1481,7 @@ namespace VpxClient.VMConfig
          // before choosing plain removal.
          VpxDebug.Assert( cookie.removeType != HardwareRemoveType.None);
          VpxDebug.Assert( cookie.spec.Operation_ ==
-                        Vim.Vm.Device.VirtualDeviceSpec.Operation.remove);
+                        Vim.Vm.Device.VirtualDeviceSpec.Operation.Remove);
          DeviceTagObject tag = cookie.spec.ClientTag as DeviceTagObject;
          VpxDebug.Assert( tag != null && tag.op == DeviceOp.Removed);
 
@@ -1497,16 +1507,16 @@ namespace VpxClient.VMConfig
          // file backing or no backing.
          VpxDebug.Assert( cookie.removeType == HardwareRemoveType.RemoveDelete);
          VpxDebug.Assert( cookie.spec.Operation_ ==
-                Vim.Vm.Device.VirtualDeviceSpec.Operation.remove);
+                Vim.Vm.Device.VirtualDeviceSpec.Operation.Remove);
          VpxDebug.Assert( cookie.spec.Device.Backing == null
             || cookie.spec.Device.Backing is
                               Vim.Vm.Device.VirtualDevice.FileBackingInfo);
 
          // Setting destroy only when it is not already set avoids an extra row refresh.
-         if (cookie.spec.FileOperation_ != Vim.Vm.Device.VirtualDeviceSpec.FileOperation.destroy)
+         if (cookie.spec.FileOperation_ != Vim.Vm.Device.VirtualDeviceSpec.FileOperation.Destroy)
          {
             cookie.spec.FileOperation_ =
-                      Vim.Vm.Device.VirtualDeviceSpec.FileOperation.destroy;
+                      Vim.Vm.Device.VirtualDeviceSpec.FileOperation.Destroy;
             TweakHardwareItem( cookie);
          }
 
@@ -1559,7 +1569,7 @@ namespace VpxClient.VMConfig
                newSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
             newSpec.Device = replacement;
             newSpec.Operation_ =
-              Vim.Vm.Device.VirtualDeviceSpec.Operation.add;
+              Vim.Vm.Device.VirtualDeviceSpec.Operation.Add;
             DeviceTagObject
                newTag = new DeviceTagObject( spec);
             newSpec.ClientTag = newTag;
@@ -1603,11 +1613,11 @@ namespace VpxClient.VMConfig
          
          // Removed specs are excluded, and destroy is left to MarkToDelete.
          VpxDebug.Assert( cookie.spec.Operation_ != 
-                         Vim.Vm.Device.VirtualDeviceSpec.Operation.remove);
+                         Vim.Vm.Device.VirtualDeviceSpec.Operation.Remove);
          
          // this is handled by MarkToDelete - make sure caller doesnt break that
          // contract
-         VpxDebug.Assert( fileop != Vim.Vm.Device.VirtualDeviceSpec.FileOperation.destroy);
+         VpxDebug.Assert( fileop != Vim.Vm.Device.VirtualDeviceSpec.FileOperation.Destroy);
          
          bool
             changed = false;
@@ -1680,12 +1690,12 @@ namespace VpxClient.VMConfig
                   + " device of type " + dev.GetType().Name);
                if( spec.Operation_ == null)
                {
-                  spec.Operation_ = Vim.Vm.Device.VirtualDeviceSpec.Operation.edit;
+                  spec.Operation_ = Vim.Vm.Device.VirtualDeviceSpec.Operation.Edit;
                }
                else
                {
                   // Touching a removed device leaves its operation as remove.
-                  VpxDebug.Assert( spec.Operation_ != Vim.Vm.Device.VirtualDeviceSpec.Operation.remove,
+                  VpxDebug.Assert( spec.Operation_ != Vim.Vm.Device.VirtualDeviceSpec.Operation.Remove,
                      "ConfigEditor.TouchDevice: touching REMOVED device of type "
                      + dev.GetType().Name);
                }
@@ -1731,7 +1741,7 @@ namespace VpxClient.VMConfig
          if (spec.Device is Vmomi.Vm.Device.VirtualFloppy)
          {
             // Only the create operation is cleared.
-            if (spec.FileOperation_ == Vim.Vm.Device.VirtualDeviceSpec.FileOperation.create)
+            if (spec.FileOperation_ == Vim.Vm.Device.VirtualDeviceSpec.FileOperation.Create)
             {
                // A floppy that was to be created loses that file operation on removal.
                spec.FileOperation_ = null;
@@ -1975,10 +1985,10 @@ namespace VpxClient.VMConfig
                      // A controller added in this session and left without devices gets Operation_
                      // cleared, so the prune drops it. A controller that already existed on the VM
                      // is scheduled for removal instead.
-                     if ( spec.Operation_ == Vim.Vm.Device.VirtualDeviceSpec.Operation.add)
+                     if ( spec.Operation_ == Vim.Vm.Device.VirtualDeviceSpec.Operation.Add)
                         spec.Operation_ = null;
                      else
-                        spec.Operation_ = Vim.Vm.Device.VirtualDeviceSpec.Operation.remove;
+                        spec.Operation_ = Vim.Vm.Device.VirtualDeviceSpec.Operation.Remove;
 
                      return;
                   }
@@ -2071,7 +2081,7 @@ namespace VpxClient.VMConfig
                         if( repair.Operation_ == null)
                         {
                            repair.Operation_ =
-                               Vim.Vm.Device.VirtualDeviceSpec.Operation.edit;
+                               Vim.Vm.Device.VirtualDeviceSpec.Operation.Edit;
                         }
                      }
                   }
@@ -2574,9 +2584,9 @@ namespace VpxClient.VMConfig
                   foreach (ListViewItem item in list.Items)
                   {
                      GenericPage
-                         pg = (GenericPage) ((ItemInfo) item.Tag).Tag;
+                         itemPage = (GenericPage) ((ItemInfo) item.Tag).Tag;
                      // The search matches the page being kept.
-                     if( pg != null && pg == cur)
+                     if( itemPage != null && itemPage == cur)
                      {
                         item.Selected = true;
                         break;

@@ -106,30 +106,30 @@ namespace VpxClient.VMConfig
             // start breaking
 
             if (CheckEnum(s, typeof(GuestOsDescriptor.GuestOsFamily),
-                GuestOsDescriptor.GuestOsFamily.windowsGuest))
+                GuestOsDescriptor.GuestOsFamily.WindowsGuest))
             {
-                return GuestOsDescriptor.GuestOsFamily.windowsGuest;
+                return GuestOsDescriptor.GuestOsFamily.WindowsGuest;
             }
             else if (CheckEnum(s, typeof(GuestOsDescriptor.GuestOsFamily),
-                GuestOsDescriptor.GuestOsFamily.linuxGuest))
+                GuestOsDescriptor.GuestOsFamily.LinuxGuest))
             {
-                return GuestOsDescriptor.GuestOsFamily.linuxGuest;
+                return GuestOsDescriptor.GuestOsFamily.LinuxGuest;
             }
             else if (CheckEnum(s, typeof(GuestOsDescriptor.GuestOsFamily),
-                GuestOsDescriptor.GuestOsFamily.netwareGuest))
+                GuestOsDescriptor.GuestOsFamily.NetwareGuest))
             {
-                return GuestOsDescriptor.GuestOsFamily.netwareGuest;
+                return GuestOsDescriptor.GuestOsFamily.NetwareGuest;
             }
             else if (CheckEnum(s, typeof(GuestOsDescriptor.GuestOsFamily),
-                GuestOsDescriptor.GuestOsFamily.solarisGuest))
+                GuestOsDescriptor.GuestOsFamily.SolarisGuest))
             {
-                return GuestOsDescriptor.GuestOsFamily.solarisGuest;
+                return GuestOsDescriptor.GuestOsFamily.SolarisGuest;
             }
             else if (CheckEnum(s, typeof(GuestOsDescriptor.GuestOsFamily),
-                GuestOsDescriptor.GuestOsFamily.otherGuestFamily) ||
+                GuestOsDescriptor.GuestOsFamily.OtherGuestFamily) ||
                 0 == String.Compare(s, "other", true))
             {
-                return GuestOsDescriptor.GuestOsFamily.otherGuestFamily;
+                return GuestOsDescriptor.GuestOsFamily.OtherGuestFamily;
             }
             else
             {
@@ -143,7 +143,7 @@ namespace VpxClient.VMConfig
                     "Unrecognized GOS family(s) encountered");
                     sAssertedGOSFamily = true;
                 }
-                return GuestOsDescriptor.GuestOsFamily.otherGuestFamily;
+                return GuestOsDescriptor.GuestOsFamily.OtherGuestFamily;
             }
         }
 
@@ -169,26 +169,26 @@ namespace VpxClient.VMConfig
             // start breaking
 
             if (CheckEnum(s, typeof(DefaultPowerOpInfo.PowerOpType),
-                DefaultPowerOpInfo.PowerOpType.preset))
+                DefaultPowerOpInfo.PowerOpType.Preset))
             {
-                return DefaultPowerOpInfo.PowerOpType.preset;
+                return DefaultPowerOpInfo.PowerOpType.Preset;
             }
             else if (CheckEnum(s, typeof(DefaultPowerOpInfo.PowerOpType),
-                DefaultPowerOpInfo.PowerOpType.hard))
+                DefaultPowerOpInfo.PowerOpType.Hard))
             {
-                return DefaultPowerOpInfo.PowerOpType.hard;
+                return DefaultPowerOpInfo.PowerOpType.Hard;
             }
             else if (CheckEnum(s, typeof(DefaultPowerOpInfo.PowerOpType),
-                DefaultPowerOpInfo.PowerOpType.soft))
+                DefaultPowerOpInfo.PowerOpType.Soft))
             {
-                return DefaultPowerOpInfo.PowerOpType.soft;
+                return DefaultPowerOpInfo.PowerOpType.Soft;
             }
             else
             {
                 // A null input falls back to soft. Any other unrecognized string asserts in debug
                 // builds and also yields soft.
                 VpxDebug.Assert(s == null);
-                return DefaultPowerOpInfo.PowerOpType.soft;
+                return DefaultPowerOpInfo.PowerOpType.Soft;
             }
         }
 
@@ -212,9 +212,9 @@ namespace VpxClient.VMConfig
             // start breaking
 
             if (CheckEnum(s, typeof(DefaultPowerOpInfo.StandbyActionType),
-                DefaultPowerOpInfo.StandbyActionType.suspend))
+                DefaultPowerOpInfo.StandbyActionType.PowerOnSuspend))
             {
-                return DefaultPowerOpInfo.StandbyActionType.suspend;
+                return DefaultPowerOpInfo.StandbyActionType.PowerOnSuspend;
             }
             else
             {
@@ -222,9 +222,9 @@ namespace VpxClient.VMConfig
                 // unrecognized case asserts.
                 VpxDebug.Assert(s == null ||
 					CheckEnum(s, typeof(DefaultPowerOpInfo.StandbyActionType),
-                    DefaultPowerOpInfo.StandbyActionType.checkpoint),
+                    DefaultPowerOpInfo.StandbyActionType.Checkpoint),
 					"Unrecognized StandbyAction '" + s + "'");
-                return DefaultPowerOpInfo.StandbyActionType.checkpoint;
+                return DefaultPowerOpInfo.StandbyActionType.Checkpoint;
             }
         }
 
@@ -248,45 +248,45 @@ namespace VpxClient.VMConfig
             // start breaking
 
             if (CheckEnum(s, typeof(VirtualDiskOption.DiskMode),
-                VirtualDiskOption.DiskMode.persistent))
+                VirtualDiskOption.DiskMode.Persistent))
             {
-                return VirtualDiskOption.DiskMode.persistent;
+                return VirtualDiskOption.DiskMode.Persistent;
             }
             if (CheckEnum(s, typeof(VirtualDiskOption.DiskMode),
-                VirtualDiskOption.DiskMode.nonpersistent))
+                VirtualDiskOption.DiskMode.Nonpersistent))
             {
-                return VirtualDiskOption.DiskMode.nonpersistent;
+                return VirtualDiskOption.DiskMode.Nonpersistent;
             }
             else if (CheckEnum(s, typeof(VirtualDiskOption.DiskMode),
-                VirtualDiskOption.DiskMode.undoable))
+                VirtualDiskOption.DiskMode.Undoable))
             {
-                return VirtualDiskOption.DiskMode.undoable;
+                return VirtualDiskOption.DiskMode.Undoable;
             }
             if (CheckEnum(s, typeof(VirtualDiskOption.DiskMode),
-                VirtualDiskOption.DiskMode.append))
+                VirtualDiskOption.DiskMode.Append))
             {
-                return VirtualDiskOption.DiskMode.append;
+                return VirtualDiskOption.DiskMode.Append;
             }
             else if (CheckEnum(s, typeof(VirtualDiskOption.DiskMode),
-                VirtualDiskOption.DiskMode.independent_persistent))
+                VirtualDiskOption.DiskMode.Independent_persistent))
             {
-                return VirtualDiskOption.DiskMode.independent_persistent;
+                return VirtualDiskOption.DiskMode.Independent_persistent;
             }
             else if (0 == String.Compare(s, "independent-persistent", true))
             {
-				return VirtualDiskOption.DiskMode.independent_persistent;
+				return VirtualDiskOption.DiskMode.Independent_persistent;
             }
             else if (0 == String.Compare(s, "independent-nonpersistent", true))
             {
-				return VirtualDiskOption.DiskMode.independent_nonpersistent;
+				return VirtualDiskOption.DiskMode.Independent_nonpersistent;
             }
             else
             {
                 // Anything that did not match earlier, including null, ends up as
                 // independent_nonpersistent.
                 VpxDebug.Assert(CheckEnum(s, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.independent_nonpersistent));
-                return VirtualDiskOption.DiskMode.independent_nonpersistent;
+                    VirtualDiskOption.DiskMode.Independent_nonpersistent));
+                return VirtualDiskOption.DiskMode.Independent_nonpersistent;
             }
         }
 
@@ -304,18 +304,18 @@ namespace VpxClient.VMConfig
         public static VirtualDiskOption.CompatibilityMode RDMModeFromString(string s)
         {
             if (CheckEnum(s, typeof(VirtualDiskOption.CompatibilityMode),
-                VirtualDiskOption.CompatibilityMode.physicalMode))
+                VirtualDiskOption.CompatibilityMode.PhysicalMode))
             {
-                return VirtualDiskOption.CompatibilityMode.physicalMode;
+                return VirtualDiskOption.CompatibilityMode.PhysicalMode;
             }
             else
             {
                 // Anything other than physicalMode, including null, is treated as virtualMode.
                 VpxDebug.Assert(CheckEnum(s,
                     typeof(VirtualDiskOption.CompatibilityMode),
-                    VirtualDiskOption.CompatibilityMode.virtualMode),
+                    VirtualDiskOption.CompatibilityMode.VirtualMode),
                     "Unrecognized RDM compatibility mode '" + s + "'");
-                return VirtualDiskOption.CompatibilityMode.virtualMode;
+                return VirtualDiskOption.CompatibilityMode.VirtualMode;
             }
         }
 
@@ -367,32 +367,32 @@ namespace VpxClient.VMConfig
             foreach (ElementDescription s in modes.ChoiceInfo)
             {
                 if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.persistent))
+                    VirtualDiskOption.DiskMode.Persistent))
 				{
 					persistent = true;
 				}
                 else if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.nonpersistent))
+                    VirtualDiskOption.DiskMode.Nonpersistent))
 				{
 					nonpersistent = true;
 				}
                 else if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.undoable))
+                    VirtualDiskOption.DiskMode.Undoable))
 				{
 					undoable = true;
 				}
                 else if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.append))
+                    VirtualDiskOption.DiskMode.Append))
 				{
 					append = true;
 				}
                 else if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.independent_persistent))
+                    VirtualDiskOption.DiskMode.Independent_persistent))
 				{
 					independent_persistent = true;
 				}
                 else if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                    VirtualDiskOption.DiskMode.independent_nonpersistent))
+                    VirtualDiskOption.DiskMode.Independent_nonpersistent))
 				{
 					independent_nonpersistent = true;
 				}
@@ -432,9 +432,9 @@ namespace VpxClient.VMConfig
                 foreach (ElementDescription s in modes.ChoiceInfo)
                 {
                     if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                        VirtualDiskOption.DiskMode.independent_persistent) ||
+                        VirtualDiskOption.DiskMode.Independent_persistent) ||
                         CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                        VirtualDiskOption.DiskMode.independent_nonpersistent))
+                        VirtualDiskOption.DiskMode.Independent_nonpersistent))
     				{
                         modern = true;
                         break;
@@ -446,9 +446,9 @@ namespace VpxClient.VMConfig
                         break;
                     }
                     else if (CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                        VirtualDiskOption.DiskMode.nonpersistent) ||
+                        VirtualDiskOption.DiskMode.Nonpersistent) ||
                         CheckEnum(s.Key, typeof(VirtualDiskOption.DiskMode),
-                        VirtualDiskOption.DiskMode.undoable))
+                        VirtualDiskOption.DiskMode.Undoable))
     				{
                         modern = false;
                         break;
@@ -490,21 +490,21 @@ namespace VpxClient.VMConfig
             {
                 return true;
             }
-            if (m == VirtualDiskOption.DiskMode.persistent)
+            if (m == VirtualDiskOption.DiskMode.Persistent)
             {
                 return true;
             }
-            if (VirtualDiskOption.DiskMode.independent_persistent == m ||
-                VirtualDiskOption.DiskMode.independent_nonpersistent == m)
+            if (VirtualDiskOption.DiskMode.Independent_persistent == m ||
+                VirtualDiskOption.DiskMode.Independent_nonpersistent == m)
             {
                 return DiskModeSet.Modern == s;
             }
-            if (VirtualDiskOption.DiskMode.append == m)
+            if (VirtualDiskOption.DiskMode.Append == m)
             {
                 return DiskModeSet.OldESX == s;
             }
-            VpxDebug.Assert(VirtualDiskOption.DiskMode.nonpersistent == m ||
-                VirtualDiskOption.DiskMode.undoable == m,
+            VpxDebug.Assert(VirtualDiskOption.DiskMode.Nonpersistent == m ||
+                VirtualDiskOption.DiskMode.Undoable == m,
                 "Unknown DiskMode in DiskModeAllowed()");
             return DiskModeSet.OldESX == s || DiskModeSet.OldGSX == s;
         }
@@ -767,7 +767,7 @@ namespace VpxClient.VMConfig
                                     Log.Trace("   ...so level is changed, recording edit.");
                                 }
                                 the.Operation_ =
-                                    ArrayUpdateSpec.Operation.edit;
+                                    ArrayUpdateSpec.Operation.Edit;
                             }
                             else
                             {
@@ -776,7 +776,7 @@ namespace VpxClient.VMConfig
                                     Log.Trace("   ...so level is removed, recording removal.");
                                 }
                                 the.Operation_ =
-                                    ArrayUpdateSpec.Operation.remove;
+                                    ArrayUpdateSpec.Operation.Remove;
                             }
 
                             spec.Append(the);
@@ -817,7 +817,7 @@ namespace VpxClient.VMConfig
                         ConfigSpec.CpuIdInfoSpec the =
                             ConfigSpec.CpuIdInfoSpec.NewInstance();
                         the.Operation_ =
-                            ArrayUpdateSpec.Operation.add;
+                            ArrayUpdateSpec.Operation.Add;
                         the.Info = newInfo;
                         spec.Append(the);
                     }
@@ -1549,28 +1549,28 @@ namespace VpxClient.VMConfig
         {
             string rc = string.Empty;
 
-            if (mode == VirtualDiskOption.DiskMode.persistent)
+            if (mode == VirtualDiskOption.DiskMode.Persistent)
             {
                 rc = Resource.GetString("CfgEdit.ConfigHelpers.Persistent");
             }
-            else if (mode == VirtualDiskOption.DiskMode.nonpersistent)
+            else if (mode == VirtualDiskOption.DiskMode.Nonpersistent)
             {
                 rc = Resource.GetString("CfgEdit.ConfigHelpers.Nonpersistent");
             }
-            else if (mode == VirtualDiskOption.DiskMode.undoable)
+            else if (mode == VirtualDiskOption.DiskMode.Undoable)
             {
                 rc = Resource.GetString("CfgEdit.ConfigHelpers.Undoable");
             }
-            else if (mode == VirtualDiskOption.DiskMode.append)
+            else if (mode == VirtualDiskOption.DiskMode.Append)
             {
                 rc = Resource.GetString("CfgEdit.ConfigHelpers.Append");
             }
-            else if (mode == VirtualDiskOption.DiskMode.independent_persistent)
+            else if (mode == VirtualDiskOption.DiskMode.Independent_persistent)
             {
                 rc = Resource.GetString(
                     "CfgEdit.ConfigHelpers.IndependentPersistent");
             }
-            else if (mode == VirtualDiskOption.DiskMode.independent_nonpersistent)
+            else if (mode == VirtualDiskOption.DiskMode.Independent_nonpersistent)
             {
                 rc = Resource.GetString(
                     "CfgEdit.ConfigHelpers.IndependentNonpersistent");
@@ -1592,27 +1592,27 @@ namespace VpxClient.VMConfig
         {
             if (CheckEnum(s,
 				typeof(FlagInfo.HtSharing),
-                FlagInfo.HtSharing.internalHt))
+                FlagInfo.HtSharing.Internal))
             {
-                return FlagInfo.HtSharing.internalHt;
+                return FlagInfo.HtSharing.Internal;
             }
             else if (CheckEnum(s,
 				typeof(FlagInfo.HtSharing),
-                FlagInfo.HtSharing.any))
+                FlagInfo.HtSharing.Any))
             {
-                return FlagInfo.HtSharing.any;
+                return FlagInfo.HtSharing.Any;
             }
             else if (CheckEnum(s,
 				typeof(FlagInfo.HtSharing),
-                FlagInfo.HtSharing.none))
+                FlagInfo.HtSharing.None))
             {
-                return FlagInfo.HtSharing.none;
+                return FlagInfo.HtSharing.None;
             }
             else
             {
                 // Unrecognized values, including null, are traced and fall back to none.
                 Log.Trace("HtSharingFromString: HtSharing not recognized");
-                return FlagInfo.HtSharing.none;
+                return FlagInfo.HtSharing.None;
             }
         }
 

@@ -225,15 +225,15 @@ namespace VpxClient.VMConfig
          }
          // Only poweredOn can still permit an add, and only when hot add is enabled. Any other
          // state that is not poweredOff is treated as suspended and refused.
-         if(mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff) {
-            if(mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOn) {
+         if(mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff) {
+            if(mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOn) {
                if(!mAllowHotAdd) {
                   allowed = false;
                   reason += VpxClient.Common.Localization.Resource.GetString("VMConfig.ConfigLimitChecker.ReasonNoVMHotAdd") + System.Environment.NewLine;
                }
             }
             else {
-               VpxDebug.Assert(mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.suspended, "VM Powerstate is not on, off, or suspended");
+               VpxDebug.Assert(mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.Suspended, "VM Powerstate is not on, off, or suspended");
                allowed = false;
                reason += VpxClient.Common.Localization.Resource.GetString("VMConfig.ConfigLimitChecker.ReasonVMSuspended") + System.Environment.NewLine;
             }
@@ -293,7 +293,7 @@ namespace VpxClient.VMConfig
          }
          // Even with hot add enabled for the machine, a powered-on add is refused when the
          // matching option is not plug-and-play.
-         if((mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOn) && mAllowHotAdd && !planduplug) {
+         if((mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOn) && mAllowHotAdd && !planduplug) {
             allowed = false;
             reason += VpxClient.Common.Localization.Resource.GetString("VMConfig.ConfigLimitChecker.ReasonNoDeviceHotAdd") + System.Environment.NewLine;
          }
@@ -341,7 +341,7 @@ namespace VpxClient.VMConfig
          int scsiDeviceAdded = 0;
 
          foreach(Vmomi.Vm.Device.VirtualDeviceSpec devSpec in mCE.OutSpec.DeviceChange) {
-            if(devSpec.Operation_ != Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove) {
+            if(devSpec.Operation_ != Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove) {
                // controllerKind must be set by this point. For a non-SCSI type that means at least
                // one matching option was found above.
                if(controllerKind.IsAssignableFrom(devSpec.Device.GetType())) {
@@ -450,7 +450,7 @@ namespace VpxClient.VMConfig
             }
 
             // available nodes.
-            bool isPowerOn = (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff);
+            bool isPowerOn = (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff);
             bool nodeAvailable = mCE.mBmgrSCSI.NodeAvailable(isPowerOn);
 
             // A plug-and-play device needs a free SCSI node right now, because a new controller

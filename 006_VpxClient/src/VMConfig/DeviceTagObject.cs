@@ -81,31 +81,31 @@ namespace VpxClient.VMConfig
         private ValidSet[] validsets = new ValidSet[] {
             new ValidSet(DeviceOp.Nop, null, null),
             new ValidSet(DeviceOp.Added,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add,
                 null),
             new ValidSet(DeviceOp.Added,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.create),
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Create),
             new ValidSet(DeviceOp.Edited,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.edit,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Edit,
                 null),
             new ValidSet(DeviceOp.Edited,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.edit,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.create),
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Edit,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Create),
             new ValidSet(DeviceOp.Edited,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.edit,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.replace),
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Edit,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Replace),
             new ValidSet(DeviceOp.Removed,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove,
                 null),
             new ValidSet(DeviceOp.Removed,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.destroy),
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Destroy),
             new ValidSet(DeviceOp.Replaced,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove,
                 null),
             new ValidSet(DeviceOp.Replacement,
-                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add,
+                (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add,
                 null)
        };
 
@@ -190,19 +190,19 @@ namespace VpxClient.VMConfig
                     spec.Operation_ = null;
                     break;
                 case DeviceOp.Added:
-                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
                     break;
                 case DeviceOp.Edited:
-                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.edit;
+                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Edit;
                     break;
                 case DeviceOp.Removed:
-                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove;
+                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove;
                     break;
                 case DeviceOp.Replaced:
-                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove;
+                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove;
                     break;
                 case DeviceOp.Replacement:
-                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+                    spec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
                     break;
             }
         }

@@ -215,7 +215,7 @@ namespace VpxClient.VMConfig
         {
             switch (mValue)
             {
-                case VirtualDiskOption.DiskMode.persistent:
+                case VirtualDiskOption.DiskMode.Persistent:
                     // In the modern view, persistent means "not independent"; unchecking chkIndep
                     // lets OnDependenceChanged set the mode and disable the independent radios.
                     if (DiskModeSet.Modern == mDiskModeSet)
@@ -223,23 +223,23 @@ namespace VpxClient.VMConfig
                     else
                         radPers.Checked = true;
                     break;
-                case VirtualDiskOption.DiskMode.nonpersistent:
+                case VirtualDiskOption.DiskMode.Nonpersistent:
                     radNonPers.Checked = true;
                     break;
-                case VirtualDiskOption.DiskMode.undoable:
+                case VirtualDiskOption.DiskMode.Undoable:
                     radUndoable.Checked = true;
                     break;
-                case VirtualDiskOption.DiskMode.append:
+                case VirtualDiskOption.DiskMode.Append:
                     radAppend.Checked = true;
                     break;
-                case VirtualDiskOption.DiskMode.independent_persistent:
+                case VirtualDiskOption.DiskMode.Independent_persistent:
                     // The box is checked before the radio because OnDependenceChanged may pick
                     // radIndepPers first. The radio line then sets the final mode, and
                     // suppressEvents hides the step in between.
                     chkIndep.Checked = true;
                     radIndepPers.Checked = true;
                     break;
-                case VirtualDiskOption.DiskMode.independent_nonpersistent:
+                case VirtualDiskOption.DiskMode.Independent_nonpersistent:
                     chkIndep.Checked = true;
                     radIndepNonPers.Checked = true;
                     break;
@@ -730,19 +730,19 @@ namespace VpxClient.VMConfig
 				 
 				if (radIndepPers.Checked)
 				{
-					mValue = VirtualDiskOption.DiskMode.independent_persistent;
+					mValue = VirtualDiskOption.DiskMode.Independent_persistent;
 				}
 				else
 				{
 					VpxDebug.Assert(radIndepNonPers.Checked);
-					mValue = VirtualDiskOption.DiskMode.independent_nonpersistent;
+					mValue = VirtualDiskOption.DiskMode.Independent_nonpersistent;
 				}
 			}
 			else
 			{
 				radIndepPers.Enabled = false;
 				radIndepNonPers.Enabled = false;
-				mValue = VirtualDiskOption.DiskMode.persistent;
+				mValue = VirtualDiskOption.DiskMode.Persistent;
 			}
 
 			// Both the newly checked and the cleared control raise CheckedChanged. Comparing with
@@ -760,12 +760,12 @@ namespace VpxClient.VMConfig
 
 			if (radIndepPers.Checked)
 			{
-				mValue = VirtualDiskOption.DiskMode.independent_persistent;
+				mValue = VirtualDiskOption.DiskMode.Independent_persistent;
 			}
 			else
 			{
 				VpxDebug.Assert(radIndepNonPers.Checked);
-				mValue = VirtualDiskOption.DiskMode.independent_nonpersistent;
+				mValue = VirtualDiskOption.DiskMode.Independent_nonpersistent;
 			}
 
 			if ( ! suppressEvents )
@@ -780,15 +780,15 @@ namespace VpxClient.VMConfig
 			VirtualDiskOption.DiskMode oldDiskMode = mValue;
 
 			if (radPers.Checked)
-				mValue = VirtualDiskOption.DiskMode.persistent;
+				mValue = VirtualDiskOption.DiskMode.Persistent;
 			else if (radNonPers.Checked)
-				mValue = VirtualDiskOption.DiskMode.nonpersistent;
+				mValue = VirtualDiskOption.DiskMode.Nonpersistent;
 			else if (radUndoable.Checked)
-				mValue = VirtualDiskOption.DiskMode.undoable;
+				mValue = VirtualDiskOption.DiskMode.Undoable;
 			else
 			{
 				VpxDebug.Assert(radAppend.Checked);
-				mValue = VirtualDiskOption.DiskMode.append;
+				mValue = VirtualDiskOption.DiskMode.Append;
 			}
 
 			if ( ! suppressEvents )

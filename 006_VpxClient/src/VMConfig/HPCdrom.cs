@@ -438,7 +438,7 @@ public class HPCdrom : HPRemovableDevice
       // plug and play. This overrides the privilege-only setting made in Activate. It reads the
       // option for the current bus, which CheckDeviceStatus has already required for an existing
       // VM.
-      if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff)
+      if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff)
       {
          bool temp = otherPriv;
          if (mIsSCSI)
@@ -458,7 +458,7 @@ public class HPCdrom : HPRemovableDevice
    protected void UpdateBacking()
    {
       // Backing changes are not expected while the VM is suspended.
-      VpxDebug.Assert(mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.suspended);
+      VpxDebug.Assert(mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.Suspended);
 
       System.Type newBackingType;
       if (mRadFile.Checked)

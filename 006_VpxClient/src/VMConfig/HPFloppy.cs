@@ -86,7 +86,7 @@ namespace VpxClient.VMConfig
          
          VpxDebug.Assert(mCE.VM != null);
       	
-      	Vmomi.Vm.Device.VirtualDeviceOption[] options = mCE.Options.HardwareOptions.VirtualDeviceOption;
+      	Vmomi.Vm.Device.VirtualDeviceOptionArray options = mCE.Options.HardwareOptions.VirtualDeviceOption;
       	
          foreach (Vmomi.Vm.Device.VirtualDeviceOption vdo in (ArrayObject)options)
          {
@@ -96,7 +96,7 @@ namespace VpxClient.VMConfig
          		mOption = (Vmomi.Vm.Device.VirtualFloppyOption)vdo;
 
       			// Look for allowed backings
-      			Vmomi.Vm.Device.VirtualDeviceOption.BackingOption[] backingOptions = vdo.BackingOption_;
+      			Vmomi.Vm.Device.VirtualDeviceOption.BackingOptionArray backingOptions = vdo.BackingOption_;
       			
          		foreach (Vmomi.Vm.Device.VirtualDeviceOption.BackingOption backingOption in (ArrayObject)backingOptions)
          		{
@@ -197,7 +197,7 @@ namespace VpxClient.VMConfig
             
             // A pending "create" file operation means the image is still to be made, so it is
             // shown under the new-image option.
-            if (mCE.FileOperationOf(mToken) == Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.create)
+            if (mCE.FileOperationOf(mToken) == Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Create)
             {
                radFileNew.Checked = true;
                txtPathNew.Text = imageBacking.FileName;
@@ -321,7 +321,7 @@ namespace VpxClient.VMConfig
          
          // Mark dirty if diff file op
 
-         bool isNewOp = (mCE.FileOperationOf(mToken) == Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.create);
+         bool isNewOp = (mCE.FileOperationOf(mToken) == Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Create);
 
          // The file operation must follow the radio choice: "create" is recorded only while the
          // new-image option is picked. Leaving it clears the operation, and choosing it sets it;
@@ -334,7 +334,7 @@ namespace VpxClient.VMConfig
          else if (isNew && !isNewOp)
          {
             mCE.MarkDirty(mToken);
-            mCE.MarkFileOperation(mToken, (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.create);
+            mCE.MarkFileOperation(mToken, (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Create);
          }
            
 

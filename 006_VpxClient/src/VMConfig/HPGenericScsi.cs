@@ -130,7 +130,7 @@ namespace VpxClient.VMConfig
 				// While the machine is not powered off, the bus node can change only if the user
 				// may edit devices and the first SCSI passthrough option allows plug and play.
 				// With no such option, the EditDevice right alone decides.
-				if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff)
+				if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff)
 				{
 					bool allowPNP = mCE.Privileges.EditDevice;
 					foreach (VirtualDeviceOption o in mCE.Options.HardwareOptions.VirtualDeviceOption)

@@ -130,7 +130,7 @@ namespace VpxClient.VMConfig {
       /// option makes the page underprivileged.
       /// </summary>
       protected override void CheckPrivileges() {
-         if (mStatus != DeviceStatus.Ok) {
+         if (mStatus != DeviceStatus.OK) {
             return;
          }
          if (!mCE.Privileges.Memory) {

@@ -288,7 +288,7 @@ namespace VpxClient.VMConfig {
             // Switching is allowed only when this device is not already a pending replacement, the
             // VM is powered off, and the limit checker permits updates.
             mButAdapter.Enabled = !ConfigEditor.IsDeviceReplacement(mToken) &&
-                                  mCE.VMPowerState == VirtualMachine.PowerState.poweredOff &&
+                                  mCE.VMPowerState == VirtualMachine.PowerState.PoweredOff &&
                                   mCE.LimitChecker.AllowUpdate;
          }
          else {
@@ -301,7 +301,7 @@ namespace VpxClient.VMConfig {
             // that we are morphable.
             //
             mGrpUpgrade.Enabled = !ConfigEditor.IsDeviceReplacement(mToken) &&
-                                  mCE.VMPowerState == VirtualMachine.PowerState.poweredOff;
+                                  mCE.VMPowerState == VirtualMachine.PowerState.PoweredOff;
          }
 
          string name;

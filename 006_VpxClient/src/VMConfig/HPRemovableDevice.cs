@@ -55,7 +55,7 @@ namespace VpxClient.VMConfig
          // special handling.
          if( mStatus == DeviceStatus.InvalidOptions || 
              mStatus == DeviceStatus.InvalidSetting || 
-             mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.suspended ) {
+             mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.Suspended ) {
             base.MaybeDisableControls();
             return;
          }
@@ -66,7 +66,7 @@ namespace VpxClient.VMConfig
 
          // If VM is running and we are in a remote device, we are here
          // only to coonnect or disconnect 
-         else if( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOn && 
+         else if( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOn && 
                   mDevice.Backing is Vmomi.Vm.Device.VirtualDevice.RemoteDeviceBackingInfo && 
                   mDevice.Connectable.Connected )
             DisableOtherControls();
@@ -79,13 +79,13 @@ namespace VpxClient.VMConfig
 
             
          // powered off - cannot connect to local or remote
-         else if( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOff )
+         else if( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOff )
             mChkConnected.Enabled = false;
 
          else {
             // Reaching here means the privilege is present and the machine is not powered off;
             // suspended already returned above.
-            VpxDebug.Assert( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOn );
+            VpxDebug.Assert( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOn );
             // Credential unknown - cannot connect again or disconnect
             if( mDevice.Backing is Vmomi.Vm.Device.VirtualDevice.RemoteDeviceBackingInfo && mDevice.Connectable.Connected )
                mGrpConnectable.Enabled = false;
@@ -178,7 +178,7 @@ namespace VpxClient.VMConfig
             // Virtual device is connected/disconnected separately from client.
             mChkConnected.Text = Resource.GetString( "VMConfig.HPRemovableDevice.Connected" );
             // Suspended also takes this branch, leaving the connected box enabled.
-            if( mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff ) {
+            if( mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff ) {
                mChkConnected.Enabled = true;
                mChkConnected.Checked = mDevice.Connectable.Connected;
             }

@@ -141,7 +141,7 @@ namespace VpxClient.VMConfig {
 			mBtnType.Visible = optionSupported;
 			// The model can be changed only while the machine is powered off and updates are
 			// allowed.
-			mBtnType.Enabled = optionSupported && mCE.VMPowerState==Vmomi.VirtualMachine.PowerState.poweredOff && mCE.LimitChecker.AllowUpdate;
+			mBtnType.Enabled = optionSupported && mCE.VMPowerState==Vmomi.VirtualMachine.PowerState.PoweredOff && mCE.LimitChecker.AllowUpdate;
 
 			//
 			// Sharing
@@ -149,12 +149,12 @@ namespace VpxClient.VMConfig {
 			mGrpSharing.Visible = showSharing;
 			if (showSharing) {
 				switch (mCtlr.SharedBus) {
-					case VirtualSCSIController.Sharing.noSharing: mRadNone.Checked = true; break;
+					case VirtualSCSIController.Sharing.NoSharing: mRadNone.Checked = true; break;
 					// Activate sets the radio buttons while mIsActivated is false, so
 					// OnSharingChanged ignores these writes and the device is not marked dirty
 					// just by being shown.
-					case VirtualSCSIController.Sharing.virtualSharing: mRadVirtual.Checked = true; break;
-					case VirtualSCSIController.Sharing.physicalSharing: mRadPhysical.Checked = true; break;
+					case VirtualSCSIController.Sharing.VirtualSharing: mRadVirtual.Checked = true; break;
+					case VirtualSCSIController.Sharing.PhysicalSharing: mRadPhysical.Checked = true; break;
 				}
 			}
 
@@ -175,9 +175,9 @@ namespace VpxClient.VMConfig {
 				VpxDebug.Assert(false, "Unrecognized SCSI controller device class");
 			}
 
-			mRadNone.Enabled = optCtlr.Sharing.Contains(VirtualSCSIController.Sharing.noSharing);
-			mRadVirtual.Enabled = optCtlr.Sharing.Contains(VirtualSCSIController.Sharing.virtualSharing);
-			mRadPhysical.Enabled = optCtlr.Sharing.Contains(VirtualSCSIController.Sharing.physicalSharing);
+			mRadNone.Enabled = optCtlr.Sharing.Contains(VirtualSCSIController.Sharing.NoSharing);
+			mRadVirtual.Enabled = optCtlr.Sharing.Contains(VirtualSCSIController.Sharing.VirtualSharing);
+			mRadPhysical.Enabled = optCtlr.Sharing.Contains(VirtualSCSIController.Sharing.PhysicalSharing);
 		}
 
 		protected void DoReplace(bool toLsi) {
@@ -544,11 +544,11 @@ namespace VpxClient.VMConfig {
 			// the compare below marks the device dirty at most once per change.
 			if (mIsActivated) {
 				// Neither virtual nor physical checked is read as no sharing.
-				VirtualSCSIController.Sharing share = VirtualSCSIController.Sharing.noSharing;
+				VirtualSCSIController.Sharing share = VirtualSCSIController.Sharing.NoSharing;
 				if (mRadVirtual.Checked) {
-					share = VirtualSCSIController.Sharing.virtualSharing;
+					share = VirtualSCSIController.Sharing.VirtualSharing;
 				} else if (mRadPhysical.Checked) {
-					share = VirtualSCSIController.Sharing.physicalSharing;
+					share = VirtualSCSIController.Sharing.PhysicalSharing;
 				}
 
 				if (mCtlr.SharedBus != share) {

@@ -973,8 +973,8 @@ namespace VpxClient.VMConfig
     /// These strings are both the tags checked in ScanOptions and the values written to
     /// PipeBackingInfo.Endpoint.
     /// </summary>
-    private static string sClient = ConfigHelpers.StringifyEnum(Vm.Device.VirtualSerialPortOption.EndPoint.client);
-    private static string sServer = ConfigHelpers.StringifyEnum(Vm.Device.VirtualSerialPortOption.EndPoint.server);
+    private static string sClient = ConfigHelpers.StringifyEnum(Vm.Device.VirtualSerialPortOption.EndPoint.Client);
+    private static string sServer = ConfigHelpers.StringifyEnum(Vm.Device.VirtualSerialPortOption.EndPoint.Server);
     /// <summary>
     /// These enum values are combo box indices. They must match the order of the Items added in
     /// InitializeComponent: index 0 is the first resource item.

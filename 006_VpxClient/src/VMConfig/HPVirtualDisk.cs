@@ -445,10 +445,10 @@ namespace VpxClient.VMConfig {
          else {
             VmDevice.VirtualDiskOption.CompatibilityMode cm = ConfigHelpers.RDMModeFromString(bi.CompatibilityMode);
             grpCompatMode.Visible = true;
-            radVirtual.Checked = ( cm == VmDevice.VirtualDiskOption.CompatibilityMode.Virtual );
+            radVirtual.Checked = ( cm == VmDevice.VirtualDiskOption.CompatibilityMode.VirtualMode );
             radPhysical.Checked = !radVirtual.Checked;
             // The disk mode is offered only in virtual compatibility mode.
-            modeCtl.Visible = ( cm == VmDevice.VirtualDiskOption.CompatibilityMode.Virtual );
+            modeCtl.Visible = ( cm == VmDevice.VirtualDiskOption.CompatibilityMode.VirtualMode );
             // The same rule applies in every layout: the mode can change only with the edit
             // privilege, with the VM powered off, and when the limit checker allows updates.
             modeCtl.Enabled = ( mEditPriv && ( mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOff ) 
@@ -973,7 +973,7 @@ namespace VpxClient.VMConfig {
          this.modeCtl.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("modeCtl.RightToLeft")));
          this.modeCtl.Size = ((System.Drawing.Size)(resources.GetObject("modeCtl.Size")));
          this.modeCtl.TabIndex = ((int)(resources.GetObject("modeCtl.TabIndex")));
-         this.modeCtl.Value = VmDevice.VirtualDiskOption.DiskMode.persistent;
+         this.modeCtl.Value = VmDevice.VirtualDiskOption.DiskMode.Persistent;
          this.modeCtl.Visible = ((bool)(resources.GetObject("modeCtl.Visible")));
          this.modeCtl.ValueChanged += new System.EventHandler(this.OnModeChanged);
          // 

@@ -205,7 +205,7 @@ namespace VpxClient.VMConfig
                 WhineAboutDevice();
                 discombobulate = true;
             }
-            if(mCE.VMPowerState != ConfigEditor.PowerState.Off) {
+            if(mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff) {
                 // Have to fiddle with disabling when the VM is running,
                 // because some controls don't really matter according to
                 // the types of device being edited, but they also weren't

@@ -39,7 +39,7 @@ namespace VpxClient.VMConfig
             HostSystemNode node = (HostSystemNode) VpxClient.Common.Globals.Vmomi.InventoryData.GetNodeFromObject(hostSystem);
 
             bool bInMaintenanceMode = node.InMaintenanceMode;
-			bool bIsInConnectedState = (VI.HostSystem.ConnectionState.connected == node.ConnectionState);
+			bool bIsInConnectedState = (VI.HostSystem.ConnectionState.Connected == node.ConnectionState);
 
 			// A connected host in maintenance mode fails, and so does a disconnected host that is
 			// out of maintenance.

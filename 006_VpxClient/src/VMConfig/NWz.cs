@@ -208,14 +208,14 @@ namespace VpxClient.VMConfig
          if(mDefaultFolder != null)
          {
             VpxDebug.Assert(Helper.CheckPrivilegeOnEntity(mDefaultFolder,
-               PrivilegeIds.VirtualMachine.Inventory.Create),
+               VmomiSupport.PrivilegeIds.VirtualMachine.Inventory.Create),
                "Specified default folder doesn't have Create privilege");
          }
 
          if(mDefaultResourceGroup != null)
          {
             VpxDebug.Assert(Helper.CheckPrivilegeOnEntity(mDefaultResourceGroup,
-               PrivilegeIds.Resource.AssignVMToPool),
+               VmomiSupport.PrivilegeIds.Resource.AssignVMToPool),
                "SPecified default resource pool doesn't have AssignVMToPool privilege");
          }
 
@@ -737,7 +737,7 @@ namespace VpxClient.VMConfig
 
             Vmomi.Vm.Device.VirtualDeviceSpec vdSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             vdSpec.Device = cd;
 
             devArray.Append(vdSpec);
@@ -782,7 +782,7 @@ namespace VpxClient.VMConfig
 
             Vmomi.Vm.Device.VirtualDeviceSpec vdSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             vdSpec.Device = fd;
 
             devArray.Append(vdSpec);
@@ -832,7 +832,7 @@ namespace VpxClient.VMConfig
 
          Vmomi.Vm.Device.VirtualDeviceSpec vdSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-         vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+         vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
          vdSpec.Device = svDev;
 
          devArray.Append(vdSpec);
@@ -848,7 +848,7 @@ namespace VpxClient.VMConfig
 
             vdSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             vdSpec.Device = svDev;
 
             devArray.Append(vdSpec);
@@ -860,7 +860,7 @@ namespace VpxClient.VMConfig
 
             vdSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             vdSpec.Device = svDev;
 
             devArray.Append(vdSpec);
@@ -872,7 +872,7 @@ namespace VpxClient.VMConfig
 
             vdSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            vdSpec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             vdSpec.Device = svDev;
 
             devArray.Append(vdSpec);
@@ -969,7 +969,7 @@ namespace VpxClient.VMConfig
 
             Vmomi.Vm.Device.VirtualDeviceSpec spec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             spec.Device = ethCard;
 
             devArray.Append(spec);
@@ -1019,7 +1019,7 @@ namespace VpxClient.VMConfig
 
             Vmomi.Vm.Device.VirtualDeviceSpec spec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             spec.Device = ethCard;
 
             devArray.Append(spec);
@@ -1069,7 +1069,7 @@ namespace VpxClient.VMConfig
 
             Vmomi.Vm.Device.VirtualDeviceSpec spec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             spec.Device = ethCard;
 
             devArray.Append(spec);
@@ -1119,7 +1119,7 @@ namespace VpxClient.VMConfig
 
             Vmomi.Vm.Device.VirtualDeviceSpec spec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            spec.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             spec.Device = ethCard;
 
             devArray.Append(spec);
@@ -1175,7 +1175,7 @@ namespace VpxClient.VMConfig
                      name = name.Substring(slashPos+1);
                   }
                   bak.FileName = "[" + name + "]";
-                  bak.DiskMode = ConfigHelpers.DiskModeToString(Vmomi.Vm.Device.VirtualDiskOption.DiskMode.persistent);
+                  bak.DiskMode = ConfigHelpers.DiskModeToString(Vmomi.Vm.Device.VirtualDiskOption.DiskMode.Persistent);
                   disk.Backing = bak;
                }
                else
@@ -1188,14 +1188,14 @@ namespace VpxClient.VMConfig
                   // Unlike the flat branch, the sparse branch uses the whole datastore name,
                   // slashes included.
                   bak.FileName = "[" + mOutDatastore.Name + "]";
-                  bak.DiskMode = ConfigHelpers.DiskModeToString(Vmomi.Vm.Device.VirtualDiskOption.DiskMode.persistent);
+                  bak.DiskMode = ConfigHelpers.DiskModeToString(Vmomi.Vm.Device.VirtualDiskOption.DiskMode.Persistent);
                   disk.Backing = bak;
                }
 
                Vmomi.Vm.Device.VirtualDeviceSpec disc = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
 
-               disc.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
-               disc.FileOperation_ = Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.create;
+               disc.Operation_ = Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
+               disc.FileOperation_ = Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.Create;
                disc.Device = disk;
 
                mOutConfig.DeviceChange.Append(disc);
@@ -1247,7 +1247,7 @@ namespace VpxClient.VMConfig
             ** configuration.  If everything is manual, we can behave like a
             ** single host, and hide the pin page.
             */
-            if(Helper.CheckPrivilegeOnEntity(cluster, PrivilegeIds.System.Read))
+            if(Helper.CheckPrivilegeOnEntity(cluster, VmomiSupport.PrivilegeIds.System.Read))
             {
                Vmomi.Cluster.ConfigInfo config = cluster.GetConfiguration();
                Vmomi.Cluster.DrsConfigInfo drsConfig = config.DrsConfig;
@@ -1256,8 +1256,8 @@ namespace VpxClient.VMConfig
                {
                   // An automated DRS cluster places the VM itself, so no host has to be chosen. A
                   // manual or disabled DRS cluster needs a pin host.
-                  if(drsConfig.DefaultVmBehavior.Equals(Vmomi.Cluster.DrsConfigInfo.DrsBehavior.fullyAutomated) ||
-                     drsConfig.DefaultVmBehavior.Equals(Vmomi.Cluster.DrsConfigInfo.DrsBehavior.partiallyAutomated))
+                  if(drsConfig.DefaultVmBehavior.Equals(Vmomi.Cluster.DrsConfigInfo.DrsBehavior.FullyAutomated) ||
+                     drsConfig.DefaultVmBehavior.Equals(Vmomi.Cluster.DrsConfigInfo.DrsBehavior.PartiallyAutomated))
                   {
                      return false;
                   }

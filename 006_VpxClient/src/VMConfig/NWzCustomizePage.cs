@@ -125,7 +125,7 @@ namespace VpxClient.VMConfig
 
         private bool CheckCustomizePrivilege() {
             if (mNWz != null && mNWz.OriginalVM != null) {
-                PrivilegeId privId = PrivilegeIds.VirtualMachine.Provisioning.Customize;
+                PrivilegeId privId = VmomiSupport.PrivilegeIds.VirtualMachine.Provisioning.Customize;
                 return Helper.CheckPrivilegeOnEntity(mNWz.OriginalVM, privId);
             }
 
@@ -134,10 +134,10 @@ namespace VpxClient.VMConfig
         }
 
         private bool CheckReadCustSpecsPrivilege() {
-            Root root = Globals.Vmomi.InventoryData.Root;
+            VpxClient.Common.InventoryData.InventoryTreeNode root = Globals.Vmomi.InventoryData.Root;
             ManagedEntity privObj = (ManagedEntity)root.ManagedObject;
 
-            PrivilegeId privId = PrivilegeIds.VirtualMachine.Provisioning.ReadCustSpecs;
+            PrivilegeId privId = VmomiSupport.PrivilegeIds.VirtualMachine.Provisioning.ReadCustSpecs;
             return Helper.CheckPrivilegeOnEntity(privObj, privId);
         }
 
@@ -238,7 +238,7 @@ namespace VpxClient.VMConfig
                 if (mEditSpec.Checked || needUpdatePassword)
                 {
                     // Run the customization spec wizard in edit spec mode.
-                    WzCustomize customizeSpecWizard = new WzCustomize(item);
+                    ImageCustomization.WzCustomize customizeSpecWizard = new ImageCustomization.WzCustomize(item);
                     customizeSpecWizard.Owner = (Form)mNWz;
                     customizeSpecWizard.AskToSave = false;
                     if (!customizeSpecWizard.Run(mNWz))
@@ -290,7 +290,7 @@ namespace VpxClient.VMConfig
 
                 // Create a customization wizard in create spec mode
                 // and run it.
-                WzCustomize customizeSpecWizard = new WzCustomize(newItem);
+                ImageCustomization.WzCustomize customizeSpecWizard = new ImageCustomization.WzCustomize(newItem);
                 customizeSpecWizard.Owner = (Form)mNWz;
                 customizeSpecWizard.AskToSave = true;
                 customizeSpecWizard.SetGuestOS(mSpecGuestType);

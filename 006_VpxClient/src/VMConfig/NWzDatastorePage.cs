@@ -165,7 +165,7 @@ namespace VpxClient.VMConfig
          // Remove datastores with an access mode of 'Direct'
          // (meaning, a non-NAS Local Filesystem)
          Vim.Vm.DatastoreInfoArray filteredDatastoreInfoArray = new Vmomi.Vm.DatastoreInfoArray();
-         string sLocal = ConfigHelpers.StringifyEnum(Vim.Host.MountInfo.AccessMode.directMode);
+         string sLocal = "directMode";
          bool bIsLocal = false;
          foreach (Vim.Vm.DatastoreInfo datastoreInfo in datastoreInfoArray)
          {

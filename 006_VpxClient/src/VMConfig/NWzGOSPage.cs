@@ -102,11 +102,11 @@ namespace VpxClient.VMConfig
          // Setting Checked raises CheckedChanged on radios wired to OnRadioChecked, which can
          // repopulate the list more than once. The explicit PopulateVersions call below makes sure
          // the list matches the family that ends up checked.
-         radioWindows.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.windowsGuest );
-         radioLinux.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.linuxGuest );
-         radioNetware.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.netwareGuest );
-         radioSolaris.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.solarisGuest );
-         radioOther.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.otherGuest );
+         radioWindows.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.WindowsGuest );
+         radioLinux.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.LinuxGuest );
+         radioNetware.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.NetwareGuest );
+         radioSolaris.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.SolarisGuest );
+         radioOther.Checked = ( currFamily == Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.OtherGuestFamily );
 
          // Populate version list
          PopulateVersions();
@@ -130,19 +130,19 @@ namespace VpxClient.VMConfig
             Vmomi.Vm.GuestOsDescriptor.GuestOsFamily fam = ConfigHelpers.FamilyFromString( gos.Family );
             switch ( fam )
             {
-               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.windowsGuest:
+               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.WindowsGuest:
                   mNumWindows++;
                   break;
-               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.linuxGuest:
+               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.LinuxGuest:
                   mNumLinux++;
                   break;
-               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.netwareGuest:
+               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.NetwareGuest:
                   mNumNetware++;
                   break;
-               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.solarisGuest:
+               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.SolarisGuest:
                   mNumSolaris++;
                   break;
-               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.otherGuest:
+               case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.OtherGuestFamily:
                   mNumOther++;
                   break;
                default:
@@ -185,17 +185,17 @@ namespace VpxClient.VMConfig
          // The first checked radio in this order decides the family. Other is the fallback when
          // none of the earlier ones is checked.
          if ( radioWindows.Checked )
-            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.windowsGuest;
+            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.WindowsGuest;
          else if ( radioLinux.Checked )
-            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.linuxGuest;
+            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.LinuxGuest;
          else if ( radioNetware.Checked )
-            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.netwareGuest;
+            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.NetwareGuest;
          else if ( radioSolaris.Checked )
-            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.solarisGuest;
+            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.SolarisGuest;
          else
          {
             VpxDebug.Assert( radioOther.Checked );
-            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.otherGuest;
+            family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.OtherGuestFamily;
          }
 
          // If family changed, reset current GOS

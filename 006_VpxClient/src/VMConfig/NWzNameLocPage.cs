@@ -91,7 +91,7 @@ namespace VpxClient.VMConfig
       public override void AddSummaryItems( ListView list )
       {
          ListViewItem itemName = new ListViewItem( Resource.GetString( "NWz.Summary.NameColon" ));
-         if ( mNWz.Mode == NWz.Modes.Create )
+         if ( mNWz.Mode == NWzModes.Normal )
             itemName.SubItems.Add( mNWz.OutConfig.Name );
          else
             itemName.SubItems.Add( mNWz.OutTargetName );
@@ -141,7 +141,7 @@ namespace VpxClient.VMConfig
 
       private void InitializeName()
       {
-         if ( mNWz.Mode == NWz.Modes.Create )
+         if ( mNWz.Mode == NWzModes.Normal )
          {
             // A name is generated only when none is set yet, so returning to this page keeps the
             // user's earlier entry.
@@ -395,7 +395,7 @@ namespace VpxClient.VMConfig
          // established.
          mNWz.EstablishFolder( mSelFolder );
 
-         if ( mNWz.Mode == NWz.Modes.Create )
+         if ( mNWz.Mode == NWzModes.Normal )
             mNWz.OutConfig.Name   = name;
          else
             mNWz.OutTargetName    = name;
@@ -516,7 +516,7 @@ namespace VpxClient.VMConfig
 
          if ( AllowEmptyName || name != String.Empty )
          {
-            if ( mNWz.Mode == NWz.Modes.Create )
+            if ( mNWz.Mode == NWzModes.Normal )
                mNWz.OutConfig.Name = name;
             else
                mNWz.OutTargetName  = name;

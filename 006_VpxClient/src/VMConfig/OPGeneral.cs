@@ -115,15 +115,15 @@ public class OPGeneral : GenericPage {
 		family = ConfigHelpers.FamilyFromString(mSelGOS.Family);
 
 		mRadWindows.Checked = (family ==
-		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.windowsGuest);
+		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.WindowsGuest);
 		mRadLinux.Checked =   (family ==
-		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.linuxGuest);
+		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.LinuxGuest);
 		mRadNetware.Checked = (family ==
-		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.netwareGuest);
+		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.NetwareGuest);
 		mRadSolaris.Checked = (family ==
-		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.solarisGuest);
+		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.SolarisGuest);
 		mRadOther.Checked =   (family ==
-		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.otherGuestFamily);
+		                       Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.OtherGuestFamily);
 		PopulateGOSVersions();
 
 		if (mCE.OutSpec.Name != null) {
@@ -247,19 +247,19 @@ public class OPGeneral : GenericPage {
 			family = ConfigHelpers.FamilyFromString(target.Family);
 
 			switch (family) {
-			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.windowsGuest:
+			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.WindowsGuest:
 				mNumWindows++;
 				break;
-			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.linuxGuest:
+			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.LinuxGuest:
 				mNumLinux++;
 				break;
-			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.netwareGuest:
+			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.NetwareGuest:
 				mNumNetware++;
 				break;
-			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.solarisGuest:
+			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.SolarisGuest:
 				mNumSolaris++;
 				break;
-			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.otherGuestFamily:
+			case Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.OtherGuestFamily:
 				mNumOther++;
 				break;
 			default:
@@ -324,16 +324,16 @@ public class OPGeneral : GenericPage {
 
 		// Find Family we care about:
 		if (mRadWindows.Checked) {
-			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.windowsGuest;
+			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.WindowsGuest;
 		} else if (mRadLinux.Checked) {
-			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.linuxGuest;
+			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.LinuxGuest;
 		} else if (mRadNetware.Checked) {
-			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.netwareGuest;
+			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.NetwareGuest;
 		} else if (mRadSolaris.Checked) {
-			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.solarisGuest;
+			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.SolarisGuest;
 		} else {
 			VpxDebug.Assert(mRadOther.Checked);
-			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.otherGuestFamily;
+			family = Vmomi.Vm.GuestOsDescriptor.GuestOsFamily.OtherGuestFamily;
 		}
 
 		// FindCurrentGOS must run before the family check so that a stale selection is cleared

@@ -138,14 +138,14 @@ namespace VpxClient.VMConfig
 			switch ( shutdown )
 			{
 				// Hard case
-				case Vmomi.DefaultPowerOpInfo.PowerOpType.powerOff:
+				case Vmomi.DefaultPowerOpInfo.PowerOpType.Hard:
 					return mSummaryHard;
 
 				// Soft
-				case Vmomi.DefaultPowerOpInfo.PowerOpType.guestShutdown:
+				case Vmomi.DefaultPowerOpInfo.PowerOpType.Soft:
 					return mSummarySoft;
 
-				case Vmomi.DefaultPowerOpInfo.PowerOpType.preset:
+				case Vmomi.DefaultPowerOpInfo.PowerOpType.Preset:
 					return mSummaryPreset;
 			}
 
@@ -215,11 +215,11 @@ namespace VpxClient.VMConfig
 		{
 			switch ( p )
 			{
-				case Vmomi.DefaultPowerOpInfo.PowerOpType.powerOff:
+				case Vmomi.DefaultPowerOpInfo.PowerOpType.Hard:
 					return 0;
-				case Vmomi.DefaultPowerOpInfo.PowerOpType.guestShutdown:
+				case Vmomi.DefaultPowerOpInfo.PowerOpType.Soft:
 					return 1;
-				case Vmomi.DefaultPowerOpInfo.PowerOpType.preset:
+				case Vmomi.DefaultPowerOpInfo.PowerOpType.Preset:
 					return 2;
 			}
 
@@ -234,17 +234,17 @@ namespace VpxClient.VMConfig
 			{
 				// Hard
 				case 0:
-					return Vmomi.DefaultPowerOpInfo.PowerOpType.powerOff;
+					return Vmomi.DefaultPowerOpInfo.PowerOpType.Hard;
 				// Soft
 				case 1:
-					return Vmomi.DefaultPowerOpInfo.PowerOpType.guestShutdown;
+					return Vmomi.DefaultPowerOpInfo.PowerOpType.Soft;
 				// Preset
 				case 2:
-					return Vmomi.DefaultPowerOpInfo.PowerOpType.preset;
+					return Vmomi.DefaultPowerOpInfo.PowerOpType.Preset;
 			}
 			
 			VpxDebug.Assert( false );
-			return Vmomi.DefaultPowerOpInfo.PowerOpType.preset;
+			return Vmomi.DefaultPowerOpInfo.PowerOpType.Preset;
 		}
 		#endregion
 

@@ -106,7 +106,7 @@ namespace VpxClient.VMConfig {
          VpxDebug.Assert(mState != States.None, "Page summarized when it shouldn't be shown");
          Vm.DefaultPowerOpInfo.StandbyActionType action = ConfigHelpers.StandbyActionFromString(mCE.OutSpec.PowerOpInfo.StandbyAction);
          // Checkpoint gives the suspend summary, and any other action gives the standby summary.
-         if (Vm.DefaultPowerOpInfo.StandbyActionType.@checkpoint == action) {
+         if (Vm.DefaultPowerOpInfo.StandbyActionType.Checkpoint == action) {
             return mSummarySuspend;
          } else {
             return mSummaryStandby;
@@ -121,7 +121,7 @@ namespace VpxClient.VMConfig {
 
          Vm.DefaultPowerOpInfo.StandbyActionType action = ConfigHelpers.StandbyActionFromString(mCE.OutSpec.PowerOpInfo.StandbyAction);
          // Only checkpoint counts as suspend; any other action shows as "continue".
-         bool suspend = Vm.DefaultPowerOpInfo.StandbyActionType.@checkpoint == action;
+         bool suspend = Vm.DefaultPowerOpInfo.StandbyActionType.Checkpoint == action;
 
          if (mState == States.NoWake) {
             grpFull.Visible = false;
@@ -132,7 +132,7 @@ namespace VpxClient.VMConfig {
             grpNoWake.Enabled = mCE.Privileges.Settings;
             // Changing the standby action is allowed only while powered off. The privilege check
             // applies to the whole group.
-            if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff) {
+            if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff) {
                radNoWakeSuspend.Enabled = false;
                radNoWakeContinue.Enabled = false;
             }
@@ -144,7 +144,7 @@ namespace VpxClient.VMConfig {
             radFullContinue.Checked = !suspend;
             PopulateNics();
             grpFull.Enabled = mCE.Privileges.Settings;
-            if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOff) {
+            if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOff) {
                radFullSuspend.Enabled = false;
                radFullContinue.Enabled = false;
             }
@@ -160,7 +160,7 @@ namespace VpxClient.VMConfig {
          foreach (VmDev.VirtualDeviceSpec devSpec in mCE.OutSpec.DeviceChange) {
             // Devices queued for removal get no checkbox.
             if (devSpec.Operation_ != null &&
-                devSpec.Operation_ == VmDev.VirtualDeviceSpec.Operation.remove) {
+                devSpec.Operation_ == VmDev.VirtualDeviceSpec.Operation.Remove) {
                continue;
             }
             if (devSpec.Device is VmDev.VirtualEthernetCard) {
@@ -188,7 +188,7 @@ namespace VpxClient.VMConfig {
                mNICBoxes[list_pos].Text = cardName;
                // A box is editable only if its card type supports wake-on-LAN, "continue" is
                // selected and the machine is powered off.
-               mNICBoxes[list_pos].Enabled = cookie.supported && radFullContinue.Checked && mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOff;
+               mNICBoxes[list_pos].Enabled = cookie.supported && radFullContinue.Checked && mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOff;
                // The stored value is shown only when the card type supports wake-on-LAN and
                // "continue" is selected; otherwise the box is unticked.
                mNICBoxes[list_pos].Checked = cookie.supported && radFullContinue.Checked && (bool) cookie.card.WakeOnLanEnabled;
@@ -612,11 +612,11 @@ namespace VpxClient.VMConfig {
                suspend = radNoWakeSuspend.Checked;
             }
 
-            // Suspend is stored as checkpoint, and "continue" is stored as powerOff.
+            // Suspend is stored as checkpoint, and "continue" is stored as powerOnSuspend.
             if (suspend) {
-               mCE.OutSpec.PowerOpInfo.StandbyAction = ConfigHelpers.StandbyActionToString(Vm.DefaultPowerOpInfo.StandbyActionType.@checkpoint);
+               mCE.OutSpec.PowerOpInfo.StandbyAction = ConfigHelpers.StandbyActionToString(Vm.DefaultPowerOpInfo.StandbyActionType.Checkpoint);
             } else {
-               mCE.OutSpec.PowerOpInfo.StandbyAction = ConfigHelpers.StandbyActionToString(Vm.DefaultPowerOpInfo.StandbyActionType.@powerOff);
+               mCE.OutSpec.PowerOpInfo.StandbyAction = ConfigHelpers.StandbyActionToString(Vm.DefaultPowerOpInfo.StandbyActionType.PowerOnSuspend);
             }
 
             // The list summary is derived from StandbyAction, so it is refreshed after every

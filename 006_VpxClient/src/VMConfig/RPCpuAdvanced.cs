@@ -147,9 +147,9 @@ namespace VpxClient.VMConfig {
       // Item order must match the numeric values of FlagInfo.HtSharing, because Activate and
       // OnHtSharingSelected cast directly between SelectedIndex and the enum.
       mCmbHtSharing.Items.AddRange(new object[] {
-         GetHtSharingMode(FlagInfo.HtSharing.any),
-         GetHtSharingMode(FlagInfo.HtSharing.none),
-         GetHtSharingMode(FlagInfo.HtSharing.@internal)});
+         GetHtSharingMode(FlagInfo.HtSharing.Any),
+         GetHtSharingMode(FlagInfo.HtSharing.None),
+         GetHtSharingMode(FlagInfo.HtSharing.Internal)});
       this.mHelpID = 1107;
    }
    public override string GetSummary()
@@ -299,9 +299,9 @@ namespace VpxClient.VMConfig {
          FlagInfo.HtSharing hts = (FlagInfo.HtSharing)this.mCmbHtSharing.SelectedIndex;
          string Text = string.Empty;
          switch(hts) {
-            case FlagInfo.HtSharing.any    : Text = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingTextAny"); break;
-            case FlagInfo.HtSharing.none   : Text = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingTextNone"); break;
-            case FlagInfo.HtSharing.@internal: Text = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingTextInternal"); break;
+            case FlagInfo.HtSharing.Any    : Text = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingTextAny"); break;
+            case FlagInfo.HtSharing.None   : Text = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingTextNone"); break;
+            case FlagInfo.HtSharing.Internal: Text = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingTextInternal"); break;
          }
          this.mLblHtSharing.Text = Text;
 
@@ -321,9 +321,9 @@ namespace VpxClient.VMConfig {
       // Any value outside the three known modes yields an empty string.
       string Mode = string.Empty;
       switch(htSharing) {
-         case FlagInfo.HtSharing.any    : Mode = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingAny"); break;
-         case FlagInfo.HtSharing.none   : Mode = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingNone"); break;
-         case FlagInfo.HtSharing.@internal: Mode = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingInternal"); break;
+         case FlagInfo.HtSharing.Any    : Mode = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingAny"); break;
+         case FlagInfo.HtSharing.None   : Mode = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingNone"); break;
+         case FlagInfo.HtSharing.Internal: Mode = Resource.GetString("CfgEdit.RPCpuAdvanced.HtSharingInternal"); break;
       }
       return Mode;
    }
@@ -337,7 +337,7 @@ namespace VpxClient.VMConfig {
    /// </summary>
    private void InitializeComponent()
    {
-      System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(RPCpuAdvanced));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RPCpuAdvanced));
       this.mGrpAffinity = new System.Windows.Forms.GroupBox();
       this.mLblHyperthreading = new System.Windows.Forms.Label();
       this.mPnlNodes = new System.Windows.Forms.Panel();

@@ -51,11 +51,11 @@ namespace VpxClient.VMConfig
       {
          foreach(Vim.Device.VirtualDeviceSpec dspec in (ArrayObject) mCE.OutSpec.DeviceChange)
          {
-            if(!(dspec.Operation_ == Vim.Device.VirtualDeviceSpec.Operation.REMOVE)
+            if(!(dspec.Operation_ == Vim.Device.VirtualDeviceSpec.Operation.Remove)
             && dspec.Device is Vim.Device.VirtualDisk)
             {
                Vim.Device.VirtualDisk disk   = (Vim.Device.VirtualDisk) dspec.Device;
-               SharesInfo.Level       shares = disk.Shares == null ? SharesInfo.Level.NORMAL : disk.Shares.Level_;
+               SharesInfo.Level       shares = disk.Shares == null ? SharesInfo.Level.Normal : disk.Shares.Level_;
 
                int i = ServerEnumsList.mSharesInfoLevels.IndexOf(shares.ToString());
                // A level missing from the list falls back to index 3, the same fallback
@@ -87,7 +87,7 @@ namespace VpxClient.VMConfig
 
          foreach(Vim.Device.VirtualDeviceSpec dspec in (ArrayObject) mCE.OutSpec.DeviceChange)
          {
-            if(!(dspec.Operation_ == Vim.Device.VirtualDeviceSpec.Operation.REMOVE)
+            if(!(dspec.Operation_ == Vim.Device.VirtualDeviceSpec.Operation.Remove)
             && dspec.Device is Vim.Device.VirtualDisk)
             {
                Vim.Device.VirtualDisk disk   = (Vim.Device.VirtualDisk) dspec.Device;
@@ -98,7 +98,7 @@ namespace VpxClient.VMConfig
                if(shares == null)
                {
                   shares = SharesInfo.NewInstance();
-                  shares.Level_ = SharesInfo.Level.NORMAL;
+                  shares.Level_ = SharesInfo.Level.Normal;
                   disk.Shares = shares;
                }
       
@@ -124,9 +124,9 @@ namespace VpxClient.VMConfig
                int share_val;
                switch(shares.Level_)
                {
-                  case SharesInfo.Level.LOW:
-                  case SharesInfo.Level.NORMAL:
-                  case SharesInfo.Level.HIGH:
+                  case SharesInfo.Level.Low:
+                  case SharesInfo.Level.Normal:
+                  case SharesInfo.Level.High:
                   if(shares.Shares > 0) share_val = shares.Shares;
                   else share_val = -1;
                   break;
@@ -140,7 +140,7 @@ namespace VpxClient.VMConfig
                                           share_val != -1 ? share_val.ToString() : "");
 
                // Only the Custom level lets the user type a count.
-               texto.Disabled = !(shares.Level_ == SharesInfo.Level.CUSTOM);
+               texto.Disabled = !(shares.Level_ == SharesInfo.Level.Custom);
 
                mListDisks.Items.Add(item);
             }
@@ -442,13 +442,13 @@ namespace VpxClient.VMConfig
 
             EvteTo.CustomControls.TextObject texto = (EvteTo.CustomControls.TextObject) mListDisks.GetObject(e.Item, e.Item.SubItems[(int) Columns.Value]);
 
-            if(shares.Level_ != SharesInfo.Level.CUSTOM)
+            if(shares.Level_ != SharesInfo.Level.Custom)
             {
                switch(shares.Level_)
                {
-                  case SharesInfo.Level.LOW:
-                  case SharesInfo.Level.NORMAL:
-                  case SharesInfo.Level.HIGH:
+                  case SharesInfo.Level.Low:
+                  case SharesInfo.Level.Normal:
+                  case SharesInfo.Level.High:
                   share_val = -1;
                   break;
                   default:
@@ -470,7 +470,7 @@ namespace VpxClient.VMConfig
          }
          else if(subitemID == (int) Columns.Value)
          {
-            VpxDebug.Assert(shares.Level_ == SharesInfo.Level.CUSTOM);
+            VpxDebug.Assert(shares.Level_ == SharesInfo.Level.Custom);
             // -1 is the fallback for text that does not convert, so any negative result cancels
             // with no message. Only 0 or values above 100000 reach the error dialog.
             int share_cnt = Helper.ConvertToInt32(e.Label, -1);

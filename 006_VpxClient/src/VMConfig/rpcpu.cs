@@ -182,7 +182,7 @@ namespace VpxClient.VMConfig
             // off, the value stays 0.
             long reservation = 0;
             if (mResInfo.Reservation != null &&
-                mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.poweredOn)
+                mCE.VMPowerState == Vmomi.VirtualMachine.PowerState.PoweredOn)
             {
                reservation = (long) mResInfo.Reservation;
             }
@@ -206,7 +206,7 @@ namespace VpxClient.VMConfig
                // Memory usage figures arrive in bytes and are converted to MB. The CPU branch uses
                // its figures as they are.
                long maxUsageMb = Helper.BToMB(mResUsage.MaxUsage);
-               if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOn)
+               if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOn)
                {
                   if (mResInfo.Reservation != null)
                   {
@@ -251,7 +251,7 @@ namespace VpxClient.VMConfig
             {
                // CPU values are in MHz. The rules match the memory branch except that there is no
                // cap at a configured size.
-               if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.poweredOn)
+               if (mCE.VMPowerState != Vmomi.VirtualMachine.PowerState.PoweredOn)
                {
                   if (mResInfo.Reservation != null)
                   {
@@ -336,7 +336,7 @@ namespace VpxClient.VMConfig
 
             if (reservation > maxAxisHint)
             {
-               Log.Trace("RPCPU: capping bogus min " + reservation.ToString() + " to " + maxAxisHint.ToString(), Log.TraceType.Client);
+               Log.Trace("RPCPU: capping bogus min " + reservation.ToString() + " to " + maxAxisHint.ToString(), Log.TraceType.Warning);
                reservation = maxAxisHint;
             }
             else if (reservation < 0)
@@ -356,14 +356,14 @@ namespace VpxClient.VMConfig
                mResAlloc.SetShares(mResInfo.Shares.Level_, mResInfo.Shares.Shares);
                // Only the custom level lets the user type a share count. Preset levels fix the
                // number.
-               mResAlloc.EnableSharesValue(mResInfo.Shares.Level_ == Vmomi.SharesInfo.Level.custom);
+               mResAlloc.EnableSharesValue(mResInfo.Shares.Level_ == Vmomi.SharesInfo.Level.Custom);
             }
             else
             {
                // Without shares the page shows the normal level. Its value comes from the
                // configured memory MB or the CPU count.
-               Helper.ShareType shareType = (mIsMemory ? Helper.ShareType.MemType : Helper.ShareType.CPUType);
-               Vmomi.SharesInfo.Level level = Vmomi.SharesInfo.Level.normal;
+               Helper.ShareType shareType = (mIsMemory ? Helper.ShareType.MEMORY : Helper.ShareType.CPU);
+               Vmomi.SharesInfo.Level level = Vmomi.SharesInfo.Level.Normal;
                int qtyConfiguredResources = mIsMemory ? (int) (long) mCE.OutSpec.MemoryMB :
                                                         (int) mCE.OutSpec.NumCPUs;
                mResAlloc.SetShares(level, Helper.GetShareValue(shareType, level, qtyConfiguredResources));

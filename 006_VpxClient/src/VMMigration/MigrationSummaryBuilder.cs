@@ -86,13 +86,13 @@ namespace VpxClient.VMMigration
          string moveText = String.Empty;
          switch(mMovePriority)
          {
-            case Vmomi.VirtualMachine.MovePriority.defaultPriority:
+            case Vmomi.VirtualMachine.MovePriority.DefaultPriority:
                moveText = Resource.GetString("VMMigration.MigrationSummaryBuilder.DefaultPriority");
                break;
-            case Vmomi.VirtualMachine.MovePriority.highPriority:
+            case Vmomi.VirtualMachine.MovePriority.HighPriority:
                moveText = Resource.GetString("VMMigration.MigrationSummaryBuilder.HighPriority");
                break;
-            case Vmomi.VirtualMachine.MovePriority.lowPriority:
+            case Vmomi.VirtualMachine.MovePriority.LowPriority:
                moveText = Resource.GetString("VMMigration.MigrationSummaryBuilder.LowPriority");
                break;
             // In release builds an unrecognised priority yields an empty string, so the priority

@@ -664,13 +664,13 @@ namespace VpxClient.VMMigration
          // priority, whatever the priority page shows.
          if(!mMigrationMode)
          {
-            return Vmomi.VirtualMachine.MovePriority.defaultPriority;
+            return Vmomi.VirtualMachine.MovePriority.DefaultPriority;
          }
          
-         Vmomi.VirtualMachine.MovePriority priority = Vmomi.VirtualMachine.MovePriority.lowPriority;
+         Vmomi.VirtualMachine.MovePriority priority = Vmomi.VirtualMachine.MovePriority.LowPriority;
          if(mMigrationPriorityPage.HighPriority)
          {
-            priority = Vmomi.VirtualMachine.MovePriority.highPriority;
+            priority = Vmomi.VirtualMachine.MovePriority.HighPriority;
          }
          
          return priority;      
@@ -742,7 +742,7 @@ namespace VpxClient.VMMigration
 
          Vmomi.ResourcePool resourcePool = argument.Value as Vmomi.ResourcePool;
          Vmomi.HostSystem   hostSystem = argument2.Value as Vmomi.HostSystem;
-         mMigrationPriorityPage.HighPriority = Vmomi.VirtualMachine.MovePriority.highPriority == (Vmomi.VirtualMachine.MovePriority) (argument3.Value);
+         mMigrationPriorityPage.HighPriority = Vmomi.VirtualMachine.MovePriority.HighPriority == (Vmomi.VirtualMachine.MovePriority) (argument3.Value);
          
 
          // edit data

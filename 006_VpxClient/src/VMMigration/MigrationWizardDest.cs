@@ -520,7 +520,7 @@ namespace VpxClient.VMMigration
          HostSystemNode node = (HostSystemNode)Globals.Vmomi.InventoryData.GetNodeFromObject(hostSystem);
          // The disconnected check comes first, so a host both disconnected and in maintenance
          // reports only the disconnected message.
-         bool connected = HostSystem.ConnectionState.connected == node.ConnectionState;
+         bool connected = HostSystem.ConnectionState.Connected == node.ConnectionState;
          if (! connected)
          {
             string text = Resource.GetString("VMMigration.MigrationWizardDest.HostDisconnected");
@@ -563,11 +563,11 @@ namespace VpxClient.VMMigration
          Vmomi.Cluster.DrsConfigInfo drsConfig = config.DrsConfig;
          if ((bool)drsConfig.Enabled)
          {
-            if (drsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.fullyAutomated)
+            if (drsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.FullyAutomated)
                return true;
-            if (drsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.partiallyAutomated)
+            if (drsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.PartiallyAutomated)
                return true;
-            if (drsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.manual)
+            if (drsConfig.DefaultVmBehavior == Vmomi.Cluster.DrsConfigInfo.DrsBehavior.Manual)
                return false;
          }
 

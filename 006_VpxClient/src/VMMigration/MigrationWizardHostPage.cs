@@ -81,7 +81,7 @@ namespace VpxClient.VMMigration
             return;
          }
 
-         ok = RunTests(EnumTest.Host, EnumTest.Compat, EnumTest.Disk);
+         ok = RunTests(EnumTest.Source, EnumTest.Compat, EnumTest.Disk);
          if (ok)
          {
             EnableButtonNext();
@@ -106,7 +106,7 @@ namespace VpxClient.VMMigration
          // A host that fails the state check skips the tests and leaves Next disabled.
          if (ok) 
          {
-            ok = RunTests(EnumTest.Host, EnumTest.Compat, EnumTest.Disk);
+            ok = RunTests(EnumTest.Source, EnumTest.Compat, EnumTest.Disk);
          }
 
          if (ok)

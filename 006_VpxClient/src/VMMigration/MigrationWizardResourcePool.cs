@@ -127,7 +127,7 @@ namespace VpxClient.VMMigration
          // the tests are skipped and Next stays disabled.
          bool hasPermission =
              Helper.CheckPrivilegeOnEntity(args.ResourcePool,
-                                           PrivilegeIds.Resource.AssignVMToPool);
+                                           VmomiSupport.PrivilegeIds.Resource.AssignVMToPool);
          if (!hasPermission)
          {
             textError = Resource.GetString(

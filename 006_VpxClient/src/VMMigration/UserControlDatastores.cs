@@ -604,7 +604,7 @@ namespace VpxClient.VMMigration
 	 #region Static public methods
 	 public static bool ReadOnly( Vmbeans.DatastoreInfo datastoreInfo )
 	 {
-		string readOnlyMode = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName( Vim.Host.MountInfo.AccessMode.readOnly );
+		string readOnlyMode = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName( Vim.Host.MountInfo.AccessMode.ReadOnly );
 		bool ignoreCase = true;
 		// The comparison ignores case, so "READONLY" and "readOnly" both count as read-only. A
 		// null Mode compares below the mode name and is treated as writable.

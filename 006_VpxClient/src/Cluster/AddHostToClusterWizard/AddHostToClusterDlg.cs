@@ -79,7 +79,7 @@ namespace VpxClient.Cluster.AddHostToClusterWizard
         public Vmomi.HostSystem Host { get { return mHost; } }
         private void InitializeComponent()
         {
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AddHostToClusterDlg));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddHostToClusterDlg));
             this.mButtonCancel = new System.Windows.Forms.Button();
             this.mButtonOK = new System.Windows.Forms.Button();
             this.mHostView = new VpxClient.Cluster.AddHostToClusterWizard.RecommendationHostView();

@@ -132,13 +132,13 @@ namespace VpxClient.Cluster.NewClusterWizard {
             // An enum value outside the three cases leaves DefaultVmBehavior unchanged.
             switch(mAutomationLevel) {
                 case AutomationLevelValue.FullyManual:
-                    mParent.Cluster.DrsConfig.DefaultVmBehavior = DrsConfigInfo.DrsBehavior.manual;
+                    mParent.Cluster.DrsConfig.DefaultVmBehavior = DrsConfigInfo.DrsBehavior.Manual;
                     break;
                 case AutomationLevelValue.PartiallyAutomated:
-                    mParent.Cluster.DrsConfig.DefaultVmBehavior = DrsConfigInfo.DrsBehavior.partiallyAutomated;
+                    mParent.Cluster.DrsConfig.DefaultVmBehavior = DrsConfigInfo.DrsBehavior.PartiallyAutomated;
                     break;
                 case AutomationLevelValue.FullyAutomated:
-                    mParent.Cluster.DrsConfig.DefaultVmBehavior = DrsConfigInfo.DrsBehavior.fullyAutomated;
+                    mParent.Cluster.DrsConfig.DefaultVmBehavior = DrsConfigInfo.DrsBehavior.FullyAutomated;
                     break;
             }
         }
@@ -150,11 +150,11 @@ namespace VpxClient.Cluster.NewClusterWizard {
         private void SetAutomationLevelRadioButton() {
             // Setting Checked fires AutomationLevelCheckedChanged, which writes the same behavior
             // straight back. A behavior matching none of the three leaves the radios as they were.
-            if(mParent.Cluster.DrsConfig.DefaultVmBehavior == DrsConfigInfo.DrsBehavior.manual) {
+            if(mParent.Cluster.DrsConfig.DefaultVmBehavior == DrsConfigInfo.DrsBehavior.Manual) {
                 this.mFullyManualRadioButton.Checked = true;
-            } else if(mParent.Cluster.DrsConfig.DefaultVmBehavior == DrsConfigInfo.DrsBehavior.partiallyAutomated) {
+            } else if(mParent.Cluster.DrsConfig.DefaultVmBehavior == DrsConfigInfo.DrsBehavior.PartiallyAutomated) {
                 this.mPartiallyAutomatedRadioButton.Checked = true;
-            } else if(mParent.Cluster.DrsConfig.DefaultVmBehavior == DrsConfigInfo.DrsBehavior.fullyAutomated) {
+            } else if(mParent.Cluster.DrsConfig.DefaultVmBehavior == DrsConfigInfo.DrsBehavior.FullyAutomated) {
                 this.mFullyAutomatedRadioButton.Checked = true;
             }
         }

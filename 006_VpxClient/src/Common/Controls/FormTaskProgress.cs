@@ -142,8 +142,8 @@ namespace VpxClient.Common.Controls
             {
                 mProgressBar.Value = (int)taskInfo.Progress;
             }
-            if( taskInfo.State_ == Vmomi.TaskInfo.State.error 
-                || taskInfo.State_ == Vmomi.TaskInfo.State.success )
+            if( taskInfo.State_ == Vmomi.TaskInfo.State.Error 
+                || taskInfo.State_ == Vmomi.TaskInfo.State.Success )
             {
                     Close();
             }

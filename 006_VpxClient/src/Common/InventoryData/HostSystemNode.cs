@@ -406,12 +406,12 @@ namespace VpxClient.Common.InventoryData
                }
                else if (change.Name.Super == VmomiSupport.MetaTypes.Vmomi.HostSystem.PropertyPath.Datastore)
                {
-                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.ADD)
+                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Add)
                   {
                      mDatastores.Append((Vmomi.Datastore)change.Val);
                   }
-                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.REMOVE ||
-                           change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.INDIRECT_REMOVE)
+                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Remove ||
+                           change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.IndirectRemove)
                   {
                      string id = change.Name.ArrayKey;
                      ManagedObject vimMO =
@@ -470,12 +470,12 @@ namespace VpxClient.Common.InventoryData
                }
                else if (change.Name.Super == VmomiSupport.MetaTypes.Vmomi.HostSystem.PropertyPath.Network)
                {
-                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.ADD)
+                  if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Add)
                   {
                      mNetworks.Append((Vmomi.Network)change.Val);
                   }
-                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.REMOVE ||
-                           change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.INDIRECT_REMOVE)
+                  else if (change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.Remove ||
+                           change.Op_ == Vmomi.Core.PropertyCollector.Change.Op.IndirectRemove)
                   {
                      string id = change.Name.ArrayKey;
                      ManagedObject vimMO =

@@ -284,7 +284,7 @@ namespace VpxClient.Common.InventoryData {
       private InventoryTreeNodeArray mChildNodes = null;
       private string mName = null;
       private InventoryTreeNode mParentNode = null;
-      private Mo.ManagedEntity.Status mOverallStatus = null;
+      private Mo.ManagedEntity.Status mOverallStatus;
       private InventoryNodeDataChangeHandler mChangeListeners = null;
       private InventoryNodeDataChangeHandler mRemovalListeners = null;
       private AlarmDefChangeHandler mAlarmDefsListeners = null;

@@ -237,7 +237,7 @@ namespace VpxClient.Common.InventoryData
 					if (child.ManagedObject is HostSystem)
 					{
 						HostSystemNode host = (HostSystemNode)child;
-						if (host.ConnectionState == HostSystem.ConnectionState.connected) {
+						if (host.ConnectionState == HostSystem.ConnectionState.Connected) {
 							return true;
 						}
 					}
@@ -485,7 +485,7 @@ namespace VpxClient.Common.InventoryData
 			bool initialBuild = (mRoot == null);
 			if (initialBuild)
 			{
-				Log.Trace("OnUpdates: Starting to build InventoryData", Log.TraceType.inventory);
+				Log.Trace("OnUpdates: Starting to build InventoryData", Log.TraceType.Profiling);
 			}
 
 			InventoryTreeNodeCollection changedNodes = new InventoryTreeNodeCollection();
@@ -497,17 +497,17 @@ namespace VpxClient.Common.InventoryData
 					InventoryTreeNode node = null;
 					switch (ou.Kind_)
 					{
-						case ObjectUpdate.Kind.enter:
+						case ObjectUpdate.Kind.Enter:
 							AddInventoryNode(ou);
 							break;
-						case ObjectUpdate.Kind.leave:
+						case ObjectUpdate.Kind.Leave:
 							// For a leave update, the node is looked up before removal, because
 							// afterwards it is no longer in the dictionary. For enter and modify,
 							// it is looked up after the update is applied.
 							node = GetNodeFromObject(ou.Obj);
 							RemoveInventoryNode(ou);
 							break;
-						case ObjectUpdate.Kind.modify:
+						case ObjectUpdate.Kind.Modify:
 							ModifyInventoryNode(ou);
 							break;
 					}
@@ -521,7 +521,7 @@ namespace VpxClient.Common.InventoryData
 
 			if (initialBuild)
 			{
-				Log.Trace("Finished building InventoryData; size = " + mNodeDictionary.Count, Log.TraceType.complexity);
+				Log.Trace("Finished building InventoryData; size = " + mNodeDictionary.Count, Log.TraceType.Profiling);
 
 				// If the first batch yields no root node, the client cannot go on. It shows an
 				// error and exits without notifying listeners.
@@ -811,8 +811,8 @@ namespace VpxClient.Common.InventoryData
 					((ClusterNode)node).DasConfig.FailoverLevel = (int)(val);
 				}
 				else if (mInventoryRetrievalProps.Contains(change.Name.Super) && 
-					change.Op_ != Vmomi.Core.PropertyCollector.Change.Op.remove &&
-					change.Op_ != Vmomi.Core.PropertyCollector.Change.Op.indirectRemove)
+					change.Op_ != Vmomi.Core.PropertyCollector.Change.Op.Remove &&
+					change.Op_ != Vmomi.Core.PropertyCollector.Change.Op.IndirectRemove)
 				{
 					if (val is ArrayObject)
 					{
@@ -834,7 +834,7 @@ namespace VpxClient.Common.InventoryData
 			// made for it is released.
 			lock (mNamesInProgress)
 			{
-				if (update.Kind_ == ObjectUpdate.Kind.enter)
+				if (update.Kind_ == ObjectUpdate.Kind.Enter)
 				{
 					if (node.ParentNode != null)
 					{
@@ -852,16 +852,16 @@ namespace VpxClient.Common.InventoryData
 		private void EffectInventoryChange(ManagedObject inventoryItem, ManagedObject itemOwner, Vmomi.Core.PropertyCollector.Change.Op op)
 		{
 			ObjectUpdate itemUpdate;
-			if (op == Vmomi.Core.PropertyCollector.Change.Op.remove)
+			if (op == Vmomi.Core.PropertyCollector.Change.Op.Remove)
 			{
-				itemUpdate = PropertyCollectorOps.EmulatedUpdate(inventoryItem, ObjectUpdate.Kind.leave);
+				itemUpdate = PropertyCollectorOps.EmulatedUpdate(inventoryItem, ObjectUpdate.Kind.Leave);
 			}
 			else
 			{
-				itemUpdate = PropertyCollectorOps.EmulatedUpdate(inventoryItem, ObjectUpdate.Kind.enter);
+				itemUpdate = PropertyCollectorOps.EmulatedUpdate(inventoryItem, ObjectUpdate.Kind.Enter);
 			}
-			PropertyCollectorOps.EmulateChangeForUpdate(MetaTypes.Vmomi.ManagedEntity.PropertyPath.Parent, Vmomi.Core.PropertyCollector.Change.Op.assign, itemOwner, itemUpdate);
-			if (op == Vmomi.Core.PropertyCollector.Change.Op.remove)
+			PropertyCollectorOps.EmulateChangeForUpdate(MetaTypes.Vmomi.ManagedEntity.PropertyPath.Parent, Vmomi.Core.PropertyCollector.Change.Op.Assign, itemOwner, itemUpdate);
+			if (op == Vmomi.Core.PropertyCollector.Change.Op.Remove)
 			{
 				RemoveInventoryNode(itemUpdate);
 			}

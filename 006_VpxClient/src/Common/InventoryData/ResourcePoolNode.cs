@@ -98,7 +98,7 @@ namespace VpxClient.Common.InventoryData
          childNodes.Add(vmNode);
          mNumVMs++;
 
-         if (vmNode.PowerState == Vmomi.VirtualMachine.PowerState.POWERED_ON)
+         if (vmNode.PowerState == Vmomi.VirtualMachine.PowerState.PoweredOn)
          {
             mNumRunningVMs++;
          }
@@ -120,7 +120,7 @@ namespace VpxClient.Common.InventoryData
          childNodes.Remove(vmNode);
          mNumVMs--;
 
-         if (vmNode.PowerState == Vmomi.VirtualMachine.PowerState.POWERED_ON)
+         if (vmNode.PowerState == Vmomi.VirtualMachine.PowerState.PoweredOn)
          {
             mNumRunningVMs--;
          }

@@ -127,14 +127,14 @@ namespace VpxClient.Common.InventoryData
                else if (change.Name.Super == (PropertyPath)VmomiSupport.MetaTypes.Vmomi.
                   VirtualMachine.PropertyPath.Datastore)
                {
-                  if (change.Op_ == PC.Change.Op.add)
+                  if (change.Op_ == PC.Change.Op.Add)
                   {
                      // Element changes update mDatastores in place, so they rely on a full value
                      // having been received before them.
                      mDatastores.Append((Vmomi.Datastore)change.Val);
                   }
-                  else if (change.Op_ == PC.Change.Op.remove ||
-                     change.Op_ == PC.Change.Op.indirectRemove)
+                  else if (change.Op_ == PC.Change.Op.Remove ||
+                     change.Op_ == PC.Change.Op.IndirectRemove)
                   {
                      // A removed element carries no value, so the datastore is looked up from the
                      // key in the change's path.
@@ -231,12 +231,12 @@ namespace VpxClient.Common.InventoryData
                else if (change.Name.Super == (PropertyPath)VmomiSupport.MetaTypes.Vmomi.
                   VirtualMachine.PropertyPath.Network)
                {
-                  if (change.Op_ == PC.Change.Op.add)
+                  if (change.Op_ == PC.Change.Op.Add)
                   {
                      mNetworks.Append((Vmomi.Network)change.Val);
                   }
-                  else if (change.Op_ == PC.Change.Op.remove ||
-                     change.Op_ == PC.Change.Op.indirectRemove)
+                  else if (change.Op_ == PC.Change.Op.Remove ||
+                     change.Op_ == PC.Change.Op.IndirectRemove)
                   {
                      string key = change.Name.ArrayKey;
                      ManagedObject mo =
@@ -384,11 +384,11 @@ namespace VpxClient.Common.InventoryData
             {
                // Because states differ here, a VM that was powered on is always leaving that
                // state.
-               if (mPowerState == Vmomi.VirtualMachine.PowerState.poweredOn)
+               if (mPowerState == Vmomi.VirtualMachine.PowerState.PoweredOn)
                {
                   mResourcePool.NumRunningVMs--;
                }
-               else if (value == Vmomi.VirtualMachine.PowerState.poweredOn)
+               else if (value == Vmomi.VirtualMachine.PowerState.PoweredOn)
                {
                   mResourcePool.NumRunningVMs++;
                }

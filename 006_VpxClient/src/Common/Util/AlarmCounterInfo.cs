@@ -15,11 +15,11 @@ namespace VpxClient.Common.Util
          // Counting states of alarms to determine the alarm count
          foreach (AlarmState state in (ArrayObject)alarmStateArr)
          {
-            if (state.OverallStatus == ManagedEntity.Status.red)
+            if (state.OverallStatus == ManagedEntity.Status.Red)
             {
                numRed += 1;
             }
-            else if (state.OverallStatus == ManagedEntity.Status.yellow)
+            else if (state.OverallStatus == ManagedEntity.Status.Yellow)
             {
                numYellow += 1;
             }

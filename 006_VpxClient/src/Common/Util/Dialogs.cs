@@ -73,6 +73,16 @@ namespace VpxClient.Common.Util
                                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
          }
       }
+      /// <summary>
+      /// The first button is the default, as with MessageBox.Show.
+      /// </summary>
+      public static DialogResult ShowWarning(String text,
+                                         String caption,
+                                         MessageBoxButtons btns)
+      {
+         return ShowWarning(text, caption, btns, MessageBoxDefaultButton.Button1);
+      }
+
       public static DialogResult ShowWarning(String text,
                                          String caption,
                                          MessageBoxButtons btns,

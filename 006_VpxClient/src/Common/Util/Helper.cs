@@ -520,7 +520,7 @@ namespace VpxClient.Common.Util
                     }
                 }
                 else if (argObj is Vmomi.TaskInfo &&
-                    SDK.Utils.PropertyOps.PropertyByServerGivenName(e.GetType(), token).Name == Vmomi.Event.TaskEvent.PropertyPath.Info.DescriptionId)
+                    SDK.Utils.PropertyOps.PropertyByServerGivenName(e.GetType(), token).Name == nameof(Vmomi.TaskInfo.DescriptionId))
                 {
                     name = Globals.Vmomi.GetTaskMetaDataLabel(((Vmomi.TaskInfo)argObj).DescriptionId);
                 }
@@ -916,7 +916,7 @@ namespace VpxClient.Common.Util
                 {
                     Vmomi.Alarm.MetricAlarmExpression am = new Vmomi.Alarm.MetricAlarmExpression();
                     SetMetricType(am, flags);
-                    am.Operator = Vmomi.Alarm.MetricAlarmExpression.MetricOperator.isAbove;
+                    am.Operator = Vmomi.Alarm.MetricAlarmExpression.MetricOperator.IsAbove;
                     // Thresholds are in hundredths of a percent: 7500 shows as 75% and 9000 as 90%
                     // in CreateTriggersWarningAlert.
                     am.Yellow = 7500;
@@ -926,8 +926,8 @@ namespace VpxClient.Common.Util
                 else if (Convert.ToBoolean(flags & Alarm.AlarmMonitorFlags.State))
                 {
                     Vmomi.Alarm.StateAlarmExpression am = new Vmomi.Alarm.StateAlarmExpression();
-                    am.Yellow = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.HostSystem.ConnectionState.connected);
-                    am.Red = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.HostSystem.ConnectionState.disconnected);
+                    am.Yellow = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.HostSystem.ConnectionState.Connected);
+                    am.Red = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.HostSystem.ConnectionState.Disconnected);
                     am.Type = typeof(Vmomi.HostSystem);
                     am.StatePath = VmomiSupport.MetaTypes.Vmomi.HostSystem.PropertyPath.Runtime.ConnectionState;
                     return am;
@@ -939,7 +939,7 @@ namespace VpxClient.Common.Util
                 {
                     Vmomi.Alarm.MetricAlarmExpression am = new Vmomi.Alarm.MetricAlarmExpression();
                     SetMetricType(am, flags);
-                    am.Operator = Vmomi.Alarm.MetricAlarmExpression.MetricOperator.isAbove;
+                    am.Operator = Vmomi.Alarm.MetricAlarmExpression.MetricOperator.IsAbove;
                     am.Yellow = 7500;
                     am.Red = 9000;
                     return am;
@@ -947,8 +947,8 @@ namespace VpxClient.Common.Util
                 else if (Convert.ToBoolean(flags & Alarm.AlarmMonitorFlags.State))
                 {
                     Vmomi.Alarm.StateAlarmExpression am = new Vmomi.Alarm.StateAlarmExpression();
-                    am.Yellow = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.VirtualMachine.PowerState.poweredOn);
-                    am.Red = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.VirtualMachine.PowerState.poweredOff);
+                    am.Yellow = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.VirtualMachine.PowerState.PoweredOn);
+                    am.Red = SDK.Utils.TypeOps.ServerGivenEnumName(Vmomi.VirtualMachine.PowerState.PoweredOff);
                     am.Type = typeof(Vmomi.VirtualMachine);
                     am.StatePath = VmomiSupport.MetaTypes.Vmomi.VirtualMachine.PropertyPath.Runtime.PowerState;
                     return am;
@@ -1943,15 +1943,15 @@ namespace VpxClient.Common.Util
             }
             switch (level)
             {
-                case Vmomi.SharesInfo.Level.low:
+                case Vmomi.SharesInfo.Level.Low:
                     shareValue /= 2;
                     break;
-                case Vmomi.SharesInfo.Level.normal:
+                case Vmomi.SharesInfo.Level.Normal:
                     break;
-                case Vmomi.SharesInfo.Level.high:
+                case Vmomi.SharesInfo.Level.High:
                     shareValue *= 2;
                     break;
-                case Vmomi.SharesInfo.Level.custom:
+                case Vmomi.SharesInfo.Level.Custom:
                     VpxDebug.Assert(false, "SharesInfo.Level.Custom is not implemented.");
                     break;
             }
@@ -2177,7 +2177,7 @@ namespace VpxClient.Common.Util
                         // before the user is asked anything.
                         if ((node.ParentNode is InventoryData.ClusterNode) &&
                             (false == node.InMaintenanceMode) &&
-                            (node.ConnectionState == Vmomi.HostSystem.ConnectionState.connected))
+                            (node.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected))
                         {
                             Dialogs.ShowError(Localization.Resource.GetString("Common.Util.HostNotMaintainMode"), Localization.Resource.GetString("Common.Util.Warning"));
                             return false;
@@ -2187,7 +2187,7 @@ namespace VpxClient.Common.Util
                     if (entity is Vmomi.VirtualMachine)
                     {
                         InventoryData.VirtualMachineNode node = (InventoryData.VirtualMachineNode)Globals.Vmomi.InventoryData.GetNodeFromObject((Vmomi.VirtualMachine)entity);
-                        if (node.PowerState == Vmomi.VirtualMachine.PowerState.poweredOn)
+                        if (node.PowerState == Vmomi.VirtualMachine.PowerState.PoweredOn)
                         {
                             Dialogs.ShowError(Localization.Resource.GetString("Common.Util.VmNotPoweredOff"),
                                 Localization.Resource.GetString("Common.Util.Warning"));
@@ -2224,7 +2224,7 @@ namespace VpxClient.Common.Util
                             {
                                 InventoryData.HostSystemNode node = (InventoryData.HostSystemNode)Globals.Vmomi.InventoryData.GetNodeFromObject((Vmomi.HostSystem)entity);
                                 if ((false == node.InMaintenanceMode) &&
-                                    (node.ConnectionState == Vmomi.HostSystem.ConnectionState.connected))
+                                    (node.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected))
                                 {
                                     continue;
                                 }
@@ -2520,8 +2520,8 @@ namespace VpxClient.Common.Util
                         Vmomi.Scheduler.ScheduledTaskInfo ScInfo = (Vmomi.Scheduler.ScheduledTaskInfo)list[i];
                         // Queued or running scheduled tasks are removed from the caller's list and
                         // never deleted.
-                        if (ScInfo.State == Vmomi.TaskInfo.State.queued ||
-                            ScInfo.State == Vmomi.TaskInfo.State.running)
+                        if (ScInfo.State == Vmomi.TaskInfo.State.Queued ||
+                            ScInfo.State == Vmomi.TaskInfo.State.Running)
                         {
                             list.RemoveAt(i);
                             continue;
@@ -3278,7 +3278,7 @@ namespace VpxClient.Common.Util
                 return false;
             }
 
-            return ((false == hostNode.InMaintenanceMode) && (hostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.connected)
+            return ((false == hostNode.InMaintenanceMode) && (hostNode.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected)
                 && (CheckPrivilegeOnEntity(hostEntity, VmomiSupport.PrivilegeIds.VirtualMachine.Inventory.Create)));
         }
 
@@ -3350,7 +3350,7 @@ namespace VpxClient.Common.Util
             }
 
             VmomiSupport.MethodNameISet disabledMethods = Vmomi.Directory.Instance.PermissionsManager.MethodsDisabledOnEntity(rootPool);
-            return ((host.ConnectionState == Vmomi.HostSystem.ConnectionState.connected) && (!(host.ParentNode.ManagedObject is Vmomi.ClusterComputeResource))
+            return ((host.ConnectionState == Vmomi.HostSystem.ConnectionState.Connected) && (!(host.ParentNode.ManagedObject is Vmomi.ClusterComputeResource))
                 && (host.Capability != null) && (host.Capability.RecursiveResourcePoolsSupported)
                 && HasPrivilege(rootPool, disabledMethods, VmomiSupport.MetaTypes.Vmomi.ResourcePool.CreateResourcePool, VmomiSupport.PrivilegeIds.Resource.CreatePool));
         }

@@ -29,7 +29,7 @@ namespace VpxClient.Common.Util
          // DateTime.MinValue and the span is huge.
          ts = new TimeSpan(endTime.Ticks - mStartTime.Ticks);
          VirtualInfrastructure.Utils.Log.Trace("Job " + mDesc + " time: " + ts.TotalMilliseconds + "ms",
-            "prof", VirtualInfrastructure.Utils.Log.TraceType.Profiler);
+            "prof", VirtualInfrastructure.Utils.Log.TraceType.Profiling);
          return ts;
       }
    }

@@ -174,12 +174,12 @@ namespace VpxClient.DatastoreBrowserClient.Private
 
         public Boolean CheckDeleteFilePermission()
         {
-            Boolean hasPriv = VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, PrivilegeIds.Datastore.DeleteFile);
+            Boolean hasPriv = VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, VmomiSupport.PrivilegeIds.Datastore.DeleteFile);
             return hasPriv;
         }
         public Boolean CheckBrowsePermission()
         {
-            Boolean hasPriv = VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, PrivilegeIds.Datastore.Browse);
+            Boolean hasPriv = VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, VmomiSupport.PrivilegeIds.Datastore.Browse);
             return hasPriv;
         }
 

@@ -13,6 +13,7 @@ namespace EvteTo.CustomControls
 	public class ItemInfo
 	{
 		public object Tag;
+		public object ID;
 		public ItemStyle Style;
 		public ListViewItem ParentItem;
 		internal Hashtable Objects = new Hashtable();

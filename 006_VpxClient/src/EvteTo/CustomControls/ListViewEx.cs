@@ -1000,9 +1000,17 @@ namespace EvteTo.CustomControls
 			return true;
 		}
 
+		/// <summary>
+		/// Removes the selected rows from the list; true when there were any. Lists that delete
+		/// on the server override this.
+		/// </summary>
 		public virtual bool DoDelete()
 		{
-			return false;
+			ListViewItem[] items = new ListViewItem[SelectedItems.Count];
+			SelectedItems.CopyTo(items, 0);
+			foreach (ListViewItem item in items)
+				RemoveItem(item, true);
+			return items.Length > 0;
 		}
 
 		public virtual void DoRefresh()

@@ -426,6 +426,15 @@ namespace EvteTo.CustomControls
 			}
 		}
 
+		/// <summary>
+		/// Moves every button by dx, dy from where it stands.
+		/// </summary>
+		public void DoAutoArrangeButtons(int dx, int dy)
+		{
+			foreach (ButtonEx b in mButtons)
+				b.Location = new Point(b.Location.X + dx, b.Location.Y + dy);
+		}
+
 		public void DoAutoArrangeControls()
 		{
 			DoAutoArrangeButtons();

@@ -181,7 +181,7 @@ namespace VpxClient.Host.SystemLog
 
       //Constants
       private static readonly string FORMAT_PLAIN =
-         TypeOps.ServerGivenEnumName ((Vmomi.DiagnosticManager.LogDescriptor.Format.PLAIN));
+         TypeOps.ServerGivenEnumName ((Vmomi.DiagnosticManager.LogDescriptor.Format.Plain));
 
       //Varibles
       /** Will hole the currently displayed log descriptor */

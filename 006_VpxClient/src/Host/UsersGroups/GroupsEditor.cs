@@ -5,6 +5,7 @@ using System.Collections;
 using System.Windows.Forms;
 
 using VmomiSupport;
+using PrivilegeIds = VmomiSupport.PrivilegeIds;
 using Vim = Vmomi;
 
 using VpxClient.Common;

@@ -565,11 +565,11 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 						{
 							// The server is given its own spelling of the access mode, not the
 							// .NET enum name.
-							flag = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.readOnly);
+							flag = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.ReadOnly);
 						}
 						else
 						{
-							flag = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.readWrite);
+							flag = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.ReadWrite);
 						}
 						nas.AccessMode = flag;
 						this.mDatastoreSystem.CreateNasDatastore(nas, new VirtualInfrastructure.MethodInvocationReturnHandler(global::VpxClient.Common.Util.AsyncError.Handler));

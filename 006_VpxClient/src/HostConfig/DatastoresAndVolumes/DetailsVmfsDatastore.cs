@@ -88,7 +88,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
          if (mStorage == null)
             return;
 
-         Vmomi.Datastore.Info dsinfo = info.datastore;
+         Vmomi.Datastore.Info dsinfo = info.info;
          Vmomi.Datastore.Summary dssummary = info.summary;
          Vmomi.Host.VmfsVolume vmfsVolume = (Vmomi.Host.VmfsVolume)info.fsv;
 
@@ -198,9 +198,9 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
                      // only to the total.
                      foreach (Vmomi.Host.MultipathInfo.Path path in mpLun.Path) {
                         numOfAllPaths++;
-                        if (path.PathState == Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.disabled))
+                        if (path.PathState == Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.Disabled))
                            disabledPaths++;
-                        else if (path.PathState == Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.dead))
+                        else if (path.PathState == Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.Dead))
                            brokenPaths++;
                      }
 

@@ -94,7 +94,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 
          Vmomi.Core.PropertyCollector.PropertySpec    datastorePSpec     = Vmomi.Core.PropertyCollector.PropertySpec.NewInstance();
          datastorePSpec.Type = typeof(Vmomi.Datastore);
-         datastorePSpec.PathSet.Append(Vmomi.Datastore.PropertyPath.Info_);
+         datastorePSpec.PathSet.Append(VmomiSupport.MetaTypes.Vmomi.Datastore.PropertyPath.Info_);
 
 
          Vmomi.Core.PropertyCollector.ObjectSpec oSpec = Vmomi.Core.PropertyCollector.ObjectSpec.NewInstance();
@@ -102,7 +102,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 
          Vmomi.Core.PropertyCollector.PropertySpec pSpec = Vmomi.Core.PropertyCollector.PropertySpec.NewInstance();
          pSpec.Type = typeof(Vmomi.Host.StorageSystem);
-         pSpec.PathSet.Append(Vmomi.Host.StorageSystem.PropertyPath.StorageDeviceInfo);
+         pSpec.PathSet.Append(VmomiSupport.MetaTypes.Vmomi.Host.StorageSystem.PropertyPath.StorageDeviceInfo);
 
 
          fspec.ObjectSet.Append(dsOSpec);
@@ -124,7 +124,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          {
             foreach(Vmomi.Core.PropertyCollector.Change change in oUpdate.ChangeSet)
             {
-               if (change.Name == Vmomi.Datastore.PropertyPath.Info_)
+               if (change.Name == VmomiSupport.MetaTypes.Vmomi.Datastore.PropertyPath.Info_)
                {
                   Vmomi.Datastore.Info info = (Vmomi.Datastore.Info)change.Val;
                   if (info is Vmomi.Host.VmfsDatastoreInfo)
@@ -133,7 +133,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
                      mVmfs = (info as Vmomi.Host.VmfsDatastoreInfo).Vmfs;
                   }
                }
-               else if (change.Name == Vmomi.Host.StorageSystem.PropertyPath.StorageDeviceInfo)
+               else if (change.Name == VmomiSupport.MetaTypes.Vmomi.Host.StorageSystem.PropertyPath.StorageDeviceInfo)
                {
                   mStorage = (Vmomi.Host.StorageDeviceInfo)change.Val;
                   // Path management and extending need the storage device info, so both buttons
@@ -405,22 +405,22 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
                   Image image = null;
                   // Path states are compared as the server's enum name strings. Any state not
                   // listed here is shown as Unknown with the disabled icon.
-                  if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.active))
+                  if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.Active))
                   {
                      image = Resource.GetImage("hostConfig/storage/path-active");
                      text = Resource.GetString("DatastoresAndVolumes.FormDatastoreDetails.Active");
                   }
-                  else if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.standBy))
+                  else if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.Standby))
                   {
                      image = Resource.GetImage("hostConfig/storage/path-standby");
                      text = Resource.GetString("DatastoresAndVolumes.FormDatastoreDetails.Standby");
                   }
-                  else if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.disabled))
+                  else if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.Disabled))
                   {
                      image = Resource.GetImage("hostConfig/storage/path-disabled");
                      text = Resource.GetString("DatastoresAndVolumes.FormDatastoreDetails.Disabled");
                   }
-                  else if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.dead))
+                  else if (path.PathState == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.MultipathInfo.PathState.Dead))
                   {
                      image = Resource.GetImage("hostConfig/storage/path-dead");
                      text = Resource.GetString("DatastoresAndVolumes.FormDatastoreDetails.Dead");

@@ -422,6 +422,49 @@ namespace VpxClient.HostConfig.EthernetVSwitches
          this.ResumeLayout(false);
 
       }
+      /// <summary>
+      /// Stacks each switch in mBottomPanel: its header with the Edit and Remove links at the
+      /// right, then its diagram, 16 pixels above the next switch. The refresh link follows the
+      /// panel, and the page's minimum size grows to hold it all.
+      /// </summary>
+      private void LayoutSwitches()
+      {
+         int width = Math.Max(mBottomPanel.Width, Width - mBottomPanel.Left - 8);
+         foreach (VSwitchControl sw in mSwitches)
+         {
+            width = Math.Max(width, sw.MinimumSize.Width);
+         }
+
+         int y = 0;
+         for (int i = 0; i < mSwitches.Count; i++)
+         {
+            HeaderLabel lbl = (HeaderLabel)mSwitchHeaders[i];
+            VpxClient.HostConfig.LinkButton removeLink = (VpxClient.HostConfig.LinkButton)mRemoveLinks[i];
+            VpxClient.HostConfig.LinkButton editLink = (VpxClient.HostConfig.LinkButton)mEditLinks[i];
+            VSwitchControl sw = (VSwitchControl)mSwitches[i];
+
+            lbl.Location = new Point(0, y);
+            lbl.Width = width;
+            removeLink.Location = new Point(width - removeLink.Width, y);
+            editLink.Location = new Point(removeLink.Left - editLink.Width - 8, y);
+            // The links sit on the header line, above it in the z-order.
+            removeLink.BringToFront();
+            editLink.BringToFront();
+            y += Math.Max(lbl.Height, removeLink.Height) + 4;
+
+            sw.Location = new Point(0, y);
+            sw.Size = new Size(width, sw.MinimumSize.Height);
+            y += sw.Height + 16;
+         }
+
+         mBottomPanel.Size = new Size(width, Math.Max(y, 0));
+         mRefreshBtn.Top = mBottomPanel.Bottom + 6;
+
+         mMinSize = new Size(Math.Max(mMinWidth, mBottomPanel.Right + 8),
+            Math.Max(mMinHeight, mRefreshBtn.Bottom + 8));
+         Size = new Size(Math.Max(Width, mMinSize.Width), Math.Max(Height, mMinSize.Height));
+      }
+
       private void vSwitch_SizeChanged(object source)
       {
          LayoutSwitches();

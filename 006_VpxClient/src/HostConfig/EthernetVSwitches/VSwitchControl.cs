@@ -39,6 +39,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
 
 		private Hashtable mNetworks = null;
 		private bool mShowVMs = false;
+		private bool mLayingOut = false;
 
 		public ArrayList PortGroups
 		{
@@ -134,6 +135,70 @@ namespace VpxClient.HostConfig.EthernetVSwitches
 				InitPortGroups();
 				InitAdapters();
 				LayoutDiagram();
+			}
+		}
+
+		/// <summary>
+		/// Shared by both constructors: builds the control, its images and the diagram.
+		/// </summary>
+		private void Init()
+		{
+			SetStyle(ControlStyles.DoubleBuffer | ControlStyles.AllPaintingInWmPaint |
+				ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+			InitializeComponent();
+			// The port group rows take their images from mImages, so the images come first.
+			InitImages();
+			RefreshDiagram();
+		}
+
+		/// <summary>
+		/// Places the port groups on the left, the switch bar in the middle and the adapter box to
+		/// its right, then sets the minimum size and moves the port group buttons. The port groups
+		/// take any width beyond the minimum.
+		/// </summary>
+		private void LayoutDiagram()
+		{
+			// OnResize calls this while InitializeComponent runs, before there is anything to lay
+			// out; AdapterBox.GetSize may grow the control, which calls it again.
+			if (mPortGroups == null || mAdapters == null || mLayingOut)
+				return;
+			mLayingOut = true;
+			try
+			{
+				// The info and collapse buttons sit 20 pixels left of the port group boxes.
+				int left = mbHasButtons ? SwitchLayout.PortGroupRightGutter + 4 : SwitchLayout.SwitchPadding;
+				// The port group and adapter captions straddle the top border of their boxes.
+				int top = SwitchLayout.BorderSize;
+
+				int portGroupWidth = 0;
+				int portGroupHeight = 0;
+				foreach (PortGroupControl pg in mPortGroups)
+				{
+					Size sz = pg.GetSize();
+					portGroupWidth = Math.Max(portGroupWidth, sz.Width);
+					portGroupHeight += sz.Height;
+				}
+				Size adapterSize = mAdapters.GetSize();
+
+				int fixedWidth = left + SwitchLayout.SwitchPadding + SwitchLayout.SwitchWidth +
+					SwitchLayout.SwitchPadding + adapterSize.Width + SwitchLayout.BorderSize;
+				int height = Math.Max(portGroupHeight, adapterSize.Height);
+
+				mMinSize = new Size(fixedWidth + portGroupWidth, top + height + SwitchLayout.BorderSize);
+				portGroupWidth = Math.Max(portGroupWidth, Width - fixedWidth);
+
+				mPortGroupRect = new Rectangle(left, top, portGroupWidth, portGroupHeight);
+				mSwitchRect = new Rectangle(left + portGroupWidth + SwitchLayout.SwitchPadding, top,
+					SwitchLayout.SwitchWidth, height);
+				mSwitchCenter = new Point(mSwitchRect.Left + mSwitchRect.Width / 2,
+					mSwitchRect.Top + mSwitchRect.Height / 2);
+
+				LayoutButtons();
+				Invalidate();
+			}
+			finally
+			{
+				mLayingOut = false;
 			}
 		}
 

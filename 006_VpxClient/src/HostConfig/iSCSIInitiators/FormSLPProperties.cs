@@ -99,7 +99,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 				// Check DHCP option
 				if (mDiscProps.SlpDiscoveryMethod_ == 
-					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodDhcp))
+					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpDhcp))
 				{
 					mUseDHCPRadioButton.Checked = true;
 					return;
@@ -107,7 +107,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 				// Check agent option
 				if (mDiscProps.SlpDiscoveryMethod_ == 
-					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodSlp))
+					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpManual))
 				{
 					mUseAgentRadioButton.Checked = true;
 					return;
@@ -115,7 +115,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 				// Check Multicast option
 				if (mDiscProps.SlpDiscoveryMethod_ == 
-					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodMulticast))
+					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpAutoMulticast))
 				{
 					mUseMulticastRadioButton.Checked = true;
 					return;
@@ -123,7 +123,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 				// Check Broadcast option
 				if (mDiscProps.SlpDiscoveryMethod_ == 
-					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodBroadcast))
+					TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpAutoUnicast))
 				{
 					mUseBroadcastRadioButton.Checked = true;
 					return;
@@ -147,19 +147,19 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 	
 			if (mUseDHCPRadioButton.Checked)
 			{
-				mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName((Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodDhcp));
+				mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName((Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpDhcp));
 			}
 			else if (mUseAgentRadioButton.Checked)
 			{
-			    mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodSlp);
+			    mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpManual);
 			}
 			else if (mUseMulticastRadioButton.Checked)
 			{
-				mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName((Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodMulticast));
+				mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName((Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpAutoMulticast));
 			}
 			else if (mUseBroadcastRadioButton.Checked)
 			{
-				mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName((Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.discoveryMethodBroadcast));
+				mDiscProps.SlpDiscoveryMethod_ = TypeOps.ServerGivenEnumName((Vmomi.Host.InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpAutoUnicast));
 			}
 		}	// InitDiscProps
 

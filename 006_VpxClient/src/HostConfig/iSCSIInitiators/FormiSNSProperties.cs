@@ -80,19 +80,19 @@ namespace VpxClient.HostConfig.iSCSIInitiators
                return;
             }
             
-            if (mDiscProps.ISnsDiscoveryMethod_ == TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.dhcp)) {
+            if (mDiscProps.ISnsDiscoveryMethod_ == TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsDhcp)) {
                mDHCPRadioButton.Checked = true;
                return;                     
             }
             
-            if (mDiscProps.ISnsDiscoveryMethod_ == TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.slp)) {
+            if (mDiscProps.ISnsDiscoveryMethod_ == TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsSlp)) {
                mSLPRadioButton.Checked = true;
                return;
             }
             
-            // The server method "none" means a server is typed in by hand, so it selects the text
+            // The static method means a server is typed in by hand, so it selects the text
             // box option.
-            if (mDiscProps.ISnsDiscoveryMethod_ == TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.none)) {
+            if (mDiscProps.ISnsDiscoveryMethod_ == TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsStatic)) {
                mUseServerRadioButton.Checked = true;
             }
          }
@@ -111,17 +111,17 @@ namespace VpxClient.HostConfig.iSCSIInitiators
          mDiscProps.ISnsDiscoveryEnabled = !mNoiSNSRadioButton.Checked;
                            
          if (mDHCPRadioButton.Checked) {
-            mDiscProps.ISnsDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.dhcp);
+            mDiscProps.ISnsDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsDhcp);
             return;
          }
          
          if (mSLPRadioButton.Checked) {
-            mDiscProps.ISnsDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.slp);
+            mDiscProps.ISnsDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsSlp);
             return;
          }
          
          if (mUseServerRadioButton.Checked) {
-            mDiscProps.ISnsDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.none);
+            mDiscProps.ISnsDiscoveryMethod_ = TypeOps.ServerGivenEnumName(Vmomi.Host.InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsStatic);
          }
       }
 

@@ -290,7 +290,7 @@ using VpxGlobals = VpxClient.Common.Globals;
 
                foreach(Vmomi.Core.PropertyCollector.Change change in objUpdate.ChangeSet)
                {
-                  if (Vmomi.Core.PropertyCollector.Change.Op.assign == change.Op_)
+                  if (Vmomi.Core.PropertyCollector.Change.Op.Assign == change.Op_)
                   {
                      if (VmomiSupport.MetaTypes.Vmomi.HostSystem.PropertyPath.Summary.RebootRequired == change.Name)
                      {
@@ -298,7 +298,7 @@ using VpxGlobals = VpxClient.Common.Globals;
                         bool rebootRequired = (bool)change.Val;	
                         // A reboot warning is shown only when a modify changes the recorded state
                         // to true. Repeated true values and true-to-false changes stay silent.
-                        if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.modify)
+                        if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Modify)
                         {
                            if (mInitRebootNeededState != rebootRequired)
                            {
@@ -312,7 +312,7 @@ using VpxGlobals = VpxClient.Common.Globals;
                               }
                            }
                         }
-                        else if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.enter)
+                        else if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Enter)
                         {
                            // An enter update delivers the current host state when the filter
                            // starts. It is recorded as the baseline without a warning.
@@ -321,7 +321,7 @@ using VpxGlobals = VpxClient.Common.Globals;
                      }
                      else if (change.Name == VmomiSupport.MetaTypes.Vmomi.HostSystem.PropertyPath.Config.StorageDevice)
                      {
-                        if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.modify)
+                        if (objUpdate.Kind_ == Vmomi.Core.PropertyCollector.ObjectUpdate.Kind.Modify)
                         {
                            string deviceID;
                            // With no adapter set, the lookup falls back to "vmhba40", the same

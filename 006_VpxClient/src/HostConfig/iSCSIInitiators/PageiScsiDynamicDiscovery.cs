@@ -175,7 +175,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 			// label keeps its earlier text.
 			if ( props.ISnsDiscoveryMethod_ ==
 				TypeOps.ServerGivenEnumName(
-				InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.iSnsDhcp))
+				InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsDhcp))
 			{
 				miSNSStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.DHCP_iSNS");
 				return;
@@ -183,7 +183,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 			
 			if ( props.ISnsDiscoveryMethod_ ==
 				TypeOps.ServerGivenEnumName(
-					InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.iSnsSlp))
+					InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsSlp))
 			{
 				miSNSStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.SLP_iSNS");
 				return;
@@ -191,7 +191,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 			if ( props.ISnsDiscoveryMethod_ == 
 				TypeOps.ServerGivenEnumName(
-					InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.iSnsStatic))
+					InternetScsiHba.DiscoveryProperties.ISnsDiscoveryMethod.IsnsStatic))
 			{
 				miSNSStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.Specified_iSNS");
 				return;
@@ -227,14 +227,14 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 			if ( props.SlpDiscoveryMethod_ == 
 				TypeOps.ServerGivenEnumName(
-				InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.slpDhcp))
+				InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpDhcp))
             {
 				mSLPStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.DHCP_Discovery");
 			}
 
 			if ( props.SlpDiscoveryMethod_ == 
 				TypeOps.ServerGivenEnumName(
-					InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.slpAutoUnicast))
+					InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpAutoUnicast))
 			{
 				mSLPStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.Broadcasting");
 				bStatic = false;
@@ -242,7 +242,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 			if ( props.SlpDiscoveryMethod_ == 
 				TypeOps.ServerGivenEnumName(
-				InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.slpAutoMulticast))
+				InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpAutoMulticast))
 			{
 				mSLPStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.Multicasting");
 				bStatic = false;
@@ -250,7 +250,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 
 			if ( props.SlpDiscoveryMethod_ == 
 				TypeOps.ServerGivenEnumName(
-					InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.slpStatic))
+					InternetScsiHba.DiscoveryProperties.SlpDiscoveryMethod.SlpManual))
 			{
 				mSLPStatus.Text = Resource.GetString("HostConfig.iSCSIInitiators.Specified_Discovery");
 			}

@@ -466,7 +466,7 @@ namespace VpxClient.VMConfig.HWzInternals
 					// Counts only specs whose device type matches exactly; subclasses are not
 					// counted. Specs with any operation other than remove count, including edits
 					// of devices already present.
-					if ((specDeviceType == deviceType) && (deviceSpec.Operation_ != Device.VirtualDeviceSpec.Operation.remove))
+					if ((specDeviceType == deviceType) && (deviceSpec.Operation_ != Device.VirtualDeviceSpec.Operation.Remove))
 					{
 						++deviceCount;
 					}

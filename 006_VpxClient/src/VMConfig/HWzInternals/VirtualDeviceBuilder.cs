@@ -271,7 +271,7 @@ namespace VpxClient.VMConfig.HWzInternals
 
             Vmomi.Vm.Device.VirtualDeviceSpec deviceSpec = Vmomi.Vm.Device.VirtualDeviceSpec.NewInstance();
             deviceSpec.Device = device;
-            deviceSpec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.add;
+            deviceSpec.Operation_ = (Vmomi.Vm.Device.VirtualDeviceSpec.OperationOptional)Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Add;
             deviceSpec.FileOperation_ = this.FileOperation;
 
             Tracer.TraceTodo( "Operation Add or Create" );
@@ -293,13 +293,12 @@ namespace VpxClient.VMConfig.HWzInternals
                 return mFileOperation;
             }
 
-            // The NA default is replaced by value on the very next line, so afterwards the field
+            // The null default is replaced by value on the very next line, so afterwards the field
             // always equals value, including null.
             set
             {
                 if( object.ReferenceEquals( null, mFileOperation ) ) {
-                    mFileOperation = (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional)
-                        Vmomi.Vm.Device.VirtualDeviceSpec.FileOperation.NA;
+                    mFileOperation = (Vmomi.Vm.Device.VirtualDeviceSpec.FileOperationOptional) null;
                 }
                 mFileOperation = value;
             }
@@ -444,7 +443,7 @@ namespace VpxClient.VMConfig.HWzInternals
             // operation is not remove is returned, whatever its type.
             foreach (Vmomi.Vm.Device.VirtualDeviceSpec spec in this.VirtualContext.OutputDeviceSpecs.DeviceChange )
             {
-                 if( Vmomi.Vm.Device.VirtualDeviceSpec.Operation.remove != spec.Operation_ ) {  // not remove 
+                 if( Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove != spec.Operation_ ) {  // not remove 
                     devices.Add( spec.Device );
                 }
             }

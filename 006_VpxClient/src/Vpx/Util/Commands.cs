@@ -322,7 +322,7 @@ namespace Vpx.Util {
                   entityName = "Import template " + name + " from file " + srcCfgPath;
                   // An import has no source object, so the schedule is attached to the root group
                   // read from /vpx/global/rootGroup.
-                  cmd.AddParameter("entity", ctx.get_Value("/vpx/global/rootGroup"));
+                  cmd.AddParameter("entity", (string)ctx.get_Value("/vpx/global/rootGroup"));
                   cmd.AddTaskArgument(taskDeclPath, "in/copyToRepository/", copyToRepository);
                   cmd.AddTaskArgument(taskDeclPath, "in/description/", description);
                   cmd.AddTaskArgument(taskDeclPath, "in/name/", name);
@@ -544,8 +544,8 @@ namespace Vpx.Util {
                Log.Trace("Warning - Command.Group.Remove is trying to remove a non existing group ( " + group + " )");
                return;
             }
-            Command cmd = new Command(ctx, ctx.get_Value(group + "parent"), "remove");
-            cmd.AddParameter("name", ctx.get_Value(group + "conf/name"));
+            Command cmd = new Command(ctx, (string)ctx.get_Value(group + "parent"), "remove");
+            cmd.AddParameter("name", (string)ctx.get_Value(group + "conf/name"));
             cmd.Execute();
          }
 
@@ -588,8 +588,8 @@ namespace Vpx.Util {
                Log.Trace("Warning - Command.Farm.Remove is trying to remove a non existing farm ( " + farm + " )");
                return;
             }
-            Command cmd = new Command(ctx, ctx.get_Value(farm + "parent"), "remove");
-            cmd.AddParameter("name", ctx.get_Value(farm + "conf/name"));
+            Command cmd = new Command(ctx, (string)ctx.get_Value(farm + "parent"), "remove");
+            cmd.AddParameter("name", (string)ctx.get_Value(farm + "conf/name"));
             cmd.Execute();
          }
 
@@ -732,7 +732,7 @@ namespace Vpx.Util {
 
          public static void AddVpxUser(VmdbContext ctx, string hostRef, string username, string password, string port, string vpxUsername, string vpxPassword) {
             Command cmd = new Command(ctx, "/vpx/global/", "setupVpxUserOnHost");
-            cmd.AddParameter("name", ctx.get_Value(hostRef + "conf/name"));
+            cmd.AddParameter("name", (string)ctx.get_Value(hostRef + "conf/name"));
             cmd.AddParameter("username", username);
             cmd.AddParameter("password", password);
             cmd.AddParameter("port", port);
@@ -769,8 +769,8 @@ namespace Vpx.Util {
             }
             // Removal is requested from the parent, by name. removeOnDisk "1" also deletes the
             // files on disk.
-            Command cmd = new Command(ctx, ctx.get_Value(vmgroup + "parent"), "remove");
-            cmd.AddParameter("name", ctx.get_Value(vmgroup + "conf/name"));
+            Command cmd = new Command(ctx, (string)ctx.get_Value(vmgroup + "parent"), "remove");
+            cmd.AddParameter("name", (string)ctx.get_Value(vmgroup + "conf/name"));
             cmd.AddParameter("removeOnDisk", removeOnDisk ? "1" : "0");
 
             if(handler != null) {
@@ -901,8 +901,8 @@ namespace Vpx.Util {
                Log.Trace("Warning - Command.Vm.Remove is trying to remove a non existing VM ( " + vmPath + " )");
                return;
             }
-            Command cmd = new Command(ctx,ctx.get_Value(vmPath+"parent"),"remove");
-            cmd.AddParameter("name", ctx.get_Value(vmPath+"conf/name"));
+            Command cmd = new Command(ctx,(string)ctx.get_Value(vmPath+"parent"),"remove");
+            cmd.AddParameter("name", (string)ctx.get_Value(vmPath+"conf/name"));
             cmd.AddParameter("removeOnDisk", deleteFromDisk ? "1" : "0");
             cmd.CommandExecuted += handler;
             cmd.ExecuteAsync();
@@ -1218,7 +1218,7 @@ namespace Vpx.Util {
             cmd.Execute();
 
             string cur = cmd.ResultPath;
-            domain = ctx.get_Value(cur + "domain");
+            domain = (string)ctx.get_Value(cur + "domain");
 
             cmd.Finish();
          }

@@ -28,11 +28,11 @@ namespace Vpx.Util
                 FormatedFile file = null;
               switch ( saveFormat )
               {
-                  case 3: file = new HtmlFile(fileName, 3, false, null, "");
+                  case 3: file = new HtmlFile(fileName, 3, false, null);
                           break;
-                  case 4: file = new CsvFile(fileName, 3, "");
+                  case 4: file = new CsvFile(fileName, 3);
                           break;
-                  case 2: file = new ExcelFile(fileName, 3, false, "");
+                  case 2: file = new ExcelFile(fileName, 3, false);
                           break;
                   case 5: {
                               ListDictionary listDictionary = new ListDictionary();
@@ -40,12 +40,12 @@ namespace Vpx.Util
                               listDictionary.Add("tagName", "event");
                               listDictionary.Add("from", from);
                               listDictionary.Add("to", to);
-                              file = new XmlFile(fileName, 3, listDictionary, "");
+                              file = new XmlFile(fileName, 3, listDictionary);
                               break;
                           }
                   case 1:
                   default : 
-                          file = new TextFile(fileName, 3, "");
+                          file = new TextFile(fileName, 3);
                           break;
               }
 

@@ -361,6 +361,16 @@ namespace Vpx.Util
            return mStatusPath;
         }
 
+        // Asynchronous. Returns once the command is written; CommandExecuted is raised from the
+        // status callback when the command is done or has failed.
+        public void ExecuteAsync()
+        {
+            mAsync = true;
+            m_eventHandler = new VMDBCOMLib._IVmdbContextEvents_CallbackEventHandler( OnVmdbContext );
+            mCtx.Callback += m_eventHandler;
+            ExecuteHelper();
+        }
+
         public void ExecuteHelper()
         {
             // The caller's CurrentPath is changed below and restored in the finally block.

@@ -209,7 +209,7 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
                 if (null == mDrsVmConfigInfo.Behavior)
                 {
                     // A remove is sent only for a VM the server already had an entry for.
-                    reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.remove;
+                    reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.Remove;
                     reconfigureSpec.RemoveKey = mDrsVmConfigInfo.Key;
                     // Upgrade2.0 : only key could validly be part of the entry
                     // server requires that a remove be accompanied with only
@@ -219,13 +219,13 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
                 else
                 {
                     // must make the entry editable prior to changing it
-                    reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.edit;
+                    reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.Edit;
                 }
             }
             else
             {
                 // A VM with no server entry always gets add.
-                reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.add;
+                reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.Add;
             }
 
             return reconfigureSpec;

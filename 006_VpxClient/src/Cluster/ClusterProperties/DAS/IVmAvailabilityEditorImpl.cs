@@ -51,7 +51,7 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
                     entry = VmomiVb.Cluster.DasVmConfigInfo.NewInstance();
                     entry.Key = vm;
                     // must set the defaults explicitly since we they are null and will not exist on client after ValueClone()
-                    entry.RestartPriority = VmomiVb.Cluster.DasVmConfigInfo.Priority.medium;
+                    entry.RestartPriority = VmomiVb.Cluster.DasVmConfigInfo.Priority.Medium;
                     entry.PowerOffOnIsolation = true;
                     // Defaults are appended before the master is cloned, so in incremental mode
                     // they do not count as changes. Example: priority medium with power-off true
@@ -101,11 +101,11 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
                         // the Initialize loops, so the unbox finds a value.
                         if ( !(bool)mExistingInfos[configInfo.Key.Suid] ) 
                         {
-                            spec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.add;
+                            spec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.Add;
                         }
                         else 
                         {
-                            spec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.edit;
+                            spec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.Edit;
                         }
                         reconfigureSpec.Append( spec );
                     }

@@ -46,11 +46,11 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
             // No behavior means the VM follows the cluster default.
             if(null == behavior)
                 return Level.Default;
-            if(DrsConfigInfo.DrsBehavior.fullyAutomated == behavior)
+            if(DrsConfigInfo.DrsBehavior.FullyAutomated == behavior)
                 return Level.Automated;
-            if(DrsConfigInfo.DrsBehavior.partiallyAutomated == behavior)
+            if(DrsConfigInfo.DrsBehavior.PartiallyAutomated == behavior)
                 return Level.PartiallyAutomated;
-            if(DrsConfigInfo.DrsBehavior.manual == behavior)
+            if(DrsConfigInfo.DrsBehavior.Manual == behavior)
                 return Level.Manual;
             // Any behavior other than the three known ones throws.
             throw new ApplicationException("Illegal Drs Behavior specified");
@@ -80,11 +80,11 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
                 case Level.Default:
                     return null;
                 case Level.Automated:
-                    return DrsConfigInfo.DrsBehavior.fullyAutomated;
+                    return DrsConfigInfo.DrsBehavior.FullyAutomated;
                 case Level.Manual:
-                    return DrsConfigInfo.DrsBehavior.manual;
+                    return DrsConfigInfo.DrsBehavior.Manual;
                 case Level.PartiallyAutomated:
-                    return DrsConfigInfo.DrsBehavior.partiallyAutomated;
+                    return DrsConfigInfo.DrsBehavior.PartiallyAutomated;
                 case Level.Disabled:
                     enabled = false;
                     return null;

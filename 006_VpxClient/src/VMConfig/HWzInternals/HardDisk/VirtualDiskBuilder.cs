@@ -531,7 +531,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
             case CreateDiskOptions.CreateDisk:
                 // A new disk and a mapped LUN both need a file created on the server; for a LUN
                 // this is the mapping file.
-                FileOperation = (VirtualDeviceSpec.FileOperationOptional) VirtualDeviceSpec.FileOperation.create;
+                FileOperation = (VirtualDeviceSpec.FileOperationOptional) VirtualDeviceSpec.FileOperation.Create;
                 backingInfo = BuildFileBackingInfo();
                 break;
             case CreateDiskOptions.ReuseDisk:
@@ -539,7 +539,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
                 backingInfo = BuildExistingFileBackingInfo();
                 break;
             case CreateDiskOptions.MappedLun:
-                FileOperation = (VirtualDeviceSpec.FileOperationOptional) VirtualDeviceSpec.FileOperation.create;
+                FileOperation = (VirtualDeviceSpec.FileOperationOptional) VirtualDeviceSpec.FileOperation.Create;
                 backingInfo = BuildRawDiskMappingVer1BackingInfo();
                 break;
             case CreateDiskOptions.UnmappedLun:
@@ -678,9 +678,9 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
             // CompatibilityType.None leaves CompatibilityMode unset on the backing. The switch
             // starts at Physical.
             if (CompatibilityMode == CompatibilityType.Virtual) {
-                backingInfo.CompatibilityMode = TypeOps.ServerGivenEnumName(VirtualDiskOption.CompatibilityMode.virtualMode);
+                backingInfo.CompatibilityMode = TypeOps.ServerGivenEnumName(VirtualDiskOption.CompatibilityMode.VirtualMode);
             } else if (CompatibilityMode == CompatibilityType.Physical) {
-                backingInfo.CompatibilityMode = TypeOps.ServerGivenEnumName(VirtualDiskOption.CompatibilityMode.physicalMode);
+                backingInfo.CompatibilityMode = TypeOps.ServerGivenEnumName(VirtualDiskOption.CompatibilityMode.PhysicalMode);
             } else {
                 VpxDebug.Assert(false);
             }

@@ -74,7 +74,7 @@ namespace VpxClient.VMConfig.HWzInternals.ParallelPort {
                         result = (PhysicalPortPages.Clone () as ArrayList);
                     } else if (VirtualParallelPortBuilder.BackingOptions.File == builder.BackingOption) {
                         result = (FileBackingPages.Clone () as ArrayList);
-                    } else if (VirtualParallelPortBuilder.BackingOptions.Undefined == builder.BackingOption) {
+                    } else if (VirtualParallelPortBuilder.BackingOptions.None == builder.BackingOption) {
                         // Only return page one since the backing selection is undefined.
                         result.Add (page1);
                     }

@@ -234,7 +234,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS.Rules
 
 			reconfigureRuleSpec.Info = BuildRuleSpec();
 			reconfigureRuleSpec.Operation_ = BuildOperation();
-			if( Vmomi.Option.ArrayUpdateSpec.Operation.remove == reconfigureRuleSpec.Operation_ )
+			if( Vmomi.Option.ArrayUpdateSpec.Operation.Remove == reconfigureRuleSpec.Operation_ )
 			{
 				// Only a remove carries the server key. Add and edit send the rebuilt rule info
 				// instead.
@@ -254,15 +254,15 @@ namespace VpxClient.Cluster.ClusterProperties.DRS.Rules
 			Vmomi.Option.ArrayUpdateSpec.Operation operation;
 			if( MarkedForDeletion && ExistingRule)
 			{
-				operation = Vmomi.Option.ArrayUpdateSpec.Operation.remove;
+				operation = Vmomi.Option.ArrayUpdateSpec.Operation.Remove;
 			}
 			else if( !MarkedForDeletion && ExistingRule )
 			{
-				operation = Vmomi.Option.ArrayUpdateSpec.Operation.edit;
+				operation = Vmomi.Option.ArrayUpdateSpec.Operation.Edit;
 			}
 			else if( !MarkedForDeletion && !ExistingRule )
 			{
-				operation = Vmomi.Option.ArrayUpdateSpec.Operation.add;
+				operation = Vmomi.Option.ArrayUpdateSpec.Operation.Add;
 			}
 			else
 			{

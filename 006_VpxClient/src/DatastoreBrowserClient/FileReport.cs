@@ -1,0 +1,2 @@
+namespace VpxClient.DatastoreBrowserClient {
+public class FileReport { } }

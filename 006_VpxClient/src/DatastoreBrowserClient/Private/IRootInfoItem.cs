@@ -1,0 +1,2 @@
+namespace VpxClient.DatastoreBrowserClient.Private {
+public interface IRootInfoItem { } }

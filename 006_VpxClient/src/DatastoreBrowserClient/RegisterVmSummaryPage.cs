@@ -1,0 +1,2 @@
+namespace VpxClient.DatastoreBrowserClient {
+public class RegisterVmSummaryPage : VpxClient.VMConfig.NWzSummaryPage { public RegisterVmSummaryPage(VpxClient.TocWizard.TocWizard w) : base(w) {} } }

@@ -1,0 +1,2 @@
+namespace VpxClient {
+public class FormConsole : System.Windows.Forms.Form { public FormConsole(Vmomi.VirtualMachine vm) {} } }

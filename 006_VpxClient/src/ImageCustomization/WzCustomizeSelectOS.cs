@@ -1,0 +1,2 @@
+namespace VpxClient.ImageCustomization {
+public class WzCustomizeSelectOS : VpxClient.TocWizard.TocWzPage { } }

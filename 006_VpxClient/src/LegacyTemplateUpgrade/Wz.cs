@@ -1,0 +1,2 @@
+namespace VpxClient.LegacyTemplateUpgrade {
+public class Wz { } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VM {
+public class FormQuestion : System.Windows.Forms.Form { } }

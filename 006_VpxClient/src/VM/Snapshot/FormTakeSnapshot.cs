@@ -1,0 +1,2 @@
+namespace VpxClient.VM.Snapshot {
+public class FormTakeSnapshot : System.Windows.Forms.Form { } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VMConfig {
+public class CPUIDLegend : System.Windows.Forms.UserControl { } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VMConfig {
+public class HPRemoved : HardwarePage { public HPRemoved(ConfigEditor ce) : base(ce) {} } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VMConfig {
+public class NWzCustomizeInputPage : VpxClient.TocWizard.TocWzPage { public NWzCustomizeInputPage(VpxClient.TocWizard.TocWizard w) : base(w) {} } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VMConfig {
+public class OPAdvanced : GenericPage { public OPAdvanced(ConfigEditor ce) : base(ce) {} } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VMConfig {
+public class Utilities { } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VMMigration {
+public class ListViewExDiskLocator : EvteTo.CustomControls.ListViewEx { } }

@@ -1,0 +1,2 @@
+namespace VpxClient.VmTemplateOps {
+public class TemplateHostClusterPage : VpxClient.VMConfig.NWzHostClusterPage { public TemplateHostClusterPage(VpxClient.TocWizard.TocWizard w) : base(w) {} } }

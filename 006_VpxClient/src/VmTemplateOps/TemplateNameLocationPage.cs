@@ -1,0 +1,2 @@
+namespace VpxClient.VmTemplateOps {
+public class TemplateNameLocationPage : VpxClient.VMConfig.NWzNameLocPage { public TemplateNameLocationPage(VpxClient.TocWizard.TocWizard w) : base(w) {} } }

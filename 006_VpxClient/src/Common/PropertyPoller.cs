@@ -39,6 +39,19 @@ namespace VpxClient.Common
 			TimerFired, PollerStartup
 		} 
 
+		/// Polls filterSpec every interval milliseconds while Enabled and hands each result to
+		/// onPoll. Polling starts when Enabled is first set.
+		public PropertyPoller( int interval, FilterSpec filterSpec, UpdateHandler onPoll )
+		{
+			mFilterSpecArray	= new FilterSpecArray();
+			mFilterSpecArray.Append( filterSpec );
+			// Half a cycle, so a tick that comes a little early is not dropped.
+			mMinAllowedInterval	= TimeSpan.FromMilliseconds( interval / 2 );
+			mOnPoll				= onPoll;
+			InitTimer( interval );
+			NumOfPollers++;
+		}
+
 		// Add a delegate to the list of polling listeners
 		public event UpdateHandler OnPoll
 		{

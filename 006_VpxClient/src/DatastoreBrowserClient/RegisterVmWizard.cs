@@ -202,7 +202,7 @@ namespace VpxClient.DatastoreBrowserClient {
 
             // Failures are reported asynchronously through the completion callback; only
             // exceptions thrown while starting the task reach the catch below.
-            TaskMonitor.Watch(t, this.OnRegisterVmTaskCompletion, TaskMonitor.Options.None);
+            TaskMonitor.Watch(t, new TaskMonitor.TaskCompletionHandler(this.OnRegisterVmTaskCompletion), TaskMonitor.Options.None);
          }
          catch(Exception e)
          {

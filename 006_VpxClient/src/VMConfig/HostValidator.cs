@@ -45,5 +45,29 @@ namespace VpxClient.VMConfig
 			// out of maintenance.
 			return (!bInMaintenanceMode && bIsInConnectedState);
         }
+
+        /// <summary>
+        /// Checks the host a wizard of the VM wizards (NWz) is about to use: the pin host, or
+        /// the host of a standalone compute resource. A cluster without a pin host leaves the
+        /// choice to the server and passes. Any other wizard fails.
+        /// </summary>
+        public static bool ValidateHostSelection(VpxClient.TocWizard.TocWizard wizard)
+        {
+            NWz nwz = wizard as NWz;
+            if (nwz == null)
+            {
+                return false;
+            }
+            VI.HostSystem host = nwz.OutPinHost;
+            if (host == null)
+            {
+                if (nwz.OutCluster is VI.ClusterComputeResource)
+                {
+                    return true;
+                }
+                host = VpxClient.Common.Globals.Vmomi.InventoryData.HostFor[nwz.OutCluster];
+            }
+            return new HostValidator().Validate(host);
+        }
     }
 }

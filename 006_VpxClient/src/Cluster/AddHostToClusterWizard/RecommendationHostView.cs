@@ -30,6 +30,15 @@ namespace VpxClient.Cluster.AddHostToClusterWizard
 			get { return mHostList; }
 		}
 
+		/// <summary>
+		/// The list's path (ListViewData.Path).
+		/// </summary>
+		public string Path
+		{
+			get { return mHostList.Path; }
+			set { mHostList.Path = value; }
+		}
+
 		private void InitializeComponent()
 		{
 			this.mHostList = new VpxClient.HostList();

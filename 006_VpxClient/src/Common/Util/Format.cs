@@ -83,6 +83,30 @@ namespace VpxClient.Common.Util
       }
 
       /// <summary>
+      /// A byte count in memory units (steps of 1024), e.g. 1536 with precision 1 gives "1.5 KB".
+      /// </summary>
+      public static string Storage( float value, int precision )
+      {
+         return Storage( value, precision, null, null, "B", 1024 );
+      }
+
+      /// <summary>
+      /// As above for a value given in unitsIn ("k", "m", "g", "t").
+      /// </summary>
+      public static string Storage( float value, int precision, string unitsIn )
+      {
+         return Storage( value, precision, unitsIn, null, "B", 1024 );
+      }
+
+      /// <summary>
+      /// As above, shown in unitsOut unless that is null.
+      /// </summary>
+      public static string Storage( float value, int precision, string unitsIn, string unitsOut )
+      {
+         return Storage( value, precision, unitsIn, unitsOut, "B", 1024 );
+      }
+
+      /// <summary>
       /// With showLabel false this strips the unit text and the two characters before it, which are
       /// taken to be the unit letter and a separator.
       /// </summary>

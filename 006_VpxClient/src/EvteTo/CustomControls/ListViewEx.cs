@@ -642,6 +642,26 @@ namespace EvteTo.CustomControls
 			Items.Clear();
 		}
 
+		/// <summary>
+		/// baseName, or baseName followed by " 1", " 2" and so on: the first that no row, hidden
+		/// ones included, has in column index.
+		/// </summary>
+		public string GetNewName(string baseName, int index)
+		{
+			ArrayList items = AllItems();
+			string name = baseName;
+			for (int n = 1; ; n++)
+			{
+				bool taken = false;
+				foreach (ListViewItem item in items)
+					if (index < item.SubItems.Count && item.SubItems[index].Text == name)
+						taken = true;
+				if (!taken)
+					return name;
+				name = baseName + " " + n;
+			}
+		}
+
 		public virtual bool DuplicateText(string text, int index)
 		{
 			foreach (ListViewItem item in Items)

@@ -29,7 +29,15 @@ namespace VpxClient
          MemorySize,
          CpuCount,
          NicCount,
-         UpTime
+         UpTime,
+         // Columns of the host list in the license view (HostLicenseView hides them); this
+         // list has none of them, so hiding them does nothing.
+         VMs,
+         Version,
+         BuildNumber,
+         CurrUsuage,
+         cltrLbl,
+         hostModel
       }
 
       private HostList mHostList;

@@ -194,7 +194,7 @@ namespace VpxClient.Admin
          this.mHostConfigLinkLabel = new System.Windows.Forms.LinkLabel();
          this.mLicenseFeaturesList = new VpxClient.HostConfig.LicenseFeatureList();
          this.mHostViewContainer = new System.Windows.Forms.Panel();
-         this.mHostView = new VpxClient.Admin.HostView();
+         this.mHostView = new VpxClient.HostView();
          this.mImplicitFeatureList = new VpxClient.HostConfig.LicenseFeatureList();
          this.panelEdition = new System.Windows.Forms.Panel();
          this.mHostViewContainer.SuspendLayout();

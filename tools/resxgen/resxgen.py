@@ -466,6 +466,20 @@ def multiline(n):
     return n.kind == 'text' and re.search(r'Description|Comment|Notes|Details|Log|Message|Error', n.name)
 
 
+# Combo items whose text the code reads back (Helper.localizeComboValues makes string keys of it, or
+# the code compares against it): by class and control.
+ITEMS = {
+    ('FrmAclAddUser', 'mListOrderCombo'): ['Name (Descending)', 'Users First', 'Groups First'],
+    ('ExportPerfDlg', 'mCmbBxTime'): ['Current', 'Hours', 'Days', 'Weeks', 'Months'],
+    ('FormSelectMetrics', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
+    ('ExportEventsDlg', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
+    ('PolicyDefaults', 'mPromiscuousModeComboBox'): ['Reject', 'Accept'],
+    ('WzTaskSchedule', 'comboFrequency'): ['Once', 'After Startup', 'Hourly', 'Daily', 'Weekly', 'Monthly'],
+    ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
+    ('DiskCapControl', 'cmb'): ['MB', 'GB'],
+}
+
+
 def string_value(u, n, prop):
     if prop == 'Text':
         if n.name == '$this':
@@ -477,7 +491,9 @@ def string_value(u, n, prop):
         return 'All files (*.*)|*.*'
     m = re.match(r'Items(\d*)$', prop)
     if m:
-        return 'Item %d' % (int(m.group(1) or 0) + 1)
+        i = int(m.group(1) or 0)
+        items = ITEMS.get((u.cls, n.name), [])
+        return items[i] if i < len(items) else 'Item %d' % (i + 1)
     return ''       # AccessibleName/Description, tool tips, SetError texts
 
 

@@ -379,7 +379,7 @@ namespace VpxClient.DatastoreBrowserClient
       public static void Explore(Vmomi.Host.DatastoreBrowser browser) {
          try {
             if (browser != null) {
-               Vmomi.Datastore[] datastores = browser.GetDatastore();
+               Vmomi.DatastoreArray datastores = browser.GetDatastore();
                // Only the first datastore of the browser is explored; an empty array throws here
                // and is shown as an error.
                Vmomi.Datastore datastore = datastores[0];

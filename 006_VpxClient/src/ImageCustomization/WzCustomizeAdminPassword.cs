@@ -5,6 +5,7 @@ using VpxClient.TocWizard;
 using VpxClient.Common.Util;
 using VpxClient.Common.Localization;
 
+using CryptoSupport;
 using VirtualInfrastructure;
 
 namespace VpxClient.ImageCustomization

@@ -174,7 +174,7 @@ namespace VpxClient.ImageCustomization
       private bool HaveNameCheckPrivilege() 
       {
          if (Helper.CheckPrivilegeOnEntity(
-            Globals.Vmomi.InventoryData.Root.ManagedObject, 
+            (Vmomi.ManagedEntity)Globals.Vmomi.InventoryData.Root.ManagedObject, 
             VmomiSupport.PrivilegeIds.VirtualMachine.Provisioning.ReadCustSpecs))
          {
             return true;
@@ -416,7 +416,7 @@ namespace VpxClient.ImageCustomization
       private bool CheckModifyCustSpecsPrivilege()
       {
          if (Helper.CheckPrivilegeOnEntity(
-            Globals.Vmomi.InventoryData.Root.ManagedObject, 
+            (Vmomi.ManagedEntity)Globals.Vmomi.InventoryData.Root.ManagedObject, 
             VmomiSupport.PrivilegeIds.VirtualMachine.Provisioning.ModifyCustSpecs))
          {
             return true;

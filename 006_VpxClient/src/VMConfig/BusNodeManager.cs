@@ -62,9 +62,10 @@ namespace VpxClient.VMConfig
          {
             String text = (mOwner.mIsSCSI ? "SCSI (" : "IDE (") + mBus + ":" + mUnit + ")";
             VmDevice.VirtualDevice dev = CurrentDevice;
-            if( dev != null)
+            String name = (dev != null) ? mOwner.DeviceName( dev) : String.Empty;
+            if( name.Length > 0)
             {
-               text = text + " " + mOwner.DeviceName( dev);
+               text = text + " " + name;
             }
             return text;
          }

@@ -94,7 +94,7 @@ namespace VpxClient.VMConfig
       // Reset local status
       mOption = null;
       // Cleared before every scan so that options from an earlier VM or target do not carry over.
-      mOptFile = mOptDev = mOptPipe = null;
+      mOptFile = null; mOptDev = null; mOptPipe = null;
       // Don't fail by dereferencing null
       if (mCE.VM != null) {
         foreach (Vm.Device.VirtualDeviceOption option in mCE.Options.HardwareOptions.VirtualDeviceOption) {

@@ -436,7 +436,7 @@ namespace VpxClient.VMConfig
          {
             // The key found for the chosen label is cast directly to the level enum, so the list's
             // keys must line up with the enum values.
-            int i = ServerEnumsList.mSharesInfoLevels.CsKey(e.Label);
+            int i = (int) ServerEnumsList.mSharesInfoLevels.CsKey(e.Label);
             shares.Level_ = (SharesInfo.Level) i;
             int share_val = 0; // assume default for all but custom
 

@@ -36,6 +36,163 @@ namespace VpxClient.VMMigration
         
         private System.ComponentModel.Container components = null;
 
+        #region Settings of the tree view
+
+        // The pages that host this control set these as on the tree view itself; they are
+        // passed through to it.
+
+        public System.Drawing.Color BorderColor
+        {
+            get { return mNavView.BorderColor; }
+            set { mNavView.BorderColor = value; }
+        }
+
+        public bool BottomSeparator
+        {
+            get { return mNavView.BottomSeparator; }
+            set { mNavView.BottomSeparator = value; }
+        }
+
+        public System.Drawing.Point ButtonsStartPosition
+        {
+            get { return mNavView.ButtonsStartPosition; }
+            set { mNavView.ButtonsStartPosition = value; }
+        }
+
+        public EvteTo.CustomControls.ButtonTextOptions ButtonTextOptions
+        {
+            get { return mNavView.ButtonTextOptions; }
+            set { mNavView.ButtonTextOptions = value; }
+        }
+
+        public bool CanHideToolbar
+        {
+            get { return mNavView.CanHideToolbar; }
+            set { mNavView.CanHideToolbar = value; }
+        }
+
+        public bool CanShowButtonsTextOptions
+        {
+            get { return mNavView.CanShowButtonsTextOptions; }
+            set { mNavView.CanShowButtonsTextOptions = value; }
+        }
+
+        public bool CanShowVMs
+        {
+            get { return mNavView.CanShowVMs; }
+            set { mNavView.CanShowVMs = value; }
+        }
+
+        public int DockPaddingExtend
+        {
+            get { return mNavView.DockPaddingExtend; }
+            set { mNavView.DockPaddingExtend = value; }
+        }
+
+        public int GapBetweenButtons
+        {
+            get { return mNavView.GapBetweenButtons; }
+            set { mNavView.GapBetweenButtons = value; }
+        }
+
+        public bool HasBorder
+        {
+            get { return mNavView.HasBorder; }
+            set { mNavView.HasBorder = value; }
+        }
+
+        public bool InsertControl
+        {
+            get { return mNavView.InsertControl; }
+            set { mNavView.InsertControl = value; }
+        }
+
+        public bool LeftSeparator
+        {
+            get { return mNavView.LeftSeparator; }
+            set { mNavView.LeftSeparator = value; }
+        }
+
+        public bool RightSeparator
+        {
+            get { return mNavView.RightSeparator; }
+            set { mNavView.RightSeparator = value; }
+        }
+
+        public VirtualInfrastructure.ManagedObject SelectedObject
+        {
+            get { return mNavView.SelectedObject; }
+            set { mNavView.SelectedObject = value; }
+        }
+
+        public bool SelectionOnlyMode
+        {
+            get { return mNavView.SelectionOnlyMode; }
+            set { mNavView.SelectionOnlyMode = value; }
+        }
+
+        public string SlidingBtnText
+        {
+            get { return mNavView.SlidingBtnText; }
+            set { mNavView.SlidingBtnText = value; }
+        }
+
+        public long StyleEx
+        {
+            get { return mNavView.StyleEx; }
+            set { mNavView.StyleEx = value; }
+        }
+
+        public bool TabStyleButtons
+        {
+            get { return mNavView.TabStyleButtons; }
+            set { mNavView.TabStyleButtons = value; }
+        }
+
+        public string ToolbarProp
+        {
+            get { return mNavView.ToolbarProp; }
+            set { mNavView.ToolbarProp = value; }
+        }
+
+        public bool TopSeparator
+        {
+            get { return mNavView.TopSeparator; }
+            set { mNavView.TopSeparator = value; }
+        }
+
+        public NavView.TreeFilters TreeFilter
+        {
+            get { return mNavView.TreeFilter; }
+            set { mNavView.TreeFilter = value; }
+        }
+
+        public NavView.TreeStyles TreeStyle
+        {
+            get { return mNavView.TreeStyle; }
+            set { mNavView.TreeStyle = value; }
+        }
+
+        public EvteTo.CustomControls.ViewID ViewID
+        {
+            get { return mNavView.ViewID; }
+            set { mNavView.ViewID = value; }
+        }
+
+        public EvteTo.CustomControls.ViewType ViewType
+        {
+            get { return mNavView.ViewType; }
+            set { mNavView.ViewType = value; }
+        }
+
+        public int ControlIndex
+        {
+            get { return mNavView.ControlIndex; }
+            set { mNavView.ControlIndex = value; }
+        }
+
+        #endregion
+
         public UserControlNavView()
         {
             InitializeComponent();

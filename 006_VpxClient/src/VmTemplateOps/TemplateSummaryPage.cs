@@ -1,2 +1,16 @@
-namespace VpxClient.VmTemplateOps {
-public class TemplateSummaryPage : VpxClient.VMConfig.NWzSummaryPage { public TemplateSummaryPage(VpxClient.TocWizard.TocWizard w) : base(w) {} } }
+using VpxClient.VMConfig;
+
+namespace VpxClient.VmTemplateOps
+{
+   /// <summary>
+   /// Summary page of the template wizards; a template cannot be powered on, so the choice is
+   /// hidden.
+   /// </summary>
+   public class TemplateSummaryPage : NWzSummaryPage
+   {
+      public TemplateSummaryPage(TocWizard.TocWizard myBoss) : base(myBoss)
+      {
+         mPowerOnVM.Visible = false;
+      }
+   }
+}

@@ -478,10 +478,17 @@ ITEMS = {
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
 }
+# Texts a control's name doesn't tell: by class and control.
+TEXTS = {
+    ('UserControlGroups', 'columnHeaderEx1'): 'Group',
+    ('UserControlGroups', 'columnHeaderEx2'): 'Users',
+}
 
 
 def string_value(u, n, prop):
     if prop == 'Text':
+        if (u.cls, n.name) in TEXTS:
+            return TEXTS[(u.cls, n.name)]
         if n.name == '$this':
             return title(u.cls)
         return n.text + ':' if n.paired else n.text

@@ -1,9 +1,25 @@
 #!/usr/bin/env bash
 # Builds every part, the stand-ins and the tests, then runs the tests under a virtual X display.
+# Each test file's fixture runs in its own process, so each gets a fresh client and server stand-in;
+# an argument (a regular expression on the full test name) runs only the tests it matches.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build VpxClient.sln -c Release -nologo -v q
 cd tests/bin/Release/net48
-xvfb-run -a mono VpxClient.Tests.exe "$@" | tee /tmp/vpxclient-tests.log
-tail -n 1 /tmp/vpxclient-tests.log | grep -q ' 0 failed$'
+if [ $# -gt 0 ]; then
+   patterns=("$1")
+else
+   patterns=()
+   for f in ../../../*Tests.cs; do patterns+=("\\.$(basename "$f" .cs)\\."); done
+fi
+: > tests.log
+status=0
+for p in "${patterns[@]}"; do
+   xvfb-run -a mono VpxClient.Tests.exe "$p" > run.log 2>&1 || true
+   grep -v '^SendMessage' run.log || true
+   cat run.log >> tests.log
+   # The runner's last line; a run that ends without it (the process exited early) fails too.
+   tail -n 1 run.log | grep -Eq '^[0-9]+ passed, 0 failed$' || status=1
+done
+exit $status

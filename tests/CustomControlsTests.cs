@@ -74,6 +74,7 @@ namespace VpxClient.Tests
          foreach (string[] row in new string[][] { new[] { "b", "10 MB" }, new[] { "C", "9 MB" }, new[] { "a", "100 MB" } }) {
             ListViewItem item = list.AddItem(row[0], -1);
             list.AddTextSubItem(item, "size", 1, row[1]);
+            list.Items.Add(item);
          }
          list.SortByColumn(1, SortOrder.Ascending);
          Assert.AreEqual("C b a", Names(list));

@@ -40,7 +40,8 @@ namespace VpxClient.Tests
       public static int Main(string[] args)
       {
          var runner = new NUnitTestAssemblyRunner(new DefaultTestAssemblyBuilder());
-         runner.Load(typeof(Program).Assembly, new Dictionary<string, object>());
+         // A test that hangs fails after two minutes instead of stopping the run.
+         runner.Load(typeof(Program).Assembly, new Dictionary<string, object> { { "DefaultTimeout", 120000 } });
          ITestFilter filter = TestFilter.Empty;
          if (args.Length > 0) {
             filter = TestFilter.FromXml("<filter><test re=\"1\">" + System.Security.SecurityElement.Escape(args[0]) + "</test></filter>");
@@ -48,7 +49,9 @@ namespace VpxClient.Tests
          var l = new Listener();
          runner.Run(l, filter);
          Console.WriteLine(l.Passed + " passed, " + l.Failed + " failed");
-         return l.Failed == 0 && l.Passed > 0 ? 0 : 1;
+         // The client leaves foreground threads running (005's pending-update thread): end the process here.
+         Environment.Exit(l.Failed == 0 && l.Passed > 0 ? 0 : 1);
+         return 0;
       }
    }
 }

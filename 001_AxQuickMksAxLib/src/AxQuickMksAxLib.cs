@@ -30,6 +30,25 @@ namespace AxQuickMksAxLib
         /// </summary>
         public AxQuickMksAxCtl() : base("dc7d77da-e1ac-4d40-930b-b87b2954e034") 
         { 
+            // Off Windows no ActiveX control can be made, so the stand-in control is the ocx,
+            // with the multicaster as its event sink.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                eventMulticaster = new AxQuickMksAxCtlEventMulticaster(this);
+                ocx = new QuickMksAxLib.QuickMksAxCtl(eventMulticaster);
+            }
+        }
+
+        /// <summary>
+        /// Off Windows the base throws NotSupportedException and the form then hangs; the stand-in
+        /// control needs no window.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                base.CreateHandle();
+            }
         }
         
         #region Properties 

@@ -408,7 +408,7 @@ namespace VpxClient
       this.mButtonOk.AccessibleName = resources.GetString("mButtonOk.AccessibleName");
       this.mButtonOk.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("mButtonOk.Anchor")));
       this.mButtonOk.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("mButtonOk.BackgroundImage")));
-      this.mButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+      this.mButtonOk.DialogResult = System.Windows.Forms.DialogResult.None;
       this.mButtonOk.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("mButtonOk.Dock")));
       this.mButtonOk.Enabled = ((bool)(resources.GetObject("mButtonOk.Enabled")));
       this.mButtonOk.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("mButtonOk.FlatStyle")));
@@ -1082,9 +1082,9 @@ namespace VpxClient
     // Callback
 		private void mButtonOk_Click(object sender, System.EventArgs e)
 		{
-			// The designer gives this button DialogResult.OK, so a click would close the form at
-			// once. Resetting to None keeps the dialog open while the background check runs.
-			// OkButtonValidateCallback then sets OK and closes only if validation passed.
+			// The button carries no DialogResult (a form closes as soon as one is set), so the
+			// dialog stays open while the background check runs. OkButtonValidateCallback then
+			// sets OK and closes only if validation passed.
 			this.DialogResult = DialogResult.None;
 			BeginValidateUsers(new ActiveDirectoryValidator.CompletedHandler (OkButtonValidateCallback));
 		}

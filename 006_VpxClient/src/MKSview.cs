@@ -611,7 +611,9 @@ namespace VpxClient
             DetachVmSpecificObjects();
 
             this.mQuickMks.Dispose();
-            this.mQuickMks.ContainingControl = null;
+            // Mono's AxHost has no ContainingControl off Windows (NotImplementedException).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+               this.mQuickMks.ContainingControl = null;
             this.mMessageAnimateTimer.Elapsed -= new System.Timers.ElapsedEventHandler(mMessageAnimateTimer_Elapsed);
          }
          

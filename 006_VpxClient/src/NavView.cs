@@ -1151,7 +1151,8 @@ namespace VpxClient
             TreeNode leftNode = nodes[left];
             TreeNode rightNode = nodes[right];
             nodes.Remove(leftNode);
-            nodes.Insert(right - 1, leftNode);
+            // .NET takes an index below 0 as 0 (left == right == 0); Mono throws.
+            nodes.Insert(Math.Max(right - 1, 0), leftNode);
             nodes.Remove(rightNode);
             nodes.Insert(left, rightNode);
           return;
@@ -1840,10 +1841,10 @@ namespace VpxClient
                 ancestorNode = ancestorNode.Parent;
             };
 
-            // mTree.Nodes holds only the root, so Remove here takes effect only when the node is
-            // the root itself. Deeper nodes remain attached to their parents.
+            // The node leaves its parent, wherever it is in this tree (as .NET's
+            // TreeNodeCollection.Remove does; Mono's removes only members of that collection).
             if (GetNode (mRootNode) == ancestorNode)
-              mTree.Nodes.Remove(node);
+              node.Remove();
 
             // remove from the node table
             mNodeTable.Remove(iTreeNode.ManagedObject.Suid);

@@ -459,7 +459,7 @@ namespace VpxClient
             {
                 string original = argv[i];
                 int indexOfAt = original.LastIndexOf("@");
-                int indexOfColon = original.LastIndexOf(":");
+                int indexOfColon = original.LastIndexOf(":", indexOfAt);
 
                 cnxSpec.ServerName = original.Substring(indexOfAt + 1);
                 cnxSpec.Password = original.Substring(indexOfColon + 1, indexOfAt - indexOfColon - 1);                

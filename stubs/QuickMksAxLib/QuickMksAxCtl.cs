@@ -60,6 +60,10 @@ namespace QuickMksAxLib
          return inString;
       }
 
+      /// <summary>
+      /// Starts a session: the call returns before the session is open (false, not connected
+      /// yet), and OnConnectionStateChange then reports it open.
+      /// </summary>
       public bool Connect(string hostName, int authPort, string vmCfgPath, string userName, string password)
       {
          if (string.IsNullOrEmpty(hostName) || string.IsNullOrEmpty(vmCfgPath))
@@ -68,7 +72,7 @@ namespace QuickMksAxLib
          }
          mConnected = true;
          Raise(_ => mEvents.OnConnectionStateChange(true));
-         return true;
+         return false;
       }
 
       public bool Reconnect(string hostName, int authPort, string vmCfgPath, string userName, string password)

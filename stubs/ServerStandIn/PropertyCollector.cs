@@ -151,6 +151,11 @@ namespace ServerStandIn
             return Val.Data(Q + "FilterUpdate", "filter", Object.Ref, "objectSet", Val.Arr(Q + "ObjectUpdate[]", objectSet));
          }
 
+         static bool Keyed(Val array)
+         {
+            return array.Items != null && array.Items.TrueForAll(e => e.IsData && e.GetText("key") != null);
+         }
+
          static Val ObjectUpdate(string kind, MoObject mo, List<Val> changes)
          {
             return Val.Data(Q + "ObjectUpdate", "kind", Val.Prim(Q + "ObjectUpdate.Kind", kind), "obj", mo.Ref,
@@ -171,6 +176,23 @@ namespace ServerStandIn
                      fields.Add(f.Key);
                foreach (string f in fields)
                   Diff(name + "." + f, old.Get(f), now.Get(f), true, changes);
+               return;
+            }
+            // An array of keyed data objects changes element by element: name["key"] is added,
+            // removed or changed.
+            if (partial && old != null && now != null && Keyed(old) && Keyed(now) && old.Items.Count + now.Items.Count > 0)
+            {
+               foreach (Val e in old.Items)
+                  if (!now.Items.Exists(n => n.GetText("key") == e.GetText("key")))
+                     changes.Add(Val.Data(Q + "Change", "name", Val.Str(name + "[\"" + e.GetText("key") + "\"]"), "op", Val.Prim(Q + "Change.Op", "remove")));
+               foreach (Val e in now.Items)
+               {
+                  Val before = old.Items.Find(o => o.GetText("key") == e.GetText("key"));
+                  if (before == null)
+                     changes.Add(Val.Data(Q + "Change", "name", Val.Str(name + "[\"" + e.GetText("key") + "\"]"), "op", Val.Prim(Q + "Change.Op", "add"), "val", Val.AnyOf(e)));
+                  else
+                     Diff(name + "[\"" + e.GetText("key") + "\"]", before, e, true, changes);
+               }
                return;
             }
             changes.Add(Val.Data(Q + "Change", "name", Val.Str(name), "op", Val.Prim(Q + "Change.Op", "assign"), "val", Val.AnyOf(now)));

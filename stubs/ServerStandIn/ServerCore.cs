@@ -30,6 +30,8 @@ namespace ServerStandIn
       public readonly object Lock = new object();
       public string Address = "127.0.0.1";
       public int Port;
+      /// <summary>The client version the server asks for and where to get it ("*" is the server's name); null: none.</summary>
+      public string ClientVersion, ClientDownloadUrl;
 
       Dictionary<string, string> mAccounts = new Dictionary<string, string>();
       Dictionary<string, string> mBaseType = new Dictionary<string, string>();
@@ -57,6 +59,10 @@ namespace ServerStandIn
                Port = int.Parse(value);
             else if (key == "inventory")
                inventory = value;
+            else if (key == "clientVersion")
+               ClientVersion = value;
+            else if (key == "clientDownloadUrl")
+               ClientDownloadUrl = value;
             else if (key == "account" && value.IndexOf(':') > 0)
                mAccounts[value.Substring(0, value.IndexOf(':'))] = value.Substring(value.IndexOf(':') + 1);
          }
@@ -77,6 +83,8 @@ namespace ServerStandIn
                Add(e.GetAttribute("type"), e.GetAttribute("moid"), props);
             }
          }
+         foreach (Action<ServerCore> loaded in sLoaded ?? new List<Action<ServerCore>>())
+            loaded(this);
       }
 
       public Session Connect(Action<List<string[]>> send)
@@ -89,7 +97,15 @@ namespace ServerStandIn
          }
       }
 
-      internal void Disconnect(Session s) { mSessions.Remove(s); }
+      internal void Disconnect(Session s)
+      {
+         mSessions.Remove(s);
+         SessionsChanged();
+         CheckWaits();
+      }
+
+      /// <summary>Keeps the session manager's list of sessions (an area's file gives the body).</summary>
+      partial void SessionsChanged();
 
       internal bool CheckAccount(string user, string password)
       {
@@ -150,17 +166,34 @@ namespace ServerStandIn
       /// <summary>Answers every pending waitForUpdates that now has news.</summary>
       internal void CheckWaits()
       {
+         ComputeDerived();
          foreach (Session s in mSessions.ToArray())
             s.CheckWait();
       }
 
+      /// <summary>
+      /// Brings properties computed from others up to date (history collector pages, alarm
+      /// states) before the filters look at them; an area's file gives the body.
+      /// </summary>
+      partial void ComputeDerived();
+
       #region Methods
 
       /// <summary>
-      /// The methods the job areas add, by wire name; each area's file (ServerCore.Area.cs) registers
-      /// its own from a static field initializer.
+      /// The methods the job areas add, by wire name, or by the target's type and wire name
+      /// ("vim.alarm.Alarm.remove") where types share a name; each area's file (ServerCore.Area.cs)
+      /// registers its own from a static field initializer.
       /// </summary>
       static Dictionary<string, Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val>> sMethods;
+
+      /// <summary>What the areas derive from the inventory once it is read (registered like methods).</summary>
+      static List<Action<ServerCore>> sLoaded;
+
+      static bool OnLoad(Action<ServerCore> loaded)
+      {
+         (sLoaded = sLoaded ?? new List<Action<ServerCore>>()).Add(loaded);
+         return true;
+      }
 
       static bool Register(string method, Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val> run)
       {
@@ -181,8 +214,13 @@ namespace ServerStandIn
          if (target == null)
             throw new Fault("vmodl.fault.ManagedObjectNotFound");
          Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val> run;
-         if (sMethods != null && sMethods.TryGetValue(method, out run))
+         if (sMethods != null && (sMethods.TryGetValue(target.Type + "." + method, out run) || sMethods.TryGetValue(method, out run)))
+         {
+            // A registered property accessor (GetX) answers under the property's name, as below.
+            if (method.StartsWith("Get") && method.Length > 3 && char.IsUpper(method[3]))
+               outName = char.ToLowerInvariant(method[3]) + method.Substring(4);
             return run(this, s, target, args);
+         }
          switch (method)
          {
             case "retrieveContent":

@@ -19,6 +19,10 @@ namespace ServerStandIn
 
       public readonly int Id;
       public string User;
+      /// <summary>The session as the session manager lists it (vim.UserSession); null before login.</summary>
+      public Val Info;
+      /// <summary>Closes the connection (set by the listener).</summary>
+      public Action Kick;
 
       internal Session(ServerCore core, Action<List<string[]>> send, int id)
       {

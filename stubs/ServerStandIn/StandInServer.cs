@@ -73,11 +73,12 @@ namespace ServerStandIn
             string line = reader.ReadLine();
             if (line != null && line.StartsWith("GET "))
             {
-               ServeClientsXml(reader, writer);
+               ServeClientsXml(reader, writer, line.Split(' ')[1]);
                return;
             }
             string[] hello = line == null ? new string[] { "" } : Split(line);
             session = Core.Connect(batch => Send(writer, batch));
+            session.Kick = client.Close;
             string error = hello[0] != "HELLO" ? "-1 Expected HELLO" : session.Hello(Field(hello, 1), Field(hello, 2), Field(hello, 3));
             if (error != null)
             {
@@ -121,14 +122,27 @@ namespace ServerStandIn
 
       /// <summary>
       /// The client's version probe (GET /client/clients.xml) on the same port: names this port as
-      /// the one to connect to.
+      /// the one to connect to. A path the core keeps a file for (ServerCore.Files) gets that file.
       /// </summary>
-      void ServeClientsXml(StreamReader reader, StreamWriter writer)
+      void ServeClientsXml(StreamReader reader, StreamWriter writer, string path)
       {
          while (!string.IsNullOrEmpty(reader.ReadLine()))
          {
          }
-         string body = "<clients><clientConnection><authdPort>" + Port + "</authdPort></clientConnection></clients>";
+         byte[] file;
+         lock (Core.Lock)
+            Core.Files.TryGetValue(path, out file);
+         if (file != null)
+         {
+            writer.Write("HTTP/1.0 200 OK\r\nContent-Type: application/octet-stream\r\nContent-Length: " + file.Length
+               + "\r\nConnection: close\r\n\r\n");
+            writer.Flush();
+            writer.BaseStream.Write(file, 0, file.Length);
+            return;
+         }
+         string body = "<clients><clientConnection><authdPort>" + Port + "</authdPort>"
+            + (Core.ClientVersion == null ? "" : "<version>" + Core.ClientVersion + "</version><downloadUrl>" + Core.ClientDownloadUrl + "</downloadUrl>")
+            + "</clientConnection></clients>";
          writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/xml\r\nContent-Length: " + Encoding.UTF8.GetByteCount(body)
             + "\r\nConnection: close\r\n\r\n" + body);
          writer.Flush();

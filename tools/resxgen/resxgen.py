@@ -263,6 +263,7 @@ class Node:
         self.name, self.typ, self.order, self.kids, self.parent, self.added = name, typ, order, [], None, 0
         self.kind = 'form' if name == '$this' else kind_of(name, typ)
         self.loc, self.size, self.dock, self.paired, self.text, self.tab = (0, 0), (0, 0), None, False, '', 0
+        self.cls = None
 
 
 def build_tree(chain):
@@ -281,7 +282,9 @@ def build_tree(chain):
         if c != p and not is_ancestor(nodes[c], nodes[p]):
             nodes[c].parent, nodes[c].added = nodes[p], i
     for n in nodes.values():
-        n.dock = docks.get(n.name) or {'toolbar': 'Top', 'status': 'Bottom'}.get(n.kind)
+        n.cls = chain[-1].cls
+        n.dock = DOCKS.get((chain[-1].cls, n.name)) or docks.get(n.name) or \
+            {'toolbar': 'Top', 'status': 'Bottom'}.get(n.kind)
         if n.name != '$this' and n.kind not in ('menu', 'column'):
             shown = n.parent or (nodes['$this'] if n.name in placed else None)
             if shown:
@@ -341,10 +344,15 @@ def measure(n):
     free.sort(key=lambda k: k.kind == 'button' and k.text.rstrip('.') in DIALOG_BUTTONS)    # OK, Cancel last
     dt, db = (sum(k.size[1] for k in side[d]) for d in ('Top', 'Bottom'))
     dl, dr = (sum(k.size[0] for k in side[d]) for d in ('Left', 'Right'))
-    rows, partner = [], pairs(free)
+    rows, partner, values = [], pairs(free), captions(free)
     for k in free:
         last = rows[-1] if rows else None
-        if k in partner:                  # an input goes in the row of its label
+        if k in values.values():          # a value goes in the row of its caption
+            continue
+        if k in values:
+            values[k].size = (max(values[k].size[0], VALUE_WIDTH), values[k].size[1])
+            rows.append([k, values[k]])
+        elif k in partner:                # an input goes in the row of its label
             if k.kind == 'label':
                 rows.append([k, partner[k]])
         elif last and len(last) == 1 and last[0].kind == 'label' and k.kind in INPUTS and last[0].text:
@@ -354,9 +362,9 @@ def measure(n):
         else:
             rows.append([k])
     for r in rows:
-        r[0].paired = r[0].kind == 'label' and len(r) == 2 and r[1].kind in INPUTS
+        r[0].paired = r[0].kind == 'label' and len(r) == 2 and (r[1].kind in INPUTS or r[1] in values.values())
     lw = max([text_width(r[0].text + ':') for r in rows if r[0].paired] + [0])
-    top = dt + (20 if n.kind == 'group' else M)
+    top = dt + (20 if n.kind == 'group' else 24 if n.typ == 'SlidePanel' else M)
     x0, y, right, bottom, colw = dl + M, top, 0, 0, 0
     for row in rows:
         h = max(k.size[1] for k in row)
@@ -393,9 +401,33 @@ def pairs(kids):
     return out
 
 
+def captions(kids):
+    """On the summary pages: {caption label: the label showing its value}, named alike
+    (staticHost / mLabelHost, staticNumberOfVMs / mNumberOfVMsLabel, mNumVMsLabel / mNumVMs)."""
+    if not kids or kids[0].cls not in CAPTION_PAIRS:
+        return {}
+    labels = [k for k in kids if k.kind == 'label']
+    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in labels}
+    out = {}
+    for static in (True, False):
+        for a in labels:
+            if a in out or a in out.values() or len(stem[a]) < 2 or \
+                    (not a.name.startswith('static') if static else
+                     not a.name.endswith('Label') or a.name.startswith('static')):
+                continue
+            free = [k for k in labels if k is not a and k not in out and k not in out.values() and
+                    not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
+            b = next((k for k in free if stem[k] == stem[a]), None) or \
+                next((k for k in free if stem[k].endswith(stem[a]) or stem[a].endswith(stem[k])), None) or \
+                next((k for k in free if stem[k].startswith(stem[a])), None)
+            if b:
+                out[a] = b
+    return out
+
+
 def overlaps(n):
     """Pairs of siblings whose rectangles overlap (sanity check): undocked ones, or one beside a Fill."""
-    free = [k for k in n.kids if k.dock in (None, 'None')]
+    free = [k for k in n.kids if k.dock in (None, 'None') and not re.search('ColumnHeader', k.typ or '')]
     bad = [(f.name, k.name) for f in n.kids if f.dock == 'Fill' for k in free]
     if n.kind != 'tabs':
         for i, a in enumerate(free):
@@ -478,6 +510,41 @@ ITEMS = {
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
 }
+# Docking the code leaves to the .resx, where the layout needs it (a view's list or tree fills it):
+# by class and control.
+DOCKS = {
+    ('NavView', 'panel1'): 'Fill', ('NavView', 'mTree'): 'Fill', ('NavView', 'mPanelDomains'): 'Top',
+    ('NavView', 'mPanelBorder'): 'Bottom', ('NavView', 'mLabelHeader'): 'Left',
+    ('NavView', 'mButtonVirtual'): 'Left', ('NavView', 'mButtonCustom'): 'Left',
+    ('NavView', 'mButtonPhysical'): 'Left', ('NavView', 'mButtonCustomDownArrow'): 'Left',
+    ('DatacenterView', 'm_datacenterList'): 'Fill', ('VMView', 'VmList'): 'Fill',
+    ('DatastoreView', 'mDatastoreList'): 'Fill', ('NetworkView', 'm_networksList'): 'Fill',
+    ('StatusView', 'm_statusTaskView'): 'Fill', ('StatusView', 'm_alarmTriggerView'): 'Fill',
+    ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
+}
+# Summary pages: each caption label shares a row with the label showing its value, this wide.
+CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
+VALUE_WIDTH = 220
+# Values the layout can't tell (a control in its parent's dock padding): by class and key.
+VALUES = {
+    ('InventoryView', '$this.Size'): '600, 400', ('InventoryView', 'm_toolbarContainer.Location'): '0, 0',
+    ('InventoryView', 'm_toolbarContainer.Size'): '600, 32',
+    ('InventoryView', 'm_toolbarContainer.Anchor'): 'Top, Left, Right',
+    ('StatusView', 'm_name.Location'): '220, 2',
+    # The VM summary: General above Commands (Notes follows Commands in code), Resources beside them.
+    ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
+    ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
+    ('SummaryView', 'slidePanelResources.Location'): '335, 8',
+    # Cluster and resource pool summaries: the code puts the command list in its panel; two columns.
+    ('ClusterSummary', 'slideGeneral.Location'): '8, 8', ('ClusterSummary', 'mCommandsSlidePanel.Location'): '8, 248',
+    ('ClusterSummary', 'mCommandsSlidePanel.Size'): '392, 150', ('ClusterSummary', 'mCommandList.Location'): '8, 24',
+    ('ClusterSummary', 'mCommandList.Size'): '376, 120', ('ClusterSummary', 'mDRSSlidePanel.Location'): '412, 8',
+    ('ClusterSummary', 'mDASSlidePanel.Location'): '412, 144',
+    ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
+    ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
+    ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
+    ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 274',
+}
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -526,6 +593,8 @@ def keys(u, nodes):
             out[prefix + '.Text'] = 'string'
         elif n:
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
+            if (u.cls, obj) in DOCKS:
+                out[prefix + '.Dock'] = 'DockStyle'
             if n.text:
                 out[prefix + '.Text'] = 'string'
     return out
@@ -545,6 +614,8 @@ def resx(u):
         obj, _, prop = key.rpartition('.')
         n = alias.get(obj) or nodes.get(obj) or Node(obj, None, 0)
         v = value(u, n, prop, cast)
+        if v is not None and (u.cls, key) in VALUES:
+            v = VALUES[(u.cls, key)], v[1]
         if v is None:
             continue
         typ = ' type="%s"' % v[1] if v[1] else ' mimetype="%s"' % BINARY if v[0] is LIST_ITEM else ''

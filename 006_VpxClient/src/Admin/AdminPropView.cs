@@ -30,6 +30,7 @@ namespace VpxClient.Admin
          DockPadding.Top = 32;
 
          mRolesView = new RolesView();
+         mRolesView.SelectedRoleChanged += new EventHandler(mRolesView_SelectedRoleChanged);
          mSessionsView = new SessionsView();
          mLicenseView = new LicenseView(adminView);
          mSystemLogs = new SystemLogs();
@@ -66,6 +67,14 @@ namespace VpxClient.Admin
             view.PostInit();
          }
          PostInitEx();
+      }
+
+      /// <summary>
+      /// Another role was selected: the main window takes its menus from the roles tab again.
+      /// </summary>
+      private void mRolesView_SelectedRoleChanged(object sender, EventArgs e)
+      {
+         DoViewChanged(this);
       }
 
       /// <summary>

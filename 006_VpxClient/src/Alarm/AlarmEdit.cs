@@ -85,9 +85,20 @@ namespace VpxClient.Alarm
             mAnyRadioButton.Checked = !mAllRadioButton.Checked;
 
             // The rows edit copies, so a cancelled edit leaves the caller's definition as it was.
-            Vmomi.Alarm.AlarmExpressionArray expressions = mAllRadioButton.Checked
-               ? ((Vmomi.Alarm.AndAlarmExpression)alarmSpec.Expression).Expression
-               : ((Vmomi.Alarm.OrAlarmExpression)alarmSpec.Expression).Expression;
+            // A single trigger may come without an and / or around it.
+            Vmomi.Alarm.AlarmExpressionArray expressions = new Vmomi.Alarm.AlarmExpressionArray();
+            if (alarmSpec.Expression is Vmomi.Alarm.AndAlarmExpression)
+            {
+               expressions = ((Vmomi.Alarm.AndAlarmExpression)alarmSpec.Expression).Expression;
+            }
+            else if (alarmSpec.Expression is Vmomi.Alarm.OrAlarmExpression)
+            {
+               expressions = ((Vmomi.Alarm.OrAlarmExpression)alarmSpec.Expression).Expression;
+            }
+            else if (alarmSpec.Expression != null)
+            {
+               expressions.Append(alarmSpec.Expression);
+            }
             if (expressions.Count > 0)
             {
                mMonitorFlags = Helper.GetAlarmMonitorFlags(expressions[0]) & (AlarmMonitorFlags.Host | AlarmMonitorFlags.VM);

@@ -134,13 +134,13 @@ namespace VpxClient.HostConfig {
                     // Setting SelectedIndex raises SelectedIndexChanged, which writes the same
                     // action back. An unrecognised StopAction leaves the selection unchanged.
                     switch (mAutoStartCfg.Defaults.StopAction) {
-                        case "GuestShutdown": 
+                        case "guestShutdown": 
                             mDefaultShutdownAction.SelectedIndex = 0;
                             break;
-                        case "PowerOff":      
+                        case "powerOff":      
                             mDefaultShutdownAction.SelectedIndex = 1;
                             break;
-                        case "Suspend":       
+                        case "suspend":       
                             mDefaultShutdownAction.SelectedIndex = 2;
                             break;
                         default:
@@ -247,8 +247,8 @@ namespace VpxClient.HostConfig {
         /// orders 3, -1, 1 and a None entry end up as 1, 3, -1, None.
         /// </summary>
         private int Compare(AutoStartManager.AutoPowerInfo api1, AutoStartManager.AutoPowerInfo api2) {
-            if (api1.StartAction == AutoStartManager.Action.None.ToString()) {
-                if (api2.StartAction == AutoStartManager.Action.None.ToString()) {
+            if (api1.StartAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(AutoStartManager.Action.None)) {
+                if (api2.StartAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(AutoStartManager.Action.None)) {
                     // both of them are powered off, keep the order.
                     return 0;
                 }
@@ -256,7 +256,7 @@ namespace VpxClient.HostConfig {
                 return 1;
             } else {
                 if (api1.StartOrder == -1) {
-                    if (api2.StartAction == AutoStartManager.Action.None.ToString()) {
+                    if (api2.StartAction == VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(AutoStartManager.Action.None)) {
                         //api1 is automatic, api2 is not, don it change the order
                         return -1;
                     } else if (api2.StartOrder == -1) {
@@ -953,15 +953,15 @@ namespace VpxClient.HostConfig {
             // selection, leaves StopAction unchanged.
             switch (this.mDefaultShutdownAction.SelectedIndex) {
                 case 0:
-                    this.mAutoStartCfg.Defaults.StopAction = AutoStartManager.Action.GuestShutdown.ToString();
+                    this.mAutoStartCfg.Defaults.StopAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(AutoStartManager.Action.GuestShutdown);
                     break;
 
                 case 1:
-                    this.mAutoStartCfg.Defaults.StopAction = AutoStartManager.Action.PowerOff.ToString();
+                    this.mAutoStartCfg.Defaults.StopAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(AutoStartManager.Action.PowerOff);
                     break;
 
                 case 2:
-                    this.mAutoStartCfg.Defaults.StopAction = AutoStartManager.Action.Suspend.ToString();
+                    this.mAutoStartCfg.Defaults.StopAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(AutoStartManager.Action.Suspend);
                     break;
             }
         }

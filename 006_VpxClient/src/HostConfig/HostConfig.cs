@@ -360,14 +360,15 @@ namespace VpxClient.HostConfig
             // remove the original one, dispose it
             if( mCurrentVisiblePage != null )
             {
-               Controls.Remove( mCurrentVisiblePage );
-               mCurrentVisiblePage.Dispose();
                // The dialog only appears when a page was already open; with no open page, choosing
                // advanced settings does nothing.
                if( bIsAdvancedSetting )
                {
                   ShowAdvanced();
+                  return;
                }
+               Controls.Remove( mCurrentVisiblePage );
+               mCurrentVisiblePage.Dispose();
             }
 
             if(!bIsAdvancedSetting)

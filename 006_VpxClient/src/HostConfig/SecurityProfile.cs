@@ -317,7 +317,7 @@ namespace VpxClient.HostConfig
           if (0 < sPorts.Length)
             sPorts += ",";
           sPorts += rule.Port;
-          if (null != rule.EndPort)
+          if (null != (object)rule.EndPort)
             sPorts += "-" + rule.EndPort;
         }
       }

@@ -20,7 +20,15 @@ namespace VpxClient.Maps
       /// </summary>
       public static object GetPictureDispatchInterface(Image img)
       {
-         return AxHost.GetIPictureDispFromPicture(img);
+         try
+         {
+            return AxHost.GetIPictureDispFromPicture(img);
+         }
+         catch (System.NotImplementedException)
+         {
+            // Mono has no OLE pictures; the graph control takes the Image itself.
+            return img;
+         }
       }
    }
 }

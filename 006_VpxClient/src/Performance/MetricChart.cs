@@ -136,7 +136,7 @@ namespace VpxClient.Performance
          }
       }
 
-      Hashtable mGraphPointsHash;
+      Hashtable mGraphPointsHash = new Hashtable();
       PerformanceManager.MetricIdArray mSelectedMetrics;
       PerfCounterData mCounterData;
 

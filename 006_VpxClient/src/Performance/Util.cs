@@ -123,7 +123,7 @@ namespace VpxClient.Performance
 			}
 		}
 		public static int UpdateFrequency = 10000; //10 seconds
-		public static int ToolTipInitDelay = 0;	//ms
+		public static int ToolTipInitDelay = 1;	//ms; a timer takes no interval below 1
 		public static int ToolTipShowDelay = 3000;	//ms
 		public static DateTime UnixEpochTime = new DateTime(1970, 1, 1);
 

@@ -147,6 +147,17 @@ namespace VpxClient.Toolbars
             mNode.InventoryTreeNodeChanged += new InventoryNodeDataChangeHandler(OnNodeChanged);
          }
 
+         EnableButtons();
+         DisableDisabledMethodButtons();
+         DisableNoPrivilegeButtons();
+         if (obj is Vmomi.ManagedEntity)
+         {
+            Vmomi.Directory.Instance.PermissionsManager.AddHandler((Vmomi.ManagedEntity)obj, OnDisabledMethodsChange);
+         }
+      }
+
+      private void EnableButtons()
+      {
          foreach (ButtonEx button in Buttons)
          {
             if (button.State == ButtonState.Disabled)
@@ -154,12 +165,36 @@ namespace VpxClient.Toolbars
                button.State = ButtonState.Enabled;
             }
          }
-         DisableDisabledMethodButtons();
+      }
+
+      /// <summary>
+      /// The server changed the methods it disables on the object: the buttons start again from
+      /// enabled, as for a new object, and the subclass refreshes its own states.
+      /// </summary>
+      private void OnDisabledMethodsChange(Vmomi.ManagedEntity entity, VmomiSupport.MethodNameISet disabledMethods)
+      {
+         if (entity != ManagedObject)
+         {
+            return;
+         }
+         EnableButtons();
          DisableNoPrivilegeButtons();
+         if (mNode != null)
+         {
+            OnInventoryNodeChanged(mNode);
+         }
+         else
+         {
+            DisableDisabledMethodButtons();
+         }
       }
 
       protected override void CleanupManagedObjectRelatedData()
       {
+         if (ManagedObject is Vmomi.ManagedEntity)
+         {
+            Vmomi.Directory.Instance.PermissionsManager.RemoveHandler((Vmomi.ManagedEntity)ManagedObject, OnDisabledMethodsChange);
+         }
          if (mNode != null)
          {
             mNode.InventoryTreeNodeChanged -= new InventoryNodeDataChangeHandler(OnNodeChanged);

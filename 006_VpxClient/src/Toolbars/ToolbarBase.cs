@@ -46,7 +46,7 @@ namespace VpxClient.Toolbars
       {
          base.OnHandleCreated (e);
 
-         // Resize the toolbar to parent width by default
+         // Fit the toolbar's width to its buttons by default
          if (mSizeToFitWidth)
             SizeToFitWidth();
 

@@ -177,8 +177,9 @@ namespace VpxClient.Toolbars {
       /// </summary>
       private void InitClientDrives() {
          // GetDriveType codes 2 and 5 are removable (floppy) and CD-ROM drives. The image
-         // placeholder is appended last, and menu building relies on that order.
-         for (char c = 'A'; c <= 'Z'; c++) {
+         // placeholder is appended last, and menu building relies on that order. Off Windows there
+         // are no drive letters (nor the call): only the image files are offered.
+         for (char c = 'A'; c <= 'Z' && Environment.OSVersion.Platform == PlatformID.Win32NT; c++) {
             string s = c + ":";
             uint type = GetDriveType(s);
             if (type == FLOPPY_TYPE) {

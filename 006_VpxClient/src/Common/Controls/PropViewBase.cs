@@ -570,8 +570,12 @@ namespace VpxClient.Common.Controls
          }
 
          view.Dock = DockStyle.Fill;
-         view.Visible = false;
          view.Init(mMain, this, 0);
+         // A view whose Init does not place it (AclView) is placed here.
+         if (view.Parent == null)
+         {
+            this.Controls.Add(view);
+         }
          view.PostInit();
          view.ViewID = tab.ViewID;
          tab.View = view;
@@ -580,6 +584,12 @@ namespace VpxClient.Common.Controls
          if (data != null && mManagedObject != null)
          {
             data.SetObject(mManagedObject);
+         }
+         // Hidden only once it has its object (views such as ResourceSummary start or stop their
+         // polling on VisibleChanged), and only while another tab is shown.
+         if (GetActiveView() != view)
+         {
+            view.Visible = false;
          }
       }
 

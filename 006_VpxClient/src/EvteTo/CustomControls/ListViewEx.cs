@@ -347,12 +347,13 @@ namespace EvteTo.CustomControls
 			return AddItem(text, -1);
 		}
 
+		/// <summary>
+		/// Makes a row with an item information tag; the caller adds it to Items.
+		/// </summary>
 		public ListViewItem AddItem(string text, int imageIndex)
 		{
 			ListViewItem item = new ListViewItem(text, imageIndex);
 			item.Tag = CreateItemInfo(null);
-			Items.Add(item);
-			UpdateCachedItem(item);
 			return item;
 		}
 
@@ -362,6 +363,8 @@ namespace EvteTo.CustomControls
 		public ListViewItem AddCategory(string text)
 		{
 			ListViewItem item = AddItem(text, -1);
+			Items.Add(item);
+			UpdateCachedItem(item);
 			GetItemInfo(item).Style = ItemStyle.Category;
 			item.Font = CategoryFont != null ? CategoryFont : new Font(Font, FontStyle.Bold);
 			return item;
@@ -566,8 +569,13 @@ namespace EvteTo.CustomControls
 		/// <summary>
 		/// The tags of the selected rows.
 		/// </summary>
+		/// <summary>
+		/// The tags of the selected rows; null when none is selected.
+		/// </summary>
 		public ArrayList GetSelection()
 		{
+			if (SelectedItems.Count == 0)
+				return null;
 			ArrayList list = new ArrayList();
 			foreach (ListViewItem item in SelectedItems)
 				list.Add(GetItemTag(item));

@@ -74,7 +74,7 @@ namespace EvteTo.CustomControls
 
 		public void AddSeparator()
 		{
-			MenuItems.Add("-");
+			MenuItems.Add(new MenuItemEx("-", null, -1));
 		}
 
 		/// <summary>

@@ -96,8 +96,24 @@ namespace EvteTo.CustomControls
 		{
 			mMain = main;
 			StyleEx = styleEx;
+			// A split view stands at the left of its parent beside its splitter; a horizontal view
+			// fills what is left.
+			if (ViewType == ViewType.SplitView)
+				Dock = DockStyle.Left;
+			else if (ViewType == ViewType.HorizontalView)
+				Dock = DockStyle.Fill;
 			if (parent != null && parent != this && Parent == null)
 				parent.Controls.Add(this);
+		}
+
+		/// <summary>
+		/// The splitter docks on the side the view docks on, so it sizes the view.
+		/// </summary>
+		protected override void OnDockChanged(EventArgs e)
+		{
+			base.OnDockChanged(e);
+			if (Dock != DockStyle.None && Dock != DockStyle.Fill)
+				m_splitter.Dock = Dock;
 		}
 
 		public virtual void PostInit()
@@ -166,6 +182,32 @@ namespace EvteTo.CustomControls
 		#endregion
 
 		#region Child views
+
+		protected override Control.ControlCollection CreateControlsInstance()
+		{
+			return new ViewControlCollection(this);
+		}
+
+		/// <summary>
+		/// Adding a child the view already holds moves it to the back, as .NET does (Mono leaves it
+		/// in place); views re-add their children in docking order after Init placed them.
+		/// </summary>
+		private class ViewControlCollection : Control.ControlCollection
+		{
+			public ViewControlCollection(Control owner) : base(owner)
+			{
+			}
+
+			public override void Add(Control value)
+			{
+				if (value != null && value.Parent == Owner)
+				{
+					value.SendToBack();
+					return;
+				}
+				base.Add(value);
+			}
+		}
 
 		protected override void OnControlAdded(ControlEventArgs e)
 		{
@@ -435,18 +477,35 @@ namespace EvteTo.CustomControls
 				b.Location = new Point(b.Location.X + dx, b.Location.Y + dy);
 		}
 
+		/// <summary>
+		/// Places the buttons, then the shown child views (toolbars) in a row from the left, each as
+		/// wide as its buttons.
+		/// </summary>
 		public void DoAutoArrangeControls()
 		{
 			DoAutoArrangeButtons();
+			int x = 0;
+			foreach (Control c in Controls)
+			{
+				ViewEx v = c as ViewEx;
+				if (v == null || (!v.Visible && v.IsHandleCreated))
+					continue;
+				v.SizeToFitWidth();
+				v.Location = new Point(x, v.Top);
+				x += v.Width;
+			}
 		}
 
 		/// <summary>
-		/// Makes the view as wide as its parent.
+		/// Makes the view as wide as its shown buttons.
 		/// </summary>
 		public void SizeToFitWidth()
 		{
-			if (Parent != null)
-				Width = Parent.ClientSize.Width;
+			int width = ButtonsStartPosition.X;
+			foreach (ButtonEx b in mButtons)
+				if (b.Visible || !b.IsHandleCreated)
+					width += b.Width + GapBetweenButtons;
+			Width = width;
 		}
 
 		/// <summary>
@@ -564,6 +623,21 @@ namespace EvteTo.CustomControls
 				ShowToolbar();
 		}
 		public virtual void DoContextMenu(Point p) { }
+
+		/// <summary>
+		/// A context menu asked for in this view or a child control without one of its own (a
+		/// right click, or the menu key: -1, -1) goes to DoContextMenu with the screen point.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == WinUser.WM_CONTEXTMENU)
+			{
+				int lParam = (int)m.LParam.ToInt64();
+				DoContextMenu(lParam == -1 ? new Point(-1, -1) : new Point((short)(lParam & 0xffff), (short)(lParam >> 16)));
+				return;
+			}
+			base.WndProc(ref m);
+		}
 
 		public virtual ArrayList GetCurrSelectionObject(bool ignoreFocus)
 		{

@@ -277,7 +277,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 			{
 				// A port that is null or 0 falls back to DEFAULT_TARGET_PORT, so a target with
 				// Port 0 is listed as "address:3260" rather than "address:0".
-				if ( target.Port != null && target.Port != 0)
+				if ( (object)target.Port != null && target.Port != 0)
 				{
 					strItemText = string.Format("{0}:{1}",target.Address,target.Port);
 				}

@@ -41,7 +41,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
         {
             // An explicit false wins over any behavior and gives Disabled. A null enabled is not
             // treated as disabled.
-            if(null != enabled && false == enabled)
+            if(null != (object)enabled && false == enabled)
                 return Level.Disabled;
             // No behavior means the VM follows the cluster default.
             if(null == behavior)

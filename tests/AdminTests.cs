@@ -1,0 +1,463 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EvteTo.CustomControls;
+using NUnit.Framework;
+using ServerStandIn;
+using VpxClient.Common;
+
+namespace VpxClient.Tests
+{
+   /// <summary>
+   /// Administration and the general inventory jobs, each from its entry in the running client
+   /// against the stand-in: menus of the main window, the inventory tree, the admin tabs.
+   /// </summary>
+   [TestFixture]
+   public class AdminTests
+   {
+      static Form1 Main { get { return ClientHarness.Start(); } }
+      static ServerCore Core { get { return ClientHarness.Server.Core; } }
+
+      static object F(object o, string name)
+      {
+         for (Type t = o.GetType(); t != null; t = t.BaseType)
+         {
+            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if (f != null)
+               return f.GetValue(o);
+         }
+         throw new MissingFieldException(name);
+      }
+
+      static void Call(object o, string method, params object[] args)
+      {
+         for (Type t = o.GetType(); t != null; t = t.BaseType)
+         {
+            MethodInfo m = t.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            if (m != null)
+            {
+               ClientHarness.Ui(() => m.Invoke(o, args));
+               return;
+            }
+         }
+      }
+
+      /// <summary>Clicks a menu item (a field of the form) without waiting: it may open a dialog.</summary>
+      static void Menu(object form, string item) { ClientHarness.UiPost(((MenuItem)F(form, item)).PerformClick); }
+
+      static void Press(object form, string button) { ClientHarness.UiPost(((Button)F(form, button)).PerformClick); }
+
+      static Form WaitForm(string type)
+      {
+         Form f = null;
+         ClientHarness.WaitFor(() => (f = ClientHarness.FindForm(type)) != null, type);
+         return f;
+      }
+
+      /// <summary>Answers the next message box with the button labelled button; returns its text.</summary>
+      static string Answer(string button)
+      {
+         Form box = WaitForm("MessageBoxForm");
+         return ClientHarness.Ui(() =>
+         {
+            foreach (Control c in box.Controls)
+               if (c is Button && c.Text.Replace("&", "") == button)
+                  ((Button)c).PerformClick();
+            return (string)F(box, "msgbox_text");
+         });
+      }
+
+      /// <summary>Closes the message boxes that come up until none has for a second; their texts.</summary>
+      static List<string> CloseBoxes()
+      {
+         List<string> texts = new List<string>();
+         for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(50))
+         {
+            if (ClientHarness.FindForm("MessageBoxForm") != null)
+            {
+               texts.Add(ClientHarness.CloseMessageBox());
+               end = DateTime.Now.AddSeconds(1);
+            }
+         }
+         return texts;
+      }
+
+      static ViewEx AdminTab(string item)
+      {
+         Menu(Main, item);
+         CloseBoxes();
+         return ClientHarness.Ui(() => Main.GetActiveAdminView());
+      }
+
+      static string Text(string moid, string path)
+      {
+         lock (Core.Lock)
+         {
+            MoObject mo = Core.Find(moid);
+            Val v = mo == null ? null : mo.Props.Resolve(path);
+            return v == null ? null : v.Text ?? Val.Document(v);
+         }
+      }
+
+      static T Obj<T>(string suid) where T : class
+      {
+         return Globals.Vmomi.InventoryData.GetObjectFromSuid(suid) as T;
+      }
+
+      /// <summary>The inventory tree's node of an object, or null.</summary>
+      static TreeNode Node(VirtualInfrastructure.ManagedObject obj)
+      {
+         return ClientHarness.Ui(() => obj == null ? null : Globals.TheNavView.GetNode(Globals.Vmomi.InventoryData.GetNodeFromObject(obj)));
+      }
+
+      static List<string> Children(string parentMoid)
+      {
+         lock (Core.Lock)
+            return Core.Find(parentMoid).Props.Get("childEntity").Items.ConvertAll(e => e.Type + ":" + e.Moid);
+      }
+
+      /// <summary>
+      /// Runs create on the UI thread and returns the child it added to the folder once its tree
+      /// node is there; the inline rename the tree opens on it is cancelled.
+      /// </summary>
+      static VirtualInfrastructure.ManagedObject NewChild(string folderMoid, Action create)
+      {
+         List<string> before = Children(folderMoid);
+         ClientHarness.Ui(create);
+         VirtualInfrastructure.ManagedObject added = null;
+         ClientHarness.WaitFor(() =>
+         {
+            string suid = Children(folderMoid).Find(c => !before.Contains(c));
+            added = suid == null ? null : Globals.Vmomi.InventoryData.GetObjectFromSuid(suid);
+            return Node(added) != null && Node(added).IsEditing;
+         }, "the new child in the tree, being renamed");
+         ClientHarness.Ui(() => Node(added).EndEdit(true));
+         return added;
+      }
+
+      /// <summary>Edits a cell of a list inline as a user does: text box, new text, done.</summary>
+      static void Edit(ListViewEx list, ListViewItem item, int column, string text)
+      {
+         ClientHarness.Ui(() =>
+         {
+            list.CreateTextBox(item, column);
+            ((Control)F(list, "mEditor")).Text = text;
+            list.FinishPendingInlineEditing();
+         });
+      }
+
+      [Test]
+      public void J02_TheVersionCheckTakesThePortAndOffersTheDownloadTheServerNames()
+      {
+         // The login form is gone once logged in: the check runs as at the next login.
+         Main.GetType();
+         VpxMain app = (VpxMain)Activator.CreateInstance(typeof(VpxMain), true);
+         FormVpxConnect login = ClientHarness.Ui(() => new FormVpxConnect(app));
+         typeof(VpxMain).GetField("mConnectForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, login);
+         ClientHarness.Ui(() => login.Set("root", ClientHarness.ServerText, "password", login.LocaleName));
+         int port = 0;
+         Assert.IsTrue(ClientHarness.Ui(() => app.CheckClientVersion(ref port)));
+         Assert.AreEqual(ClientHarness.Server.Port, port);
+         Core.ClientVersion = "3";
+         Core.ClientDownloadUrl = "http://*:1/client/setup.exe";
+         try
+         {
+            bool? goOn = null;
+            ClientHarness.UiPost(() => goOn = app.CheckClientVersion(ref port));
+            Form notice = WaitForm("FormUpgradingNotification");
+            Assert.AreEqual("http://127.0.0.1:1/client/setup.exe", ClientHarness.Ui(() => F(notice, "mDownloadUrl")));
+            ClientHarness.Ui(notice.Close);
+            ClientHarness.WaitFor(() => goOn == false, "the check to stop the login");
+         }
+         finally
+         {
+            Core.ClientVersion = null;
+            ClientHarness.Ui(login.Dispose);
+         }
+      }
+
+      [Test]
+      public void J07_J08_J13_ADatacenterIsCreatedRenamedInTheTreeAndRemoved()
+      {
+         Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
+         VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
+         TreeNode node = Node(dc);
+         Call(Globals.TheNavView, "tree_AfterLabelEdit", F(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(node, "DC-J07"));
+         ClientHarness.WaitFor(() => node.Text == "DC-J07", "the renamed node");
+         Assert.AreEqual("DC-J07", Text(dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), "name"));
+
+         ClientHarness.Ui(() => Globals.TheNavView.SelectedObject = dc);
+         Menu(Main, "mMenuRemove");
+         StringAssert.Contains("DC-J07", Answer("Yes"));
+         ClientHarness.WaitFor(() => Node(dc) == null && node.TreeView == null, "the datacenter to leave the tree");
+         Assert.IsFalse(Children("group-d1").Contains(dc.Suid));
+      }
+
+      [Test]
+      public void J09_J12_AComputeResourceIsDraggedIntoANewFolderAndBackOntoItsDatacenter()
+      {
+         Vmomi.Datacenter dc = Obj<Vmomi.Datacenter>("vim.Datacenter:datacenter-2");
+         VirtualInfrastructure.ManagedObject cr = Obj<VirtualInfrastructure.ManagedObject>("vim.ComputeResource:domain-s8");
+         VirtualInfrastructure.ManagedObject folder = NewChild("group-h4", () => VpxClient.Common.UiCommands.Datacenter.CreateFolder(dc));
+         try
+         {
+            Drop(cr, folder);
+            ClientHarness.WaitFor(() => Node(cr) != null && Node(cr).Parent == Node(folder), "host2 in the folder");
+            Drop(cr, dc);
+            ClientHarness.WaitFor(() => Node(cr) != null && Node(cr).Parent == Node(dc), "host2 back in its datacenter");
+            StringAssert.Contains(">group-h4<", Text("domain-s8", "parent"));
+         }
+         finally
+         {
+            ((Vmomi.Folder)folder).Destroy();
+         }
+      }
+
+      /// <summary>Drops what sits at one tree node on another, as the tree's drag and drop does.</summary>
+      static void Drop(VirtualInfrastructure.ManagedObject what, VirtualInfrastructure.ManagedObject onto)
+      {
+         object tree = F(Globals.TheNavView, "mTree");
+         ClientHarness.Ui(() =>
+         {
+            typeof(TreeViewEx).GetField("m_dragNode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, Node(what));
+            typeof(TreeViewEx).GetField("m_dropNode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, Node(onto));
+            tree.GetType().GetField("m_dragObjects", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, new ArrayList { what });
+         });
+         Call(tree, "OnDragDrop", new DragEventArgs(null, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+      }
+
+      [Test, Ignore("in progress")]
+      public void J10_AListIsExportedInTheFormatChosenInTheSaveDialog()
+      {
+         string file = Path.Combine(Path.GetTempPath(), "admintests-vms.csv");
+         File.Delete(file);
+         ListViewEx list = ClientHarness.Ui(() =>
+         {
+            Main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.VMs);
+            return (ListViewEx)Main.GetActivePropView().Selectable(true);
+         });
+         ClientHarness.UiPost(list.OnExportList);
+         Form dialog = WaitForm("DialogForm");
+         ClientHarness.Ui(() =>
+         {
+            List<ComboBox> boxes = new List<ComboBox>();
+            foreach (Control c in dialog.Controls)
+               if (c.GetType() == typeof(ComboBox))
+                  boxes.Add((ComboBox)c);
+            boxes.Find(b => b.Items.Count > 0).SelectedIndex = 3;
+            boxes.Find(b => b.Items.Count == 0).Text = file;
+            foreach (Control c in dialog.Controls)
+               if (c is Button && c.Text == "Save")
+                  ((Button)c).PerformClick();
+         });
+         ClientHarness.WaitFor(() => File.Exists(file), "the exported file");
+         string[] lines = File.ReadAllLines(file);
+         StringAssert.StartsWith("DESCRIPTION,STATE", lines[0].Trim('\uFEFF'));
+         Assert.IsTrue(Array.Exists(lines, l => l.StartsWith("vm2,Powered on")), string.Join("\n", lines));
+      }
+
+      [Test, Ignore("in progress")]
+      public void J11_ACustomAttributeIsDefinedRenamedSetOnAMachineAndRemoved()
+      {
+         Menu(Main, "mMenuCustomAttributes");
+         Form dialog = WaitForm("CustomAttributesDlg");
+         ListViewData fields = (ListViewData)F(dialog, "m_list");
+         Press(dialog, "m_addButton");
+         ListViewItem item = null;
+         ClientHarness.WaitFor(() => (item = fields.SelectedItems.Count == 1 ? fields.SelectedItems[0] : null) != null, "the new attribute");
+         Edit(fields, item, 0, "Owner");
+         Vmomi.CustomFieldsManager.FieldDef def = ClientHarness.Ui(() => (Vmomi.CustomFieldsManager.FieldDef)fields.GetItemTag(item));
+         StringAssert.Contains("<name>Owner</name>", Text("CustomFieldsManager", "field"));
+
+         ListViewData vms = ClientHarness.Ui(() =>
+         {
+            Main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.VMs);
+            return (ListViewData)Main.GetActivePropView().Selectable(true);
+         });
+         int column = -1;
+         ClientHarness.WaitFor(() =>
+         {
+            foreach (ColumnHeader c in vms.Columns)
+               if (def.Key.Equals(c.Tag))
+                  column = c.Index;
+            return column >= 0;
+         }, "the Owner column");
+         Edit(vms, ClientHarness.Ui(() => new List<ListViewItem>(System.Linq.Enumerable.Cast<ListViewItem>(vms.Items)).Find(i => i.Text == "vm1")), column, "ops");
+         StringAssert.Contains("<value>ops</value>", Text("vm-20", "customValue"));
+
+         ClientHarness.Ui(() => { fields.SelectedItems.Clear(); item.Selected = true; });
+         Press(dialog, "m_removeButton");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => !Text("CustomFieldsManager", "field").Contains("Owner"), "the field to go");
+         ClientHarness.Ui(dialog.Close);
+      }
+
+      [Test]
+      public void J74_APermissionIsAddedFromThePickerShownInThePermissionsTabAndRemoved()
+      {
+         Vmomi.Datacenter dc = Obj<Vmomi.Datacenter>("vim.Datacenter:datacenter-2");
+         ClientHarness.UiPost(() => Main.DoNewAddPermission(new ArrayList { dc }));
+         Form add = WaitForm("FrmAclAdd");
+         Press(add, "mButtonAdd");
+         Form users = WaitForm("FrmAclAddUser");
+         ListView found = (ListView)F(users, "mListDomainUsers");
+         ClientHarness.WaitFor(() => found.Items.Count == 2, "the accounts");
+         ClientHarness.Ui(() => { foreach (ListViewItem u in found.Items) u.Selected = u.Text == "admin"; });
+         Press(users, "mButtonAdd");
+         Press(users, "mButtonOk");
+         ClientHarness.WaitFor(() => ((ListView)F(add, "mListUsers")).Items.Count == 1, "admin in the permission dialog");
+         Press(add, "mButtonOk");
+         ClientHarness.WaitFor(() => (Text("datacenter-2", "permission") ?? "").Contains("admin"), "the permission on the server");
+
+         ViewEx acl = ClientHarness.Ui(() => Main.NavigateTo(dc, ViewID.Acl));
+         Assert.IsInstanceOf<AclView>(acl);
+         ClientHarness.Ui(() => Assert.IsTrue(acl.Visible && acl.Parent != null));
+         Vmomi.AuthorizationManager.PermissionArray own = Globals.Vmomi.ServiceContent.AuthorizationManager.RetrieveEntityPermissions(dc, false);
+         ClientHarness.UiPost(() => VpxClient.Common.Util.Wizards.Authorization.DeleteAclMulti(dc, new ArrayList { own[0] }));
+         Answer("Yes");
+         ClientHarness.WaitFor(() => !(Text("datacenter-2", "permission") ?? "").Contains("admin"), "the permission to go");
+      }
+
+      [Test, Ignore("in progress")]
+      public void J75_ARoleIsClonedRenamedAndDeletedFromTheRolesTab()
+      {
+         ViewEx roles = AdminTab("mMenuRoles");
+         Assert.IsInstanceOf<VpxClient.Admin.RolesView>(roles);
+         ClientHarness.Ui(() => VpxClient.Common.UICommands.Authorization.CloneRole(-1));
+         ListViewEx list = ((VpxClient.Admin.RolesView)roles).RolesList;
+         ClientHarness.WaitFor(() => F(list, "mEditor") != null, "the copy in the roles list, being renamed");
+         ClientHarness.Ui(() =>
+         {
+            ((Control)F(list, "mEditor")).Text = "Operator";
+            list.FinishPendingInlineEditing();
+         });
+         ListViewItem item = null;
+         ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
+         Vmomi.AuthorizationManager.Role copy = ClientHarness.Ui(() => (Vmomi.AuthorizationManager.Role)list.GetItemTag(item));
+         ClientHarness.UiPost(() => VpxClient.Common.UICommands.Authorization.DeleteRoleMulti(new ArrayList { copy }));
+         Answer("OK");
+         ClientHarness.WaitFor(() => list.Items.Count == 3, "the role to go");
+         Assert.IsFalse(Text("AuthorizationManager", "roleList").Contains("Operator"));
+      }
+
+      [Test, Ignore("in progress")]
+      public void J76_TheMessageOfTheDayIsChangedAndAnotherSessionTerminated()
+      {
+         ViewEx view = AdminTab("mMenuSessions");
+         ClientHarness.WaitFor(() => F(F(view, "m_msgOfDay"), "m_originalMessage") != null, "the message of the day");
+         ClientHarness.Ui(() => ((TextBox)F(view, "mMessageOfTheDayBox")).Text = "Back at noon");
+         Press(view, "mChangeMessageBtn");
+         ClientHarness.WaitFor(() => Text("SessionManager", "message") == "Back at noon", "the message on the server");
+
+         using (System.Net.Sockets.TcpClient other = new System.Net.Sockets.TcpClient(Core.Address, ClientHarness.Server.Port))
+         {
+            StreamWriter w = new StreamWriter(other.GetStream()) { NewLine = "\n", AutoFlush = true };
+            w.Write("HELLO\tclient\t\t\nBEGIN\nSET\t/vpx/api/vmomi/cmd/#1/op/\tinvoke\nSET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/moRef/\tvim.SessionManager:SessionManager\n"
+               + "SET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/method/\tlogin\nSET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/args/#userName/\t<ConfigRoot><_value>admin</_value></ConfigRoot>\n"
+               + "SET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/args/#password/\t<ConfigRoot><_value>admin</_value></ConfigRoot>\nEND\n");
+            ListViewEx sessions = (ListViewEx)F(F(view, "sessionsListControl"), "listViewEx");
+            ClientHarness.WaitFor(() => sessions.FindItemWithText("admin") != null, "the admin session in the list");
+            VirtualInfrastructure.StringArray keys = new VirtualInfrastructure.StringArray();
+            lock (Core.Lock)
+               keys.Append(Core.Find("SessionManager").Props.Get("sessionList").Items.Find(u => u.GetText("userName") == "admin").GetText("key"));
+            ClientHarness.UiPost(() => VpxClient.Common.UICommands.SessionManagement.TerminateSessions(keys));
+            Answer("OK");
+            ClientHarness.WaitFor(() => sessions.FindItemWithText("admin") == null, "the session to go");
+            other.ReceiveTimeout = 5000;
+            byte[] buffer = new byte[65536];
+            while (other.GetStream().Read(buffer, 0, buffer.Length) > 0)
+            {
+            }
+         }
+      }
+
+      [Test]
+      public void J77_TheLicensesTabShowsTheRefusalOfTheLicenceSource()
+      {
+         Menu(Main, "mMenuLicenses");
+         List<string> boxes = CloseBoxes();
+         Assert.IsNotEmpty(boxes);
+         StringAssert.Contains("licence server", boxes[0]);
+         Assert.IsInstanceOf<VpxClient.Admin.LicenseView>(ClientHarness.Ui(() => Main.GetActiveAdminView()));
+      }
+
+      [Test]
+      public void J78_TheSystemLogsTabShowsTheServerLog()
+      {
+         ViewEx logs = AdminTab("mMenuSystemLogs");
+         Assert.IsInstanceOf<VpxClient.Host.SystemLog.SystemLogs>(logs);
+         ClientHarness.WaitFor(() => logs.Controls.Count > 0 && Find<ListView>(logs, l => l.Items.Count > 0) != null, "log lines");
+         ListView lines = Find<ListView>(logs, l => l.Items.Count > 0);
+         StringAssert.Contains("Connected to host1", ClientHarness.Ui(() => lines.Items[0].Text));
+      }
+
+      static T Find<T>(Control c, Predicate<T> match) where T : Control
+      {
+         foreach (Control k in c.Controls)
+         {
+            T found = k is T && match((T)k) ? (T)k : Find(k, match);
+            if (found != null)
+               return found;
+         }
+         return null;
+      }
+
+      [Test, Ignore("in progress")]
+      public void J79_DiagnosticBundlesOfTheServerAndAHostAreDownloaded()
+      {
+         string folder = Path.Combine(Path.GetTempPath(), "admintests-bundles");
+         if (Directory.Exists(folder))
+            Directory.Delete(folder, true);
+         Directory.CreateDirectory(folder);
+         Menu(Main, "mMenuDiagnostics");
+         Form save = WaitForm("SaveDiagnosticDataForm");
+         ClientHarness.Ui(() => ((TextBox)F(save, "mTextBoxSelectedPath")).Text = folder);
+         Press(save, "okButton");
+         Form downloads = WaitForm("FormDownloadManager");
+         ClientHarness.WaitFor(() => Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Length == 2, "two bundles in "
+            + string.Join(",", Directory.GetFileSystemEntries(folder, "*", SearchOption.AllDirectories)));
+         ClientHarness.Ui(downloads.Close);
+         string[] files = Directory.GetFiles(folder, "vpxd*", SearchOption.AllDirectories);
+         StringAssert.Contains("Connected to host1", File.ReadAllText(files[0]));
+      }
+
+      [Test]
+      public void J80_AServerSettingIsSavedToTheServer()
+      {
+         Menu(Main, "mMenuServerSettings");
+         Form settings = WaitForm("FormServerSettings");
+         ClientHarness.Ui(() => ((VpxClient.VCConfig.IVirtualCenterSettings)F(settings, "mVirtualCenterSettings")).LongOpTimeoutMinutes.Value = 150);
+         Press(settings, "mButtonOK");
+         ClientHarness.WaitFor(() => Text("VpxSettings", "setting[\"client.timeout.long\"].value") == "150", "the setting on the server");
+         ClientHarness.Ui(() => Globals.Vmomi.ServiceContent.Setting.UpdateValues(OneValue("client.timeout.long", 120)));
+      }
+
+      static Vmomi.Option.OptionValueArray OneValue(string key, object value)
+      {
+         Vmomi.Option.OptionValueArray values = new Vmomi.Option.OptionValueArray();
+         Vmomi.Option.OptionValue v = new Vmomi.Option.OptionValue();
+         v.Key = key;
+         v.Value = value;
+         values.Append(v);
+         return values;
+      }
+
+      [Test]
+      public void J81_J82_ClientSettingsAreSavedAndTheirHelpReportsTheMissingHelpFile()
+      {
+         Menu(Main, "mMenuClientSettings");
+         Form settings = WaitForm("Form");
+         Press(settings, "mHelpButton");
+         StringAssert.Contains("help", Answer("OK"));
+         ClientHarness.Ui(() => ((Control)F(settings, "mPageSize")).Text = "250");
+         Press(settings, "mBtnOk");
+         string size = null;
+         ClientHarness.WaitFor(() => { VpxClient.Common.Util.Helper.RegKey.GetPreferencesProp(VpxClient.Common.Util.Helper.TasksEventsPageSizeKey, ref size); return size == "250"; }, "the page size saved");
+         VpxClient.Common.Util.Helper.RegKey.SavePreferencesProp(VpxClient.Common.Util.Helper.TasksEventsPageSizeKey, "100");
+      }
+   }
+}

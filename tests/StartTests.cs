@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using EvteTo.CustomControls;
+using NUnit.Framework;
+using VpxClient.Common;
+using VpxClient.Common.InventoryData;
+using VpxClient.Common.Localization;
+
+namespace VpxClient.Tests
+{
+   /// <summary>
+   /// Issue 4 (log in, the inventory loads) and issue 6 (J01, J03, J05, J06) through the client as
+   /// it starts against the server stand-in.
+   /// </summary>
+   [TestFixture]
+   public class StartTests
+   {
+      Form1 mMain;
+
+      [OneTimeSetUp]
+      public void Start()
+      {
+         mMain = ClientHarness.Start();
+      }
+
+      static NavView Nav { get { return Globals.TheNavView; } }
+
+      static TreeNode Node(TreeNodeCollection nodes, string text)
+      {
+         foreach (TreeNode n in nodes)
+         {
+            TreeNode found = n.Text == text ? n : Node(n.Nodes, text);
+            if (found != null)
+               return found;
+         }
+         return null;
+      }
+
+      /// <summary>Clicks the tree node labelled text and waits for its property view.</summary>
+      static void Select(string text)
+      {
+         ClientHarness.Ui(() => Nav.NavTree.SelectedNode = Node(Nav.NavTree.Nodes, text));
+         WaitForShown(text);
+      }
+
+      static void WaitForShown(string name)
+      {
+         ClientHarness.WaitFor(() => Globals.TheApp.MainView.InventoryView.PropView.ContainedView != null
+            && Globals.Vmomi.InventoryData.GetObjectName(Globals.TheApp.MainView.InventoryView.PropView.ContainedView.ManagedObject) == name,
+            name + " in the property view");
+      }
+
+      /// <summary>Clicks the tab labelled text of the property view and waits until its list shows want.</summary>
+      static void WaitForList(string tab, params string[] want)
+      {
+         PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
+         ClientHarness.Click(ClientHarness.Ui(() => prop.ContainedView.Buttons.Find(b => b.Text == tab)));
+         ClientHarness.WaitFor(() =>
+         {
+            List<string> rows = new List<string>();
+            foreach (ListViewItem item in FirstList(prop.ContainedView.GetActiveView()).Items)
+               rows.Add(item.Text);
+            rows.Sort();
+            return string.Join(", ", rows) == string.Join(", ", want);
+         }, tab + " listing " + string.Join(", ", want));
+      }
+
+      static ListViewEx FirstList(Control c)
+      {
+         foreach (Control k in c.Controls)
+         {
+            ListViewEx list = k as ListViewEx ?? FirstList(k);
+            if (list != null)
+               return list;
+         }
+         return null;
+      }
+
+      static void InventoryMenu(int index)
+      {
+         ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[index].PerformClick());
+      }
+
+      [Test]
+      public void AWrongPasswordGetsTheClientsMessageThenTheRightOneLogsIn()
+      {
+         Assert.AreEqual(Resource.GetString("vpxClient.Main.NoPermissionsRestart"), ClientHarness.WrongPasswordMessage);
+         Assert.IsTrue(ClientHarness.Ui(() => mMain.Visible && ClientHarness.App.MainForm == mMain));
+      }
+
+      [Test]
+      public void TheLoadedInventoryHoldsTheRootFolderAndTheDatacenter()
+      {
+         string[] root = ClientHarness.Ui(() =>
+         {
+            InventoryTreeNode node = Globals.Vmomi.InventoryData.Root;
+            List<string> children = new List<string>();
+            foreach (InventoryTreeNode child in node.childNodes)
+               children.Add(child.Name);
+            return new[] { node.ManagedObject.Suid, Globals.Vmomi.ServiceContent.RootFolder.Suid, string.Join(",", children) };
+         });
+         Assert.AreEqual(root[1], root[0]);
+         Assert.AreEqual("Datacenter1", root[2]);
+      }
+
+      [Test]
+      public void J01_TheLoginFormRefusesAnEmptyServerOrUserName()
+      {
+         FormVpxConnect form = ClientHarness.Ui(() =>
+         {
+            FormVpxConnect f = new FormVpxConnect(ClientHarness.App);
+            f.Show();
+            return f;
+         });
+         try
+         {
+            foreach (string[] c in new[] { new[] { "root", "", "FormVpxConnect.NoServer" },
+                                           new[] { "", ClientHarness.ServerText, "FormVpxConnect.NoUserName" } })
+            {
+               ClientHarness.Ui(() => form.Set(c[0], c[1], "x", form.LocaleName));
+               ClientHarness.UiPost(() => ((Button)form.AcceptButton).PerformClick());
+               Assert.AreEqual(Resource.GetString(c[2]), ClientHarness.CloseMessageBox());
+            }
+         }
+         finally
+         {
+            ClientHarness.Ui(form.Close);
+         }
+      }
+
+      [Test]
+      public void J03_BrowseTheTreeSwitchItsViewsAndGoBackAndForward()
+      {
+         Select("Datacenter1");
+         Select("Cluster1");
+         ViewEx nav = ClientHarness.Ui(() => ((Toolbars.InventoryToolbarContainer)Globals.TheApp.MainView.InventoryView
+            .Controls.Find("m_toolbarContainer", false)[0]).NavToolbar);
+         ClientHarness.Click(ClientHarness.Ui(() => nav.GetButton("Back")));
+         WaitForShown("Datacenter1");
+         ClientHarness.Click(ClientHarness.Ui(() => nav.GetButton("Forward")));
+         WaitForShown("Cluster1");
+         try
+         {
+            foreach (object[] view in new[] { new object[] { 1, "template1" }, new object[] { 2, "VM Network" },
+                                              new object[] { 3, "storage1" } })
+            {
+               InventoryMenu((int)view[0]);
+               Assert.IsNotNull(ClientHarness.Ui(() => Node(Nav.NavTree.Nodes, (string)view[1])), "tree " + view[0] + " shows " + view[1]);
+            }
+         }
+         finally
+         {
+            InventoryMenu(0);
+         }
+         Assert.IsNotNull(ClientHarness.Ui(() => Node(Nav.NavTree.Nodes, "host1")));
+      }
+
+      [Test]
+      public void J05_AVirtualMachinesSummaryShowsItsHostAndPowerState()
+      {
+         Select("vm1");
+         PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
+         ClientHarness.Click(ClientHarness.Ui(() => prop.ContainedView.Buttons.Find(b => b.Text == Resource.GetString("VMPropView.AddTab.Summary"))));
+         ClientHarness.WaitFor(() =>
+         {
+            Control summary = prop.ContainedView.GetActiveView();
+            return summary is SummaryView && summary.Controls.Find("mLabelHost", true)[0].Text == "host1"
+               && summary.Controls.Find("mLinkLabelState", true)[0].Text == Resource.GetString("vpxClient.SummaryView.PoweredOff");
+         }, "vm1's summary");
+      }
+
+      [Test]
+      public void J06_ADatacentersListsOfVirtualMachinesHostsDatastoresAndNetworks()
+      {
+         Select("Datacenter1");
+         WaitForList(Resource.GetString("DatacenterPropView.AddTab.VirtualMachines"), "template1", "vm1", "vm2");
+         WaitForList(Resource.GetString("DatacenterPropView.AddTab.Hosts"), "host1", "host2");
+         try
+         {
+            InventoryMenu(3);
+            Select("Datacenter1");
+            WaitForList(Resource.GetString("DatacenterPropView.AddTab.Datastores"), "storage1");
+            InventoryMenu(2);
+            Select("Datacenter1");
+            WaitForList(Resource.GetString("DatacenterPropView.AddTab.Networks"), "VM Network");
+         }
+         finally
+         {
+            InventoryMenu(0);
+         }
+      }
+   }
+}

@@ -16,7 +16,8 @@ fi
 : > tests.log
 status=0
 for p in "${patterns[@]}"; do
-   xvfb-run -a mono VpxClient.Tests.exe "$p" > run.log 2>&1 || true
+   # A run that hangs (a crash in the native graphics library can leave the process hanging) is ended.
+   timeout -k 10 1200 xvfb-run -a mono VpxClient.Tests.exe "$p" > run.log 2>&1 || true
    grep -v '^SendMessage' run.log || true
    cat run.log >> tests.log
    # The runner's last line; a run that ends without it (the process exited early) fails too.

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -105,7 +106,7 @@ namespace VpxClient.Tests
 
       static T Obj<T>(string suid) where T : class
       {
-         return Globals.Vmomi.InventoryData.GetObjectFromSuid(suid) as T;
+         return Main == null ? null : Globals.Vmomi.InventoryData.GetObjectFromSuid(suid) as T;
       }
 
       /// <summary>The inventory tree's node of an object, or null.</summary>
@@ -198,6 +199,24 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void RenamingToASiblingsNameIsRefusedByTheServerAndTheFaultShown()
+      {
+         Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
+         VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
+         string moid = dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), name = Text(moid, "name");
+         try
+         {
+            Call(Globals.TheNavView, "tree_AfterLabelEdit", F(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(Node(dc), "Datacenter1"));
+            Assert.AreEqual("The name 'Datacenter1' already exists.", ClientHarness.CloseMessageBox());
+            Assert.AreEqual(name, Text(moid, "name"));
+         }
+         finally
+         {
+            ((Vmomi.ManagedEntity)dc).Destroy();
+         }
+      }
+
+      [Test]
       public void J09_J12_AComputeResourceIsDraggedIntoANewFolderAndBackOntoItsDatacenter()
       {
          Vmomi.Datacenter dc = Obj<Vmomi.Datacenter>("vim.Datacenter:datacenter-2");
@@ -230,17 +249,23 @@ namespace VpxClient.Tests
          Call(tree, "OnDragDrop", new DragEventArgs(null, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
       }
 
-      [Test, Ignore("in progress")]
+      /// <summary>The VM list of datacenter-2 once its rows are there.</summary>
+      static ListViewData VmList()
+      {
+         Form1 main = Main;
+         // The Hosts tab first: a recycled view may keep its VMs tab hidden (see start_notes).
+         ListViewData list = ClientHarness.Ui(() => (ListViewData)main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.Hosts, ViewID.VMs).Selectable(true));
+         ClientHarness.WaitFor(() => list.FindItemWithText("vm1") != null, "the machines in the list");
+         return list;
+      }
+
+      [Test]
       public void J10_AListIsExportedInTheFormatChosenInTheSaveDialog()
       {
          string file = Path.Combine(Path.GetTempPath(), "admintests-vms.csv");
          File.Delete(file);
-         ListViewEx list = ClientHarness.Ui(() =>
-         {
-            Main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.VMs);
-            return (ListViewEx)Main.GetActivePropView().Selectable(true);
-         });
-         ClientHarness.UiPost(list.OnExportList);
+         VmList();
+         Menu(Main, "mMenuExportList");
          Form dialog = WaitForm("DialogForm");
          ClientHarness.Ui(() =>
          {
@@ -260,7 +285,7 @@ namespace VpxClient.Tests
          Assert.IsTrue(Array.Exists(lines, l => l.StartsWith("vm2,Powered on")), string.Join("\n", lines));
       }
 
-      [Test, Ignore("in progress")]
+      [Test]
       public void J11_ACustomAttributeIsDefinedRenamedSetOnAMachineAndRemoved()
       {
          Menu(Main, "mMenuCustomAttributes");
@@ -273,11 +298,7 @@ namespace VpxClient.Tests
          Vmomi.CustomFieldsManager.FieldDef def = ClientHarness.Ui(() => (Vmomi.CustomFieldsManager.FieldDef)fields.GetItemTag(item));
          StringAssert.Contains("<name>Owner</name>", Text("CustomFieldsManager", "field"));
 
-         ListViewData vms = ClientHarness.Ui(() =>
-         {
-            Main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.VMs);
-            return (ListViewData)Main.GetActivePropView().Selectable(true);
-         });
+         ListViewData vms = VmList();
          int column = -1;
          ClientHarness.WaitFor(() =>
          {
@@ -286,7 +307,7 @@ namespace VpxClient.Tests
                   column = c.Index;
             return column >= 0;
          }, "the Owner column");
-         Edit(vms, ClientHarness.Ui(() => new List<ListViewItem>(System.Linq.Enumerable.Cast<ListViewItem>(vms.Items)).Find(i => i.Text == "vm1")), column, "ops");
+         Edit(vms, ClientHarness.Ui(() => vms.Items.Cast<ListViewItem>().First(i => i.Text == "vm1")), column, "ops");
          StringAssert.Contains("<value>ops</value>", Text("vm-20", "customValue"));
 
          ClientHarness.Ui(() => { fields.SelectedItems.Clear(); item.Selected = true; });
@@ -322,14 +343,31 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => !(Text("datacenter-2", "permission") ?? "").Contains("admin"), "the permission to go");
       }
 
-      [Test, Ignore("in progress")]
+      /// <summary>Clicks an item of the context menu the roles list shows for the roles given.</summary>
+      static void RoleMenu(string item, params object[] roles)
+      {
+         object menus = ClientHarness.Ui(() =>
+         {
+            InventoryContextMenus m = new InventoryContextMenus(new ArrayList(roles));
+            m.ComputeRoleMenu();
+            return m;
+         });
+         Assert.IsTrue(ClientHarness.Ui(() => ((MenuItem)F(menus, item)).Enabled), item);
+         Menu(menus, item);
+      }
+
+      [Test]
       public void J75_ARoleIsClonedRenamedAndDeletedFromTheRolesTab()
       {
-         ViewEx roles = AdminTab("mMenuRoles");
-         Assert.IsInstanceOf<VpxClient.Admin.RolesView>(roles);
-         ClientHarness.Ui(() => VpxClient.Common.UICommands.Authorization.CloneRole(-1));
-         ListViewEx list = ((VpxClient.Admin.RolesView)roles).RolesList;
-         ClientHarness.WaitFor(() => F(list, "mEditor") != null, "the copy in the roles list, being renamed");
+         ListViewEx list = ((VpxClient.Admin.RolesView)AdminTab("mMenuRoles")).RolesList;
+         RoleMenu("miRoleDuplicate", ClientHarness.Ui(() => VpxClient.Common.UICommands.Authorization.FindRole(-1)));
+         // The rename waits, as a user typing does, until the client's roles know the copy.
+         ClientHarness.WaitFor(() => F(list, "mEditor") != null
+            && VpxClient.Common.UICommands.Authorization.RoleExists(list.SelectedItems[0].Text), "the copy in the roles list, being renamed");
+         // A name another role has is refused with the list's message, and the edit reopened (F2).
+         ClientHarness.UiPost(() => { ((Control)F(list, "mEditor")).Text = "Read-Only"; list.FinishPendingInlineEditing(); });
+         Assert.AreEqual("A role with this name already exists.", Answer("OK"));
+         ClientHarness.Ui(() => list.DoProcessKey(Keys.F2));
          ClientHarness.Ui(() =>
          {
             ((Control)F(list, "mEditor")).Text = "Operator";
@@ -337,14 +375,14 @@ namespace VpxClient.Tests
          });
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
-         Vmomi.AuthorizationManager.Role copy = ClientHarness.Ui(() => (Vmomi.AuthorizationManager.Role)list.GetItemTag(item));
-         ClientHarness.UiPost(() => VpxClient.Common.UICommands.Authorization.DeleteRoleMulti(new ArrayList { copy }));
+         StringAssert.Contains("<name>Operator</name>", Text("AuthorizationManager", "roleList"));
+         RoleMenu("miRoleRemove", ClientHarness.Ui(() => list.GetItemTag(item)));
          Answer("OK");
-         ClientHarness.WaitFor(() => list.Items.Count == 3, "the role to go");
+         ClientHarness.WaitFor(() => list.FindItemWithText("Operator") == null, "the role to go");
          Assert.IsFalse(Text("AuthorizationManager", "roleList").Contains("Operator"));
       }
 
-      [Test, Ignore("in progress")]
+      [Test]
       public void J76_TheMessageOfTheDayIsChangedAndAnotherSessionTerminated()
       {
          ViewEx view = AdminTab("mMenuSessions");
@@ -406,7 +444,7 @@ namespace VpxClient.Tests
          return null;
       }
 
-      [Test, Ignore("in progress")]
+      [Test]
       public void J79_DiagnosticBundlesOfTheServerAndAHostAreDownloaded()
       {
          string folder = Path.Combine(Path.GetTempPath(), "admintests-bundles");
@@ -418,11 +456,11 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => ((TextBox)F(save, "mTextBoxSelectedPath")).Text = folder);
          Press(save, "okButton");
          Form downloads = WaitForm("FormDownloadManager");
-         ClientHarness.WaitFor(() => Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Length == 2, "two bundles in "
-            + string.Join(",", Directory.GetFileSystemEntries(folder, "*", SearchOption.AllDirectories)));
+         ListView items = (ListView)F(downloads, "mListViewEx");
+         ClientHarness.WaitFor(() => items.Items.Count > 1 && items.Items.Cast<ListViewItem>().All(i => i.SubItems[1].Text == "Complete"), "the bundles downloaded");
          ClientHarness.Ui(downloads.Close);
-         string[] files = Directory.GetFiles(folder, "vpxd*", SearchOption.AllDirectories);
-         StringAssert.Contains("Connected to host1", File.ReadAllText(files[0]));
+         Assert.AreEqual(1, Directory.GetFiles(folder, "host1-*", SearchOption.AllDirectories).Length);
+         StringAssert.Contains("Connected to host1", File.ReadAllText(Directory.GetFiles(folder, "vpxd*", SearchOption.AllDirectories)[0]));
       }
 
       [Test]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -131,6 +133,38 @@ namespace VpxClient.Tests
       public static void Click(Control control)
       {
          Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+      }
+
+      /// <summary>
+      /// Right-clicks node as the mouse does (WM_RBUTTONUP on its tree, which asks for the context menu),
+      /// waits for the menu the program shows, closes it and returns it; click its items with PerformClick.
+      /// </summary>
+      public static Menu ContextMenu(TreeNode node)
+      {
+         object[] up = Ui(() =>
+         {
+            node.EnsureVisible();
+            Rectangle b = node.Bounds;
+            return new object[] { Message.Create(node.TreeView.Handle, 0x205, IntPtr.Zero, (IntPtr)(((b.Top + b.Height / 2) << 16) | (b.Left + 5))) };
+         });
+         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.TreeView, up));
+         Control popup = null;
+         WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + node.Text);
+         Ui(popup.Hide);
+         return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
+      }
+
+      /// <summary>The shown pop-up menu window (Mono's PopUpWindow), or null.</summary>
+      static Control OpenMenu()
+      {
+         Hashtable windows = (Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+         foreach (object handle in windows.Keys)
+         {
+            Control c = Control.FromHandle((IntPtr)handle);
+            if (c != null && c.GetType().Name == "PopUpWindow" && c.Visible)
+               return c;
+         }
+         return null;
       }
 
       /// <summary>Waits until condition (run on the UI thread) holds; fails after timeoutMs.</summary>

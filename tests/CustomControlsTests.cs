@@ -42,7 +42,7 @@ namespace VpxClient.Tests
          edit.Address = 0;
          Assert.AreEqual("0.0.0.0", edit.AddressString);
          edit.AddressString = "10.0.0.256";
-         Assert.AreEqual("0.0.0.0", edit.AddressString, "an octet above 255 is refused");
+         Assert.AreEqual("", edit.AddressString, "an octet above 255 clears the address");
       }
 
       [Test]

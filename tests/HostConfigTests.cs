@@ -105,13 +105,6 @@ namespace VpxClient.Tests
          return box == null ? null : ClientHarness.CloseMessageBox();
       }
 
-      static void Shot(string name)
-      {
-         System.Threading.Thread.Sleep(1500);
-         System.Diagnostics.Process.Start("import", "-window root /tmp/hc/shots/" + name + ".png").WaitForExit();
-      }
-
-
       /// <summary>Clicks a control (its Click event, as LinkButtons wired to Click need).</summary>
       static void Press(Control c)
       {
@@ -180,26 +173,241 @@ namespace VpxClient.Tests
          return v == null ? null : v.Text;
       }
 
+      /// <summary>Clicks, without waiting, the item (designer name) of the context menu of an inventory node.</summary>
+      static void Menu(string suid, string item)
+      {
+         Menu menu = ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(suid)));
+         string text = new System.ComponentModel.ComponentResourceManager(typeof(InventoryContextMenus)).GetString(item + ".Text");
+         MenuItem mi = ClientHarness.Ui(() => menu.MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == text && m.Visible && m.Enabled));
+         Assert.IsNotNull(mi, item);
+         ClientHarness.UiPost(() => mi.PerformClick());
+      }
+
+      /// <summary>Types a file name into the open save-file dialog and saves.</summary>
+      static void SaveAs(string path)
+      {
+         Form form = Dialog(null, null, "DialogForm");
+         ClientHarness.Ui(() =>
+         {
+            object dialog = Field(form, "owner");
+            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+            ((Button)Field(dialog, "openSaveButton")).PerformClick();
+         });
+      }
+
+      /// <summary>How many tasks of the method (its wire name) the stand-in has completed.</summary>
+      static int Done(string method)
+      {
+         lock (Core.Lock)
+            return Core.Find("TaskManager").Props.Get("recentTask").Items.Select(t => Core.Find(t).Props.Get("info"))
+               .Count(i => i.GetText("name") == method && i.GetText("state") == "success");
+      }
+
+      /// <summary>The moid of the datastore of that name in the stand-in, or null.</summary>
+      static string Datastore(string name)
+      {
+         lock (Core.Lock)
+            return Prop("datastoreSystem-6", "datastore").Items.Select(d => d.Moid).FirstOrDefault(d => Text(d, "summary.name") == name);
+      }
+
+      /// <summary>
+      /// Adds storage through the Storage page's Add Storage wizard (up to its close or a message box),
+      /// an NFS folder or, with vmfs, a datastore on the first free disk; returns the page.
+      /// </summary>
+      static HostConfig.HostConfigPage AddStorage(string name, bool vmfs = false)
+      {
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StorageSCSISANNFS");
+         Form wizard = Dialog(page, "mAddLinkButton", "AddDatastoreWizard");
+         ClientHarness.Ui(() => ((RadioButton)Field(Field(wizard, "mStorageTypePage"), vmfs ? "mDiskLUNRadioButton" : "mNetworkFileSystemRadioButton")).Checked = true);
+         Func<bool> box = () => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+         while (ClientHarness.Ui(() => wizard.Visible && !box()))
+         {
+            object now = ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage);
+            if (now is HostConfig.DatastoresAndVolumes.SelectDiskPg)
+            {
+               ListView disks = ClientHarness.Ui(() => ((HostConfig.DatastoresAndVolumes.SelectDiskPg)now).DiskSelector.DeviceList);
+               ClientHarness.WaitFor(() => disks.Items.Count > 0, "the disks");
+               ClientHarness.Ui(() => disks.Items[0].Selected = true);
+            }
+            else if (now is HostConfig.DatastoresAndVolumes.DiskLunTypicalPropertiesPg)
+               ClientHarness.Ui(() => ((Control)Field(now, "mTextDatastoreName")).Text = name);
+            else if (now is HostConfig.DatastoresAndVolumes.NASPg)
+               ClientHarness.Ui(() =>
+               {
+                  ((Control)Field(now, "mTextServerName")).Text = "nas.example.test";
+                  ((Control)Field(now, "mTextFolder")).Text = "/export/" + name;
+                  ((Control)Field(now, "mTextVolumeLabel")).Text = name;
+               });
+            ClientHarness.WaitFor(() => box() || ((Button)Field(wizard, "btnNext")).Enabled, "Next on " + now.GetType().Name);
+            ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+            ClientHarness.WaitFor(() => !wizard.Visible || box() || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != now, "the next page");
+         }
+         return page;
+      }
+
+      /// <summary>Waits for a message box, answers it with the button of that result; returns its text.</summary>
+      static string Answer(DialogResult result)
+      {
+         Form box = null;
+         ClientHarness.WaitFor(() => (box = ClientHarness.FindForm("MessageBoxForm")) != null, "the message box");
+         return ClientHarness.Ui(() =>
+         {
+            foreach (Button b in box.Controls.OfType<Button>().Where(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString()).ToList())
+               b.PerformClick();
+            return (string)Field(box, "msgbox_text");
+         });
+      }
+
+      /// <summary>The Storage page with the datastore of that name listed and selected.</summary>
+      static HostConfig.HostConfigPage StoragePage(string name, HostConfig.HostConfigPage page = null)
+      {
+         page = page ?? Page("HostConfig.HostConfig.StorageSCSISANNFS");
+         ListView list = ClientHarness.Ui(() => ((DatastoreView)Field(page, "mDatastoreView")).List);
+         ClientHarness.WaitFor(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == name), "the datastore listed");
+         ClientHarness.Ui(() => { foreach (ListViewItem i in list.Items) i.Selected = i.Text == name; });
+         return page;
+      }
+
       [OneTimeSetUp]
       public void StartClient()
       {
          ClientHarness.Start();
-         VirtualInfrastructure.Utils.Log.FileName = "/tmp/hc/shots/client.log";
       }
 
+      /// <summary>Closes what a failed test left open, so the next test finds the main window free.</summary>
+      [TearDown]
+      public void CloseDialogs()
+      {
+         ClientHarness.Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList()) f.Close(); });
+      }
 
-      [Test, Ignore("in progress")]
+      [Test]
+      public void HostReportWritesTheHostSummaryPage()
+      {
+         string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hc-host1-summary.htm");
+         System.IO.File.Delete(path);
+         Menu("vim.HostSystem:host-6", "miHostReport");
+         SaveAs(path);
+         ClientHarness.WaitFor(() => System.IO.File.Exists(path) && new System.IO.FileInfo(path).Length > 0, "the report");
+         string html = System.IO.File.ReadAllText(path);
+         StringAssert.Contains("host1", html);
+         StringAssert.Contains(Text("host-6", "summary.hardware.cpuModel"), html);
+      }
+
+      [Test]
+      public void StorageAdaptersRescanAllAdaptersAndVolumes()
+      {
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StoageAdapter");
+         ClientHarness.WaitFor(() => ((ListView)Field(page, "mSCSIAdaptersList")).Items.Cast<ListViewItem>().Any(i => i.Text == "vmhba0"), "the adapters");
+         int hba = Done("vim.host.StorageSystem.rescanAllHba"), vmfs = Done("vim.host.StorageSystem.rescanVmfs");
+         Assert.IsNull(Ok(Dialog(page, "mRescanLinkButton", "FormRescanStorage")));
+         Until(() => Done("vim.host.StorageSystem.rescanAllHba") == hba + 1 && Done("vim.host.StorageSystem.rescanVmfs") == vmfs + 1, "the rescans");
+      }
+
+      [Test]
+      public void IscsiInitiatorAddsASendTargetServer()
+      {
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StoageAdapter");
+         ListView list = ClientHarness.Ui(() => (ListView)Field(page, "mSCSIAdaptersList"));
+         ClientHarness.WaitFor(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == "vmhba40"), "the iSCSI adapter");
+         ClientHarness.Ui(() => list.Items.Cast<ListViewItem>().First(i => i.Text == "vmhba40").Selected = true);
+         Control initiator = null;
+         ClientHarness.WaitFor(() => (initiator = ((Control)Field(page, "mPanelDetailsHeader")).Controls.OfType<HostConfig.iSCSIInitiators.iSCSIInitiators>().FirstOrDefault()) != null, "the initiator");
+         Form props = Dialog(initiator, "mEditLinkButton", "FormiScsiInitiatorProps");
+         // The dialog takes no clicks and doesn't close while it waits for the host (its wait cursor).
+         Func<bool> ready = () => props.Cursor == Cursors.Default;
+         ClientHarness.WaitFor(ready, "the initiator's state");
+         Form add = Dialog(Field(props, "mDynamicDiscovery"), "mAddSendTargetsButton", "FormEditSendTargets", true);
+         ClientHarness.Ui(() => ((IPAddressEdit)Field(add, "miScsiServer")).AddressString = Core.Address);
+         Assert.IsNull(Ok(add));
+         Until(() => Prop("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[1].Get("configuredSendTarget").Items.Any(t => t.GetText("address") == Core.Address), "the send target");
+         ClientHarness.WaitFor(() => ((ListView)Field(Field(props, "mDynamicDiscovery"), "miScsiServerList")).Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(Core.Address)) && ready(), "the server listed");
+         Assert.IsNull(Ok(props));
+      }
+
+      [Test]
+      public void AddStorageShowsTheServersRefusalOfATakenName()
+      {
+         int before = Prop("datastoreSystem-6", "datastore").Items.Count;
+         AddStorage("storage1");
+         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         ClientHarness.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "AddDatastoreWizard" && f.Visible), "the wizard closed");
+         Assert.AreEqual(before, Prop("datastoreSystem-6", "datastore").Items.Count);
+         Assert.AreEqual("storage1", Text("datastore-12", "summary.name"));
+      }
+
+      [Test]
+      public void AddStorageMakesAVmfsDatastoreOnAFreeDisk()
+      {
+         HostConfig.HostConfigPage page = AddStorage("hc-vmfs", true);
+         Until(() => Datastore("hc-vmfs") != null, "the datastore");
+         ClientHarness.WaitFor(() => ((DatastoreView)Field(page, "mDatastoreView")).List.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-vmfs"), "the datastore listed");
+      }
+
+      [Test]
+      public void RemoveDatastoreUnmountsTheSelectedOne()
+      {
+         HostConfig.HostConfigPage page = StoragePage("hc-gone", AddStorage("hc-gone"));
+         ListView list = ClientHarness.Ui(() => ((DatastoreView)Field(page, "mDatastoreView")).List);
+         string moid = Datastore("hc-gone");
+         ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
+         StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveNasDatastore"), Answer(DialogResult.Yes));
+         Until(() => Datastore("hc-gone") == null && Core.Find(moid) == null, "the datastore removed");
+         ClientHarness.WaitFor(() => !list.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-gone"), "the list without it");
+      }
+
+      [Test]
+      public void DatastorePropertiesRenameTheDatastore()
+      {
+         Form details = Dialog(StoragePage("storage1"), "mPropertiesLinkButton", "FormDatastoreDetails");
+         foreach (string name in new[] { "hc-renamed", "storage1" })
+         {
+            Form label = Dialog(details, "mChangeButton", "FormChangeDatastoreLabel", true);
+            ClientHarness.Ui(() => ((Control)Field(label, "mTextName")).Text = name);
+            Assert.IsNull(Ok(label));
+            Until(() => Text("datastore-12", "summary.name") == name, "the name");
+            Assert.AreEqual(name, ClientHarness.Ui(() => ((Control)Field(details, "mDatastoreNameLabel")).Text));
+         }
+         Assert.IsNull(Ok(details));
+      }
+
+      [Test]
+      public void RemovingADatastoreInUseShowsTheServersRefusal()
+      {
+         HostConfig.HostConfigPage page = StoragePage("storage1");
+         ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
+         StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveDatastore"), Answer(DialogResult.Yes));
+         StringAssert.Contains("ResourceInUse", ClientHarness.CloseMessageBox());
+         Assert.That(Prop("datastoreSystem-6", "datastore").Items.Select(d => d.Moid), Has.Member("datastore-12"));
+      }
+
+      [Test]
+      public void DatastoreLabelRefusesAnEmptyName()
+      {
+         Form details = Dialog(StoragePage("storage1"), "mPropertiesLinkButton", "FormDatastoreDetails");
+         Form label = Dialog(details, "mChangeButton", "FormChangeDatastoreLabel", true);
+         ClientHarness.Ui(() => ((Control)Field(label, "mTextName")).Text = " ");
+         Assert.AreEqual(ClientHarness.Ui(() => ((Control)Field(label, "staticName")).Text), Ok(label));
+         Assert.IsTrue(ClientHarness.Ui(() => label.Visible));
+         ClientHarness.Ui(() => { label.Close(); details.Close(); });
+         Assert.AreEqual("storage1", Text("datastore-12", "summary.name"));
+      }
+
+      [Test]
       public void ProcessorsDialogTurnsHyperthreadingOffAndOn()
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Processor");
+         Func<bool, bool> shows = on => ((VpxClient.HostConfig.ConfigSummaryRow)Field(page, "mRowHT")).RowValue.StartsWith(
+            VpxClient.Common.Localization.Resource.GetString(on ? "HostConfig.Processors.Enabled" : "HostConfig.Processors.Disabled"));
+         // The link is live before the host's hyperthreading state is; the dialog takes the page's.
+         ClientHarness.WaitFor(() => shows(true), "the state");
          foreach (bool on in new[] { false, true })
          {
             Form form = Dialog(page, "mLinkProperties", "FormProcessors");
             ClientHarness.Ui(() => ((CheckBox)Field(form, "mHyperThreadingCheckBox")).Checked = on);
             Assert.IsNull(Ok(form));
             Until(() => Text("cpuSchedulerSystem-6", "hyperthreadInfo.config") == (on ? "true" : "false"), "hyperthreading " + on);
-            ClientHarness.WaitFor(() => ((VpxClient.HostConfig.ConfigSummaryRow)Field(page, "mRowHT")).RowValue.StartsWith(
-               VpxClient.Common.Localization.Resource.GetString(on ? "HostConfig.Processors.Enabled" : "HostConfig.Processors.Disabled")), "the page");
+            ClientHarness.WaitFor(() => shows(on), "the page");
          }
       }
 
@@ -239,7 +447,7 @@ namespace VpxClient.Tests
          Assert.That(boxes, Has.Some.Contains("127.0.0.1"));
       }
 
-      [Test, Ignore("in progress")]
+      [Test]
       public void SecurityProfileListsOpenPortsAndTurnsARulesetOff()
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.SecurityProfile");
@@ -262,6 +470,7 @@ namespace VpxClient.Tests
             });
             Assert.IsNull(Ok(form));
             Until(() => Prop("firewallSystem-6", "firewallInfo").Get("ruleset").Items.Find(r => r.GetText("key") == "sshServer").GetText("enabled") == (on ? "true" : "false"), "the ruleset");
+            ClientHarness.WaitFor(() => Texts(page).Contains("22 (TCP)") == on, "the page");
          }
       }
 
@@ -319,25 +528,6 @@ namespace VpxClient.Tests
          }
          // The page that was open stays on the tab.
          Assert.IsTrue(ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage") == page && !page.IsDisposed && config.Controls.Contains(page)));
-      }
-
-      [Test, Ignore("in progress")]
-      public void Explore()
-      {
-         System.IO.Directory.CreateDirectory("/tmp/hc/shots");
-         ClientHarness.Ui(() => { Globals.TheApp.WindowState = FormWindowState.Maximized; });
-         foreach (string key in new[] { "HostConfig.HostConfig.Processor", "HostConfig.HostConfig.Memory", "HostConfig.HostConfig.StoageAdapter",
-            "HostConfig.HostConfig.StorageSCSISANNFS", "HostConfig.HostConfig.NetworkAdapter", "HostConfig.HostConfig.Networking",
-            "HostConfig.HostConfig.LicFeatures", "HostConfig.HostConfig.DNSRouting", "HostConfig.HostConfig.VMStartShut",
-            "HostConfig.HostConfig.SecurityProfile", "HostConfig.HostConfig.SystemResAlloc" })
-         {
-            List<string> boxes = new List<string>();
-            HostConfig.HostConfigPage page = Page(key, boxes);
-            Shot(key);
-            foreach (string box in boxes)
-               Console.WriteLine(key + ": BOX " + box);
-            Console.WriteLine(key + " -> " + (page == null ? "null" : page.GetType().Name));
-         }
       }
    }
 }

@@ -7,13 +7,14 @@ using NUnit.Framework;
 using ServerStandIn;
 using VpxClient.Common;
 using VpxClient.Common.Util;
+using EvteTo.CustomControls;
 
 namespace VpxClient.Tests
 {
    /// <summary>
-   /// The host, cluster and resource pool jobs, started from the inventory's context menus of the
-   /// main window against the server stand-in. Each test works on a cluster or host it makes and
-   /// removes again.
+   /// The host, cluster and resource pool jobs, started from the context menus of the inventory
+   /// tree against the server stand-in. Each test works on a cluster, host or pool it makes under
+   /// its own name; J16 moves host2 into its cluster, J24 lets host1 report an older version.
    /// </summary>
    [TestFixture]
    public class HostsTests
@@ -72,26 +73,34 @@ namespace VpxClient.Tests
       }
 
       /// <summary>
-      /// Computes a context menu of the inventory for the objects (as a right click does) and
-      /// clicks the item; returns whether it was enabled. The click runs without waiting.
+      /// Right-clicks the object's node in the inventory tree and returns the item of the menu shown
+      /// with that text (by default the text the program gives the item), or null.
       /// </summary>
-      static bool Menu(string compute, string item, params VirtualInfrastructure.ManagedObject[] objects)
+      static MenuItem MenuItem(VirtualInfrastructure.ManagedObject mo, string item, string text = null)
       {
-         MenuItem mi = MenuItem(compute, item, objects);
-         bool enabled = ClientHarness.Ui(() => mi.Enabled && mi.Visible);
-         if (enabled)
-            ClientHarness.UiPost(() => mi.PerformClick());
-         return enabled;
-      }
-
-      static MenuItem MenuItem(string compute, string item, params VirtualInfrastructure.ManagedObject[] objects)
-      {
+         Menu menu = ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(mo.Suid)));
+         text = text ?? ClientHarness.Ui(() => ((MenuItem)Field(new InventoryContextMenus(new ArrayList()), item)).Text);
          return ClientHarness.Ui(() =>
          {
-            InventoryContextMenus menus = new InventoryContextMenus(new ArrayList(objects));
-            typeof(InventoryContextMenus).GetMethod(compute).Invoke(menus, null);
-            return (MenuItem)Field(menus, item);
+            foreach (MenuItem mi in menu.MenuItems)
+               if (mi.Text == text && mi.Visible)
+                  return mi;
+            return null;
          });
+      }
+
+      /// <summary>Clicks the item of the object's context menu without waiting (it may open a modal dialog).</summary>
+      static void Menu(VirtualInfrastructure.ManagedObject mo, string item, string text = null)
+      {
+         MenuItem mi = MenuItem(mo, item, text);
+         Assert.IsNotNull(mi, item);
+         Assert.IsTrue(ClientHarness.Ui(() => mi.Enabled), item + " enabled");
+         ClientHarness.UiPost(() => mi.PerformClick());
+      }
+
+      static string Res(string key)
+      {
+         return VpxClient.Common.Localization.Resource.GetString(key);
       }
 
       static Form WaitForm(string typeName)
@@ -113,12 +122,14 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => ((Control)Field(owner, box)).Text = text);
       }
 
-      /// <summary>Clicks the wizard's Next (Finish on the last page) until it closes.</summary>
-      static void Finish(Form wizard)
+      /// <summary>Clicks the wizard's Next (Finish on the last page) until it closes; onPage first fills each page.</summary>
+      static void Finish(Form wizard, Action<object> onPage = null)
       {
          while (ClientHarness.Ui(() => wizard.Visible))
          {
             object page = ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage);
+            if (onPage != null)
+               ClientHarness.Ui(() => onPage(page));
             Click(wizard, "btnNext");
             ClientHarness.WaitFor(() => !wizard.Visible || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != page, "the next page");
          }
@@ -142,24 +153,66 @@ namespace VpxClient.Tests
          return ClientHarness.Ui(() => (VpxClient.Common.InventoryData.HostSystemNode)Globals.Vmomi.InventoryData.GetNodeFromObject(Mo("vim.HostSystem", moid)));
       }
 
-      /// <summary>J17: Add Host of the datacenter (or a cluster): the wizard queries the host, Finish adds it.</summary>
-      static string AddHost(string name, string compute, string item, VirtualInfrastructure.ManagedObject target)
+      /// <summary>The text of the object's node in the inventory tree, or null.</summary>
+      static string TreeText(string type, string moid)
       {
-         Assert.IsTrue(Menu(compute, item, target));
+         return ClientHarness.Ui(() => { TreeNode n = Globals.TheNavView.GetNode(type + ":" + moid); return n == null ? null : n.Text; });
+      }
+
+      static VirtualInfrastructure.ManagedObject Datacenter { get { return Mo("vim.Datacenter", "datacenter-2"); } }
+
+      /// <summary>J17: Add Host of the datacenter (or a cluster) opens the wizard; Finish adds the host it names.</summary>
+      static string AddHost(string name, string item, VirtualInfrastructure.ManagedObject target)
+      {
+         Menu(target, item);
          Form wizard = WaitForm("NWz");
          object page = Field(wizard, "mPageConnection");
          SetText(page, "mTextHost", name);
          SetText(page, "mTextUsername", ClientHarness.User);
-         SetText(page, "mTextPassword", "wrong");
-         Click(wizard, "btnNext");
-         StringAssert.Contains("incorrect user name or password", ClientHarness.CloseMessageBox());
-         Assert.AreSame(page, ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage));
          SetText(page, "mTextPassword", ClientHarness.Password);
          Finish(wizard);
          string host = null;
          ClientHarness.WaitFor(() => (host = Moid("vim.HostSystem", name)) != null && Mo("vim.HostSystem", host) != null
-            && HostNode(host) != null, "the added host");
+            && HostNode(host) != null && HostNode(host).Capability != null, "the added host");
          return host;
+      }
+
+      static string AddHost(string name)
+      {
+         return AddHost(name, "miDatacenterAddHost", Datacenter);
+      }
+
+      /// <summary>J14: the datacenter's New Cluster opens the wizard; Finish creates the cluster with the chosen features.</summary>
+      static string NewCluster(string name, bool drs, bool ha, Action<object> onPage = null)
+      {
+         Menu(Datacenter, "miDatacenterNewCluster");
+         Form wizard = WaitForm("NewClusterWizard");
+         object features = Field(wizard, "mClusterFeaturesPage");
+         SetText(features, "mTextClusterName", name);
+         ClientHarness.Ui(() => ((CheckBox)Field(features, "mDistributedWorkloadManagementCheckBox")).Checked = drs);
+         ClientHarness.Ui(() => ((CheckBox)Field(features, "mHighAvailabilityCheckBox")).Checked = ha);
+         Finish(wizard, onPage);
+         string moid = null;
+         ClientHarness.WaitFor(() => (moid = Moid("vim.ClusterComputeResource", name)) != null && Mo("vim.ClusterComputeResource", moid) != null, "the new cluster");
+         return moid;
+      }
+
+      /// <summary>The node of a host in the tree: its own, or its compute resource's for a standalone host.</summary>
+      static VirtualInfrastructure.ManagedObject HostInTree(string host)
+      {
+         Val parent = Prop(host, "parent");
+         return parent.Type == "vim.ComputeResource" ? Mo(parent.Type, parent.Moid) : Mo("vim.HostSystem", host);
+      }
+
+      /// <summary>The text of the maintenance item: Enter or Exit.</summary>
+      static string Maintenance(string enterOrExit)
+      {
+         return Res("vpxClient.InventoryContextMenus." + enterOrExit + "MaintenanceMode");
+      }
+
+      static void HostMenu(string host, string item, string text = null)
+      {
+         Menu(HostInTree(host), item, text);
       }
 
       [OneTimeSetUp]
@@ -168,83 +221,331 @@ namespace VpxClient.Tests
          ClientHarness.Start();
       }
 
-      [TearDown]
-      public void PopupsBack()
+      [Test]
+      public void J14_NewCluster()
       {
-         Dialogs.PopupMessagesEnabled = true;
+         string cluster = NewCluster("HostsTests-J14", true, false);
+         Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
+         Assert.AreEqual("false", Text(cluster, "configuration.dasConfig.enabled"));
+         ClientHarness.WaitFor(() => TreeText("vim.ClusterComputeResource", cluster) == "HostsTests-J14", "the cluster in the tree");
       }
 
       [Test]
-      public void StandaloneHostLifeCycle()
+      public void J15_EditClusterSettings()
       {
-         string host = AddHost("hoststests-h1", "ComputeDatacenterMenu", "miDatacenterAddHost", Mo("vim.Datacenter", "datacenter-2"));
-         string compute = Prop(host, "parent").Moid;
+         string cluster = NewCluster("HostsTests-J15", true, false);
+         Menu(Mo("vim.ClusterComputeResource", cluster), "miClusterSettings");
+         Form editor = WaitForm("ClusterEditorForm");
+         object general = Field(editor, "mGeneralControl");
+         ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDasCheckBox")).Checked = true);
+         SetText(general, "mClusterNameTextBox", "HostsTests-J15b");
+         Click(editor, "mButtonOK");
+         ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
+         Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
+         ClientHarness.WaitFor(() => TreeText("vim.ClusterComputeResource", cluster) == "HostsTests-J15b", "the new name in the tree");
+      }
+
+      /// <summary>
+      /// A host with a running machine enters maintenance mode in a manual DRS cluster: the
+      /// cluster's Migrations tab lists the recommendation to move the machine; Apply moves it,
+      /// the host enters maintenance mode and the history lists the migration.
+      /// </summary>
+      [Test]
+      public void J16_ApplyDrsRecommendation()
+      {
+         string cluster = NewCluster("HostsTests-J16", true, false, page =>
+         {
+            if (page.GetType().Name == "DRSPg")
+               ((RadioButton)Field(page, "mFullyManualRadioButton")).Checked = true;
+         });
+         Vmomi.ClusterComputeResource mo = (Vmomi.ClusterComputeResource)Mo("vim.ClusterComputeResource", cluster);
+         string target = AddHost("hoststests-j16", "miAddHost", mo);
+         // host2 with its running vm2 joins the cluster as a drop on it does.
+         Vmomi.HostSystemArray hosts = new Vmomi.HostSystemArray();
+         hosts.Append((Vmomi.HostSystem)Mo("vim.HostSystem", "host-9"));
+         ClientHarness.UiPost(() => VpxClient.Common.UiCommands.Cluster.MoveInto(mo, hosts));
+         Finish(WaitForm("NWz"));
+         ClientHarness.WaitFor(() => Prop("host-9", "parent").Moid == cluster && HostNode("host-9").ParentNode.ManagedObject == mo, "host2 in the cluster");
+         HostMenu("host-9", "miMaintainHost", Maintenance("Enter"));
+         Answer(DialogResult.Yes);
+         ClientHarness.WaitFor(() => Prop(cluster, "drsRecommendation").Items.Count == 1, "the recommendation");
+
+         ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.ClusterComputeResource:" + cluster));
+         PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
+         ClientHarness.WaitFor(() => prop.ContainedView != null && prop.ContainedView.ManagedObject == mo, "the cluster's views");
+         string tab = Res("ClusterPropView.AddTab.Migrations");
+         ClientHarness.Click(ClientHarness.Ui(() => prop.ContainedView.Buttons.Find(b => b.Text == tab)));
+         object view = null;
+         ClientHarness.WaitFor(() => (view = prop.ContainedView.GetActiveView()) is VpxClient.Cluster.Migration.MigrationView, "the Migrations tab");
+         ListView list = (ListView)Field(Field(view, "mRecommendationsView"), "mRecommendationsList");
+         ClientHarness.WaitFor(() => list.Items.Count == 1, "the listed recommendation");
+         Assert.AreEqual("vm2", ClientHarness.Ui(() => list.Items[0].SubItems[2].Text));
+         ClientHarness.Ui(() =>
+         {
+            list.Items[0].Selected = true;
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+         });
+         Button apply = (Button)Field(view, "mApplyButton");
+         Assert.IsTrue(ClientHarness.Ui(() => apply.Enabled));
+         ClientHarness.Click(apply);
+         ClientHarness.WaitFor(() => HostNode("host-9").InMaintenanceMode, "host2 in maintenance mode");
+         Assert.AreEqual(target, Prop("vm-21", "runtime.host").Moid);
+         ListView history = (ListView)Field(Field(view, "mMigrationHistoryView"), "mMigrationHistoryList");
+         ClientHarness.WaitFor(() => history.Items.Count == 1 && list.Items.Count == 0, "the migration in the history");
+      }
+
+      [Test]
+      public void J17_AddHost()
+      {
+         string host = AddHost("hoststests-j17");
          Assert.AreEqual("vim.ComputeResource", Prop(host, "parent").Type);
-         VirtualInfrastructure.ManagedObject mo = Mo("vim.HostSystem", host);
-         Dialogs.PopupMessagesEnabled = false;
+         Assert.AreEqual(Vmomi.HostSystem.ConnectionState.Connected, HostNode(host).ConnectionState);
+         ClientHarness.WaitFor(() => TreeText("vim.ComputeResource", Prop(host, "parent").Moid) == "hoststests-j17", "the host in the tree");
+      }
 
-         // J18: disconnect (confirmed), then connect again.
-         Assert.IsTrue(Menu("ComputeHostMenu", "miHostDisconnect", mo));
+      [Test]
+      public void J18_DisconnectAndConnectHost()
+      {
+         string host = AddHost("hoststests-j18");
+         HostMenu(host, "miHostDisconnect");
+         Assert.AreEqual(Res("Common.UiCommands.DisconnectHost"), Answer(DialogResult.Yes));
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.Disconnected, "the disconnected host");
-         Assert.IsTrue(Menu("ComputeHostMenu", "miHostConnect", mo));
+         Assert.AreEqual("disconnected", Text(host, "runtime.connectionState"));
+         HostMenu(host, "miHostConnect");
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.Connected, "the connected host");
+         Assert.AreEqual("connected", Text(host, "runtime.connectionState"));
+      }
 
-         // J19: one item enters maintenance mode (asked first) and, then labelled to exit, leaves it.
-         Assert.IsTrue(Menu("ComputeHostMenu", "miMaintainHost", mo));
+      /// <summary>One item enters maintenance mode (asked first) and, then labelled to exit, leaves it.</summary>
+      [Test]
+      public void J19_MaintenanceMode()
+      {
+         string host = AddHost("hoststests-j19");
+         HostMenu(host, "miMaintainHost", Maintenance("Enter"));
          StringAssert.Contains("maintenance mode", Answer(DialogResult.Yes));
          ClientHarness.WaitFor(() => HostNode(host).InMaintenanceMode, "maintenance mode");
-         string exit = VpxClient.Common.Localization.Resource.GetString("vpxClient.InventoryContextMenus.ExitMaintenanceMode");
-         ClientHarness.WaitFor(() => MenuItem("ComputeHostMenu", "miMaintainHost", mo).Text == exit, "the item to exit maintenance mode");
-         Assert.IsTrue(Menu("ComputeHostMenu", "miMaintainHost", mo));
+         Assert.AreEqual("true", Text(host, "runtime.inMaintenanceMode"));
+         for (int i = 0; MenuItem(HostInTree(host), "miMaintainHost", Maintenance("Exit")) == null; i++)
+            Assert.Less(i, 100, "the item to exit maintenance mode");
+         HostMenu(host, "miMaintainHost", Maintenance("Exit"));
          ClientHarness.WaitFor(() => !HostNode(host).InMaintenanceMode, "the end of maintenance mode");
+         Assert.AreEqual("false", Text(host, "runtime.inMaintenanceMode"));
+      }
 
-         // J20: reboot and shut down ask for a reason, logged before the operation.
+      /// <summary>Reboot and shut down of a host out of maintenance mode ask first, then for a reason, logged before the operation.</summary>
+      [Test]
+      public void J20_RebootAndShutDownHost()
+      {
+         string host = AddHost("hoststests-j20");
          foreach (string item in new string[] { "miHostReboot", "miHostShutdown" })
          {
-            Assert.IsTrue(Menu("ComputeHostMenu", item, mo));
+            HostMenu(host, item);
+            StringAssert.Contains("hoststests-j20", Answer(DialogResult.Yes));
             Form reason = WaitForm("FormHostShutdownReboot");
             SetText(reason, "mTextReason", "HostsTests " + item);
             Click(reason, "mButtonOK");
             ClientHarness.WaitFor(() => Events().Contains("HostsTests " + item), "the reason as an event");
          }
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.NotResponding, "the host shut down");
-
-         // J21: removing the host removes its compute resource.
-         Assert.IsTrue(Menu("ComputeHostMenu", "miHostRemove", mo));
-         ClientHarness.WaitFor(() => Prop(compute, "name") == null && Mo("vim.ComputeResource", compute) == null, "the removed host");
       }
 
-      /// <summary>J14: the datacenter's New Cluster opens the wizard; Finish creates the cluster with the chosen features.</summary>
-      static string NewCluster(string name, bool drs, bool ha)
+      /// <summary>Removing a standalone host removes its compute resource.</summary>
+      [Test]
+      public void J21_RemoveHost()
       {
-         Assert.IsTrue(Menu("ComputeDatacenterMenu", "miDatacenterNewCluster", Mo("vim.Datacenter", "datacenter-2")));
-         Form wizard = WaitForm("NewClusterWizard");
-         object features = Field(wizard, "mClusterFeaturesPage");
-         SetText(features, "mTextClusterName", name);
-         ClientHarness.Ui(() => ((CheckBox)Field(features, "mDistributedWorkloadManagementCheckBox")).Checked = drs);
-         ClientHarness.Ui(() => ((CheckBox)Field(features, "mHighAvailabilityCheckBox")).Checked = ha);
-         Finish(wizard);
-         string moid = null;
-         ClientHarness.WaitFor(() => (moid = Moid("vim.ClusterComputeResource", name)) != null && Mo("vim.ClusterComputeResource", moid) != null, "the new cluster");
-         return moid;
+         string host = AddHost("hoststests-j21");
+         string compute = Prop(host, "parent").Moid;
+         HostMenu(host, "miHostRemove");
+         Assert.AreEqual(Res("UICommand.ComputeResource.RemoveWarning"), Answer(DialogResult.Yes));
+         ClientHarness.WaitFor(() => Prop(compute, "name") == null && Mo("vim.ComputeResource", compute) == null, "the removed host");
+         Assert.IsNull(TreeText("vim.ComputeResource", compute));
+      }
+
+      static bool RemoveEnabled(string host)
+      {
+         MenuItem mi = MenuItem(HostInTree(host), "miHostRemove");
+         return ClientHarness.Ui(() => mi.Enabled);
+      }
+
+      /// <summary>A host of a cluster can be removed only in maintenance mode; the cluster stays.</summary>
+      [Test]
+      public void ClusteredHostIsRemovedOnlyInMaintenanceMode()
+      {
+         string cluster = NewCluster("HostsTests-Rm", false, false);
+         string host = AddHost("hoststests-rm", "miAddHost", Mo("vim.ClusterComputeResource", cluster));
+         Assert.IsFalse(RemoveEnabled(host));
+         HostMenu(host, "miMaintainHost", Maintenance("Enter"));
+         Answer(DialogResult.Yes);
+         ClientHarness.WaitFor(() => HostNode(host).InMaintenanceMode, "maintenance mode");
+         for (int i = 0; !RemoveEnabled(host); i++)
+            Assert.Less(i, 100, "Remove enabled");
+         HostMenu(host, "miHostRemove");
+         Answer(DialogResult.Yes);
+         ClientHarness.WaitFor(() => Mo("vim.HostSystem", host) == null, "the removed host");
+         Assert.AreEqual(0, Prop(cluster, "host").Items.Count);
+      }
+
+      /// <summary>Reconfigure HA of a host of a cluster with HA on runs the server's task for it.</summary>
+      [Test]
+      public void J22_ReconfigureHaAgent()
+      {
+         string cluster = NewCluster("HostsTests-J22", false, true);
+         string host = AddHost("hoststests-j22", "miAddHost", Mo("vim.ClusterComputeResource", cluster));
+         Assert.AreEqual(cluster, Prop(host, "parent").Moid);
+         HostMenu(host, "miReconfigureDas");
+         ClientHarness.WaitFor(() => Events().Contains("HA agent on hoststests-j22 is configured"), "the configured HA agent");
       }
 
       [Test]
-      public void NewClusterAndEditItsSettings()
+      public void J23_RelocateVmFiles()
       {
-         string cluster = NewCluster("HostsTests-C1", true, false);
-         Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
-         Assert.AreEqual("false", Text(cluster, "configuration.dasConfig.enabled"));
+         HostMenu("host-6", "miRelocateVmFiles");
+         ClientHarness.WaitFor(() => Events().Contains("Files of the virtual machines on host1 relocated"), "the relocated files");
+      }
 
-         // J15: Cluster settings opens the editor on the cluster's configuration; OK reconfigures and renames it.
-         Assert.IsTrue(Menu("ComputeClusterMenu", "miClusterSettings", Mo("vim.ClusterComputeResource", cluster)));
-         Form editor = WaitForm("ClusterEditorForm");
-         object general = Field(editor, "mGeneralControl");
-         ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDasCheckBox")).Checked = true);
-         SetText(general, "mClusterNameTextBox", "HostsTests-C1b");
-         Click(editor, "mButtonOK");
-         ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-C1b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
-         Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
+      /// <summary>
+      /// Runs body while host1 reports an older host agent (a legacy host, whose context menu
+      /// offers Properties for VMotion), and opens that dialog.
+      /// </summary>
+      static void WithVMotionDialog(Action<Form> body)
+      {
+         Action<string> version = v =>
+         {
+            lock (Core.Lock)
+               Core.Set(Core.Find("host-6"), "summary.config.product.version", Val.Str(v));
+            ClientHarness.WaitFor(() => HostNode("host-6").ProductVersion == v, "host1's version " + v);
+         };
+         version("2.5.0");
+         try
+         {
+            HostMenu("host-6", "miHostProperties");
+            Form form = WaitForm("FormVMotionConfig");
+            Form box = ClientHarness.FindForm("MessageBoxForm");
+            Assert.IsNull(box, box == null ? "" : (string)Field(box, "msgbox_text"));
+            try
+            {
+               body(form);
+            }
+            finally
+            {
+               if (ClientHarness.Ui(() => form.Visible))
+                  Click(form, "mBtnCancel");
+            }
+         }
+         finally
+         {
+            version("3.0.0");
+         }
+      }
+
+      /// <summary>The VMotion dialog shows host1's VMotion NIC; OK sets its new address and gateway on the host.</summary>
+      [Test]
+      public void J24_VMotionOfALegacyHost()
+      {
+         WithVMotionDialog(form =>
+         {
+            Assert.AreEqual("192.0.2.20", ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mIPAddressEdit")).AddressString));
+            Assert.AreEqual("VMkernel", ClientHarness.Ui(() => ((ComboBox)Field(form, "mPortGroups")).Text));
+            ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mIPAddressEdit")).AddressString = "192.0.2.25");
+            ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mGatewayEdit")).AddressString = "192.0.2.254");
+            Click(form, "mBtnOK");
+            ClientHarness.WaitFor(() => !form.Visible, "the dialog to close");
+            Assert.AreEqual("192.0.2.25", Text("vmotionSystem-6", "ipConfig.ipAddress"));
+            Assert.AreEqual("192.0.2.254", Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway"));
+         });
+      }
+
+      /// <summary>With VMotion on, the dialog refuses an empty gateway with its message and changes nothing.</summary>
+      [Test]
+      public void VMotionDialogRefusesAnEmptyGateway()
+      {
+         string gateway = Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway");
+         WithVMotionDialog(form =>
+         {
+            ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mGatewayEdit")).AddressString = "");
+            Click(form, "mBtnOK");
+            Assert.AreEqual(Res("HostConfig.Escher.FormVMotionConfigGetewayError"), ClientHarness.CloseMessageBox());
+         });
+         Assert.AreEqual(gateway, Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway"));
+      }
+
+      /// <summary>J63: New Resource Pool of a cluster opens the pool dialog; OK creates the pool under the cluster's root pool.</summary>
+      static Form NewPoolDialog(string name)
+      {
+         Menu(Mo("vim.ClusterComputeResource", "domain-c5"), "miClusterNewResPool");
+         Form dialog = WaitForm("ResPoolEditDlg");
+         SetText(dialog, "mTxtName", name);
+         Click(dialog, "mBtnOk");
+         return dialog;
+      }
+
+      static string NewPool(string name)
+      {
+         NewPoolDialog(name);
+         string pool = null;
+         ClientHarness.WaitFor(() => (pool = Moid("vim.ResourcePool", name)) != null && Mo("vim.ResourcePool", pool) != null, "the new pool");
+         return pool;
+      }
+
+      [Test]
+      public void J63_NewResourcePool()
+      {
+         string pool = NewPool("HostsTests-J63");
+         Assert.AreEqual("resgroup-7", Prop(pool, "parent").Moid);
+         ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J63", "the pool in the tree");
+      }
+
+      [Test]
+      public void J64_EditResourcePoolSettings()
+      {
+         string pool = NewPool("HostsTests-J64");
+         Menu(Mo("vim.ResourcePool", pool), "miResourceGroupSettings");
+         Form dialog = WaitForm("ResPoolEditDlg");
+         SetText(dialog, "mTxtName", "HostsTests-J64b");
+         ComboBox shares = (ComboBox)Field(Field(dialog, "mCPUResAllocControl"), "mCbxShares");
+         ClientHarness.Ui(() => shares.SelectedIndex = shares.FindString("High"));
+         Click(dialog, "mBtnOk");
+         ClientHarness.WaitFor(() => Text(pool, "name") == "HostsTests-J64b", "the renamed pool");
+         Assert.AreEqual("high", Text(pool, "config.cpuAllocation.shares.level"));
+         ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J64b", "the new name in the tree");
+      }
+
+      /// <summary>The pool dialog refuses a blank name with its message; no pool is created.</summary>
+      [Test]
+      public void NewResourcePoolRefusesABlankName()
+      {
+         Form dialog = NewPoolDialog(" ");
+         Assert.AreEqual(Res("vpxClient.ResPoolEditDlg.ResourcePoolName"), ClientHarness.CloseMessageBox());
+         if (ClientHarness.Ui(() => dialog.Visible))
+            Click(dialog, "mBtnCancel");
+         Assert.IsNull(Moid("vim.ResourcePool", " "));
+      }
+
+      /// <summary>The server refuses a second pool named as one beside it; the client shows the fault.</summary>
+      [Test]
+      public void NewResourcePoolWithATakenNameShowsTheFault()
+      {
+         NewPoolDialog("Pool1");
+         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         lock (Core.Lock)
+            Assert.AreEqual(1, Core.Find("resgroup-7").Props.Get("resourcePool").Items.FindAll(v => Text(v.Moid, "name") == "Pool1").Count);
+      }
+
+      /// <summary>The wizard refuses wrong credentials with the server's message and stays on its page.</summary>
+      [Test]
+      public void AddHostWizardRefusesAWrongPassword()
+      {
+         Menu(Datacenter, "miDatacenterAddHost");
+         Form wizard = WaitForm("NWz");
+         object page = Field(wizard, "mPageConnection");
+         SetText(page, "mTextHost", "hoststests-wrong");
+         SetText(page, "mTextUsername", ClientHarness.User);
+         SetText(page, "mTextPassword", "wrong");
+         Click(wizard, "btnNext");
+         StringAssert.Contains("incorrect user name or password", ClientHarness.CloseMessageBox());
+         Assert.AreSame(page, ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage));
+         ClientHarness.Ui(() => wizard.Close());
+         Assert.IsNull(Moid("vim.HostSystem", "hoststests-wrong"));
       }
    }
 }

@@ -1,172 +1,383 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
-using NUnit.Framework;
 using EvteTo.CustomControls;
+using NUnit.Framework;
+using ServerStandIn;
 using VpxClient.Common;
+using VpxClient.Common.Localization;
 
 namespace VpxClient.Tests
 {
+   /// <summary>
+   /// The monitoring jobs (performance, tasks and events, alarms, maps, scheduled tasks), run from
+   /// the main window against the server stand-in.
+   /// </summary>
    [TestFixture]
    public class MonitoringTests
    {
-      static void Shot(string name)
-      {
-         System.Diagnostics.Process.Start("import", "-window root /tmp/mon/t_" + name + ".png").WaitForExit();
-      }
+      static Form1 Main { get { return ClientHarness.Start(); } }
 
-      static void Dump(Control c, string indent, System.Text.StringBuilder sb)
-      {
-         sb.AppendLine(indent + c.GetType().Name + " '" + c.Name + "' " + c.Bounds + " dock=" + c.Dock + " vis=" + c.Visible + " text=" + c.Text);
-         if (c is ListView)
-            foreach (ListViewItem i in ((ListView)c).Items)
-            {
-               string row = "";
-               foreach (ListViewItem.ListViewSubItem s in i.SubItems) row += s.Text + " | ";
-               sb.AppendLine(indent + "  * " + row);
-            }
-         foreach (Control k in c.Controls) Dump(k, indent + "  ", sb);
-      }
+      static ServerCore Core { get { return ClientHarness.Server.Core; } }
 
       static VirtualInfrastructure.ManagedObject Obj(string suid)
       {
          return ClientHarness.Ui(() => Globals.Vmomi.mData.GetObjectFromSuid(suid));
       }
 
-      static string DumpAll(Control c)
-      {
-         return ClientHarness.Ui(() => { var sb = new System.Text.StringBuilder(); Dump(c, "", sb); return sb.ToString(); });
-      }
-
-      [Test, Ignore("in progress")]
-      public void ExplorePerf()
-      {
-         Form1 main = ClientHarness.Start();
-         var vm = Obj("vim.VirtualMachine:vm-21");
-         ClientHarness.Ui(() => main.NavigateTo(vm, ViewID.ClusterComputeResourcePerformance));
-         System.Threading.Thread.Sleep(6000);
-         Shot("perf1");
-         System.IO.File.WriteAllText("/tmp/mon/dumpp.txt", DumpAll(main));
-         string err = ClientHarness.Ui(() => {
-            var pv = FindControl<VpxClient.Performance.PerformanceView>(main);
-            var data = Field<Vmomi.PerformanceManager.EntityMetricArray>(pv, "mCurrentData");
-            var range = Field<VpxClient.Performance.PerformanceView.RangeItem>(pv, "mSelectedRange");
-            try { pv.Chart.FeedData(data, range, data[0].SampleInfo.Count, false, new System.Collections.ArrayList()); return "ok"; }
-            catch (Exception e) { return e.ToString(); } });
-         System.IO.File.WriteAllText("/tmp/mon/feed.txt", err);
-      }
-
       static T Field<T>(object o, string name)
       {
          for (Type t = o.GetType(); ; t = t.BaseType)
          {
-            var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             if (f != null)
                return (T)f.GetValue(o);
          }
       }
 
-      [Test, Ignore("in progress")]
-      public void ExploreAlarms()
+      /// <summary>Clicks control as the mouse does without waiting (the click may open a dialog).</summary>
+      static void PostClick(Control control)
       {
-         Form1 main = ClientHarness.Start();
-         var dc = Obj("vim.Datacenter:datacenter-2");
-         ClientHarness.Ui(() => main.NavigateTo(dc, ViewID.Alarms, EvteTo.CustomControls.ViewIDs.AlarmState));
-         System.Threading.Thread.Sleep(3000);
-         Shot("al1");
-         System.IO.File.WriteAllText("/tmp/mon/dumpa1.txt", DumpAll(main));
-         ClientHarness.UiPost(() => main.DoNewAlarm(new System.Collections.ArrayList { dc }));
-         ClientHarness.WaitFor(() => ClientHarness.FindForm("AlarmEdit") != null, "alarm editor");
-         Form edit = ClientHarness.FindForm("AlarmEdit");
-         Shot("al2");
-         ClientHarness.Ui(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Powered on"; Field<Button>(edit, "mOkButton").PerformClick(); });
-         System.Threading.Thread.Sleep(3000);
-         Shot("al3");
-         System.IO.File.WriteAllText("/tmp/mon/dumpa2.txt", DumpAll(main));
-         ClientHarness.Ui(() => main.NavigateTo(dc, ViewID.Alarms, EvteTo.CustomControls.ViewIDs.AlarmTrigger));
-         System.Threading.Thread.Sleep(3000);
-         Shot("al4");
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
       }
 
-      static void Next(Form wizard)
+      static Form WaitForm(string typeName)
       {
-         ClientHarness.Ui(() => ((Button)wizard.AcceptButton).PerformClick());
-         System.Threading.Thread.Sleep(500);
+         ClientHarness.WaitFor(() => ClientHarness.FindForm(typeName) != null, typeName);
+         return ClientHarness.FindForm(typeName);
       }
 
-      [Test, Ignore("in progress")]
-      public void ExploreSchedule()
+      /// <summary>Shows a menu as the program does, waits for it, closes it and returns it; click its items with PerformClick.</summary>
+      static Menu ShownMenu(Action show)
       {
-         Form1 main = ClientHarness.Start();
-         ClientHarness.Ui(() => main.SetActiveView(ViewID.Tasks));
-         System.Threading.Thread.Sleep(2000);
-         Shot("st1");
-         ButtonEx newButton = ClientHarness.Ui(() => FindButton(main, "New"));
-         ClientHarness.UiPost(() => newButton.PerformClick());
-         ClientHarness.WaitFor(() => ClientHarness.FindForm("TaskSelectForm") != null, "task select");
-         Form select = ClientHarness.FindForm("TaskSelectForm");
-         ClientHarness.Ui(() => ((Button)select.AcceptButton).PerformClick());
-         ClientHarness.WaitFor(() => ClientHarness.FindForm("WzChangePowerState") != null, "wizard");
-         Form wiz = ClientHarness.FindForm("WzChangePowerState");
-         System.Threading.Thread.Sleep(1000);
-         Shot("st2");
-         var vm = Obj("vim.VirtualMachine:vm-20");
-         ClientHarness.Ui(() => { var page = Field<object>(wiz, "mPageVMEntity"); Field<NavView>(page, "mNavView").SelectedObject = vm; });
-         for (int k = 0; k < 5 && ClientHarness.FindForm("WzChangePowerState") != null; k++)
+         ClientHarness.UiPost(show);
+         MethodInfo open = typeof(ClientHarness).GetMethod("OpenMenu", BindingFlags.Static | BindingFlags.NonPublic);
+         Control popup = null;
+         ClientHarness.WaitFor(() => (popup = (Control)open.Invoke(null, null)) != null, "the context menu");
+         ClientHarness.Ui(popup.Hide);
+         return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
+      }
+
+      /// <summary>Waits for a message box and clicks its button with the given text; returns the box's text.</summary>
+      static string Answer(string button)
+      {
+         string text = null;
+         ClientHarness.WaitFor(() =>
          {
-            if (k == 2)
-               ClientHarness.Ui(() => Field<TextBox>(Field<object>(wiz, "mPageSchedule"), "mTaskName").Text = "Start vm1");
-            Next(wiz);
-            Shot("st3_" + k);
-         }
-         System.Threading.Thread.Sleep(3000);
-         Shot("st4");
-         System.IO.File.WriteAllText("/tmp/mon/dumps.txt", DumpAll(main));
+            foreach (Form f in Application.OpenForms)
+               if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                  foreach (Control c in f.Controls)
+                     if (c is Button && c.Text.Replace("&", "") == button)
+                     {
+                        text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        ((Button)c).PerformClick();
+                        return true;
+                     }
+            return false;
+         }, "a message box with " + button);
+         return text;
       }
 
-      static T FindControl<T>(Control c) where T : Control
+      /// <summary>The row of a task list that shows the task with the key, or null.</summary>
+      static ListViewItem TaskRow(StatusTaskList list, string key)
       {
-         if (c is T && c.Visible)
-            return (T)c;
-         foreach (Control k in c.Controls)
-         {
-            T found = FindControl<T>(k);
-            if (found != null)
-               return found;
-         }
+         foreach (ListViewItem item in list.Items)
+            if (((TaskItemInfo)item.Tag).TaskInfo.Key == key)
+               return item;
          return null;
       }
 
-      static ButtonEx FindButton(Control c, string id)
+      static Performance.PerformanceView PerfTab()
+      {
+         Form1 main = Main;
+         Performance.PerformanceView view = (Performance.PerformanceView)ClientHarness.Ui(() => main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.ClusterComputeResourcePerformance));
+         ClientHarness.WaitFor(() => Field<object>(view, "mCurrentData") != null && Field<ListView>(view, "mMetricList").Items.Count > 0, "the chart's data");
+         return view;
+      }
+
+      [Test]
+      public void J66_ThePerformanceTabChartsTheMachineAndPopsTheChartOut()
+      {
+         Performance.PerformanceView view = PerfTab();
+         Assert.AreEqual("vm2", ClientHarness.Ui(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[1].Text));
+         PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonLaunchChart")));
+         Form popUp = WaitForm("FormPerfCharts");
+         ClientHarness.Ui(() => popUp.Close());
+      }
+
+      [Test]
+      public void J67_TheExportButtonWritesTheReportFile()
+      {
+         string file = Path.Combine(Path.GetTempPath(), "mon_report.xls");
+         File.Delete(file);
+         Performance.PerformanceView view = PerfTab();
+         PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
+         Form dialog = WaitForm("ExportPerfDlg");
+         ClientHarness.Ui(() => { Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportPerfDlg") == null, "the export");
+         StringAssert.Contains("Usage in MHz", File.ReadAllText(file));
+      }
+
+      [Test]
+      public void J68_ARunningTaskShowsInTheRecentPaneAndTheTasksTabWithDetailsAndIsCancelled()
+      {
+         Form1 main = Main;
+         MoObject task;
+         lock (Core.Lock)
+         {
+            task = Core.StartTask(Field<List<Session>>(Core, "mSessions")[0], Core.Find("vm-21"), "vim.VirtualMachine.powerOn");
+            Core.Set(task, "info.cancelable", Val.Bool(true));
+         }
+         StatusTaskList recent = ClientHarness.Ui(() => Field<StatusTaskView>(Field<StatusView>(main, "mStatusView"), "m_statusTaskView").StatusTaskList);
+         ClientHarness.WaitFor(() => TaskRow(recent, task.Moid) != null, "the task in the recent tasks pane");
+         StatusTaskView tab = ClientHarness.Ui(() => Field<StatusTaskView>(main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.TasksAndEvents), "m_statusTaskView"));
+         ListViewItem row = null;
+         ClientHarness.WaitFor(() => (row = TaskRow(tab.StatusTaskList, task.Moid)) != null, "the task in the Tasks tab");
+         ClientHarness.Ui(() => row.Selected = true);
+         ClientHarness.WaitFor(() => FindLink(Field<Control>(tab, "m_detailsView"), "vm2"), "the task's details");
+         Menu menu = ShownMenu(() => tab.StatusTaskList.DoContextMenu(row, tab.StatusTaskList.PointToScreen(row.Position)));
+         ClientHarness.UiPost(menu.MenuItems[0].PerformClick);
+         Assert.AreEqual(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Answer("Yes"));
+         ClientHarness.WaitFor(() => tab.StatusTaskList.GetColumnProgressText(row, 2) == "Canceled", "the cancelled task");
+         lock (Core.Lock)
+            Assert.AreEqual("error", task.Props.Resolve("info.state").Text);
+      }
+
+      /// <summary>The shown button with the ID under c, or null.</summary>
+      static ButtonEx Button(Control c, string id)
       {
          if (c is ButtonEx && ((ButtonEx)c).ID == id && c.Visible)
             return (ButtonEx)c;
          foreach (Control k in c.Controls)
-         {
-            ButtonEx b = FindButton(k, id);
-            if (b != null)
-               return b;
-         }
+            if (Button(k, id) != null)
+               return Button(k, id);
          return null;
       }
 
-      [Test, Ignore("in progress")]
-      public void Explore()
+      /// <summary>Clicks the main window's top-level tab with the text; returns the view (Form1 field) it shows.</summary>
+      static ViewEx TopView(string tab, string field)
       {
-         Form1 main = ClientHarness.Start();
-         var host = Obj("vim.HostSystem:host-6");
-         ClientHarness.Ui(() => main.NavigateTo(host, ViewID.TasksEventsView));
-         System.Threading.Thread.Sleep(4000);
-         Shot("te1");
-         string s = ClientHarness.Ui(() => { var sb = new System.Text.StringBuilder(); Dump(main, "", sb); return sb.ToString(); });
-         System.IO.File.WriteAllText("/tmp/mon/dump1.txt", s);
-         ((Vmomi.VirtualMachine)Obj("vim.VirtualMachine:vm-20")).PowerOn(null);
-         System.Threading.Thread.Sleep(3000);
-         Shot("te2");
-         ClientHarness.Ui(() => main.NavigateTo(host, ViewID.TasksEventsView, ViewID.EventView));
-         System.Threading.Thread.Sleep(3000);
-         Shot("te3");
-         s = ClientHarness.Ui(() => { var sb = new System.Text.StringBuilder(); Dump(main, "", sb); return sb.ToString(); });
-         System.IO.File.WriteAllText("/tmp/mon/dump2.txt", s);
+         Form1 main = Main;
+         ClientHarness.WaitFor(() => main.Enabled, "no dialog left open");
+         ClientHarness.Click(ClientHarness.Ui(() => Field<ViewEx>(main, "mainView").Buttons.Find(b => b.Text == tab)));
+         return ClientHarness.Ui(() => Field<ViewEx>(main, field));
+      }
+
+      static ButtonEx EnabledButton(ViewEx view, string id)
+      {
+         ClientHarness.WaitFor(() => Button(view, id) != null && Button(view, id).Enabled, "the " + id + " button");
+         return ClientHarness.Ui(() => Button(view, id));
+      }
+
+      [Test]
+      public void J69_TheEventsViewExportsTheEventsToAFile()
+      {
+         string file = Path.Combine(Path.GetTempPath(), "mon_events.csv");
+         File.Delete(file);
+         Form1 main = Main;
+         ViewEx events = TopView("Events", "mEventPropView");
+         PostClick(EnabledButton(events, "Export"));
+         Form dialog = WaitForm("ExportEventsDlg");
+         ClientHarness.Ui(() => { Field<RadioButton>(dialog, "mRadBtnUser").Checked = true; Field<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Field<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportEventsDlg") == null && File.ReadAllText(file).Contains("vm2 on host2 in Datacenter1 is powered on"), "the exported events");
+      }
+
+      /// <summary>The shown control of the type under c, or null.</summary>
+      static T Find<T>(Control c) where T : Control
+      {
+         if (c is T && c.Visible)
+            return (T)c;
+         foreach (Control k in c.Controls)
+            if (Find<T>(k) != null)
+               return Find<T>(k);
+         return null;
+      }
+
+      /// <summary>Clicks, without waiting, the item (designer name) of a shown inventory menu.</summary>
+      static void Click(Menu menu, string item)
+      {
+         string text = new System.ComponentModel.ComponentResourceManager(typeof(InventoryContextMenus)).GetString(item + ".Text");
+         MenuItem found = ClientHarness.Ui(() => System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<MenuItem>(menu.MenuItems), m => m.Text == text));
+         Assert.IsTrue(ClientHarness.Ui(() => found.Enabled), item);
+         ClientHarness.UiPost(found.PerformClick);
+      }
+
+      static string Alarm(string name, string field)
+      {
+         lock (Core.Lock)
+            foreach (MoObject mo in Field<Dictionary<string, MoObject>>(Core, "mById").Values)
+               if (mo.Type == "vim.alarm.Alarm" && mo.Props.Resolve("info.name").Text == name)
+                  return mo.Props.Resolve("info." + field).Text ?? mo.Props.Resolve("info." + field).Moid;
+         return null;
+      }
+
+      [Test]
+      public void J70_AnAlarmIsAddedRenamedEditedAndRemoved()
+      {
+         Form1 main = Main;
+         Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode("vim.Datacenter:datacenter-2"))), "miDatacenterAddAlarm");
+         Form edit = WaitForm("AlarmEdit");
+         ClientHarness.Ui(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Mon alarm"; Field<Button>(edit, "mOkButton").PerformClick(); });
+         ClientHarness.WaitFor(() => Alarm("Mon alarm", "entity") == "datacenter-2", "the new alarm");
+         AlarmDefinitionList list = ClientHarness.Ui(() => Find<AlarmDefinitionList>(main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.Alarms, ViewIDs.AlarmState)));
+         Func<string, ListViewItem> row = name => ClientHarness.Ui(() => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Cast<ListViewItem>(list.Items), i => i.Text == name));
+         ClientHarness.WaitFor(() => row("Mon alarm") != null, "the alarm's row");
+         ClientHarness.Ui(() => { row("Mon alarm").Selected = true; list.SubitemSelectionIndex = 0; });
+         Click(ShownMenu(() => list.DoContextMenu(row("Mon alarm"), list.PointToScreen(row("Mon alarm").Position))), "miAlarmRename");
+         ClientHarness.WaitFor(() => Field<Control>(list, "mEditor") != null, "the name editor");
+         ClientHarness.Ui(() => { Field<Control>(list, "mEditor").Text = "Mon alarm 2"; list.FinishPendingInlineEditing(); });
+         ClientHarness.WaitFor(() => row("Mon alarm 2") != null && ((AlarmItemInfo)row("Mon alarm 2").Tag).AlarmInfo.Name == "Mon alarm 2" && Alarm("Mon alarm 2", "entity") == "datacenter-2", "the renamed alarm");
+         ClientHarness.Ui(() => row("Mon alarm 2").Selected = true);
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty }));
+         edit = WaitForm("AlarmEdit");
+         ClientHarness.Ui(() => { Field<TextBox>(edit, "mDescriptionTextBox").Text = "edited"; Field<Button>(edit, "mOkButton").PerformClick(); });
+         ClientHarness.WaitFor(() => Alarm("Mon alarm 2", "description") == "edited", "the edited alarm");
+         Click(ShownMenu(() => list.DoContextMenu(row("Mon alarm 2"), list.PointToScreen(row("Mon alarm 2").Position))), "miAlarmRemove");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => row("Mon alarm 2") == null && Alarm("Mon alarm 2", "entity") == null, "the removed alarm");
+      }
+
+      [Test]
+      public void J71_TheMapsTabBuildsTheMapButTheGraphLibraryRefusesItsLicence()
+      {
+         Form1 main = Main;
+         Maps.GraphManagerView view = (Maps.GraphManagerView)ClientHarness.Ui(() => main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.Maps));
+         AxTomSawyer.AxTSUnicodeGraphEditorControl graph = null;
+         ClientHarness.WaitFor(() => (graph = Field<AxTomSawyer.AxTSUnicodeGraphEditorControl>(Field<object>(view, "mCurrentMap"), "mTomSawyerWindow")).mainDisplayGraph.nodeList.GetEnumerator().MoveNext(), "the map's nodes");
+         Assert.IsFalse(ClientHarness.Ui(() => Field<bool>(graph, "mLicensed")));
+      }
+
+      /// <summary>
+      /// Clicks Next (Finish on the last page) of a scheduling wizard until it closes; names the
+      /// task, to run once tomorrow, on the schedule page and picks power on on the power state page.
+      /// </summary>
+      static void RunWizard(Form wizard, string name)
+      {
+         for (int i = 0; i < 10 && ClientHarness.FindForm(wizard.GetType().Name) != null; i++)
+            ClientHarness.Ui(() =>
+            {
+               Control page = Field<Control>(Field<object>(wizard, "mPages"), "mCurrentPage");
+               if (page.GetType().Name == "WzTaskSchedule")
+               {
+                  Field<TextBox>(page, "mTaskName").Text = name;
+                  Field<RadioButton>(page, "mRadioOnceLater").Checked = true;
+                  Field<DateTimePicker>(page, "mOnceDate").Value = DateTime.Today.AddDays(1);
+               }
+               if (page.GetType().Name == "WzSelectPowerState")
+                  Field<RadioButton>(page, "mRadioPoweron").Checked = true;
+               ((Button)wizard.AcceptButton).PerformClick();
+            });
+         Assert.IsNull(ClientHarness.FindForm(wizard.GetType().Name), "the wizard is finished");
+      }
+
+      static string Scheduled(string name, string path)
+      {
+         lock (Core.Lock)
+            foreach (Val st in Core.Find("ScheduledTaskManager").Props.Get("scheduledTask").Items)
+               if (Core.Find(st).Props.Resolve("info.name").Text == name)
+                  return Core.Find(st).Props.Resolve("info." + path).Text ?? Core.Find(st).Props.Resolve("info." + path).Moid;
+         return null;
+      }
+
+      /// <summary>Schedules powering on vm1 from the New button of the Scheduled Tasks view; returns the view's list.</summary>
+      static TaskList NewScheduledTask(string name)
+      {
+         Form1 main = Main;
+         ViewEx view = TopView("Scheduled Tasks", "mTasksView");
+         PostClick(EnabledButton(view, "New"));
+         Form select = WaitForm("TaskSelectForm");
+         ClientHarness.UiPost(((Button)select.AcceptButton).PerformClick);
+         Form wizard = WaitForm("WzChangePowerState");
+         ClientHarness.Ui(() => Field<NavView>(Field<object>(wizard, "mPageVMEntity"), "mNavView").SelectedObject = Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20"));
+         RunWizard(wizard, name);
+         TaskList list = ClientHarness.Ui(() => Find<TaskList>(view));
+         ClientHarness.WaitFor(() => Row(list, name) != null && Scheduled(name, "entity") == "vm-20", "the scheduled task");
+         return list;
+      }
+
+      static ListViewItem Row(ListView list, string text)
+      {
+         return ClientHarness.Ui(() => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Cast<ListViewItem>(list.Items), i => i.Text == text));
+      }
+
+      /// <summary>Selects the row with the text and shows its context menu as the list does.</summary>
+      static Menu RowMenu(ListViewData list, string text)
+      {
+         ListViewItem row = Row(list, text);
+         ClientHarness.Ui(() => { list.SelectedItems.Clear(); row.Selected = true; });
+         return ShownMenu(() => list.DoContextMenu(row, list.PointToScreen(row.Position)));
+      }
+
+      [Test]
+      public void J72_TheNewButtonSchedulesAPowerOn()
+      {
+         TaskList list = NewScheduledTask("Mon task");
+         Assert.AreEqual("vim.VirtualMachine.powerOn", Scheduled("Mon task", "action.name"));
+         ClientHarness.Ui(() => ((ScheduleTaskItemInfo)Row(list, "Mon task").Tag).TaskInfo.ScheduledTask.Remove());
+      }
+
+      [Test]
+      public void J73_AScheduledTaskIsRunEditedAndRemovedFromItsMenu()
+      {
+         TaskList list = NewScheduledTask("Mon run");
+         Click(RowMenu(list, "Mon run"), "miRunScheduledTask");
+         ClientHarness.WaitFor(() => Scheduled("Mon run", "state") == "success", "the run");
+         lock (Core.Lock)
+            Assert.AreEqual("poweredOn", Core.Find("vm-20").Props.Resolve("runtime.powerState").Text);
+         Click(RowMenu(list, "Mon run"), "miScheduledTaskProperties");
+         RunWizard(WaitForm("WzChangePowerState"), "Mon run 2");
+         ClientHarness.WaitFor(() => Row(list, "Mon run 2") != null && Scheduled("Mon run 2", "entity") == "vm-20", "the edited task");
+         Click(RowMenu(list, "Mon run 2"), "miRemoveScheduledTask");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => Row(list, "Mon run 2") == null && Scheduled("Mon run 2", "entity") == null, "the removed task");
+         ClientHarness.Ui(() => ((Vmomi.VirtualMachine)Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20")).PowerOff());
+      }
+
+      [Test]
+      public void AnAlarmWithoutANameIsRefusedWithTheEditorsMessage()
+      {
+         Main.ToString();
+         Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode("vim.Datacenter:datacenter-2"))), "miDatacenterAddAlarm");
+         Form edit = WaitForm("AlarmEdit");
+         ClientHarness.UiPost(() => { Field<TextBox>(edit, "mNameTextBox").Text = " "; Field<Button>(edit, "mOkButton").PerformClick(); });
+         Assert.AreEqual(Resource.GetString("vpxClient.NameMustBeSpecified"), ClientHarness.CloseMessageBox());
+         ClientHarness.Ui(() => Field<Button>(edit, "mCancelButton").PerformClick());
+         Assert.IsNull(Alarm(" ", "entity"));
+      }
+
+      [Test]
+      public void AReportWithoutAFileNameIsRefusedWithTheDialogsMessage()
+      {
+         Performance.PerformanceView view = PerfTab();
+         PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
+         Form dialog = WaitForm("ExportPerfDlg");
+         ClientHarness.UiPost(() => { Field<TextBox>(dialog, "m_fileNameTextBox").Text = " "; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         Assert.AreEqual(Resource.GetString("Performance.ExportPerfDlg.FileName"), ClientHarness.CloseMessageBox());
+         Assert.IsNotNull(ClientHarness.FindForm("ExportPerfDlg"));
+         ClientHarness.Ui(() => dialog.Close());
+      }
+
+      [Test]
+      public void AnAlarmNamedLikeAnotherOfItsEntityIsRefusedByTheServerAndTheFaultShown()
+      {
+         Main.ToString();
+         string root = ClientHarness.Ui(() => Globals.Vmomi.ServiceContent.RootFolder.Suid);
+         Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(root))), "miFolderAddAlarm");
+         Form edit = WaitForm("AlarmEdit");
+         ClientHarness.UiPost(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Host connection state"; Field<Button>(edit, "mOkButton").PerformClick(); });
+         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         lock (Core.Lock)
+            Assert.AreEqual(1, System.Linq.Enumerable.Count(Field<Dictionary<string, MoObject>>(Core, "mById").Values, mo => mo.Type == "vim.alarm.Alarm" && mo.Props.Resolve("info.name").Text == "Host connection state"));
+      }
+
+      static bool FindLink(Control c, string text)
+      {
+         foreach (Control k in c.Controls)
+            if ((k is LinkLabel && k.Text == text) || FindLink(k, text))
+               return true;
+         return false;
       }
    }
 }

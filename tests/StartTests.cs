@@ -171,6 +171,23 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void J03_TheRootFoldersContextMenuOffersNoRemove()
+      {
+         Menu menu = ClientHarness.ContextMenu(ClientHarness.Ui(() => Nav.NavTree.Nodes[0]));
+         Assert.IsFalse(ClientHarness.Ui(() => menu.MenuItems[9].Enabled), "the folder menu's Remove");
+      }
+
+      [Test]
+      public void J05_ARecycledPropertyViewShowsItsTabAgain()
+      {
+         foreach (string name in new[] { "vm2", "vm1", "Cluster1", "vm1" })
+         {
+            Select(name);
+            Assert.IsTrue(ClientHarness.Ui(() => Globals.TheApp.MainView.InventoryView.PropView.ContainedView.GetActiveView().Visible), name);
+         }
+      }
+
+      [Test]
       public void J06_ADatacentersListsOfVirtualMachinesHostsDatastoresAndNetworks()
       {
          Select("Datacenter1");

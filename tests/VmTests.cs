@@ -39,30 +39,51 @@ namespace VpxClient.Tests
 
       static object Obj(string moid)
       {
-         return Globals.Vmomi.mData.GetObjectFromSuid((moid.StartsWith("vm-") ? "vim.VirtualMachine:" : moid.StartsWith("snapshot-") ? "vim.vm.Snapshot:" : "") + moid);
+         return Globals.Vmomi.mData.GetObjectFromSuid((moid.StartsWith("vm-") ? "vim.VirtualMachine:" : moid.StartsWith("snapshot-") ? "vim.vm.Snapshot:" : moid.StartsWith("datastore-") ? "vim.Datastore:" : "") + moid);
       }
 
       /// <summary>
-      /// As a right click on the machines does: the machine (or template) menu is worked out and,
-      /// once its item is enabled, the item is clicked without waiting (it may open a dialog).
+      /// Right-clicks the machine (or template) in the inventory tree and, once the item of the menu
+      /// shown is enabled, clicks it without waiting (it may open a dialog).
       /// </summary>
-      static void Menu(string item, params string[] moids)
+      static void Menu(string item, string moid)
       {
-         ClientHarness.WaitFor(() =>
+         MenuOf(item, ((VirtualInfrastructure.ManagedObject)Obj(moid)).Suid);
+      }
+
+      static void MenuOf(string item, string suid)
+      {
+         for (DateTime end = DateTime.Now.AddSeconds(10); ; System.Threading.Thread.Sleep(100))
          {
-            ArrayList entities = new ArrayList();
-            foreach (string moid in moids)
-               entities.Add(Obj(moid));
-            InventoryContextMenus menu = new InventoryContextMenus(entities);
-            if (Globals.Vmomi.InventoryData.IsVirtualMachineTemplate((Vmomi.VirtualMachine)entities[0]))
-               menu.ComputeTemplateMenu(true);
-            else
-               menu.ComputeVmMenu(true);
-            MenuItem mi = (MenuItem)typeof(InventoryContextMenus).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
-            if (mi.Enabled)
+            ContextMenu menu = (ContextMenu)ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(suid)));
+            MenuItem mi = Field<MenuItem>(menu.SourceControl, item);
+            if (ClientHarness.Ui(() => mi.Enabled))
+            {
                ClientHarness.UiPost(mi.PerformClick);
-            return mi.Enabled;
-         }, item + " enabled", 10000);
+               return;
+            }
+            if (DateTime.Now > end)
+               Assert.Fail(item + " stays disabled");
+         }
+      }
+
+      /// <summary>Opens the main window's View > Inventory menu and clicks its item at index.</summary>
+      static void Inventory(int index)
+      {
+         ClientHarness.Ui(() =>
+         {
+            MenuItem inventory = Field<MenuItem>(Globals.TheApp, "mMenuInventory");
+            typeof(MenuItem).GetMethod("OnPopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inventory, new object[] { EventArgs.Empty });
+            inventory.MenuItems[index].PerformClick();
+         });
+      }
+
+      static TreeNode Find(TreeNodeCollection nodes, string text)
+      {
+         foreach (TreeNode node in nodes)
+            if (node.Text == text || Find(node.Nodes, text) != null)
+               return node.Text == text ? node : Find(node.Nodes, text);
+         return null;
       }
 
       /// <summary>The text of an item of the machine menu as it is worked out now.</summary>
@@ -109,6 +130,59 @@ namespace VpxClient.Tests
       static T Field<T>(object owner, string field)
       {
          return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+      }
+
+      /// <summary>Selects the row of the editor's hardware list with the text and returns the page it shows.</summary>
+      static Control Row(Form editor, string text)
+      {
+         return ClientHarness.Ui(() =>
+         {
+            foreach (ListViewItem item in Field<ListViewEx>(editor, "mListViewHardware").Items)
+               item.Selected = item.Text == text;
+            object cookie = Field<object>(editor, "mCurrentSelectedPage");
+            return (Control)cookie.GetType().GetField("page").GetValue(cookie);
+         });
+      }
+
+      /// <summary>The shown view of the main window of the type.</summary>
+      static Control View(string type)
+      {
+         Func<Control, Control> find = null;
+         find = c =>
+         {
+            if (c.GetType().Name == type && c.Visible)
+               return c;
+            foreach (Control child in c.Controls)
+               if (find(child) != null)
+                  return find(child);
+            return null;
+         };
+         return find(Globals.TheApp);
+      }
+
+      /// <summary>Runs the new machine wizard from the host's menu with its defaults and the name given, to Finish.</summary>
+      static void NewVm(string name)
+      {
+         MenuOf("miHostNewVM", "vim.HostSystem:host-6");
+         Form wz = WaitForm("NWz");
+         // Type, name, host, pool, datastore, guest, CPUs, memory, network, disk, summary: Finish.
+         for (int page = 0; page < 11; page++)
+            ClientHarness.Ui(() =>
+            {
+               Control shown = WzPage(wz);
+               if (shown.GetType().Name == "NWzNameLocPage")
+                  Field<TextBox>(shown, "txtName").Text = name;
+               if (shown.GetType().Name == "NWzHostPinPage")
+                  Field<NavView>(shown, "navHosts").SelectedObject = (VirtualInfrastructure.ManagedObject)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-6");
+               Field<Button>(wz, "btnNext").PerformClick();
+            });
+      }
+
+      /// <summary>The page a wizard shows.</summary>
+      static Control WzPage(Form wizard)
+      {
+         object pages = Field<object>(wizard, "mPages");
+         return (Control)pages.GetType().GetProperty("CurrentPage").GetValue(pages);
       }
 
       /// <summary>Clicks a button of an open form, as the user does, without waiting.</summary>
@@ -178,8 +252,8 @@ namespace VpxClient.Tests
          Menu("miVmInstallTools", "vm-21");
          Click(WaitForm("FormInstallTools"), "mBtnOk");
          WaitState("vm-21", "runtime.toolsInstallerMounted", "true");
-         string install = MenuText("miVmInstallTools", "vm-21");
-         ClientHarness.WaitFor(() => MenuText("miVmInstallTools", "vm-21") != install, "the menu offering to end the install");
+         string end = VpxClient.Common.Localization.Resource.GetString("vpxClient.InventoryContextMenus.EndEvteTo");
+         ClientHarness.WaitFor(() => MenuText("miVmInstallTools", "vm-21") == end, "the menu offering to end the install");
          Menu("miVmInstallTools", "vm-21");
          WaitState("vm-21", "runtime.toolsInstallerMounted", "false");
       }
@@ -206,6 +280,106 @@ namespace VpxClient.Tests
          });
          ClientHarness.UiPost(Field<Button>(view, "mButtonOK").PerformClick);
          ClientHarness.WaitFor(() => Prop("vm-21", "runtime.question") == null, "the question answered");
+      }
+
+      [Test]
+      public void J47EditSettingsChangesTheMemory()
+      {
+         Menu("miVmProperties", "vm-20");
+         Form form = WaitForm("ConfigEditor");
+         ClientHarness.Ui(() => Field<NumericUpDown>(Row(form, "Memory"), "mMemNum").Value = 512);
+         Click(form, "btnOK");
+         WaitState("vm-20", "config.hardware.memoryMB", "512");
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         ClientHarness.WaitFor(() => Field<Label>(View("SummaryView"), "mLabelResourcesMemory").Text == "512 MB", "the summary showing 512 MB");
+      }
+
+      [Test]
+      public void J48AddHardDisk()
+      {
+         Menu("miVmProperties", "vm-20");
+         Form form = WaitForm("ConfigEditor");
+         Click(form, "btnAdd");
+         Form wz = WaitForm("HWz");
+         ClientHarness.Ui(() =>
+         {
+            foreach (ListViewItem item in Field<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
+               item.Selected = item.Text == "Hard Disk";
+            // Disk type, capacity, advanced options, summary: the defaults, then Finish.
+            for (int page = 0; page < 5; page++)
+               Field<Button>(wz, "btnNext").PerformClick();
+         });
+         ClientHarness.WaitFor(() => Field<ListViewEx>(form, "mListViewHardware").Items.Count == 8 && Field<ListViewEx>(form, "mListViewHardware").Items[7].Text == "New Hard Disk(adding)", "the new disk in the editor");
+         Click(form, "btnOK");
+         ClientHarness.WaitFor(() => Prop("vm-20", "summary.config.numVirtualDisks") == "2", "the second disk");
+      }
+
+
+      [Test]
+      public void J49NotesAreSavedWhenTheBoxIsLeft()
+      {
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         ClientHarness.WaitFor(() => View("SummaryView") != null, "the summary");
+         ClientHarness.Ui(() =>
+         {
+            TextBox notes = Field<TextBox>(View("SummaryView"), "mTextNotes");
+            notes.Focus();
+            notes.Text = "Web server";
+            Globals.TheNavView.Focus();
+         });
+         WaitState("vm-20", "config.annotation", "Web server");
+      }
+
+      [Test]
+      public void J65BrowseADatastore()
+      {
+         Inventory(3); // View > Inventory > Datastores
+         try
+         {
+            Menu("miDatastoreBrowse", "datastore-12");
+         }
+         finally
+         {
+            Inventory(0);
+         }
+         Form form = WaitForm("DatastoreExplorerForm");
+         TreeView folders = ClientHarness.Ui(() => Field<TreeView>(Field<Control>(form, "mFolderView"), "mTreeView"));
+         ListView files = ClientHarness.Ui(() => Field<ListView>(Field<Control>(form, "mFileView"), "mListViewEx"));
+         try
+         {
+            ClientHarness.WaitFor(() => Find(folders.Nodes, "vm1") != null, "the folder vm1");
+            ClientHarness.Ui(() => folders.SelectedNode = Find(folders.Nodes, "vm1"));
+            ClientHarness.WaitFor(() => files.Items.Count > 0 && files.Items[0].Text == "vm1.vmx", "the files of vm1");
+         }
+         finally
+         {
+            ClientHarness.Ui(form.Close);
+         }
+      }
+
+      [Test]
+      public void J42NewVirtualMachine()
+      {
+         NewVm("web1");
+         ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Find(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
+      }
+
+      [Test]
+      public void NewVirtualMachineOverFilesLeftOnTheDatastoreShowsTheFault()
+      {
+         NewVm("vm3"); // vm3 left the inventory; its files stay on storage1
+         Assert.AreEqual("vim.fault.FileAlreadyExists", ClientHarness.CloseMessageBox());
+         Assert.IsNull(ClientHarness.Ui(() => Find(Globals.TheNavView.NavTree.Nodes, "vm3")));
+      }
+
+      [Test]
+      public void NotesAreSavedWhenAnotherMachineIsShown()
+      {
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         ClientHarness.WaitFor(() => View("SummaryView") != null, "the summary");
+         ClientHarness.Ui(() => Field<TextBox>(View("SummaryView"), "mTextNotes").Text = "Database");
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Summary));
+         WaitState("vm-20", "config.annotation", "Database");
       }
 
       [Test]

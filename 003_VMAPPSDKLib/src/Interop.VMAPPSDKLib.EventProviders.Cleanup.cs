@@ -1,40 +1,39 @@
 namespace VMAPPSDKLib {
     using System;
+    using System.Collections;
     using System.Runtime.InteropServices;
 
-    internal sealed partial class _IHardwareCtlEvents_EventProvider {
-        /// <summary>
-        /// The other half of the provider: the finalizer, and the cleanup it shares with Dispose.
-        /// Every sink still advised is unadvised and the connection point is released, so a
-        /// provider dropped with handlers attached leaves no sink connected to the control.
-        /// </summary>
-        ~_IHardwareCtlEvents_EventProvider() {
-            Cleanup();
-        }
-
-        private void Cleanup() {
+    /// <summary>
+    /// The other half of the event providers: the finalizer, and the cleanup it shares with Dispose.
+    /// Every sink still advised is unadvised and the connection point is released, so a provider
+    /// dropped with handlers attached leaves no sink connected to the control.
+    /// </summary>
+    internal static class EventProviderCleanup {
+        internal static void Release(object provider, ref UCOMIConnectionPoint connectionPoint, ref ArrayList sinkHelpers, Func<object, int> cookie) {
             try {
-                lock (this) {
-                    if (null == m_ConnectionPoint)
+                lock (provider) {
+                    if (null == connectionPoint)
                         return;
-                    int count = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < count; i++) {
-                        _IHardwareCtlEvents_SinkHelper sinkHelper = (_IHardwareCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    }
-                    Marshal.ReleaseComObject(m_ConnectionPoint);
-                    m_ConnectionPoint = null;
-                    m_aEventSinkHelpers = null;
+                    foreach (object sinkHelper in sinkHelpers)
+                        connectionPoint.Unadvise(cookie(sinkHelper));
+                    Marshal.ReleaseComObject(connectionPoint);
+                    connectionPoint = null;
+                    sinkHelpers = null;
                 }
             } catch (Exception) {
             }
         }
     }
-}
 
-namespace VMAPPSDKLib {
-    using System;
-    using System.Runtime.InteropServices;
+    internal sealed partial class _IHardwareCtlEvents_EventProvider {
+        ~_IHardwareCtlEvents_EventProvider() {
+            Cleanup();
+        }
+
+        private void Cleanup() {
+            EventProviderCleanup.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IHardwareCtlEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
 
     internal sealed partial class _IRegVmsCtlEvents_EventProvider {
         ~_IRegVmsCtlEvents_EventProvider() {
@@ -42,28 +41,9 @@ namespace VMAPPSDKLib {
         }
 
         private void Cleanup() {
-            try {
-                lock (this) {
-                    if (null == m_ConnectionPoint)
-                        return;
-                    int count = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < count; i++) {
-                        _IRegVmsCtlEvents_SinkHelper sinkHelper = (_IRegVmsCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    }
-                    Marshal.ReleaseComObject(m_ConnectionPoint);
-                    m_ConnectionPoint = null;
-                    m_aEventSinkHelpers = null;
-                }
-            } catch (Exception) {
-            }
+            EventProviderCleanup.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IRegVmsCtlEvents_SinkHelper)s).m_dwCookie);
         }
     }
-}
-
-namespace VMAPPSDKLib {
-    using System;
-    using System.Runtime.InteropServices;
 
     internal sealed partial class _IVMToolbarCtlEvents_EventProvider {
         ~_IVMToolbarCtlEvents_EventProvider() {
@@ -71,28 +51,9 @@ namespace VMAPPSDKLib {
         }
 
         private void Cleanup() {
-            try {
-                lock (this) {
-                    if (null == m_ConnectionPoint)
-                        return;
-                    int count = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < count; i++) {
-                        _IVMToolbarCtlEvents_SinkHelper sinkHelper = (_IVMToolbarCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    }
-                    Marshal.ReleaseComObject(m_ConnectionPoint);
-                    m_ConnectionPoint = null;
-                    m_aEventSinkHelpers = null;
-                }
-            } catch (Exception) {
-            }
+            EventProviderCleanup.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IVMToolbarCtlEvents_SinkHelper)s).m_dwCookie);
         }
     }
-}
-
-namespace VMAPPSDKLib {
-    using System;
-    using System.Runtime.InteropServices;
 
     internal sealed partial class _IVmdbTreeCtlEvents_EventProvider {
         ~_IVmdbTreeCtlEvents_EventProvider() {
@@ -100,21 +61,7 @@ namespace VMAPPSDKLib {
         }
 
         private void Cleanup() {
-            try {
-                lock (this) {
-                    if (null == m_ConnectionPoint)
-                        return;
-                    int count = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < count; i++) {
-                        _IVmdbTreeCtlEvents_SinkHelper sinkHelper = (_IVmdbTreeCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    }
-                    Marshal.ReleaseComObject(m_ConnectionPoint);
-                    m_ConnectionPoint = null;
-                    m_aEventSinkHelpers = null;
-                }
-            } catch (Exception) {
-            }
+            EventProviderCleanup.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IVmdbTreeCtlEvents_SinkHelper)s).m_dwCookie);
         }
     }
 }

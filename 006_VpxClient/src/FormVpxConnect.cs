@@ -67,7 +67,7 @@ namespace VpxClient
          // 
          this.mLabelTitle.Location = new System.Drawing.Point(12, 12);
          this.mLabelTitle.Name = "mLabelTitle";
-         this.mLabelTitle.Size = new System.Drawing.Size(336, 20);
+         this.mLabelTitle.Size = new System.Drawing.Size(336, 30);
          this.mLabelTitle.TabIndex = 0;
          this.mLabelTitle.Text = "Enter the server to manage and your user name and password.";
          // 

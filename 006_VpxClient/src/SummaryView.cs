@@ -1297,6 +1297,8 @@ namespace VpxClient
          {
             return;
          }
+         // Notes typed for the machine shown so far are sent before the box is cleared.
+         ReconfigureAnnotationOnServerIfUserModified();
          mLabelGuestOS.Text = "";
          mLabelResourcesCPU.Text = "";
          mLabelResourcesMemory.Text = "";
@@ -1326,10 +1328,6 @@ namespace VpxClient
          }
         
          RemoveQuestionIfAny();
-
-         // This runs after the notes field was cleared just above, so any text still in the box
-         // that differs from the cleared copy is sent to the server as the machine's annotation.
-         ReconfigureAnnotationOnServerIfUserModified();
 
          base.CleanupManagedObjectRelatedData();
       }

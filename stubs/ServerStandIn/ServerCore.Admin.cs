@@ -140,7 +140,7 @@ namespace ServerStandIn
          {
             if (sibling != mo && sibling.Props.GetText("name") == name)
             {
-               EndTask(task, Val.Data("vim.fault.DuplicateName", "name", Val.Str(name), "object", sibling.Ref));
+               EndTask(task, Val.Data("vim.fault.DuplicateName", "msg", Val.Str("The name '" + name + "' already exists."), "name", Val.Str(name), "object", sibling.Ref));
                return task.Ref;
             }
          }

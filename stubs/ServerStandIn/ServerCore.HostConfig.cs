@@ -879,8 +879,8 @@ namespace ServerStandIn
                return;
             List<Val> candidates = Items(info.Get("vnic")).Select(v => v.With("port", null)).ToList();
             Val netConfig = vmotion.Props.Get("netConfig") ?? Val.Data("vim.host.VMotionSystem.NetConfig");
-            Val selected = candidates.Find(v => v.GetText("device") == Str(netConfig, "selectedVnic.device"));
-            c.Set(vmotion, "netConfig", netConfig.With("candidateVnic", Val.Arr("vim.host.VirtualNic[]", candidates)).With("selectedVnic", selected));
+            Val selected = candidates.Find(v => v.GetText("key") == Str(netConfig, "selectedVnic._key"));
+            c.Set(vmotion, "netConfig", netConfig.With("candidateVnic", Val.Arr("vim.host.VirtualNic[]", candidates)).With("selectedVnic", selected == null ? null : Link("vim.host.VirtualNic", selected.GetText("key"))));
             if (selected != null)
                c.Set(vmotion, "ipConfig", selected.Resolve("spec.ip"));
             c.Set(host, "summary.config.vmotionEnabled", Val.Bool(selected != null));
@@ -1254,7 +1254,7 @@ namespace ServerStandIn
                Val vnic = device == null ? null : Items(netConfig.Get("candidateVnic")).Find(v => v.GetText("device") == device);
                if (device != null && vnic == null)
                   NotFound(device);
-               c.Set(vmotion, "netConfig", netConfig.With("selectedVnic", vnic));
+               c.Set(vmotion, "netConfig", netConfig.With("selectedVnic", vnic == null ? null : Link("vim.host.VirtualNic", vnic.GetText("key"))));
                if (vnic != null)
                   c.Set(vmotion, "ipConfig", vnic.Resolve("spec.ip"));
                c.Set(host, "summary.config.vmotionEnabled", Val.Bool(vnic != null));
@@ -1264,7 +1264,8 @@ namespace ServerStandIn
          internal static Val VMotionIp(ServerCore c, Session s, MoObject vmotion, Val ip)
          {
             MoObject ns = Manager(c, Host(c, vmotion), "networkSystem");
-            string device = Str(vmotion.Props, "netConfig.selectedVnic.device");
+            Val selected = Items(vmotion.Props.Resolve("netConfig.candidateVnic")).Find(v => v.GetText("key") == Str(vmotion.Props, "netConfig.selectedVnic._key"));
+            string device = selected == null ? null : selected.GetText("device");
             if (device == null)
                throw new Fault("vim.fault.HostConfigFault");
             return Network(c, s, ns, "updateIpConfig", n => UpdateVnic(n, "vnic", device, Val.Data("vim.host.VirtualNic.Specification", "ip", ip)));

@@ -460,7 +460,7 @@ namespace ServerStandIn
             string file = backing.GetText("fileName");
             if (fileOperation == "create")
             {
-               if (file == "" || file.EndsWith("] "))
+               if (file == "" || file.TrimEnd().EndsWith("]"))
                {
                   string ds = file == "" ? directory.Substring(0, directory.IndexOf(']') + 1) : file.Trim();
                   string name = Name(vm) ?? "disk";
@@ -1335,6 +1335,8 @@ namespace ServerStandIn
          static List<string> Files(ServerCore c, MoObject vm)
          {
             List<string> files = new List<string>();
+            if (vm.Props.Resolve("summary.config.vmPathName") == null)
+               return files;
             string vmx = vm.Props.Resolve("summary.config.vmPathName").Text;
             files.Add(vmx);
             foreach (Val device in Items(vm.Props.Resolve("config.hardware.device")))

@@ -300,7 +300,7 @@ namespace ServerStandIn
          return task.Ref;
       }
 
-      /// <summary>Records a running task on an entity and lists it among the recent tasks.</summary>
+      /// <summary>Records a running task on an entity (none for an object that is no managed entity, e.g. a datastore) and lists it among the recent tasks.</summary>
       public MoObject StartTask(Session s, MoObject entity, string methodName)
       {
          string moid = "task-" + NewKey();
@@ -309,7 +309,7 @@ namespace ServerStandIn
             "task", Val.Mo("vim.Task", moid),
             "name", Val.Prim("vmodl.MethodName", methodName),
             "descriptionId", Val.Str(methodName.Substring(4)),
-            "entity", entity.Ref,
+            "entity", IsA(entity.Type, "vim.ManagedEntity") ? entity.Ref : null,
             "entityName", entity.Props.Get("name"),
             "state", Val.Prim("vim.TaskInfo.State", "running"),
             "cancelled", Val.Bool(false),

@@ -20,7 +20,7 @@ namespace ServerStandIn
 
       /// <summary>
       /// Loads the settings and inventory and listens on the settings' address; a port below 0
-      /// takes the settings' port, 0 a free one (see Port). Dispose stops it.
+      /// takes the settings' port, 0 a free one (see Port, also set as the core's Port). Dispose stops it.
       /// </summary>
       public static StandInServer Start(int port, string settingsPath)
       {
@@ -28,7 +28,7 @@ namespace ServerStandIn
          server.Core = new ServerCore(settingsPath);
          server.mListener = new TcpListener(IPAddress.Parse(server.Core.Address), port < 0 ? server.Core.Port : port);
          server.mListener.Start();
-         server.Port = ((IPEndPoint)server.mListener.LocalEndpoint).Port;
+         server.Core.Port = server.Port = ((IPEndPoint)server.mListener.LocalEndpoint).Port;
          new Thread(server.Accept) { IsBackground = true, Name = "ServerStandIn" }.Start();
          return server;
       }

@@ -530,11 +530,16 @@ VALUES = {
     ('InventoryView', '$this.Size'): '600, 400', ('InventoryView', 'm_toolbarContainer.Location'): '0, 0',
     ('InventoryView', 'm_toolbarContainer.Size'): '600, 32',
     ('InventoryView', 'm_toolbarContainer.Anchor'): 'Top, Left, Right',
-    ('StatusView', 'm_name.Location'): '220, 2',
+    ('StatusView', 'm_name.Location'): '160, 9',
     # The VM summary: General above Commands (Notes follows Commands in code), Resources beside them.
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
+    # Its memory and CPU size rows under their captions (labelEx4, labelEx1), tasks and host below.
+    ('SummaryView', 'labelEx4.Location'): '8, 154', ('SummaryView', 'mLabelResourcesMemory.Location'): '87, 154',
+    ('SummaryView', 'labelEx1.Location'): '8, 180', ('SummaryView', 'mLabelResourcesCPU.Location'): '87, 180',
+    ('SummaryView', 'staticTasks.Location'): '8, 206', ('SummaryView', 'mLabelActiveTasks.Location'): '87, 206',
+    ('SummaryView', 'staticHost.Location'): '8, 232', ('SummaryView', 'mLabelHost.Location'): '87, 232',
     # Cluster and resource pool summaries: the code puts the command list in its panel; two columns.
     ('ClusterSummary', 'slideGeneral.Location'): '8, 8', ('ClusterSummary', 'mCommandsSlidePanel.Location'): '8, 248',
     ('ClusterSummary', 'mCommandsSlidePanel.Size'): '392, 150', ('ClusterSummary', 'mCommandList.Location'): '8, 24',
@@ -549,7 +554,11 @@ VALUES = {
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
     ('UserControlGroups', 'columnHeaderEx2'): 'Users',
+    ('StatusView', 'm_name'): 'Recent Tasks',
+    ('SummaryView', 'labelEx4'): 'Memory:', ('SummaryView', 'labelEx1'): 'CPU:', ('SummaryView', 'mLabelActiveTasks'): '',
 }
+# The CPU affinity boxes: the code reads each box's text as the number of its processor.
+TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
 
 
 def string_value(u, n, prop):
@@ -595,7 +604,7 @@ def keys(u, nodes):
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
             if (u.cls, obj) in DOCKS:
                 out[prefix + '.Dock'] = 'DockStyle'
-            if n.text:
+            if n.text or (u.cls, obj) in TEXTS:
                 out[prefix + '.Text'] = 'string'
     return out
 

@@ -24,6 +24,7 @@ namespace VpxClient.Admin
    {
       private Vmomi.HostSystem mSelectedHost = null;
       private bool mLicenseSrcAvailable;
+      private bool mEnabledChanging;
       private Vmomi.LicenseManager.LicenseSource mLicenseSrc;
       private Vmomi.LicenseManager mLicenseManager;
 
@@ -171,8 +172,30 @@ namespace VpxClient.Admin
          }
       }
       
+      /// <summary>
+      /// Under Mono a control whose Enabled changes (as when a dialog opens or closes over the
+      /// form) is repainted through Refresh; that repaint does not query the server again.
+      /// </summary>
+      protected override void OnEnabledChanged(EventArgs e)
+      {
+         mEnabledChanging = true;
+         try
+         {
+            base.OnEnabledChanged(e);
+         }
+         finally
+         {
+            mEnabledChanging = false;
+         }
+      }
+
       public override void Refresh()
       {
+         if (mEnabledChanging)
+         {
+            base.Refresh();
+            return;
+         }
          // Refresh re-reads the current selection rather than reloading the host list.
          this.OnHostListSelectionChanged();
       }

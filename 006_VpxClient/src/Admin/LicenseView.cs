@@ -198,7 +198,24 @@ namespace VpxClient.Admin {
          Refresh();
       }
 
+      /// <summary>
+      /// Under Mono a control whose Enabled changes (as when a dialog opens or closes over the
+      /// form) is repainted through Refresh; that repaint does not query the server again.
+      /// </summary>
+      protected override void OnEnabledChanged(EventArgs e) {
+         mEnabledChanging = true;
+         try {
+            base.OnEnabledChanged(e);
+         } finally {
+            mEnabledChanging = false;
+         }
+      }
+
       public override void Refresh() {
+         if (mEnabledChanging) {
+            base.Refresh();
+            return;
+         }
          // The wait cursor is put back only once both child refreshes have returned.
          this.Cursor = Cursors.WaitCursor;
          base.Refresh();
@@ -243,5 +260,6 @@ namespace VpxClient.Admin {
       private HostLicenseView             mHostLicenseView;
       private System.Windows.Forms.Splitter mSplitter;
       private long                        mlStyleEx;   // View style
+      private bool                        mEnabledChanging;
    }
 }

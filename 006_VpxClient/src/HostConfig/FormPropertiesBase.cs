@@ -64,7 +64,6 @@ namespace VpxClient.HostConfig
          // mBtnOK
          //
          this.mBtnOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-         this.mBtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
          this.mBtnOK.Location = new System.Drawing.Point(155, 8);
          this.mBtnOK.Name = "mBtnOK";
          this.mBtnOK.Size = new System.Drawing.Size(75, 23);
@@ -162,15 +161,31 @@ namespace VpxClient.HostConfig
       #endregion
 
       #region Buttons
+      /// <summary>
+      /// Setting None (as ApplyChanges does on a bad value) keeps the dialog open. The OK button
+      /// sets OK only once ApplyChanges has run: a modal form that is given a result starts closing
+      /// at once on some platforms, and None afterwards no longer stops it.
+      /// </summary>
+      public new DialogResult DialogResult
+      {
+         get { return base.DialogResult; }
+         set
+         {
+            if (value == DialogResult.None)
+               mKeepOpen = true;
+            base.DialogResult = value;
+         }
+      }
+      private bool mKeepOpen;
+
       private void mBtnOK_Click(object sender, System.EventArgs e)
       {
-         // The button has already set DialogResult to OK.
          if (!ValidateForm())
-         {
-            DialogResult = DialogResult.None;
             return;
-         }
+         mKeepOpen = false;
          ApplyChanges();
+         if (!mKeepOpen)
+            base.DialogResult = DialogResult.OK;
       }
 
       private void mBtnHelp_Click(object sender, System.EventArgs e)

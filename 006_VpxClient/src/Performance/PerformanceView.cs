@@ -405,6 +405,11 @@ namespace VpxClient.Performance
 			mNoChartReasonLabel.Text = Resource.GetString("Performance.PerformanceView.RetrievingData");
 			// Lets the "retrieving" label paint before the blocking server calls that follow.
 			System.Windows.Forms.Application.DoEvents();
+			// Navigating away while the label painted disposes the view.
+			if( IsDisposed )
+			{
+				return;
+			}
 
 			if( !InitPerformanceData() )
 			{
@@ -1010,6 +1015,9 @@ namespace VpxClient.Performance
 			{
 				mTimer.Stop();
 				mTimer.Dispose();
+				// Disposing the controls below hides the view; OnVisibleChanged must not reach the
+				// disposed timer then.
+				mTimer = null;
 			}
 
 			base.Dispose( disposing );

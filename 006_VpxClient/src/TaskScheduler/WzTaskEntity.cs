@@ -127,8 +127,11 @@ namespace VpxClient.TaskScheduler {
       /// if the selection is not a compute resource or the resource has no hosts.
       /// </summary>
       private Vmomi.ManagedEntity GetManagedEntity() {
+         // The wizard reads the entity after it has closed; a tree whose window is gone may
+         // report another node (Mono), so the last selection the page saw is used then.
+         object selected = mNavView.mTree.IsHandleCreated ? mNavView.SelectedObject : mSelectedEntity;
          if (EntityType.HOST == mEntityType) {
-            Vmomi.ComputeResource cr = mNavView.SelectedObject as Vmomi.ComputeResource;
+            Vmomi.ComputeResource cr = selected as Vmomi.ComputeResource;
             if (cr != null) {
                Vmomi.HostSystemArray hosts = cr.GetHost();
                if (0 < hosts.Count) {
@@ -137,7 +140,7 @@ namespace VpxClient.TaskScheduler {
             }
             return null;
          } else {
-            return mNavView.SelectedObject as Vmomi.ManagedEntity;
+            return selected as Vmomi.ManagedEntity;
          }
       }
 
@@ -256,6 +259,9 @@ namespace VpxClient.TaskScheduler {
       /// The sender is ignored, and OnActivate passes null.
       /// </summary>
       private void OnSelectionChanged(object sender) {
+         if (mNavView.mTree.IsHandleCreated) {
+            mSelectedEntity = mNavView.SelectedObject as Vmomi.ManagedEntity;
+         }
          if ( bSelectionRequired ) {// if SelectionRequired is true we will have the Priviliges of the current user on 
              //the sot object as it was retrieved from the Navigation pane's mTree.
              SchedulableTocWizard w = mWizard as SchedulableTocWizard;

@@ -236,7 +236,7 @@ namespace VpxClient.VMMigration
 					 string strMultipleHosts = VpxClient.Common.Localization.Resource.GetString( "VMMigration.UserControlDatastores.MultipleHosts" );
 					 string strSingleHost = VpxClient.Common.Localization.Resource.GetString( "VMMigration.UserControlDatastores.SingleHost" );
 					 // A null MultipleHostAccess is treated as single host, the same as false.
-					 if ( null != datastoreSummary.MultipleHostAccess && (bool)datastoreSummary.MultipleHostAccess )
+					 if ( null != (object)datastoreSummary.MultipleHostAccess && (bool)datastoreSummary.MultipleHostAccess )
 						{
 						   access = strMultipleHosts;
 						}

@@ -132,10 +132,15 @@ namespace VpxClient.Common.Localization
          string keyName;
 
          // Index values come from the registry. A duplicate Index makes SortedList.Add throw, and
-         // a missing Index value makes the Int32 cast fail.
-         RegistryKey basekey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+         // a missing Index value makes the Int32 cast fail. A registry without the key (not
+         // Windows) gives an empty list.
+         RegistryKey basekey = Registry.LocalMachine;
 
          RegistryKey hklm = basekey.OpenSubKey("Software\\Microsoft\\Windows NT\\CurrentVersion\\Time Zones");
+         if (hklm == null)
+         {
+            return list;
+         }
          foreach (string key in hklm.GetSubKeyNames())
          {
             tKey = hklm.OpenSubKey(key);

@@ -46,7 +46,7 @@ namespace EvteTo.CustomControls
 		None, ACL_VIEW, ALARMS, ALARM_VIEW, Acl, AlarmDefinition, AlarmView, AlarmViewId, Alarms,
 		AlarmsView, AllEventsView, CPUAllocationViewId, ClusterComputeResourcePerformance, ConfigTab,
 		ConfigurationView, Console, ConsoleView, Cpu, DATACENTER, Datastore, DatastoreSummary, Default,
-		DefaultView, DrsRecommendation, EVENT_VIEW, Empty, Event, EventView, EventViewId, Events, Farm,
+		DrsRecommendation, EVENT_VIEW, Empty, Event, EventView, EventViewId, Events, Farm,
 		FarmSummaryCpu, FarmSummaryDisk, FarmSummaryMemory, FarmSummaryNetwork, General,
 		GeneralProperty, HOST, HOST_VIEW, Host, HostConfig, HostVMs, Hosts, HostsAndClusters,
 		HostsAndClustersList, HostsClustersAndVMs, Invalid, Inventory, List, ListView,
@@ -62,7 +62,9 @@ namespace EvteTo.CustomControls
 		VIEWID_ALARM, VIEWID_EVENT, VIEWID_HOST, VIEWID_MAPS, VIEWID_TASK_EVENT, VIEWID_VM,
 		VIEW_HOSTSANDCLUSTERS, VIRTUALMACHINE, VIRTUAL_MACHINE, VM, VMDetailsConsole, VMView, VMViewId,
 		Admin, Licenses, Sessions, SystemLogs,
-		VM_Console, VM_Summary, VM_VIEW, VMs, View0, ViewOne, ViewVms, Virtual, VirtualMachines
+		VM_Console, VM_Summary, VM_VIEW, VMs, View0, ViewOne, ViewVms, Virtual, VirtualMachines,
+		// A tree node's view before one is chosen: none, so the property view shows its first tab.
+		DefaultView = None
 	}
 
 	/// <summary>

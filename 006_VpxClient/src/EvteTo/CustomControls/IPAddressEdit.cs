@@ -70,11 +70,12 @@ namespace EvteTo.CustomControls
 		}
 
 		/// <summary>
-		/// The address as "a.b.c.d"; setting a text that is not four numbers 0-255 clears it.
+		/// The address as "a.b.c.d", empty while every box is empty; setting a text that is not
+		/// four numbers 0-255 clears it.
 		/// </summary>
 		public string AddressString
 		{
-			get { return Octet(0) + "." + Octet(1) + "." + Octet(2) + "." + Octet(3); }
+			get { return Array.TrueForAll(mOctets, tb => tb.Text.Length == 0) ? "" : Octet(0) + "." + Octet(1) + "." + Octet(2) + "." + Octet(3); }
 			set
 			{
 				string[] parts = (value == null ? "" : value).Split('.');

@@ -104,6 +104,9 @@ namespace EvteTo.CustomControls
 		{
 			if (Disabled)
 				return;
+			// The row was set when the cell was made, possibly before its row was in the list.
+			if (Item != null)
+				Row = Item.Index;
 			if (CanToggle)
 			{
 				ImageIndex = ImageIndex == 1 ? 0 : 1;

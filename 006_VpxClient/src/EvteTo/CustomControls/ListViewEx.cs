@@ -900,9 +900,15 @@ namespace EvteTo.CustomControls
 			FinishPendingInlineEditing();
 			ListViewItem.ListViewSubItem subItem = EnsureSubItem(item, index);
 			ObjectEx obj = GetObject(item, subItem);
-			object tag = obj == null ? null : obj.Key;
+			// A cell without an object (a custom column's) is keyed by its column's tag.
+			object tag = obj != null ? obj.Key : ColumnEx(index) != null ? ColumnEx(index).Tag : null;
+			// The lists' OnBeginEdit read the column being edited from m_textBoxIndex.
+			m_textBoxIndex = index;
 			if (!OnBeginEdit(item, subItem, tag))
+			{
+				m_textBoxIndex = -1;
 				return;
+			}
 			string text = subItem.Text;
 			StringCollection list = GetDefaultList(tag);
 			if (list == null && obj != null && obj.TextList.Count > 1)
@@ -926,7 +932,6 @@ namespace EvteTo.CustomControls
 				mEditor = tb;
 			}
 			mEditItem = item;
-			m_textBoxIndex = index;
 			EscapeEdit = false;
 			mEditor.Bounds = r;
 			mEditor.KeyDown += new KeyEventHandler(OnEditorKeyDown);
@@ -971,7 +976,7 @@ namespace EvteTo.CustomControls
 			{
 				ListViewItem.ListViewSubItem subItem = item.SubItems[index];
 				ObjectEx obj = GetObject(item, subItem);
-				object tag = obj == null ? null : obj.Key;
+				object tag = obj != null ? obj.Key : ColumnEx(index) != null ? ColumnEx(index).Tag : null;
 				string text = editor.Text;
 				ColumnHeaderEx ch = ColumnEx(index);
 				LabelEditEventArgsEx e = new LabelEditEventArgsEx(item, subItem, tag, text);
@@ -1009,7 +1014,9 @@ namespace EvteTo.CustomControls
 					UpdateCachedItem(item);
 				}
 			}
-			m_textBoxIndex = -1;
+			// A message shown above may have let a new edit begin (F2): that one keeps its column.
+			if (mEditor == null)
+				m_textBoxIndex = -1;
 			editor.Dispose();
 		}
 

@@ -308,7 +308,11 @@ namespace EvteTo.CustomControls
 				if (b.ViewIDs.Count > 0 && b.State != ButtonState.Disabled)
 					b.State = b.ViewIDs[0].ViewID == view.ViewID ? ButtonState.Activated : ButtonState.Normal;
 			if (mActiveView == view)
+			{
+				// The tab may have been hidden from outside (PropView hides the tab of the view it leaves).
+				view.Visible = true;
 				return;
+			}
 			foreach (ViewEx v in mViews)
 				if (v != view && IsTab(v.ViewID))
 				{
@@ -450,6 +454,8 @@ namespace EvteTo.CustomControls
 			b.ButtonTextOptions = ButtonTextOptions;
 			b.SetTextOptions();
 			Controls.Add(b);
+			// The views below start under the tab row.
+			DockPadding.Top = Math.Max(DockPadding.Top, b.Height + 2 * ButtonsStartPosition.Y);
 			return b;
 		}
 

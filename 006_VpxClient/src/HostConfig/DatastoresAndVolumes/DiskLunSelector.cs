@@ -78,6 +78,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
       public ListViewItem AddItem(ScsiDisk disk, ScsiDevice device)
       {
          ListViewItem item = AddItem(device.Device);
+         Items.Add(item);
          SetItemTag(item, disk);
          AddSubItem(item, device.Capacity);
          AddSubItem(item, device.Available);

@@ -1,0 +1,310 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvteTo.CustomControls;
+using NUnit.Framework;
+using ServerStandIn;
+using VpxClient.Common;
+
+namespace VpxClient.Tests
+{
+   /// <summary>
+   /// The networking jobs of the host's Configuration tab (network adapters, virtual switches,
+   /// port groups), run from the main window against the server stand-in on host1 (host-6).
+   /// </summary>
+   [TestFixture]
+   public class NetworkTests
+   {
+      const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+      static ServerCore Core { get { return ClientHarness.Server.Core; } }
+
+      static object Field(object o, string name)
+      {
+         for (Type t = o.GetType(); t != null; t = t.BaseType)
+         {
+            FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+            if (f != null)
+               return f.GetValue(o);
+         }
+         throw new MissingFieldException(o.GetType().Name, name);
+      }
+
+      /// <summary>Clicks a link label's link, or the control.</summary>
+      static void Click(Control c)
+      {
+         LinkLabel link = c as LinkLabel;
+         if (link != null && link.Links.Count > 0)
+            typeof(LinkLabel).GetMethod("OnLinkClicked", Any).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+         typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+      }
+
+      /// <summary>Opens a page of host1's Configuration tab by clicking its link.</summary>
+      static HostConfig.HostConfigPage Page(string linkKey, string type)
+      {
+         HostConfig.HostConfig config = null;
+         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:host-6", ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
+         string text = VpxClient.Common.Localization.Resource.GetString(linkKey);
+         Label link = ClientHarness.Ui(() => ((System.Collections.ArrayList)Field(config, "mLinkLabelList")).Cast<Label>().First(l => l.Text.Trim() == text));
+         object before = ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage"));
+         ClientHarness.UiPost(() => Click(link));
+         HostConfig.HostConfigPage page = null;
+         ClientHarness.WaitFor(() => (page = Field(config, "mCurrentVisiblePage") as HostConfig.HostConfigPage) != before && page.GetType().Name == type, "the page " + text);
+         return page;
+      }
+
+      static Form WaitForm(string typeName)
+      {
+         Form f = null;
+         ClientHarness.WaitFor(() => (f = ClientHarness.FindForm(typeName)) != null, typeName);
+         return f;
+      }
+
+      /// <summary>Clicks a control of owner (a link's link, or its Click) without waiting; returns the form it opens.</summary>
+      static Form Open(object owner, string control, string formType)
+      {
+         Control c = control == null ? (Control)owner : ClientHarness.Ui(() => (Control)Field(owner, control));
+         ClientHarness.WaitFor(() => c.Enabled, control + " enabled");
+         ClientHarness.UiPost(() => Click(c));
+         return WaitForm(formType);
+      }
+
+      /// <summary>Clicks the wizard's Next (Finish on the last page) until it closes.</summary>
+      static void Finish(Form wizard)
+      {
+         while (ClientHarness.Ui(() => wizard.Visible))
+         {
+            object page = ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage);
+            ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+            ClientHarness.WaitFor(() => !wizard.Visible || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != page, "the next page");
+         }
+      }
+
+      /// <summary>Waits until the stand-in's network information of host1 holds.</summary>
+      static void Until(Func<Val, bool> condition, string what)
+      {
+         DateTime end = DateTime.Now.AddSeconds(30);
+         while (true)
+         {
+            Val info;
+            lock (Core.Lock)
+               if (condition(info = Core.Find("networkSystem-6").Props.Get("networkInfo")))
+                  return;
+            Assert.Less(DateTime.Now, end, what + ": " + string.Join(", ", info.Get("vswitch").Items.Select(v => v.GetText("name")).Concat(info.Get("portgroup").Items.Select(p => p.Resolve("spec.name").Text + "@" + p.Resolve("spec.vswitchName").Text))));
+            System.Threading.Thread.Sleep(50);
+         }
+      }
+
+      /// <summary>Clicks the button of the message box that answers result; returns the box's text.</summary>
+      static string Answer(DialogResult result)
+      {
+         Form box = WaitForm("MessageBoxForm");
+         return ClientHarness.Ui(() =>
+         {
+            string text = (string)Field(box, "msgbox_text");
+            foreach (Control b in box.Controls)
+               if (b is Button && (((Button)b).DialogResult == result || b.Text.Replace("&", "") == result.ToString()))
+                  ((Button)b).PerformClick();
+            return text;
+         });
+      }
+
+      /// <summary>The page's link of a switch (mEditLinks or mRemoveLinks), once the page shows the switch.</summary>
+      static Control SwitchLink(object page, string links, string name)
+      {
+         Control link = null;
+         ClientHarness.WaitFor(() => (link = ((System.Collections.ArrayList)Field(page, links)).Cast<Control>().FirstOrDefault(
+            l => ((Vmomi.Host.VirtualSwitch)l.Tag).Name == name)) != null, "the switch " + name + " on the page");
+         return link;
+      }
+
+      /// <summary>Clicks OK; returns the text of a message box that came up, or null once the dialog closed.</summary>
+      static string Ok(Form form)
+      {
+         ClientHarness.UiPost(() => ((Button)Field(form, "mBtnOK")).PerformClick());
+         DateTime end = DateTime.Now.AddSeconds(30);
+         while (ClientHarness.Ui(() => form.Visible))
+         {
+            if (ClientHarness.FindForm("MessageBoxForm") != null)
+               return ClientHarness.CloseMessageBox();
+            Assert.Less(DateTime.Now, end, "the dialog to close");
+            System.Threading.Thread.Sleep(50);
+         }
+         return null;
+      }
+
+      /// <summary>Selects the row of the port list named row (as a click does), unless it is selected.</summary>
+      static bool Select(Form properties, string row)
+      {
+         ListView list = (ListView)Field(properties, "mPortList");
+         if (list.SelectedItems.Count == 1 && list.SelectedItems[0].Text == row)
+            return true;
+         foreach (ListViewItem i in list.Items)
+            i.Selected = i.Text == row;
+         return false;
+      }
+
+      /// <summary>The properties of vSwitch0 (its Edit link), with the row of the port list named row selected.</summary>
+      static Form SwitchProperties(string row)
+      {
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
+         Control edit = SwitchLink(page, "mEditLinks", "vSwitch0");
+         object given = ClientHarness.Ui(() => Field(page, "mNetworkInfo"));
+         Form form = Open(edit, null, "FormEthernetVSwitches");
+         // The dialog rebuilds its lists once its own update of the network information comes.
+         ClientHarness.WaitFor(() => Field(form, "mNetworkInfo") != given, "the dialog's update");
+         ClientHarness.Ui(() => Select(form, row));
+         return form;
+      }
+
+      static Val Item(Val info, string list, string path, string value)
+      {
+         return info.Get(list).Items.Find(v => v.Resolve(path) != null && v.Resolve(path).Text == value);
+      }
+
+      /// <summary>A failed test leaves no dialog open for the next.</summary>
+      [TearDown]
+      public void CloseDialogs()
+      {
+         ClientHarness.Ui(() =>
+         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Globals.TheApp && f.Visible).Reverse().ToList())
+               f.Close();
+         });
+      }
+
+      [OneTimeSetUp]
+      public void StartClient()
+      {
+         ClientHarness.Start();
+      }
+
+      [Test]
+      public void AdaptersAreListedAndAddNetworkingWizardAddsASwitchWithAVirtualMachinePortGroup()
+      {
+         ListView adapters = (ListView)Field(Page("HostConfig.HostConfig.NetworkAdapter", "NetworkAdapters"), "mAdaptersList");
+         ClientHarness.WaitFor(() => adapters.Items.Cast<ListViewItem>().Count(i => i.Text.StartsWith("vmnic")) == 2, "the adapters");
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
+         Form wizard = Open(page, "mAddSwitchLinkButton", "AddEthernetVSwitchWizard");
+         Finish(wizard);
+         // The new switch takes the first free adapter, vmnic1.
+         string name = null;
+         Until(n => Item(n, "portgroup", "spec.name", "VM Network 2") != null
+            && Item(n, "vswitch", "name", name = Item(n, "portgroup", "spec.name", "VM Network 2").Resolve("spec.vswitchName").Text).Resolve("spec.bridge.nicDevice").Items[0].Text == "vmnic1", "the switch");
+         Control remove = SwitchLink(page, "mRemoveLinks", name);
+         ClientHarness.UiPost(() => Click(remove));
+         StringAssert.Contains(name, Answer(DialogResult.Yes));
+         Until(n => Item(n, "vswitch", "name", name) == null && Item(n, "portgroup", "spec.name", "VM Network 2") == null, "the switch removed");
+         ClientHarness.WaitFor(() => ((System.Collections.ArrayList)Field(page, "mRemoveLinks")).Count == 1, "the page without the switch");
+      }
+
+      [Test]
+      public void PortGroupEditOverridesTheSwitchSecurityPolicy()
+      {
+         foreach (bool over in new[] { true, false })
+         {
+            Form properties = SwitchProperties("VM Network");
+            Form form = Open(properties, "mEditButton", "FormEditVSwitch");
+            ClientHarness.Ui(() =>
+            {
+               ((CheckBox)Field(form, "mPromiscuousModeCheckBox")).Checked = over;
+               ((ComboBox)Field(form, "mPromiscuousModeComboBox")).SelectedIndex = 0;
+            });
+            Assert.IsNull(Ok(form));
+            Until(n => Item(n, "portgroup", "spec.name", "VM Network").Resolve("computedPolicy.security.allowPromiscuous").Text == (over ? "true" : "false")
+               && (Item(n, "portgroup", "spec.name", "VM Network").Resolve("spec.policy.security.allowPromiscuous") != null) == over, "the policy " + over);
+            // The dialog shows the port group's policy (a late update may select another row: select it again).
+            string shown = VpxClient.Common.Localization.Resource.GetString(over ? "EthernetVSwitches.PoliciesReadOnly.Accept" : "EthernetVSwitches.PoliciesReadOnly.Reject");
+            ClientHarness.WaitFor(() => Select(properties, "VM Network") && ((Control)Field(properties, "mRightPanel")).Controls.OfType<HostConfig.EthernetVSwitches.PoliciesReadOnly>().Any(
+               c => ((Label)Field(c, "mPromiscuousMode")).Text == shown), "the policy shown");
+            ClientHarness.Ui(() => properties.Close());
+         }
+      }
+
+      [Test]
+      public void SwitchPropertiesAddAnUplinkThroughTheWizardAndRemoveIt()
+      {
+         Form properties = SwitchProperties("Virtual Switch");
+         ClientHarness.Ui(() => ((TabControl)Field(properties, "mTabControl")).SelectedIndex = 1);
+         Form wizard = Open(properties, "mAddAdapterButton", "AddAdapterWizard");
+         ClientHarness.Ui(() =>
+         {
+            object page = ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage;
+            EvteTo.CustomControls.ListViewEx list = (EvteTo.CustomControls.ListViewEx)Field(page, "mAdapterList");
+            ListViewItem item = list.Items.Cast<ListViewItem>().First(i => list.GetItemTag(i) is Vmomi.Host.PhysicalNic);
+            typeof(EvteTo.CustomControls.ImageObject).GetMethod("DoClick", Any).Invoke(list.GetObject(item, item.SubItems[0]), null);
+         });
+         Finish(wizard);
+         Until(n => string.Join(",", Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Select(d => d.Text)) == "vmnic0,vmnic1", "the uplink");
+         ListView adapters = ClientHarness.Ui(() => (ListView)Field(properties, "mNetworkAdapterList"));
+         ClientHarness.WaitFor(() => adapters.Items.Count == 2, "the adapter in the dialog");
+         ClientHarness.Ui(() => adapters.Items[1].Selected = true);
+         ClientHarness.UiPost(() => ((Button)Field(properties, "mRemoveNetworkAdapterButton")).PerformClick());
+         StringAssert.Contains("vmnic1", Answer(DialogResult.Yes));
+         Until(n => Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Count == 1, "the uplink removed");
+         ClientHarness.Ui(() => properties.Close());
+      }
+
+      [Test]
+      public void RemovingTheSwitchOfTheOnlyServiceConsoleIsRefused()
+      {
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
+         Control remove = SwitchLink(page, "mRemoveLinks", "vSwitch0");
+         ClientHarness.UiPost(() => Click(remove));
+         Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.EthernetVSwitches.ServiceConsolePortGroup"), ClientHarness.CloseMessageBox());
+         Until(n => Item(n, "vswitch", "name", "vSwitch0") != null && n.Get("portgroup").Items.Count == 3, "nothing removed");
+      }
+
+      [Test]
+      public void PortGroupEditRefusesAnAverageBandwidthAboveThePeak()
+      {
+         Form properties = SwitchProperties("VM Network");
+         Form form = Open(properties, "mEditButton", "FormEditVSwitch");
+         ClientHarness.Ui(() =>
+         {
+            ((CheckBox)Field(form, "mStatusCheckBox")).Checked = true;
+            ((ComboBox)Field(form, "mStatusComboBox")).SelectedIndex = 1;
+            ((NumericUpDown)Field(form, "mPeakUpDnBox")).Value = 1000;
+            ((NumericUpDown)Field(form, "mAverageUpDnBox")).Value = 2000;
+         });
+         Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.FormEditVSwitch.BandWidth"), Ok(form));
+         Assert.IsTrue(ClientHarness.Ui(() => form.Visible), "the dialog stays open");
+         ClientHarness.Ui(() => { form.Close(); properties.Close(); });
+         Until(n => Item(n, "portgroup", "spec.name", "VM Network").Resolve("spec.policy.shapingPolicy") == null, "no shaping sent");
+      }
+
+      [Test]
+      public void RenamingAPortGroupToATakenNameShowsTheServerFault()
+      {
+         Form properties = SwitchProperties("VM Network");
+         Form form = Open(properties, "mEditButton", "FormEditVSwitch");
+         ClientHarness.Ui(() => ((Control)Field(Field(form, "mVirtualMachinePortPropertiesEdit"), "mNetworkLabel")).Text = "VMkernel");
+         string box = Ok(form) ?? ClientHarness.CloseMessageBox();
+         StringAssert.Contains("AlreadyExists", box);
+         ClientHarness.Ui(() => properties.Close());
+         Until(n => Item(n, "portgroup", "spec.name", "VM Network") != null && n.Get("portgroup").Items.Count(p => p.Resolve("spec.name").Text == "VMkernel") == 1, "nothing renamed");
+      }
+
+      [Test]
+      public void AddNetworkingWizardRefusesANetworkLabelInUse()
+      {
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
+         Form wizard = Open(page, "mAddSwitchLinkButton", "AddEthernetVSwitchWizard");
+         Func<object> current = () => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage;
+         for (int k = 0; k < 2; k++)
+         {
+            object before = ClientHarness.Ui(current);
+            ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+            ClientHarness.WaitFor(() => current() != before, "the next page");
+         }
+         object settings = ClientHarness.Ui(current);
+         ClientHarness.Ui(() => ((Control)Field(settings, "mNetworkLabelTextBox")).Text = "VM Network");
+         ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+         Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("AddNetworkingWizard.VMConnectionSettingsPg.UniqueNetworkLabel"), ClientHarness.CloseMessageBox());
+         Assert.AreSame(settings, ClientHarness.Ui(current), "the wizard stays on the page");
+         ClientHarness.Ui(() => wizard.Close());
+         Until(n => n.Get("vswitch").Items.Count == 1 && n.Get("portgroup").Items.Count == 3, "nothing added");
+      }
+   }
+}

@@ -13,9 +13,9 @@ namespace VpxClient.Admin
    public class AddRoleForm : System.Windows.Forms.Form
    {
       private System.Windows.Forms.Label mLabelRoleName;
-      private System.Windows.Forms.TextBox mTextRoleName;
+      protected System.Windows.Forms.TextBox mTextRoleName;
       private System.Windows.Forms.GroupBox mGroupPrivileges;
-      private RolePrivilegeControl mPrivilegeControl;
+      protected RolePrivilegeControl mPrivilegeControl;
       private System.Windows.Forms.Button mBtnOK;
       private System.Windows.Forms.Button mBtnCancel;
 
@@ -120,9 +120,7 @@ namespace VpxClient.Admin
 
       private void mBtnOK_Click(object sender, EventArgs e)
       {
-         // AddRoleUnique reports an empty or taken name itself and then returns false.
-         if (Common.UICommands.Authorization.AddRoleUnique(mTextRoleName.Text,
-                                                          mPrivilegeControl.PrivIds))
+         if (Apply())
          {
             this.DialogResult = DialogResult.OK;
          }
@@ -130,6 +128,15 @@ namespace VpxClient.Admin
          {
             mTextRoleName.Focus();
          }
+      }
+
+      /// <summary>
+      /// Adds the role. AddRoleUnique reports an empty or taken name itself and then returns false.
+      /// </summary>
+      protected virtual bool Apply()
+      {
+         return Common.UICommands.Authorization.AddRoleUnique(mTextRoleName.Text,
+                                                             mPrivilegeControl.PrivIds);
       }
    }
 }

@@ -11,28 +11,14 @@ namespace VpxClient.Admin
    /// Changes the name and the privileges of an existing role on OK. The dialog stays open while
    /// the name is empty or taken by another role.
    /// </summary>
-   public class EditRoleForm : System.Windows.Forms.Form
+   public class EditRoleForm : AddRoleForm
    {
-      private System.Windows.Forms.Label mLabelRoleName;
-      private System.Windows.Forms.TextBox mTextRoleName;
-      private System.Windows.Forms.GroupBox mGroupPrivileges;
-      private RolePrivilegeControl mPrivilegeControl;
-      private System.Windows.Forms.Button mBtnOK;
-      private System.Windows.Forms.Button mBtnCancel;
       private Vmomi.AuthorizationManager.Role mRole = null;
 
       public EditRoleForm()
       {
-         InitializeComponent();
-         Dialogs.SetDialogDisplayParams(this);
-      }
-
-      /// <summary>
-      /// Fills the privilege tree; call once before CurrentRole is set.
-      /// </summary>
-      public void Init()
-      {
-         mPrivilegeControl.Init();
+         this.Name = "EditRoleForm";
+         this.Text = "Edit Role";
       }
 
       /// <summary>
@@ -52,100 +38,14 @@ namespace VpxClient.Admin
          }
       }
 
-      private void InitializeComponent()
-      {
-         this.mLabelRoleName = new System.Windows.Forms.Label();
-         this.mTextRoleName = new System.Windows.Forms.TextBox();
-         this.mGroupPrivileges = new System.Windows.Forms.GroupBox();
-         this.mPrivilegeControl = new VpxClient.Admin.RolePrivilegeControl();
-         this.mBtnOK = new System.Windows.Forms.Button();
-         this.mBtnCancel = new System.Windows.Forms.Button();
-         this.mGroupPrivileges.SuspendLayout();
-         this.SuspendLayout();
-         //
-         // mLabelRoleName
-         //
-         this.mLabelRoleName.Location = new System.Drawing.Point(12, 15);
-         this.mLabelRoleName.Name = "mLabelRoleName";
-         this.mLabelRoleName.Size = new System.Drawing.Size(48, 16);
-         this.mLabelRoleName.TabIndex = 0;
-         this.mLabelRoleName.Text = "&Name:";
-         //
-         // mTextRoleName
-         //
-         this.mTextRoleName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-         this.mTextRoleName.Location = new System.Drawing.Point(64, 12);
-         this.mTextRoleName.Name = "mTextRoleName";
-         this.mTextRoleName.Size = new System.Drawing.Size(316, 20);
-         this.mTextRoleName.TabIndex = 1;
-         //
-         // mGroupPrivileges
-         //
-         this.mGroupPrivileges.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-         this.mGroupPrivileges.Controls.Add(this.mPrivilegeControl);
-         this.mGroupPrivileges.Location = new System.Drawing.Point(12, 44);
-         this.mGroupPrivileges.Name = "mGroupPrivileges";
-         this.mGroupPrivileges.Size = new System.Drawing.Size(368, 340);
-         this.mGroupPrivileges.TabIndex = 2;
-         this.mGroupPrivileges.TabStop = false;
-         this.mGroupPrivileges.Text = "Privileges";
-         //
-         // mPrivilegeControl
-         //
-         this.mPrivilegeControl.Dock = System.Windows.Forms.DockStyle.Fill;
-         this.mPrivilegeControl.Name = "mPrivilegeControl";
-         this.mPrivilegeControl.TabIndex = 0;
-         //
-         // mBtnOK
-         //
-         this.mBtnOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-         this.mBtnOK.Location = new System.Drawing.Point(224, 396);
-         this.mBtnOK.Name = "mBtnOK";
-         this.mBtnOK.Size = new System.Drawing.Size(75, 23);
-         this.mBtnOK.TabIndex = 3;
-         this.mBtnOK.Text = "OK";
-         this.mBtnOK.Click += new System.EventHandler(this.mBtnOK_Click);
-         //
-         // mBtnCancel
-         //
-         this.mBtnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-         this.mBtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-         this.mBtnCancel.Location = new System.Drawing.Point(305, 396);
-         this.mBtnCancel.Name = "mBtnCancel";
-         this.mBtnCancel.Size = new System.Drawing.Size(75, 23);
-         this.mBtnCancel.TabIndex = 4;
-         this.mBtnCancel.Text = "Cancel";
-         //
-         // EditRoleForm
-         //
-         this.AcceptButton = this.mBtnOK;
-         this.CancelButton = this.mBtnCancel;
-         this.ClientSize = new System.Drawing.Size(392, 431);
-         this.Controls.Add(this.mLabelRoleName);
-         this.Controls.Add(this.mTextRoleName);
-         this.Controls.Add(this.mGroupPrivileges);
-         this.Controls.Add(this.mBtnOK);
-         this.Controls.Add(this.mBtnCancel);
-         this.MaximizeBox = false;
-         this.MinimizeBox = false;
-         this.MinimumSize = new System.Drawing.Size(320, 300);
-         this.Name = "EditRoleForm";
-         this.ShowInTaskbar = false;
-         this.Text = "Edit Role";
-         this.mGroupPrivileges.ResumeLayout(false);
-         this.ResumeLayout(false);
-         this.PerformLayout();
-      }
-
-      private void mBtnOK_Click(object sender, EventArgs e)
+      protected override bool Apply()
       {
          string name = mTextRoleName.Text;
          if (name.Trim() == string.Empty)
          {
             Dialogs.ShowError(Resource.GetString("Authorization.RoleNameEmpty"),
                               Resource.GetString("ErrorDialogTitle"));
-            mTextRoleName.Focus();
-            return;
+            return false;
          }
          // Keeping the role's own name is not a clash.
          if (name.Trim() != mRole.Name.Trim() &&
@@ -153,8 +53,7 @@ namespace VpxClient.Admin
          {
             Dialogs.ShowError(Resource.GetString("Authorization.DuplicateRoleNameError"),
                               Resource.GetString("Common.Util.Error"));
-            mTextRoleName.Focus();
-            return;
+            return false;
          }
 
          try
@@ -163,11 +62,12 @@ namespace VpxClient.Admin
                                                                mPrivilegeControl.PrivIds);
             Common.UICommands.Authorization.FireRoleEdited(
                Common.UICommands.Authorization.FindRole(mRole.RoleId));
-            this.DialogResult = DialogResult.OK;
+            return true;
          }
          catch (Exception ex)
          {
             Dialogs.ShowException(ex);
+            return false;
          }
       }
    }

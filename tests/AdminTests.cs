@@ -10,6 +10,7 @@ using EvteTo.CustomControls;
 using NUnit.Framework;
 using ServerStandIn;
 using VpxClient.Common;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -20,20 +21,6 @@ namespace VpxClient.Tests
    [TestFixture]
    public class AdminTests
    {
-      static Form1 Main { get { return ClientHarness.Start(); } }
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
-      static object F(object o, string name)
-      {
-         for (Type t = o.GetType(); t != null; t = t.BaseType)
-         {
-            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            if (f != null)
-               return f.GetValue(o);
-         }
-         throw new MissingFieldException(name);
-      }
-
       static void Call(object o, string method, params object[] args)
       {
          for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -48,29 +35,7 @@ namespace VpxClient.Tests
       }
 
       /// <summary>Clicks a menu item (a field of the form) without waiting: it may open a dialog.</summary>
-      static void Menu(object form, string item) { ClientHarness.UiPost(((MenuItem)F(form, item)).PerformClick); }
-
-      static void Press(object form, string button) { ClientHarness.UiPost(((Button)F(form, button)).PerformClick); }
-
-      static Form WaitForm(string type)
-      {
-         Form f = null;
-         ClientHarness.WaitFor(() => (f = ClientHarness.FindForm(type)) != null, type);
-         return f;
-      }
-
-      /// <summary>Answers the next message box with the button labelled button; returns its text.</summary>
-      static string Answer(string button)
-      {
-         Form box = WaitForm("MessageBoxForm");
-         return ClientHarness.Ui(() =>
-         {
-            foreach (Control c in box.Controls)
-               if (c is Button && c.Text.Replace("&", "") == button)
-                  ((Button)c).PerformClick();
-            return (string)F(box, "msgbox_text");
-         });
-      }
+      static void Menu(object form, string item) { ClientHarness.UiPost(((MenuItem)Field(form, item)).PerformClick); }
 
       /// <summary>Closes the message boxes that come up until none has for a second; their texts.</summary>
       static List<string> CloseBoxes()
@@ -146,7 +111,7 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() =>
          {
             list.CreateTextBox(item, column);
-            ((Control)F(list, "mEditor")).Text = text;
+            ((Control)Field(list, "mEditor")).Text = text;
             list.FinishPendingInlineEditing();
          });
       }
@@ -170,7 +135,7 @@ namespace VpxClient.Tests
             bool? goOn = null;
             ClientHarness.UiPost(() => goOn = app.CheckClientVersion(ref port));
             Form notice = WaitForm("FormUpgradingNotification");
-            Assert.AreEqual("http://127.0.0.1:1/client/setup.exe", ClientHarness.Ui(() => F(notice, "mDownloadUrl")));
+            Assert.AreEqual("http://127.0.0.1:1/client/setup.exe", ClientHarness.Ui(() => Field(notice, "mDownloadUrl")));
             ClientHarness.Ui(notice.Close);
             ClientHarness.WaitFor(() => goOn == false, "the check to stop the login");
          }
@@ -187,7 +152,7 @@ namespace VpxClient.Tests
          Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
          VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
          TreeNode node = Node(dc);
-         Call(Globals.TheNavView, "tree_AfterLabelEdit", F(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(node, "DC-J07"));
+         Call(Globals.TheNavView, "tree_AfterLabelEdit", Field(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(node, "DC-J07"));
          ClientHarness.WaitFor(() => node.Text == "DC-J07", "the renamed node");
          Assert.AreEqual("DC-J07", Text(dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), "name"));
 
@@ -206,7 +171,7 @@ namespace VpxClient.Tests
          string moid = dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), name = Text(moid, "name");
          try
          {
-            Call(Globals.TheNavView, "tree_AfterLabelEdit", F(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(Node(dc), "Datacenter1"));
+            Call(Globals.TheNavView, "tree_AfterLabelEdit", Field(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(Node(dc), "Datacenter1"));
             Assert.AreEqual("The name 'Datacenter1' already exists.", ClientHarness.CloseMessageBox());
             Assert.AreEqual(name, Text(moid, "name"));
          }
@@ -239,7 +204,7 @@ namespace VpxClient.Tests
       /// <summary>Drops what sits at one tree node on another, as the tree's drag and drop does.</summary>
       static void Drop(VirtualInfrastructure.ManagedObject what, VirtualInfrastructure.ManagedObject onto)
       {
-         object tree = F(Globals.TheNavView, "mTree");
+         object tree = Field(Globals.TheNavView, "mTree");
          ClientHarness.Ui(() =>
          {
             typeof(TreeViewEx).GetField("m_dragNode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, Node(what));
@@ -290,8 +255,8 @@ namespace VpxClient.Tests
       {
          Menu(Main, "mMenuCustomAttributes");
          Form dialog = WaitForm("CustomAttributesDlg");
-         ListViewData fields = (ListViewData)F(dialog, "m_list");
-         Press(dialog, "m_addButton");
+         ListViewData fields = (ListViewData)Field(dialog, "m_list");
+         Click(dialog, "m_addButton");
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = fields.SelectedItems.Count == 1 ? fields.SelectedItems[0] : null) != null, "the new attribute");
          Edit(fields, item, 0, "Owner");
@@ -311,7 +276,7 @@ namespace VpxClient.Tests
          StringAssert.Contains("<value>ops</value>", Text("vm-20", "customValue"));
 
          ClientHarness.Ui(() => { fields.SelectedItems.Clear(); item.Selected = true; });
-         Press(dialog, "m_removeButton");
+         Click(dialog, "m_removeButton");
          Answer("Yes");
          ClientHarness.WaitFor(() => !Text("CustomFieldsManager", "field").Contains("Owner"), "the field to go");
          ClientHarness.Ui(dialog.Close);
@@ -323,15 +288,15 @@ namespace VpxClient.Tests
          Vmomi.Datacenter dc = Obj<Vmomi.Datacenter>("vim.Datacenter:datacenter-2");
          ClientHarness.UiPost(() => Main.DoNewAddPermission(new ArrayList { dc }));
          Form add = WaitForm("FrmAclAdd");
-         Press(add, "mButtonAdd");
+         Click(add, "mButtonAdd");
          Form users = WaitForm("FrmAclAddUser");
-         ListView found = (ListView)F(users, "mListDomainUsers");
+         ListView found = (ListView)Field(users, "mListDomainUsers");
          ClientHarness.WaitFor(() => found.Items.Count == 2, "the accounts");
          ClientHarness.Ui(() => { foreach (ListViewItem u in found.Items) u.Selected = u.Text == "admin"; });
-         Press(users, "mButtonAdd");
-         Press(users, "mButtonOk");
-         ClientHarness.WaitFor(() => ((ListView)F(add, "mListUsers")).Items.Count == 1, "admin in the permission dialog");
-         Press(add, "mButtonOk");
+         Click(users, "mButtonAdd");
+         Click(users, "mButtonOk");
+         ClientHarness.WaitFor(() => ((ListView)Field(add, "mListUsers")).Items.Count == 1, "admin in the permission dialog");
+         Click(add, "mButtonOk");
          ClientHarness.WaitFor(() => (Text("datacenter-2", "permission") ?? "").Contains("admin"), "the permission on the server");
 
          ViewEx acl = ClientHarness.Ui(() => Main.NavigateTo(dc, ViewID.Acl));
@@ -352,7 +317,7 @@ namespace VpxClient.Tests
             m.ComputeRoleMenu();
             return m;
          });
-         Assert.IsTrue(ClientHarness.Ui(() => ((MenuItem)F(menus, item)).Enabled), item);
+         Assert.IsTrue(ClientHarness.Ui(() => ((MenuItem)Field(menus, item)).Enabled), item);
          Menu(menus, item);
       }
 
@@ -362,15 +327,15 @@ namespace VpxClient.Tests
          ListViewEx list = ((VpxClient.Admin.RolesView)AdminTab("mMenuRoles")).RolesList;
          RoleMenu("miRoleDuplicate", ClientHarness.Ui(() => VpxClient.Common.UICommands.Authorization.FindRole(-1)));
          // The rename waits, as a user typing does, until the client's roles know the copy.
-         ClientHarness.WaitFor(() => F(list, "mEditor") != null
+         ClientHarness.WaitFor(() => Field(list, "mEditor") != null
             && VpxClient.Common.UICommands.Authorization.RoleExists(list.SelectedItems[0].Text), "the copy in the roles list, being renamed");
          // A name another role has is refused with the list's message, and the edit reopened (F2).
-         ClientHarness.UiPost(() => { ((Control)F(list, "mEditor")).Text = "Read-Only"; list.FinishPendingInlineEditing(); });
+         ClientHarness.UiPost(() => { ((Control)Field(list, "mEditor")).Text = "Read-Only"; list.FinishPendingInlineEditing(); });
          Assert.AreEqual("A role with this name already exists.", Answer("OK"));
          ClientHarness.Ui(() => list.DoProcessKey(Keys.F2));
          ClientHarness.Ui(() =>
          {
-            ((Control)F(list, "mEditor")).Text = "Operator";
+            ((Control)Field(list, "mEditor")).Text = "Operator";
             list.FinishPendingInlineEditing();
          });
          ListViewItem item = null;
@@ -386,9 +351,9 @@ namespace VpxClient.Tests
       public void J76_TheMessageOfTheDayIsChangedAndAnotherSessionTerminated()
       {
          ViewEx view = AdminTab("mMenuSessions");
-         ClientHarness.WaitFor(() => F(F(view, "m_msgOfDay"), "m_originalMessage") != null, "the message of the day");
-         ClientHarness.Ui(() => ((TextBox)F(view, "mMessageOfTheDayBox")).Text = "Back at noon");
-         Press(view, "mChangeMessageBtn");
+         ClientHarness.WaitFor(() => Field(Field(view, "m_msgOfDay"), "m_originalMessage") != null, "the message of the day");
+         ClientHarness.Ui(() => ((TextBox)Field(view, "mMessageOfTheDayBox")).Text = "Back at noon");
+         Click(view, "mChangeMessageBtn");
          ClientHarness.WaitFor(() => Text("SessionManager", "message") == "Back at noon", "the message on the server");
 
          using (System.Net.Sockets.TcpClient other = new System.Net.Sockets.TcpClient(Core.Address, ClientHarness.Server.Port))
@@ -397,7 +362,7 @@ namespace VpxClient.Tests
             w.Write("HELLO\tclient\t\t\nBEGIN\nSET\t/vpx/api/vmomi/cmd/#1/op/\tinvoke\nSET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/moRef/\tvim.SessionManager:SessionManager\n"
                + "SET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/method/\tlogin\nSET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/args/#userName/\t<ConfigRoot><_value>admin</_value></ConfigRoot>\n"
                + "SET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/args/#password/\t<ConfigRoot><_value>admin</_value></ConfigRoot>\nEND\n");
-            ListViewEx sessions = (ListViewEx)F(F(view, "sessionsListControl"), "listViewEx");
+            ListViewEx sessions = (ListViewEx)Field(Field(view, "sessionsListControl"), "listViewEx");
             ClientHarness.WaitFor(() => sessions.FindItemWithText("admin") != null, "the admin session in the list");
             VirtualInfrastructure.StringArray keys = new VirtualInfrastructure.StringArray();
             lock (Core.Lock)
@@ -453,10 +418,10 @@ namespace VpxClient.Tests
          Directory.CreateDirectory(folder);
          Menu(Main, "mMenuDiagnostics");
          Form save = WaitForm("SaveDiagnosticDataForm");
-         ClientHarness.Ui(() => ((TextBox)F(save, "mTextBoxSelectedPath")).Text = folder);
-         Press(save, "okButton");
+         ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = folder);
+         Click(save, "okButton");
          Form downloads = WaitForm("FormDownloadManager");
-         ListView items = (ListView)F(downloads, "mListViewEx");
+         ListView items = (ListView)Field(downloads, "mListViewEx");
          ClientHarness.WaitFor(() => items.Items.Count > 1 && items.Items.Cast<ListViewItem>().All(i => i.SubItems[1].Text == "Complete"), "the bundles downloaded");
          ClientHarness.Ui(downloads.Close);
          Assert.AreEqual(1, Directory.GetFiles(folder, "host1-*", SearchOption.AllDirectories).Length);
@@ -468,8 +433,8 @@ namespace VpxClient.Tests
       {
          Menu(Main, "mMenuServerSettings");
          Form settings = WaitForm("FormServerSettings");
-         ClientHarness.Ui(() => ((VpxClient.VCConfig.IVirtualCenterSettings)F(settings, "mVirtualCenterSettings")).LongOpTimeoutMinutes.Value = 150);
-         Press(settings, "mButtonOK");
+         ClientHarness.Ui(() => ((VpxClient.VCConfig.IVirtualCenterSettings)Field(settings, "mVirtualCenterSettings")).LongOpTimeoutMinutes.Value = 150);
+         Click(settings, "mButtonOK");
          ClientHarness.WaitFor(() => Text("VpxSettings", "setting[\"client.timeout.long\"].value") == "150", "the setting on the server");
          ClientHarness.Ui(() => Globals.Vmomi.ServiceContent.Setting.UpdateValues(OneValue("client.timeout.long", 120)));
       }
@@ -489,10 +454,10 @@ namespace VpxClient.Tests
       {
          Menu(Main, "mMenuClientSettings");
          Form settings = WaitForm("Form");
-         Press(settings, "mHelpButton");
+         Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
-         ClientHarness.Ui(() => ((Control)F(settings, "mPageSize")).Text = "250");
-         Press(settings, "mBtnOk");
+         ClientHarness.Ui(() => ((Control)Field(settings, "mPageSize")).Text = "250");
+         Click(settings, "mBtnOk");
          string size = null;
          ClientHarness.WaitFor(() => { VpxClient.Common.Util.Helper.RegKey.GetPreferencesProp(VpxClient.Common.Util.Helper.TasksEventsPageSizeKey, ref size); return size == "250"; }, "the page size saved");
          VpxClient.Common.Util.Helper.RegKey.SavePreferencesProp(VpxClient.Common.Util.Helper.TasksEventsPageSizeKey, "100");

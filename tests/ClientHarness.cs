@@ -30,6 +30,10 @@ namespace VpxClient.Tests
       public static VpxMain App { get; private set; }
       public static string WrongPasswordMessage { get; private set; }
 
+      public static Form1 Main { get { return Start(); } }
+
+      public static ServerCore Core { get { return Server.Core; } }
+
       /// <summary>The server as typed in the login form: address and port.</summary>
       public static string ServerText { get { return Server.Core.Address + ":" + Server.Port; } }
 
@@ -210,6 +214,157 @@ namespace VpxClient.Tests
                   return f;
             return null;
          });
+      }
+
+      /// <summary>A field of an object (of its type or a base type) by name.</summary>
+      public static object Field(object o, string name)
+      {
+         for (Type t = o.GetType(); t != null; t = t.BaseType)
+         {
+            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (f != null)
+               return f.GetValue(o);
+         }
+         throw new MissingFieldException(o.GetType().Name, name);
+      }
+
+      public static T Field<T>(object o, string name)
+      {
+         return (T)Field(o, name);
+      }
+
+      /// <summary>A value of an object in the stand-in's inventory, or null.</summary>
+      public static Val Value(string moid, string path)
+      {
+         lock (Server.Core.Lock)
+         {
+            MoObject mo = Server.Core.Find(moid);
+            return mo == null ? null : mo.Props.Resolve(path);
+         }
+      }
+
+      public static string Text(string moid, string path)
+      {
+         Val v = Value(moid, path);
+         return v == null ? null : v.Text;
+      }
+
+      /// <summary>A value of an object in the stand-in's inventory as text (a reference as its moid), or null.</summary>
+      public static string Prop(string moid, string path)
+      {
+         Val v = Value(moid, path);
+         return v == null ? null : v.Text ?? v.Moid ?? "";
+      }
+
+      public static void WaitState(string moid, string path, string value)
+      {
+         WaitFor(() => Prop(moid, path) == value, moid + " " + path + " = " + value);
+      }
+
+      /// <summary>The texts of the events the stand-in logged.</summary>
+      public static List<string> Events()
+      {
+         List<string> texts = new List<string>();
+         lock (Server.Core.Lock)
+            foreach (Val ev in Server.Core.Find("EventManager").Props.Get("events").Items)
+               texts.Add(ev.GetText("fullFormattedMessage"));
+         return texts;
+      }
+
+      /// <summary>The first tree node under nodes labelled text, or null.</summary>
+      public static TreeNode Node(TreeNodeCollection nodes, string text)
+      {
+         foreach (TreeNode n in nodes)
+         {
+            TreeNode found = n.Text == text ? n : Node(n.Nodes, text);
+            if (found != null)
+               return found;
+         }
+         return null;
+      }
+
+      /// <summary>Waits for an open form of the type and returns it.</summary>
+      public static Form WaitForm(string type)
+      {
+         Form f = null;
+         WaitFor(() => (f = FindForm(type)) != null, "the " + type + " window");
+         return f;
+      }
+
+      /// <summary>Waits for a message box and clicks its button with the given text; returns the box's text.</summary>
+      public static string Answer(string button)
+      {
+         string text = null;
+         WaitFor(() =>
+         {
+            foreach (Form f in Application.OpenForms)
+               if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                  foreach (Control c in f.Controls)
+                     if (c is Button && c.Text.Replace("&", "") == button)
+                     {
+                        text = Field<string>(f, "msgbox_text");
+                        ((Button)c).PerformClick();
+                        return true;
+                     }
+            return false;
+         }, "a message box with " + button);
+         return text;
+      }
+
+      /// <summary>Clicks the button of the message box that answers result; returns the box's text.</summary>
+      public static string Answer(DialogResult result)
+      {
+         Form box = WaitForm("MessageBoxForm");
+         return Ui(() =>
+         {
+            string text = Field<string>(box, "msgbox_text");
+            foreach (Control b in box.Controls)
+               if (b is Button && (((Button)b).DialogResult == result || b.Text.Replace("&", "") == result.ToString()))
+                  ((Button)b).PerformClick();
+            return text;
+         });
+      }
+
+      /// <summary>Clicks a button (a field of owner) without waiting for what it opens (a modal box runs its own loop).</summary>
+      public static void Click(object owner, string button)
+      {
+         UiPost(() => Field<Button>(owner, button).PerformClick());
+         Ui(() => 0);
+      }
+
+      /// <summary>Clicks the wizard's Next (Finish on the last page) until it closes; onPage first fills each page.</summary>
+      public static void Finish(Form wizard, Action<object> onPage = null)
+      {
+         while (Ui(() => wizard.Visible))
+         {
+            object page = Ui(() => Field<TocWizard.PageList>(wizard, "mPages").CurrentPage);
+            if (onPage != null)
+               Ui(() => onPage(page));
+            Click(wizard, "btnNext");
+            WaitFor(() => !wizard.Visible || Field<TocWizard.PageList>(wizard, "mPages").CurrentPage != page, "the next page");
+         }
+      }
+
+      /// <summary>
+      /// Right-clicks the object's node in the inventory tree and, once the item of the menu shown is
+      /// enabled, clicks it without waiting (it may open a dialog).
+      /// </summary>
+      public static void MenuOf(string item, string suid)
+      {
+         for (DateTime end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(100))
+         {
+            TreeNode node = null;
+            WaitFor(() => (node = Globals.TheNavView.GetNode(suid)) != null, suid + " in the tree");
+            ContextMenu menu = (ContextMenu)ContextMenu(node);
+            MenuItem mi = Field<MenuItem>(menu.SourceControl, item);
+            if (Ui(() => mi.Enabled))
+            {
+               UiPost(mi.PerformClick);
+               return;
+            }
+            if (DateTime.Now > end)
+               NUnit.Framework.Assert.Fail(item + " stays disabled");
+         }
       }
 
       static string UiErrors()

@@ -5,8 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using NUnit.Framework;
-using ServerStandIn;
 using VpxClient.Common;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -18,25 +18,6 @@ namespace VpxClient.Tests
    public class HostConfigTests
    {
       const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
-      static Val Prop(string moid, string path)
-      {
-         lock (Core.Lock)
-            return Core.Find(moid).Props.Resolve(path);
-      }
-
-      static object Field(object o, string name)
-      {
-         for (Type t = o.GetType(); t != null; t = t.BaseType)
-         {
-            FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-            if (f != null)
-               return f.GetValue(o);
-         }
-         throw new MissingFieldException(o.GetType().Name, name);
-      }
 
       /// <summary>The texts of a control and of all controls in it.</summary>
       static List<string> Texts(Control c)
@@ -167,12 +148,6 @@ namespace VpxClient.Tests
          }
       }
 
-      static string Text(string moid, string path)
-      {
-         Val v = Prop(moid, path);
-         return v == null ? null : v.Text;
-      }
-
       /// <summary>Clicks, without waiting, the item (designer name) of the context menu of an inventory node.</summary>
       static void Menu(string suid, string item)
       {
@@ -207,7 +182,7 @@ namespace VpxClient.Tests
       static string Datastore(string name)
       {
          lock (Core.Lock)
-            return Prop("datastoreSystem-6", "datastore").Items.Select(d => d.Moid).FirstOrDefault(d => Text(d, "summary.name") == name);
+            return Value("datastoreSystem-6", "datastore").Items.Select(d => d.Moid).FirstOrDefault(d => Text(d, "summary.name") == name);
       }
 
       /// <summary>
@@ -243,19 +218,6 @@ namespace VpxClient.Tests
             ClientHarness.WaitFor(() => !wizard.Visible || box() || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != now, "the next page");
          }
          return page;
-      }
-
-      /// <summary>Waits for a message box, answers it with the button of that result; returns its text.</summary>
-      static string Answer(DialogResult result)
-      {
-         Form box = null;
-         ClientHarness.WaitFor(() => (box = ClientHarness.FindForm("MessageBoxForm")) != null, "the message box");
-         return ClientHarness.Ui(() =>
-         {
-            foreach (Button b in box.Controls.OfType<Button>().Where(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString()).ToList())
-               b.PerformClick();
-            return (string)Field(box, "msgbox_text");
-         });
       }
 
       /// <summary>The Storage page with the datastore of that name listed and selected.</summary>
@@ -320,7 +282,7 @@ namespace VpxClient.Tests
          Form add = Dialog(Field(props, "mDynamicDiscovery"), "mAddSendTargetsButton", "FormEditSendTargets", true);
          ClientHarness.Ui(() => ((IPAddressEdit)Field(add, "miScsiServer")).AddressString = Core.Address);
          Assert.IsNull(Ok(add));
-         Until(() => Prop("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[1].Get("configuredSendTarget").Items.Any(t => t.GetText("address") == Core.Address), "the send target");
+         Until(() => Value("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[1].Get("configuredSendTarget").Items.Any(t => t.GetText("address") == Core.Address), "the send target");
          ClientHarness.WaitFor(() => ((ListView)Field(Field(props, "mDynamicDiscovery"), "miScsiServerList")).Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(Core.Address)) && ready(), "the server listed");
          Assert.IsNull(Ok(props));
       }
@@ -328,11 +290,11 @@ namespace VpxClient.Tests
       [Test]
       public void AddStorageShowsTheServersRefusalOfATakenName()
       {
-         int before = Prop("datastoreSystem-6", "datastore").Items.Count;
+         int before = Value("datastoreSystem-6", "datastore").Items.Count;
          AddStorage("storage1");
          StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
          ClientHarness.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "AddDatastoreWizard" && f.Visible), "the wizard closed");
-         Assert.AreEqual(before, Prop("datastoreSystem-6", "datastore").Items.Count);
+         Assert.AreEqual(before, Value("datastoreSystem-6", "datastore").Items.Count);
          Assert.AreEqual("storage1", Text("datastore-12", "summary.name"));
       }
 
@@ -378,7 +340,7 @@ namespace VpxClient.Tests
          ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveDatastore"), Answer(DialogResult.Yes));
          StringAssert.Contains("ResourceInUse", ClientHarness.CloseMessageBox());
-         Assert.That(Prop("datastoreSystem-6", "datastore").Items.Select(d => d.Moid), Has.Member("datastore-12"));
+         Assert.That(Value("datastoreSystem-6", "datastore").Items.Select(d => d.Moid), Has.Member("datastore-12"));
       }
 
       [Test]
@@ -469,7 +431,7 @@ namespace VpxClient.Tests
                }
             });
             Assert.IsNull(Ok(form));
-            Until(() => Prop("firewallSystem-6", "firewallInfo").Get("ruleset").Items.Find(r => r.GetText("key") == "sshServer").GetText("enabled") == (on ? "true" : "false"), "the ruleset");
+            Until(() => Value("firewallSystem-6", "firewallInfo").Get("ruleset").Items.Find(r => r.GetText("key") == "sshServer").GetText("enabled") == (on ? "true" : "false"), "the ruleset");
             ClientHarness.WaitFor(() => Texts(page).Contains("22 (TCP)") == on, "the page");
          }
       }
@@ -524,7 +486,7 @@ namespace VpxClient.Tests
                      row.NumTxt.Text = value;
             });
             Assert.IsNull(Ok(form));
-            Until(() => Prop("EsxHostAdvSettings-6", "setting").Items.Find(o => o.GetText("key") == "Disk.MaxLUN").Get("value").Text == value, "the setting");
+            Until(() => Value("EsxHostAdvSettings-6", "setting").Items.Find(o => o.GetText("key") == "Disk.MaxLUN").Get("value").Text == value, "the setting");
          }
          // The page that was open stays on the tab.
          Assert.IsTrue(ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage") == page && !page.IsDisposed && config.Controls.Contains(page)));

@@ -8,6 +8,7 @@ using ServerStandIn;
 using VpxClient.Common;
 using VpxClient.Common.Util;
 using EvteTo.CustomControls;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -19,23 +20,6 @@ namespace VpxClient.Tests
    [TestFixture]
    public class HostsTests
    {
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
-      static Val Prop(string moid, string path)
-      {
-         lock (Core.Lock)
-         {
-            MoObject mo = Core.Find(moid);
-            return mo == null ? null : mo.Props.Resolve(path);
-         }
-      }
-
-      static string Text(string moid, string path)
-      {
-         Val v = Prop(moid, path);
-         return v == null ? null : v.Text;
-      }
-
       /// <summary>The moid of the object of that type and name on the server, or null.</summary>
       static string Moid(string type, string name)
       {
@@ -46,30 +30,10 @@ namespace VpxClient.Tests
          return null;
       }
 
-      static List<string> Events()
-      {
-         List<string> texts = new List<string>();
-         lock (Core.Lock)
-            foreach (Val ev in Core.Find("EventManager").Props.Get("events").Items)
-               texts.Add(ev.GetText("fullFormattedMessage"));
-         return texts;
-      }
-
       /// <summary>The client's proxy of a server object ("type:moid"), once the client knows it.</summary>
       static VirtualInfrastructure.ManagedObject Mo(string type, string moid)
       {
          return ClientHarness.Ui(() => Globals.Vmomi.mData.GetObjectFromSuid(type + ":" + moid));
-      }
-
-      static object Field(object o, string name)
-      {
-         for (Type t = o.GetType(); t != null; t = t.BaseType)
-         {
-            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            if (f != null)
-               return f.GetValue(o);
-         }
-         throw new MissingFieldException(o.GetType().Name, name);
       }
 
       /// <summary>
@@ -103,49 +67,9 @@ namespace VpxClient.Tests
          return VpxClient.Common.Localization.Resource.GetString(key);
       }
 
-      static Form WaitForm(string typeName)
-      {
-         Form f = null;
-         ClientHarness.WaitFor(() => (f = ClientHarness.FindForm(typeName)) != null, typeName);
-         return f;
-      }
-
-      /// <summary>Clicks a button without waiting for what it opens (a modal box runs its own loop).</summary>
-      static void Click(object owner, string button)
-      {
-         ClientHarness.UiPost(() => ((Button)Field(owner, button)).PerformClick());
-         ClientHarness.Ui(() => 0);
-      }
-
       static void SetText(object owner, string box, string text)
       {
          ClientHarness.Ui(() => ((Control)Field(owner, box)).Text = text);
-      }
-
-      /// <summary>Clicks the wizard's Next (Finish on the last page) until it closes; onPage first fills each page.</summary>
-      static void Finish(Form wizard, Action<object> onPage = null)
-      {
-         while (ClientHarness.Ui(() => wizard.Visible))
-         {
-            object page = ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage);
-            if (onPage != null)
-               ClientHarness.Ui(() => onPage(page));
-            Click(wizard, "btnNext");
-            ClientHarness.WaitFor(() => !wizard.Visible || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != page, "the next page");
-         }
-      }
-
-      /// <summary>Clicks the button of the message box that answers result; returns the box's text.</summary>
-      static string Answer(DialogResult result)
-      {
-         Form box = WaitForm("MessageBoxForm");
-         return ClientHarness.Ui(() =>
-         {
-            foreach (Control b in box.Controls)
-               if (b is Button && (((Button)b).DialogResult == result || b.Text.Replace("&", "") == result.ToString()))
-                  ((Button)b).PerformClick();
-            return (string)Field(box, "msgbox_text");
-         });
       }
 
       static VpxClient.Common.InventoryData.HostSystemNode HostNode(string moid)
@@ -200,7 +124,7 @@ namespace VpxClient.Tests
       /// <summary>The node of a host in the tree: its own, or its compute resource's for a standalone host.</summary>
       static VirtualInfrastructure.ManagedObject HostInTree(string host)
       {
-         Val parent = Prop(host, "parent");
+         Val parent = Value(host, "parent");
          return parent.Type == "vim.ComputeResource" ? Mo(parent.Type, parent.Moid) : Mo("vim.HostSystem", host);
       }
 
@@ -265,10 +189,10 @@ namespace VpxClient.Tests
          hosts.Append((Vmomi.HostSystem)Mo("vim.HostSystem", "host-9"));
          ClientHarness.UiPost(() => VpxClient.Common.UiCommands.Cluster.MoveInto(mo, hosts));
          Finish(WaitForm("NWz"));
-         ClientHarness.WaitFor(() => Prop("host-9", "parent").Moid == cluster && HostNode("host-9").ParentNode.ManagedObject == mo, "host2 in the cluster");
+         ClientHarness.WaitFor(() => Value("host-9", "parent").Moid == cluster && HostNode("host-9").ParentNode.ManagedObject == mo, "host2 in the cluster");
          HostMenu("host-9", "miMaintainHost", Maintenance("Enter"));
          Answer(DialogResult.Yes);
-         ClientHarness.WaitFor(() => Prop(cluster, "drsRecommendation").Items.Count == 1, "the recommendation");
+         ClientHarness.WaitFor(() => Value(cluster, "drsRecommendation").Items.Count == 1, "the recommendation");
 
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.ClusterComputeResource:" + cluster));
          PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
@@ -289,7 +213,7 @@ namespace VpxClient.Tests
          Assert.IsTrue(ClientHarness.Ui(() => apply.Enabled));
          ClientHarness.Click(apply);
          ClientHarness.WaitFor(() => HostNode("host-9").InMaintenanceMode, "host2 in maintenance mode");
-         Assert.AreEqual(target, Prop("vm-21", "runtime.host").Moid);
+         Assert.AreEqual(target, Value("vm-21", "runtime.host").Moid);
          ListView history = (ListView)Field(Field(view, "mMigrationHistoryView"), "mMigrationHistoryList");
          ClientHarness.WaitFor(() => history.Items.Count == 1 && list.Items.Count == 0, "the migration in the history");
       }
@@ -298,9 +222,9 @@ namespace VpxClient.Tests
       public void J17_AddHost()
       {
          string host = AddHost("hoststests-j17");
-         Assert.AreEqual("vim.ComputeResource", Prop(host, "parent").Type);
+         Assert.AreEqual("vim.ComputeResource", Value(host, "parent").Type);
          Assert.AreEqual(Vmomi.HostSystem.ConnectionState.Connected, HostNode(host).ConnectionState);
-         ClientHarness.WaitFor(() => TreeText("vim.ComputeResource", Prop(host, "parent").Moid) == "hoststests-j17", "the host in the tree");
+         ClientHarness.WaitFor(() => TreeText("vim.ComputeResource", Value(host, "parent").Moid) == "hoststests-j17", "the host in the tree");
       }
 
       [Test]
@@ -354,10 +278,10 @@ namespace VpxClient.Tests
       public void J21_RemoveHost()
       {
          string host = AddHost("hoststests-j21");
-         string compute = Prop(host, "parent").Moid;
+         string compute = Value(host, "parent").Moid;
          HostMenu(host, "miHostRemove");
          Assert.AreEqual(Res("UICommand.ComputeResource.RemoveWarning"), Answer(DialogResult.Yes));
-         ClientHarness.WaitFor(() => Prop(compute, "name") == null && Mo("vim.ComputeResource", compute) == null, "the removed host");
+         ClientHarness.WaitFor(() => Value(compute, "name") == null && Mo("vim.ComputeResource", compute) == null, "the removed host");
          Assert.IsNull(TreeText("vim.ComputeResource", compute));
       }
 
@@ -382,7 +306,7 @@ namespace VpxClient.Tests
          HostMenu(host, "miHostRemove");
          Answer(DialogResult.Yes);
          ClientHarness.WaitFor(() => Mo("vim.HostSystem", host) == null, "the removed host");
-         Assert.AreEqual(0, Prop(cluster, "host").Items.Count);
+         Assert.AreEqual(0, Value(cluster, "host").Items.Count);
       }
 
       /// <summary>Reconfigure HA of a host of a cluster with HA on runs the server's task for it.</summary>
@@ -391,7 +315,7 @@ namespace VpxClient.Tests
       {
          string cluster = NewCluster("HostsTests-J22", false, true);
          string host = AddHost("hoststests-j22", "miAddHost", Mo("vim.ClusterComputeResource", cluster));
-         Assert.AreEqual(cluster, Prop(host, "parent").Moid);
+         Assert.AreEqual(cluster, Value(host, "parent").Moid);
          HostMenu(host, "miReconfigureDas");
          ClientHarness.WaitFor(() => Events().Contains("HA agent on hoststests-j22 is configured"), "the configured HA agent");
       }
@@ -491,7 +415,7 @@ namespace VpxClient.Tests
       public void J63_NewResourcePool()
       {
          string pool = NewPool("HostsTests-J63");
-         Assert.AreEqual("resgroup-7", Prop(pool, "parent").Moid);
+         Assert.AreEqual("resgroup-7", Value(pool, "parent").Moid);
          ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J63", "the pool in the tree");
       }
 

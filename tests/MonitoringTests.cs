@@ -8,6 +8,7 @@ using NUnit.Framework;
 using ServerStandIn;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -18,35 +19,15 @@ namespace VpxClient.Tests
    [TestFixture]
    public class MonitoringTests
    {
-      static Form1 Main { get { return ClientHarness.Start(); } }
-
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
       static VirtualInfrastructure.ManagedObject Obj(string suid)
       {
          return ClientHarness.Ui(() => Globals.Vmomi.mData.GetObjectFromSuid(suid));
-      }
-
-      static T Field<T>(object o, string name)
-      {
-         for (Type t = o.GetType(); ; t = t.BaseType)
-         {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null)
-               return (T)f.GetValue(o);
-         }
       }
 
       /// <summary>Clicks control as the mouse does without waiting (the click may open a dialog).</summary>
       static void PostClick(Control control)
       {
          ClientHarness.UiPost(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
-      }
-
-      static Form WaitForm(string typeName)
-      {
-         ClientHarness.WaitFor(() => ClientHarness.FindForm(typeName) != null, typeName);
-         return ClientHarness.FindForm(typeName);
       }
 
       /// <summary>Shows a menu as the program does, waits for it, closes it and returns it; click its items with PerformClick.</summary>
@@ -58,26 +39,6 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => (popup = (Control)open.Invoke(null, null)) != null, "the context menu");
          ClientHarness.Ui(popup.Hide);
          return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
-      }
-
-      /// <summary>Waits for a message box and clicks its button with the given text; returns the box's text.</summary>
-      static string Answer(string button)
-      {
-         string text = null;
-         ClientHarness.WaitFor(() =>
-         {
-            foreach (Form f in Application.OpenForms)
-               if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                  foreach (Control c in f.Controls)
-                     if (c is Button && c.Text.Replace("&", "") == button)
-                     {
-                        text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                        ((Button)c).PerformClick();
-                        return true;
-                     }
-            return false;
-         }, "a message box with " + button);
-         return text;
       }
 
       /// <summary>The row of a task list that shows the task with the key, or null.</summary>

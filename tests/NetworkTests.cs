@@ -6,6 +6,7 @@ using EvteTo.CustomControls;
 using NUnit.Framework;
 using ServerStandIn;
 using VpxClient.Common;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -17,19 +18,6 @@ namespace VpxClient.Tests
    public class NetworkTests
    {
       const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
-      static object Field(object o, string name)
-      {
-         for (Type t = o.GetType(); t != null; t = t.BaseType)
-         {
-            FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-            if (f != null)
-               return f.GetValue(o);
-         }
-         throw new MissingFieldException(o.GetType().Name, name);
-      }
 
       /// <summary>Clicks a link label's link, or the control.</summary>
       static void Click(Control c)
@@ -54,13 +42,6 @@ namespace VpxClient.Tests
          return page;
       }
 
-      static Form WaitForm(string typeName)
-      {
-         Form f = null;
-         ClientHarness.WaitFor(() => (f = ClientHarness.FindForm(typeName)) != null, typeName);
-         return f;
-      }
-
       /// <summary>Clicks a control of owner (a link's link, or its Click) without waiting; returns the form it opens.</summary>
       static Form Open(object owner, string control, string formType)
       {
@@ -68,17 +49,6 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => c.Enabled, control + " enabled");
          ClientHarness.UiPost(() => Click(c));
          return WaitForm(formType);
-      }
-
-      /// <summary>Clicks the wizard's Next (Finish on the last page) until it closes.</summary>
-      static void Finish(Form wizard)
-      {
-         while (ClientHarness.Ui(() => wizard.Visible))
-         {
-            object page = ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage);
-            ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
-            ClientHarness.WaitFor(() => !wizard.Visible || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != page, "the next page");
-         }
       }
 
       /// <summary>Waits until the stand-in's network information of host1 holds.</summary>
@@ -94,20 +64,6 @@ namespace VpxClient.Tests
             Assert.Less(DateTime.Now, end, what + ": " + string.Join(", ", info.Get("vswitch").Items.Select(v => v.GetText("name")).Concat(info.Get("portgroup").Items.Select(p => p.Resolve("spec.name").Text + "@" + p.Resolve("spec.vswitchName").Text))));
             System.Threading.Thread.Sleep(50);
          }
-      }
-
-      /// <summary>Clicks the button of the message box that answers result; returns the box's text.</summary>
-      static string Answer(DialogResult result)
-      {
-         Form box = WaitForm("MessageBoxForm");
-         return ClientHarness.Ui(() =>
-         {
-            string text = (string)Field(box, "msgbox_text");
-            foreach (Control b in box.Controls)
-               if (b is Button && (((Button)b).DialogResult == result || b.Text.Replace("&", "") == result.ToString()))
-                  ((Button)b).PerformClick();
-            return text;
-         });
       }
 
       /// <summary>The page's link of a switch (mEditLinks or mRemoveLinks), once the page shows the switch.</summary>

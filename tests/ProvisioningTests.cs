@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using NUnit.Framework;
 using ServerStandIn;
 using VpxClient.Common;
 using VpxClient.Common.Localization;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -17,18 +17,6 @@ namespace VpxClient.Tests
    [TestFixture]
    public class ProvisioningTests
    {
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
-      static string Prop(string moid, string path)
-      {
-         lock (Core.Lock)
-         {
-            MoObject mo = Core.Find(moid);
-            Val v = mo == null ? null : mo.Props.Resolve(path);
-            return v == null ? null : v.Text ?? v.Moid ?? "";
-         }
-      }
-
       /// <summary>The moid of the machine (or template) of that name, or null.</summary>
       static string VmNamed(string name)
       {
@@ -54,37 +42,7 @@ namespace VpxClient.Tests
       /// </summary>
       static void Menu(string item, string moid)
       {
-         for (DateTime end = DateTime.Now.AddSeconds(10); ; System.Threading.Thread.Sleep(100))
-         {
-            TreeNode node = null;
-            ClientHarness.WaitFor(() => (node = Globals.TheNavView.GetNode(Obj(moid).Suid)) != null, moid + " in the tree");
-            ContextMenu menu = (ContextMenu)ClientHarness.ContextMenu(node);
-            MenuItem mi = Field<MenuItem>(menu.SourceControl, item);
-            if (ClientHarness.Ui(() => mi.Enabled))
-            {
-               ClientHarness.UiPost(mi.PerformClick);
-               return;
-            }
-            if (DateTime.Now > end)
-               Assert.Fail(item + " stays disabled");
-         }
-      }
-
-      static T Field<T>(object owner, string field)
-      {
-         for (Type t = owner.GetType(); t != null; t = t.BaseType)
-         {
-            FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null)
-               return (T)f.GetValue(owner);
-         }
-         throw new MissingFieldException(owner.GetType().Name, field);
-      }
-
-      static Form WaitForm(string type)
-      {
-         ClientHarness.WaitFor(() => ClientHarness.FindForm(type) != null, "the " + type + " window");
-         return ClientHarness.FindForm(type);
+         MenuOf(item, Obj(moid).Suid);
       }
 
       /// <summary>
@@ -179,11 +137,6 @@ namespace VpxClient.Tests
          {
             return "none";
          }
-      }
-
-      static void WaitState(string moid, string path, string value)
-      {
-         ClientHarness.WaitFor(() => Prop(moid, path) == value, moid + " " + path + " = " + value);
       }
 
       [OneTimeSetUp]

@@ -6,6 +6,7 @@ using NUnit.Framework;
 using VpxClient.Common;
 using VpxClient.Common.InventoryData;
 using VpxClient.Common.Localization;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -25,17 +26,6 @@ namespace VpxClient.Tests
       }
 
       static NavView Nav { get { return Globals.TheNavView; } }
-
-      static TreeNode Node(TreeNodeCollection nodes, string text)
-      {
-         foreach (TreeNode n in nodes)
-         {
-            TreeNode found = n.Text == text ? n : Node(n.Nodes, text);
-            if (found != null)
-               return found;
-         }
-         return null;
-      }
 
       /// <summary>Clicks the tree node labelled text and waits for its property view.</summary>
       static void Select(string text)

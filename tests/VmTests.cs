@@ -1,12 +1,11 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using NUnit.Framework;
-using ServerStandIn;
 using VpxClient.Common;
+using static VpxClient.Tests.ClientHarness;
 
 namespace VpxClient.Tests
 {
@@ -16,27 +15,6 @@ namespace VpxClient.Tests
    [TestFixture]
    public class VmTests
    {
-      static ServerCore Core { get { return ClientHarness.Server.Core; } }
-
-      static string Prop(string moid, string path)
-      {
-         lock (Core.Lock)
-         {
-            MoObject mo = Core.Find(moid);
-            Val v = mo == null ? null : mo.Props.Resolve(path);
-            return v == null ? null : v.Text ?? v.Moid ?? "";
-         }
-      }
-
-      static List<string> Events()
-      {
-         List<string> texts = new List<string>();
-         lock (Core.Lock)
-            foreach (Val ev in Core.Find("EventManager").Props.Get("events").Items)
-               texts.Add(ev.GetText("fullFormattedMessage"));
-         return texts;
-      }
-
       static object Obj(string moid)
       {
          return Globals.Vmomi.mData.GetObjectFromSuid((moid.StartsWith("vm-") ? "vim.VirtualMachine:" : moid.StartsWith("snapshot-") ? "vim.vm.Snapshot:" : moid.StartsWith("datastore-") ? "vim.Datastore:" : "") + moid);
@@ -51,22 +29,6 @@ namespace VpxClient.Tests
          MenuOf(item, ((VirtualInfrastructure.ManagedObject)Obj(moid)).Suid);
       }
 
-      static void MenuOf(string item, string suid)
-      {
-         for (DateTime end = DateTime.Now.AddSeconds(10); ; System.Threading.Thread.Sleep(100))
-         {
-            ContextMenu menu = (ContextMenu)ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(suid)));
-            MenuItem mi = Field<MenuItem>(menu.SourceControl, item);
-            if (ClientHarness.Ui(() => mi.Enabled))
-            {
-               ClientHarness.UiPost(mi.PerformClick);
-               return;
-            }
-            if (DateTime.Now > end)
-               Assert.Fail(item + " stays disabled");
-         }
-      }
-
       /// <summary>Opens the main window's View > Inventory menu and clicks its item at index.</summary>
       static void Inventory(int index)
       {
@@ -78,14 +40,6 @@ namespace VpxClient.Tests
          });
       }
 
-      static TreeNode Find(TreeNodeCollection nodes, string text)
-      {
-         foreach (TreeNode node in nodes)
-            if (node.Text == text || Find(node.Nodes, text) != null)
-               return node.Text == text ? node : Find(node.Nodes, text);
-         return null;
-      }
-
       /// <summary>The text of an item of the machine menu as it is worked out now.</summary>
       static string MenuText(string item, string moid)
       {
@@ -95,41 +49,6 @@ namespace VpxClient.Tests
             menu.ComputeVmMenu(true);
             return Field<MenuItem>(menu, item).Text;
          });
-      }
-
-      /// <summary>Waits for a message box and clicks its button with the given text.</summary>
-      static string Answer(string button)
-      {
-         string text = null;
-         ClientHarness.WaitFor(() =>
-         {
-            foreach (Form f in Application.OpenForms)
-               if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-               {
-                  text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                  foreach (Control c in f.Controls)
-                     if (c is Button && c.Text.Replace("&", "") == button)
-                     {
-                        ((Button)c).PerformClick();
-                        return true;
-                     }
-               }
-            return false;
-         }, "a message box with " + button);
-         return text;
-      }
-
-      /// <summary>Waits for an open form of the type and returns it.</summary>
-      static Form WaitForm(string type)
-      {
-         ClientHarness.WaitFor(() => ClientHarness.FindForm(type) != null, "the " + type + " window");
-         return ClientHarness.FindForm(type);
-      }
-
-      /// <summary>The control kept in a field of a form (or control).</summary>
-      static T Field<T>(object owner, string field)
-      {
-         return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
       }
 
       /// <summary>Selects the row of the editor's hardware list with the text and returns the page it shows.</summary>
@@ -183,17 +102,6 @@ namespace VpxClient.Tests
       {
          object pages = Field<object>(wizard, "mPages");
          return (Control)pages.GetType().GetProperty("CurrentPage").GetValue(pages);
-      }
-
-      /// <summary>Clicks a button of an open form, as the user does, without waiting.</summary>
-      static void Click(Form form, string button)
-      {
-         ClientHarness.UiPost(Field<Button>(form, button).PerformClick);
-      }
-
-      static void WaitState(string moid, string path, string value)
-      {
-         ClientHarness.WaitFor(() => Prop(moid, path) == value, moid + " " + path + " = " + value);
       }
 
       [OneTimeSetUp]
@@ -347,8 +255,8 @@ namespace VpxClient.Tests
          ListView files = ClientHarness.Ui(() => Field<ListView>(Field<Control>(form, "mFileView"), "mListViewEx"));
          try
          {
-            ClientHarness.WaitFor(() => Find(folders.Nodes, "vm1") != null, "the folder vm1");
-            ClientHarness.Ui(() => folders.SelectedNode = Find(folders.Nodes, "vm1"));
+            ClientHarness.WaitFor(() => Node(folders.Nodes, "vm1") != null, "the folder vm1");
+            ClientHarness.Ui(() => folders.SelectedNode = Node(folders.Nodes, "vm1"));
             ClientHarness.WaitFor(() => files.Items.Count > 0 && files.Items[0].Text == "vm1.vmx", "the files of vm1");
          }
          finally
@@ -361,7 +269,7 @@ namespace VpxClient.Tests
       public void J42NewVirtualMachine()
       {
          NewVm("web1");
-         ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Find(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
+         ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Node(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
       }
 
       [Test]
@@ -369,7 +277,7 @@ namespace VpxClient.Tests
       {
          NewVm("vm3"); // vm3 left the inventory; its files stay on storage1
          Assert.AreEqual("vim.fault.FileAlreadyExists", ClientHarness.CloseMessageBox());
-         Assert.IsNull(ClientHarness.Ui(() => Find(Globals.TheNavView.NavTree.Nodes, "vm3")));
+         Assert.IsNull(ClientHarness.Ui(() => Node(Globals.TheNavView.NavTree.Nodes, "vm3")));
       }
 
       [Test]

@@ -159,7 +159,7 @@ namespace VpxClient.Tests
       }
 
       /// <summary>The shown pop-up menu window (Mono's PopUpWindow), or null.</summary>
-      static Control OpenMenu()
+      public static Control OpenMenu()
       {
          Hashtable windows = (Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
          foreach (object handle in windows.Keys)

@@ -306,5 +306,34 @@ namespace VpxClient.Tests
          WaitState("vm-20", "runtime.powerState", "poweredOff");
          Assert.AreEqual(first, Prop("vm-20", "snapshot.currentSnapshot"));
       }
+
+      [Test]
+      public void J46ConnectAClientCdRomImage()
+      {
+         string iso = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j46.iso");
+         System.IO.File.WriteAllText(iso, "");
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Summary));
+         Toolbars.VirtualMachineToolbar bar = null;
+         ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.GetButton("ide1:0") != null && bar.GetButton("ide1:0").State == EvteTo.CustomControls.ButtonState.Enabled, "the CD-ROM button");
+         ButtonEx cd = ClientHarness.Ui(() => bar.GetButton("ide1:0"));
+         ClientHarness.UiPost(() => bar.OnDropDownButton(cd));
+         Control popup = null;
+         ClientHarness.WaitFor(() => (popup = OpenMenu()) != null, "the drive menu");
+         Menu drives = ClientHarness.Ui(() => { popup.Hide(); return Field<Menu>(popup, "menu"); });
+         ClientHarness.UiPost(drives.MenuItems[drives.MenuItems.Count - 1].PerformClick); // the image file entry
+         object dialog = Field<object>(WaitForm("DialogForm"), "owner");
+         ClientHarness.Ui(() => Field<ComboBox>(dialog, "fileNameComboBox").Text = iso);
+         Click(dialog, "openSaveButton");
+         ClientHarness.WaitFor(() => (string)cd.Tag == "connected" && cd.State == EvteTo.CustomControls.ButtonState.Pushed, "the CD-ROM button pushed");
+         Assert.IsTrue(ClientHarness.Ui(() => Globals.Vmomi.ClientDeviceMKS.IsRemoteDeviceConnected(iso) && Globals.Vmomi.ClientDeviceMKS.GetConnectedClientDevices((Vmomi.VirtualMachine)Obj("vm-21")).Contains("ide1:0")));
+         ClientHarness.UiPost(() => bar.OnButtonClicked(cd));
+         ClientHarness.WaitFor(() => (popup = OpenMenu()) != null, "the drive menu");
+         drives = ClientHarness.Ui(() => { popup.Hide(); return Field<Menu>(popup, "menu"); });
+         ClientHarness.UiPost(drives.MenuItems[0].PerformClick); // Disconnect
+         Answer("Yes");
+         CloseMessageBox();
+         ClientHarness.WaitFor(() => (string)cd.Tag == "" && !Globals.Vmomi.ClientDeviceMKS.IsRemoteDeviceConnected(iso), "the CD-ROM disconnected");
+         System.IO.File.Delete(iso);
+      }
    }
 }

@@ -231,19 +231,14 @@ namespace VpxClient.Tests
          File.Delete(file);
          VmList();
          Menu(Main, "mMenuExportList");
-         Form dialog = WaitForm("DialogForm");
+         // The save dialog's own fields: its file name box may list names saved by earlier runs.
+         object dialog = Field(WaitForm("DialogForm"), "owner");
          ClientHarness.Ui(() =>
          {
-            List<ComboBox> boxes = new List<ComboBox>();
-            foreach (Control c in dialog.Controls)
-               if (c.GetType() == typeof(ComboBox))
-                  boxes.Add((ComboBox)c);
-            boxes.Find(b => b.Items.Count > 0).SelectedIndex = 3;
-            boxes.Find(b => b.Items.Count == 0).Text = file;
-            foreach (Control c in dialog.Controls)
-               if (c is Button && c.Text == "Save")
-                  ((Button)c).PerformClick();
+            Field<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = 3;
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
          });
+         Click(dialog, "openSaveButton");
          ClientHarness.WaitFor(() => File.Exists(file), "the exported file");
          string[] lines = File.ReadAllLines(file);
          StringAssert.StartsWith("DESCRIPTION,STATE", lines[0].Trim('\uFEFF'));

@@ -34,9 +34,8 @@ namespace VpxClient.Tests
       static Menu ShownMenu(Action show)
       {
          ClientHarness.UiPost(show);
-         MethodInfo open = typeof(ClientHarness).GetMethod("OpenMenu", BindingFlags.Static | BindingFlags.NonPublic);
          Control popup = null;
-         ClientHarness.WaitFor(() => (popup = (Control)open.Invoke(null, null)) != null, "the context menu");
+         ClientHarness.WaitFor(() => (popup = ClientHarness.OpenMenu()) != null, "the context menu");
          ClientHarness.Ui(popup.Hide);
          return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
       }

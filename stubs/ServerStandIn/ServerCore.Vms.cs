@@ -84,7 +84,7 @@ namespace ServerStandIn
 
          static string State(MoObject vm) { return vm.Props.Resolve("runtime.powerState").Text; }
 
-         static bool IsTemplate(MoObject vm) { return vm.Props.Resolve("summary.config.template").Text == "true"; }
+         static bool IsTemplate(MoObject vm) { return vm.Props.Resolve("config.template").Text == "true"; }
 
          static int Number(Val v, int otherwise)
          {

@@ -411,6 +411,9 @@ namespace VpxClient.Tests
          if (Directory.Exists(folder))
             Directory.Delete(folder, true);
          Directory.CreateDirectory(folder);
+         // The dialog ticks the node last selected in the inventory: here the datacenter, with both hosts.
+         VirtualInfrastructure.ManagedObject dc = Obj<VirtualInfrastructure.ManagedObject>("vim.Datacenter:datacenter-2");
+         ClientHarness.Ui(() => Globals.TheNavView.SelectedObject = dc);
          Menu(Main, "mMenuDiagnostics");
          Form save = WaitForm("SaveDiagnosticDataForm");
          ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = folder);

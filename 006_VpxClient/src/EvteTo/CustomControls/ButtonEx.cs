@@ -169,7 +169,7 @@ namespace EvteTo.CustomControls
 				Size = new Size(image.Width + 2 * GapBorder, Math.Max(Height, image.Height + 2 * GapBorder));
 				return;
 			}
-			Size text = TextRenderer.MeasureText(Text, Font);
+			Size text = TextRenderer.MeasureText(Text, Font, Size.Empty, TextFormatFlags.NoPrefix);
 			if (TextBelow)
 				Size = new Size(Math.Max(image.Width, text.Width) + 2 * GapBorder, image.Height + text.Height + 2 * GapBorder);
 			else
@@ -309,7 +309,7 @@ namespace EvteTo.CustomControls
 				Rectangle tr = TextBelow ? new Rectangle(0, GapBorder + image.Height, r.Width, r.Height - GapBorder - image.Height)
 					: new Rectangle(image.Width + (image.Width > 0 ? 2 * GapBorder : GapBorder), 0, r.Width - image.Width - 2 * GapBorder, r.Height);
 				tr.Offset(down, down);
-				TextRenderer.DrawText(g, Text, Font, tr, color, (TextBelow ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(g, Text, Font, tr, color, (TextBelow ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
 			}
 			if (DownArrowImage != null)
 				g.DrawImage(DownArrowImage, r.Right - DownArrowImage.Width - 2, (r.Height - DownArrowImage.Height) / 2);

@@ -427,7 +427,8 @@ def captions(kids):
 
 def overlaps(n):
     """Pairs of siblings whose rectangles overlap (sanity check): undocked ones, or one beside a Fill."""
-    free = [k for k in n.kids if k.dock in (None, 'None') and not re.search('ColumnHeader', k.typ or '')]
+    free = [k for k in n.kids if k.dock in (None, 'None') and not re.search('ColumnHeader', k.typ or '')
+            and (k.cls, k.name + '.Location') not in VALUES]      # placed in the dock padding
     bad = [(f.name, k.name) for f in n.kids if f.dock == 'Fill' for k in free]
     if n.kind != 'tabs':
         for i, a in enumerate(free):
@@ -521,6 +522,12 @@ DOCKS = {
     ('DatastoreView', 'mDatastoreList'): 'Fill', ('NetworkView', 'm_networksList'): 'Fill',
     ('StatusView', 'm_statusTaskView'): 'Fill', ('StatusView', 'm_alarmTriggerView'): 'Fill',
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
+    # Views and panes of the main window, monitoring and administration: the view or list fills (a
+    # details pane's header stands at its top).
+    ('TasksView', 'm_taskView'): 'Fill', ('EventPropView', 'm_eventView'): 'Fill',
+    ('TaskView', 'mTaskList'): 'Fill', ('EventView', 'mEventList'): 'Fill',
+    ('AlarmDefinitionView', 'mAlarmDefinitionList'): 'Fill', ('AclView', 'aclList'): 'Fill',
+    ('DetailsEventView', 'm_headerLabel'): 'Top', ('DetailsTaskView', 'm_headerLabel'): 'Top',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
@@ -550,6 +557,26 @@ VALUES = {
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
     ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 274',
 }
+
+def keyed(cls, table):
+    """{(cls, key): value} for the entries of one class."""
+    return {(cls, k): v for k, v in table.items()}
+
+
+def placed(cls, controls):
+    """VALUES of one class: {control: (location, size, anchor)}, None or left out keeps the measured
+    value; the size of $this stands for a control's Size and a form's ClientSize."""
+    props = {'Location': 0, 'Size': 1, 'ClientSize': 1, 'Anchor': 2}
+    return {(cls, name + '.' + prop): vs[i] for name, vs in controls.items() for prop, i in props.items()
+            if i < len(vs) and vs[i] and (name == '$this' or prop != 'ClientSize')}
+
+
+# Views and panes of the main window, monitoring and administration dialogs.
+# The main window's views: the toolbar above the tab button (which the view places at
+# ButtonsStartPosition), both in the view's dock padding.
+VALUES.update(placed('TasksView', {'m_tasksButton': ('4, 46',), 'm_taskToolbar': ('0, 0', '316, 32')}))
+VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar': ('0, 0', '316, 32')}))
+
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -559,6 +586,8 @@ TEXTS = {
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
+# Views and panes of the main window, monitoring and administration dialogs.
+TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
 
 
 def string_value(u, n, prop):

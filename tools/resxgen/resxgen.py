@@ -528,6 +528,9 @@ DOCKS = {
     ('TaskView', 'mTaskList'): 'Fill', ('EventView', 'mEventList'): 'Fill',
     ('AlarmDefinitionView', 'mAlarmDefinitionList'): 'Fill', ('AclView', 'aclList'): 'Fill',
     ('DetailsEventView', 'm_headerLabel'): 'Top', ('DetailsTaskView', 'm_headerLabel'): 'Top',
+    ('RoleListControl', 'mRolesListView'): 'Fill', ('RoleUsageControl', 'roleUsageTreeView'): 'Fill',
+    ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
+    ('LogViewControl', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
@@ -576,6 +579,34 @@ def placed(cls, controls):
 # ButtonsStartPosition), both in the view's dock padding.
 VALUES.update(placed('TasksView', {'m_tasksButton': ('4, 46',), 'm_taskToolbar': ('0, 0', '316, 32')}))
 VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar': ('0, 0', '316, 32')}))
+# Roles: each caption above its list, in the control's dock padding.
+VALUES.update(placed('RoleListControl', {'mRolesLabel': ('4, 4', '368, 17')}))
+VALUES.update(placed('RoleUsageControl', {'mUsageLabel': ('4, 4', '368, 17')}))
+# System logs: the log fills the view above More / Show all; the log choice (or, without the
+# permission, its notice) stands at the right of the log's filter row.
+VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
+    'mLogViewControl': ('4, 4', '792, 363', 'Top, Bottom, Left, Right'),
+    'mComboBoxLogs': ('514, 12', '250, 21', 'Top, Right'),
+    'mLabelNoPermisson': ('514, 14', '250, 17', 'Top, Right'), 'mButtonMore': ('640, 373', None, 'Bottom, Right'),
+    'mButtonShowAll': ('721, 373', None, 'Bottom, Right')}))
+# Sessions: the counts on one row, the session list, then the message of the day and its button
+# (anchored at the top: a list anchored at the bottom too loses its place when the pane is small).
+VALUES.update(placed('SessionsView', {'$this': (None, '600, 400'), 'activeSessionsLabel': ('8, 8',),
+    'activeSessionsText': ('120, 8', '40, 20'), 'idleSessionsLabel': ('170, 8',),
+    'idleSessionsText': ('280, 8', '40, 20'), 'label1': ('330, 8',),
+    'sessionsListControl': ('8, 32', '584, 228', 'Top, Left, Right'), 'messageOfTheDayLabel': ('8, 268',),
+    'mMessageOfTheDayBox': ('8, 290', '584, 72', 'Top, Left, Right'), 'mChangeMessageBtn': ('8, 369',)}))
+# Licenses: the source above the feature list; the hosts at the left of the host pane, the host's
+# edition, link and feature lists (the code moves the second under the first) at its right.
+VALUES.update(placed('LicenseListControl', {'$this': (None, '376, 260'), 'staticLicenseSource': ('8, 8',),
+    'mLicenseSource': ('126, 8', '242, 20', 'Top, Left, Right'),
+    'mLicenseList': ('8, 32', '360, 220', 'Top, Bottom, Left, Right')}))
+VALUES.update(placed('HostLicenseView', {'$this': (None, '600, 400'),
+    'mHostViewContainer': ('0, 0', '250, 400', 'Top, Bottom, Left'), 'panelEdition': ('258, 4', '334, 24'),
+    'staticHostEdition': ('0, 4',), 'mHostEdition': ('100, 4', '230, 20'),
+    'mHostConfigLinkLabel': ('258, 30', '334, 20'),
+    'mImplicitFeatureList': ('258, 54', '334, 150', 'Top, Left, Right'),
+    'mLicenseFeaturesList': ('258, 212', '334, 150', 'Top, Left, Right')}))
 
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
@@ -588,6 +619,13 @@ TEXTS = {
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
 # Views and panes of the main window, monitoring and administration dialogs.
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
+TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
+    'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
+    'messageOfTheDayLabel': 'Message of the day:'}))
+TEXTS.update(keyed('LicenseListControl', {'staticLicenseSource': 'License source:', 'mLicenseSource': ''}))
+TEXTS.update(keyed('HostLicenseView', {'staticHostEdition': 'Host edition:', 'mHostEdition': '',
+    'mHostConfigLinkLabel': "Open the host's licensed features"}))
+TEXTS.update(keyed('LogViewControl', {'columnHeaderEx1': 'Log entry'}))
 
 
 def string_value(u, n, prop):

@@ -531,6 +531,7 @@ DOCKS = {
     ('RoleListControl', 'mRolesListView'): 'Fill', ('RoleUsageControl', 'roleUsageTreeView'): 'Fill',
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
+    ('QuestionView', 'mPanelMain'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
@@ -589,6 +590,12 @@ VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
     'mComboBoxLogs': ('514, 12', '250, 21', 'Top, Right'),
     'mLabelNoPermisson': ('514, 14', '250, 17', 'Top, Right'), 'mButtonMore': ('640, 373', None, 'Bottom, Right'),
     'mButtonShowAll': ('721, 373', None, 'Bottom, Right')}))
+# A machine's question: title and text beside the icon (the code fits the text's height to this
+# width), the choices (added by the code) under the text, OK at the bottom of the height the code
+# gives the view.
+VALUES.update(placed('QuestionView', {'$this': (None, '420, 160'), 'mPanelMain': ('1, 1', '418, 158'),
+    'staticTitle': ('48, 8', '360, 20'), 'mLabelQuestionText': ('48, 32', '360, 20'),
+    'mButtonOK': ('48, 127', None, 'Bottom, Left')}))
 # Sessions: the counts on one row, the session list, then the message of the day and its button
 # (anchored at the top: a list anchored at the bottom too loses its place when the pane is small).
 VALUES.update(placed('SessionsView', {'$this': (None, '600, 400'), 'activeSessionsLabel': ('8, 8',),
@@ -619,6 +626,7 @@ TEXTS = {
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
 # Views and panes of the main window, monitoring and administration dialogs.
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
+TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
 TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
     'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
     'messageOfTheDayLabel': 'Message of the day:'}))

@@ -532,6 +532,7 @@ DOCKS = {
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
     ('QuestionView', 'mPanelMain'): 'Fill',
+    ('FormDownloadManager', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
@@ -614,6 +615,21 @@ VALUES.update(placed('HostLicenseView', {'$this': (None, '600, 400'),
     'mHostConfigLinkLabel': ('258, 30', '334, 20'),
     'mImplicitFeatureList': ('258, 54', '334, 150', 'Top, Left, Right'),
     'mLicenseFeaturesList': ('258, 212', '334, 150', 'Top, Left, Right')}))
+# Diagnostic data: the folder row, then what to collect, with a host tree large enough to tick
+# hosts one by one.
+VALUES.update(placed('SaveDiagnosticDataForm', {'$this': (None, '420, 458'), 'mContainerPanel': (None, '404, 410'),
+    'outputLocationGroupBox': (None, '388, 76'), 'mSaveInstructionsLabel': (None, '372, 17'),
+    'mTextBoxSelectedPath': ('8, 42', '291, 20'), 'mButtonBrowse': ('305, 41',),
+    'mDataSelectGroupBox': ('8, 92', '388, 310'), 'mCheckBoxIncludeVcServer': (None, '372, 20'),
+    'mDiagnosticDataLabel': ('8, 48', '372, 17'), 'mCheckboxNavView': ('8, 68', '372, 234'),
+    'okButton': ('175, 426',), 'cancelButton': ('256, 426',), 'mHelpButton': ('337, 426',)}))
+# Downloads: the list, the selected download's file, folder and error beside their captions.
+VALUES.update(placed('FormDownloadManager', {'$this': (None, '480, 336'), 'mPanelExTop': ('8, 8', '464, 180'),
+    'mGroupBoxDetails': ('8, 196', '464, 102'), 'mLabelFileTitle': ('8, 20', '60, 17'),
+    'mLabelFile': ('72, 20', '384, 17'), 'mLabelFolderTitle': ('8, 42', '60, 17'),
+    'mLabelFolder': ('72, 42', '384, 17'), 'mLabelErrorTitle': ('8, 64', '60, 17'),
+    'mLabelError': ('72, 64', '384, 32'), 'mButtonRetry': ('8, 305',), 'mButtonClose': ('316, 305',),
+    'mHelpButton': ('397, 305',)}))
 
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
@@ -634,6 +650,12 @@ TEXTS.update(keyed('LicenseListControl', {'staticLicenseSource': 'License source
 TEXTS.update(keyed('HostLicenseView', {'staticHostEdition': 'Host edition:', 'mHostEdition': '',
     'mHostConfigLinkLabel': "Open the host's licensed features"}))
 TEXTS.update(keyed('LogViewControl', {'columnHeaderEx1': 'Log entry'}))
+TEXTS.update(keyed('SaveDiagnosticDataForm', {'outputLocationGroupBox': 'Folder',
+    'mSaveInstructionsLabel': 'Save the diagnostic data in this folder:', 'mDataSelectGroupBox': 'Data to collect',
+    'mCheckBoxIncludeVcServer': "Include the server's log",
+    'mDiagnosticDataLabel': 'Include the logs of the ticked hosts:'}))
+TEXTS.update(keyed('FormDownloadManager', {'mLabelFileTitle': 'File:', 'mLabelFolderTitle': 'Folder:',
+    'mLabelErrorTitle': 'Error:', 'mLabelFile': '', 'mLabelFolder': '', 'mLabelError': ''}))
 
 
 def string_value(u, n, prop):

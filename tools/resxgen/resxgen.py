@@ -630,6 +630,40 @@ VALUES.update(placed('FormDownloadManager', {'$this': (None, '480, 336'), 'mPane
     'mLabelFolder': ('72, 42', '384, 17'), 'mLabelErrorTitle': ('8, 64', '60, 17'),
     'mLabelError': ('72, 64', '384, 32'), 'mButtonRetry': ('8, 305',), 'mButtonClose': ('316, 305',),
     'mHelpButton': ('397, 305',)}))
+# Export events: what (type, severity, users) and the file at the left; the time, the number of
+# events and the progress at the right.
+VALUES.update(placed('ExportEventsDlg', {'$this': (None, '540, 356'), 'mBxEvents': ('8, 8', '260, 200'),
+    'staticType': ('8, 22', '60, 17'), 'mRadBtnSystem': ('72, 20', '80, 20'), 'mRadBtnUser': ('156, 20', '80, 20'),
+    'staticSeverity': ('8, 46', '60, 17'), 'm_warningCheckBox': ('72, 44', '70, 20'),
+    'm_errorCheckBox': ('144, 44', '56, 20'), 'm_infoCheckBox': ('202, 44', '50, 20'), 'label1': ('8, 176',),
+    'mPnlUsers': ('8, 70', '244, 104'), 'mRadBtnAllUsers': ('64, 0', '170, 20'),
+    'mRadBtnTheseUsers': ('64, 24', '170, 20'), 'mTxtUser': ('80, 48', '156, 20'), 'mBtnSearch': ('161, 74',),
+    'mBxFile': ('8, 216', '260, 78'), 'm_fileNamelabel': ('8, 20', '244, 17'),
+    'm_fileNameTextBox': ('8, 40', '163, 20'), 'm_browseButton': ('177, 39',), 'mBxTime': ('276, 8', '256, 100'),
+    'mRadBtnLast': ('8, 20', '56, 20'), 'mUpDownNum': ('66, 20', '56, 20'), 'mCmbBxTime': ('128, 20', '100, 21'),
+    'm_fromRadioButton': ('8, 46', '56, 20'), 'm_fromDateTimePicker': ('66, 46', '182, 20'),
+    'm_toLabel': ('36, 74', '28, 17'), 'm_toDateTimePicker': ('66, 72', '182, 20'),
+    'mBxLimits': ('276, 116', '256, 74'), 'mRadBtnAllEvents': ('8, 20', '200, 20'),
+    'mRadBtnSomeEvents': ('8, 44', '72, 20'), 'mCmbBxNumEvents': ('82, 44',), 'label2': ('168, 46',),
+    'label3': ('200, 20', '40, 17'), 'mPBar': ('276, 202', '256, 23'), 'm_okButton': ('295, 302',),
+    'm_cancelButton': ('376, 302',), 'mBtnHelp': ('457, 302',)}))
+# Export performance data: file, time and chart options stacked (on a single host the code hides
+# the time box and moves the chart options up into its place); the code shows the per-machine
+# chart type for hosts only.
+VALUES.update(placed('ExportPerfDlg', {'$this': (None, '400, 491'), 'mBxFile': ('8, 8', '384, 52'),
+    'm_fileNamelabel': ('8, 22', '64, 17'), 'm_fileNameTextBox': ('76, 20', '219, 20'),
+    'm_browseButton': ('301, 19',), 'mBxTime': ('8, 68', '384, 76'), 'mRadBtnLast': ('8, 20', '56, 20'),
+    'mUpDownNum': ('68, 20', '56, 20'), 'mCmbBxTime': ('130, 20', '100, 21'),
+    'm_fromRadioButton': ('8, 46', '56, 20'), 'm_fromDateTimePicker': ('68, 46', '140, 20'),
+    'm_toLabel': ('214, 48', '24, 17'), 'm_toDateTimePicker': ('240, 46', '136, 20'),
+    'mBxChartOptions': ('8, 152', '384, 300'), 'panel1': ('8, 20', '368, 24'),
+    'mRadioLineGraph': ('0, 2', '96, 20'), 'mRadioStackedGraph': ('104, 2', '110, 20'),
+    'mRadioStackedGraphPerVm': ('220, 2', '148, 20'), 'staticSizeLbl': ('8, 52', '70, 17'),
+    'mRadSmall': ('80, 50', '64, 20'), 'mRadMedium': ('148, 50', '72, 20'), 'mRadLarge': ('224, 50', '64, 20'),
+    'label1': ('8, 78', '360, 17'), 'mComboMetric': ('8, 98', '368, 160'), 'mBtnAll': ('8, 264',),
+    'mBtnNone': ('89, 264',), 'mBtnAdvanced': ('293, 264', '83, 23'), 'm_okButton': ('155, 460',),
+    'm_cancelButton': ('236, 460',), 'mBtnHelp': ('317, 460',)}))
+VALUES[('ExportPerfDlg', 'mRadioStackedGraphPerVm.Visible')] = 'False'
 
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
@@ -656,6 +690,14 @@ TEXTS.update(keyed('SaveDiagnosticDataForm', {'outputLocationGroupBox': 'Folder'
     'mDiagnosticDataLabel': 'Include the logs of the ticked hosts:'}))
 TEXTS.update(keyed('FormDownloadManager', {'mLabelFileTitle': 'File:', 'mLabelFolderTitle': 'Folder:',
     'mLabelErrorTitle': 'Error:', 'mLabelFile': '', 'mLabelFolder': '', 'mLabelError': ''}))
+TEXTS.update(keyed('ExportEventsDlg', {'mBxEvents': 'Events', 'staticType': 'Type:', 'staticSeverity': 'Severity:',
+    'mRadBtnTheseUsers': 'These users:', 'mBtnSearch': 'Search...', 'mBxLimits': 'Number of events',
+    'mRadBtnSomeEvents': 'At most', 'label2': 'events', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:',
+    'm_toLabel': 'To:', 'mBxFile': 'File', 'm_fileNamelabel': 'File name:'}))
+TEXTS.update(keyed('ExportPerfDlg', {'$this': 'Export performance data', 'mBxFile': 'File',
+    'm_fileNamelabel': 'File name:', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:', 'm_toLabel': 'to',
+    'mBxChartOptions': 'Chart options', 'staticSizeLbl': 'Chart size:', 'label1': 'Counter groups to export:',
+    'mBtnAdvanced': 'Advanced...'}))
 
 
 def string_value(u, n, prop):

@@ -395,6 +395,15 @@ namespace VpxClient.Common.Controls
       }
 
       /// <summary>
+      /// The tab rows follow the view's width.
+      /// </summary>
+      protected override void OnSizeChanged(EventArgs e)
+      {
+         base.OnSizeChanged(e);
+         LayoutTabs();
+      }
+
+      /// <summary>
       /// Called when the inventory tree switches its style or filter. Subclasses adjust their tabs
       /// first; the base makes sure a shown tab is active afterwards.
       /// </summary>
@@ -628,12 +637,30 @@ namespace VpxClient.Common.Controls
       }
 
       /// <summary>
-      /// Places the shown tab buttons in a row from ButtonsStartPosition and starts the tab views
-      /// below the lowest of them (or below the header when there are no tabs).
+      /// Places the shown tab buttons in rows from ButtonsStartPosition (a tab that would run past
+      /// the right edge starts the next row) and starts the tab views below the lowest of them (or
+      /// below the header when there are no tabs).
       /// </summary>
       private void LayoutTabs()
       {
-         DoAutoArrangeButtons();
+         int x = this.ButtonsStartPosition.X;
+         int y = this.ButtonsStartPosition.Y;
+         int rowBottom = y;
+         foreach (ButtonEx button in this.Buttons)
+         {
+            if (!button.Visible && button.IsHandleCreated)
+            {
+               continue;
+            }
+            if (x > this.ButtonsStartPosition.X && x + button.Width > this.ClientSize.Width)
+            {
+               x = this.ButtonsStartPosition.X;
+               y = rowBottom + TAB_GAP;
+            }
+            button.Location = new Point(x, y);
+            x += button.Width + this.GapBetweenButtons;
+            rowBottom = Math.Max(rowBottom, button.Bottom);
+         }
 
          int top = (mHeader != null) ? mHeader.Bottom : 0;
          foreach (ButtonEx button in this.Buttons)

@@ -530,6 +530,7 @@ DOCKS = {
     ('AlarmDefinitionView', 'mAlarmDefinitionList'): 'Fill', ('AclView', 'aclList'): 'Fill',
     ('DetailsEventView', 'm_headerLabel'): 'Top', ('DetailsTaskView', 'm_headerLabel'): 'Top',
     ('RoleListControl', 'mRolesListView'): 'Fill', ('RoleUsageControl', 'roleUsageTreeView'): 'Fill',
+    ('RolePrivilegeControl', 'mTreePrivileges'): 'Fill', ('RolePrivilegeControl', 'mStaticDescPanel'): 'Bottom',
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
     ('QuestionView', 'mPanelMain'): 'Fill',
@@ -585,6 +586,9 @@ VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar'
 # Roles: each caption above its list, in the control's dock padding.
 VALUES.update(placed('RoleListControl', {'mRolesLabel': ('4, 4', '368, 17')}))
 VALUES.update(placed('RoleUsageControl', {'mUsageLabel': ('4, 4', '368, 17')}))
+# A role's privileges: the chosen privilege's summary under the tree.
+VALUES.update(placed('RolePrivilegeControl', {'mStaticDescPanel': (None, '376, 48'),
+    'mStaticDescLabel': ('0, 4', '60, 17'), 'mPrivilegeSummary': ('60, 4', '316, 40')}))
 # System logs: the log fills the view above More / Show all; the log choice (or, without the
 # permission, its notice) stands at the right of the log's filter row.
 VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
@@ -681,6 +685,7 @@ TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
 TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
     'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
     'messageOfTheDayLabel': 'Message of the day:'}))
+TEXTS.update(keyed('RolePrivilegeControl', {'mStaticDescLabel': 'Summary:', 'mPrivilegeSummary': ''}))
 TEXTS.update(keyed('LicenseListControl', {'staticLicenseSource': 'License source:', 'mLicenseSource': ''}))
 TEXTS.update(keyed('HostLicenseView', {'staticHostEdition': 'Host edition:', 'mHostEdition': '',
     'mHostConfigLinkLabel': "Open the host's licensed features"}))

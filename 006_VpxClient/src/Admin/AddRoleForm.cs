@@ -113,7 +113,7 @@ namespace VpxClient.Admin
          this.Name = "AddRoleForm";
          this.ShowInTaskbar = false;
          this.Text = "Add New Role";
-         this.mGroupPrivileges.ResumeLayout(false);
+         this.mGroupPrivileges.ResumeLayout(true);
          this.ResumeLayout(false);
          this.PerformLayout();
       }

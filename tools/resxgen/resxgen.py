@@ -669,6 +669,12 @@ VALUES.update(placed('ExportPerfDlg', {'$this': (None, '400, 491'), 'mBxFile': (
     'mBtnNone': ('89, 264',), 'mBtnAdvanced': ('293, 264', '83, 23'), 'm_okButton': ('155, 460',),
     'm_cancelButton': ('236, 460',), 'mBtnHelp': ('317, 460',)}))
 VALUES[('ExportPerfDlg', 'mRadioStackedGraphPerVm.Visible')] = 'False'
+# Deleting a role in use: the warning beside the icon, each choice with its explanation under it.
+VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'errorPictureBox': ('12, 12',),
+    'deleteRoleWarningLabel': ('56, 12', '332, 32'), 'removeRoleAssignmentsRadioButton': ('56, 52', '332, 20'),
+    'removeRoleAssignmentsHelpLabel': ('74, 74', '314, 30'), 'reassignAffectedUsersRadioButton': ('56, 110', '332, 20'),
+    'remainingRolesComboBox': ('74, 132',), 'reassignAffectedUsersHelpLabel': ('74, 158', '314, 30'),
+    'okButton': ('232, 214',), 'cancelButton': ('313, 214',)}))
 
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
@@ -704,6 +710,12 @@ TEXTS.update(keyed('ExportPerfDlg', {'$this': 'Export performance data', 'mBxFil
     'm_fileNamelabel': 'File name:', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:', 'm_toLabel': 'to',
     'mBxChartOptions': 'Chart options', 'staticSizeLbl': 'Chart size:', 'label1': 'Counter groups to export:',
     'mBtnAdvanced': 'Advanced...'}))
+TEXTS.update(keyed('DeleteRoleOptionsForm', {'$this': 'Delete Role',
+    'deleteRoleWarningLabel': 'The role {0} is in use. What should happen to the users and groups that have it?',
+    'removeRoleAssignmentsRadioButton': 'Remove the role from all users and groups',
+    'removeRoleAssignmentsHelpLabel': 'The users and groups lose the permissions that give them this role.',
+    'reassignAffectedUsersRadioButton': 'Give the users and groups another role:',
+    'reassignAffectedUsersHelpLabel': 'Their permissions keep their objects and get the role chosen here.'}))
 # The inventory's right-click menus (also the main window's Inventory menu): what each item does.
 TEXTS.update(keyed('InventoryContextMenus', {'miVmPowerOn': 'Power On', 'miVmPowerOff': 'Power Off',
     'miVmSuspend': 'Suspend', 'miVmReset': 'Reset', 'miVmShutDownGuest': 'Shut Down Guest',

@@ -669,6 +669,14 @@ VALUES.update(placed('ExportPerfDlg', {'$this': (None, '400, 491'), 'mBxFile': (
     'mBtnNone': ('89, 264',), 'mBtnAdvanced': ('293, 264', '83, 23'), 'm_okButton': ('155, 460',),
     'm_cancelButton': ('236, 460',), 'mBtnHelp': ('317, 460',)}))
 VALUES[('ExportPerfDlg', 'mRadioStackedGraphPerVm.Visible')] = 'False'
+# Choosing users and groups for a permission: domain, search, the list, then the chosen names.
+VALUES.update(placed('FrmAclAddUser', {'$this': (None, '520, 423'), 'label1': ('8, 11', '60, 17'),
+    'mComboboxDomain': ('72, 8', '200, 21'), 'groupBox1': ('8, 36', '504, 76'), 'mTxtSearch': ('8, 20', '200, 20'),
+    'mButtonSearch': ('214, 19',), 'label5': ('300, 22', '40, 17'), 'mListOrderCombo': ('344, 20', '150, 21'),
+    'mRetrievingMessage': ('8, 50', '300, 17'), 'mListDomainUsers': ('8, 120', '504, 180'),
+    'label3': ('8, 310', '60, 17'), 'mTxtUser': ('72, 308', '440, 20'), 'label4': ('8, 336', '60, 17'),
+    'mTxtGroup': ('72, 334', '440, 20'), 'mButtonAdd': ('72, 360',), 'mButtonCheckNames': ('153, 360', '100, 23'),
+    'label2': ('8, 396', '60, 17'), 'mButtonOk': ('356, 392',), 'mButtonCancel': ('437, 392',)}))
 # Deleting a role in use: the warning beside the icon, each choice with its explanation under it.
 VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'errorPictureBox': ('12, 12',),
     'deleteRoleWarningLabel': ('56, 12', '332, 32'), 'removeRoleAssignmentsRadioButton': ('56, 52', '332, 20'),
@@ -710,6 +718,9 @@ TEXTS.update(keyed('ExportPerfDlg', {'$this': 'Export performance data', 'mBxFil
     'm_fileNamelabel': 'File name:', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:', 'm_toLabel': 'to',
     'mBxChartOptions': 'Chart options', 'staticSizeLbl': 'Chart size:', 'label1': 'Counter groups to export:',
     'mBtnAdvanced': 'Advanced...'}))
+TEXTS.update(keyed('FrmAclAddUser', {'$this': 'Select Users and Groups', 'label1': 'Domain:', 'groupBox1': 'Search',
+    'label5': 'Order:', 'mRetrievingMessage': 'Retrieving users and groups...', 'label3': 'Users:',
+    'label4': 'Groups:', 'mButtonAdd': 'Add', 'mButtonCheckNames': 'Check Names'}))
 TEXTS.update(keyed('DeleteRoleOptionsForm', {'$this': 'Delete Role',
     'deleteRoleWarningLabel': 'The role {0} is in use. What should happen to the users and groups that have it?',
     'removeRoleAssignmentsRadioButton': 'Remove the role from all users and groups',

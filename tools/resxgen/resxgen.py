@@ -472,7 +472,7 @@ def value(u, n, prop, cast):
     if t == 'long':
         return '0', CORE % 'Int64'
     if t == 'char':
-        return '*' if 'pass' in n.name.lower() and n.kind == 'text' else '', CORE % 'Char'
+        return '*' if re.search('pass|confirm', n.name, re.I) and n.kind == 'text' else '', CORE % 'Char'
     if t == 'Font':
         return 'Tahoma, 8.25pt', DR % t
     if t == 'Point':
@@ -497,7 +497,7 @@ def value(u, n, prop, cast):
 
 
 def multiline(n):
-    return n.kind == 'text' and re.search(r'Description|Comment|Notes|Details|Log|Message|Error', n.name)
+    return n.kind == 'text' and re.search(r'Description|Comment|Notes|Details|Log(?!in)|Message|Error', n.name)
 
 
 # Combo items whose text the code reads back (Helper.localizeComboValues makes string keys of it, or
@@ -532,6 +532,7 @@ DOCKS = {
     ('RoleListControl', 'mRolesListView'): 'Fill', ('RoleUsageControl', 'roleUsageTreeView'): 'Fill',
     ('RolePrivilegeControl', 'mTreePrivileges'): 'Fill', ('RolePrivilegeControl', 'mStaticDescPanel'): 'Bottom',
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
+    ('UserControlUsers', 'mListViewUsers'): 'Fill', ('UserControlGroups', 'mListViewGroups'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
     ('QuestionView', 'mPanelMain'): 'Fill',
     ('FormDownloadManager', 'mListViewEx'): 'Fill',
@@ -677,6 +678,18 @@ VALUES.update(placed('FrmAclAddUser', {'$this': (None, '520, 423'), 'label1': ('
     'label3': ('8, 310', '60, 17'), 'mTxtUser': ('72, 308', '440, 20'), 'label4': ('8, 336', '60, 17'),
     'mTxtGroup': ('72, 334', '440, 20'), 'mButtonAdd': ('72, 360',), 'mButtonCheckNames': ('153, 360', '100, 23'),
     'label2': ('8, 396', '60, 17'), 'mButtonOk': ('356, 392',), 'mButtonCancel': ('437, 392',)}))
+# A host's local user: the account, the password above its confirmation, group membership, shell.
+VALUES.update(placed('FormEditUser', {'$this': (None, '340, 435'), 'panelEx1': ('8, 8', '324, 388'),
+    'mGroupBoxUserInfo': ('8, 8', '308, 104'), 'mLabelLogin': ('8, 22', '72, 17'), 'mTextBoxLogin': ('84, 20', '216, 20'),
+    'mLabelUserID': ('8, 48', '72, 17'), 'mTextBoxUserID': ('84, 46', '80, 20'), 'label1': ('170, 48', '130, 17'),
+    'mLabelUserName': ('8, 74', '72, 17'), 'mTextBoxUserName': ('84, 72', '216, 20'),
+    'mCheckBoxChangePassword': ('8, 118', '200, 20'), 'mGroupBoxPassword': ('8, 140', '308, 76'),
+    'mLabelPassword': ('8, 22', '72, 17'), 'mTextBoxPassword': ('84, 20', '216, 20'),
+    'mLabelConfirm': ('8, 48', '72, 17'), 'mTextBoxConfirm': ('84, 46', '216, 20'), 'groupBox3': ('8, 222', '308, 104'),
+    'mLabelGroups': ('8, 22', '72, 17'), 'mTextBoxGroups': ('84, 20', '216, 20'), 'mTextBoxGroupAdd': ('84, 46', '120, 20'),
+    'mButtonAddGroup': ('210, 45', '90, 23'), 'mComboBoxGroupRemove': ('84, 74', '120, 21'),
+    'mButtonRemoveGroup': ('210, 73', '90, 23'), 'groupBox1': ('8, 332', '308, 48'),
+    'mCheckBoxAllowShellAccess': ('8, 20', '292, 20'), 'mButtonOK': ('176, 404',), 'mButtonCancel': ('257, 404',)}))
 # Deleting a role in use: the warning beside the icon, each choice with its explanation under it.
 VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'errorPictureBox': ('12, 12',),
     'deleteRoleWarningLabel': ('56, 12', '332, 32'), 'removeRoleAssignmentsRadioButton': ('56, 52', '332, 20'),
@@ -721,6 +734,8 @@ TEXTS.update(keyed('ExportPerfDlg', {'$this': 'Export performance data', 'mBxFil
 TEXTS.update(keyed('FrmAclAddUser', {'$this': 'Select Users and Groups', 'label1': 'Domain:', 'groupBox1': 'Search',
     'label5': 'Order:', 'mRetrievingMessage': 'Retrieving users and groups...', 'label3': 'Users:',
     'label4': 'Groups:', 'mButtonAdd': 'Add', 'mButtonCheckNames': 'Check Names'}))
+TEXTS.update(keyed('FormEditUser', {'mGroupBoxUserInfo': 'User', 'groupBox3': 'Group membership', 'groupBox1': 'Shell',
+    'mCheckBoxAllowShellAccess': 'Allow this user to log in to the shell'}))
 TEXTS.update(keyed('DeleteRoleOptionsForm', {'$this': 'Delete Role',
     'deleteRoleWarningLabel': 'The role {0} is in use. What should happen to the users and groups that have it?',
     'removeRoleAssignmentsRadioButton': 'Remove the role from all users and groups',

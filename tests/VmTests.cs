@@ -224,18 +224,22 @@ namespace VpxClient.Tests
 
 
       [Test]
-      public void J49NotesAreSavedWhenTheBoxIsLeft()
+      public void J49NotesAreSavedOnceWhenTheBoxIsLeft()
       {
          ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
          ClientHarness.WaitFor(() => View("SummaryView") != null, "the summary");
+         int saves = Events().FindAll(e => e.StartsWith("Reconfigured vm1")).Count;
          ClientHarness.Ui(() =>
          {
             TextBox notes = Field<TextBox>(View("SummaryView"), "mTextNotes");
             notes.Focus();
             notes.Text = "Web server";
-            Globals.TheNavView.Focus();
+            // The box is left by a click on another machine in the tree.
+            Globals.TheNavView.NavTree.Focus();
+            Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.VirtualMachine:vm-21");
          });
          WaitState("vm-20", "config.annotation", "Web server");
+         Assert.AreEqual(saves + 1, Events().FindAll(e => e.StartsWith("Reconfigured vm1")).Count);
       }
 
       [Test]
@@ -278,16 +282,6 @@ namespace VpxClient.Tests
          NewVm("vm3"); // vm3 left the inventory; its files stay on storage1
          Assert.AreEqual("vim.fault.FileAlreadyExists", ClientHarness.CloseMessageBox());
          Assert.IsNull(ClientHarness.Ui(() => Node(Globals.TheNavView.NavTree.Nodes, "vm3")));
-      }
-
-      [Test]
-      public void NotesAreSavedWhenAnotherMachineIsShown()
-      {
-         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
-         ClientHarness.WaitFor(() => View("SummaryView") != null, "the summary");
-         ClientHarness.Ui(() => Field<TextBox>(View("SummaryView"), "mTextNotes").Text = "Database");
-         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Summary));
-         WaitState("vm-20", "config.annotation", "Database");
       }
 
       [Test]

@@ -1297,8 +1297,6 @@ namespace VpxClient
          {
             return;
          }
-         // Notes typed for the machine shown so far are sent before the box is cleared.
-         ReconfigureAnnotationOnServerIfUserModified();
          mLabelGuestOS.Text = "";
          mLabelResourcesCPU.Text = "";
          mLabelResourcesMemory.Text = "";
@@ -1328,6 +1326,11 @@ namespace VpxClient
          }
         
          RemoveQuestionIfAny();
+
+         // This runs after the notes field was cleared just above, so it sends nothing: notes typed
+         // for the machine were sent when the box lost focus, and sending them here again would
+         // repeat the change.
+         ReconfigureAnnotationOnServerIfUserModified();
 
          base.CleanupManagedObjectRelatedData();
       }

@@ -416,6 +416,11 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => Globals.TheNavView.SelectedObject = dc);
          Menu(Main, "mMenuDiagnostics");
          Form save = WaitForm("SaveDiagnosticDataForm");
+         // With no folder OK asks for one, and the dialog stays open for it.
+         ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = "");
+         Click(save, "okButton");
+         StringAssert.Contains("folder", ClientHarness.CloseMessageBox());
+         Assert.IsTrue(ClientHarness.Ui(() => save.Visible));
          ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = folder);
          Click(save, "okButton");
          Form downloads = WaitForm("FormDownloadManager");

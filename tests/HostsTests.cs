@@ -414,7 +414,14 @@ namespace VpxClient.Tests
       [Test]
       public void J63_NewResourcePool()
       {
-         string pool = NewPool("HostsTests-J63");
+         // An empty name is refused with its message, and the dialog stays open for the name.
+         Form dialog = NewPoolDialog("");
+         Assert.AreEqual(Res("vpxClient.ResPoolEditDlg.ResourcePoolName"), ClientHarness.CloseMessageBox());
+         Assert.IsTrue(ClientHarness.Ui(() => dialog.Visible));
+         SetText(dialog, "mTxtName", "HostsTests-J63");
+         Click(dialog, "mBtnOk");
+         string pool = null;
+         ClientHarness.WaitFor(() => (pool = Moid("vim.ResourcePool", "HostsTests-J63")) != null, "the new pool");
          Assert.AreEqual("resgroup-7", Value(pool, "parent").Moid);
          ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J63", "the pool in the tree");
       }

@@ -362,10 +362,6 @@ namespace VpxClient
 
 		private void OnOk(object sender, System.EventArgs e)
 		{
-			// The OK button also carries DialogResult.OK, so the form would close after this
-			// handler. Resetting to None on failure keeps the dialog open.
-			this.DialogResult = DialogResult.OK;
-
          // mCanExit comes from either ResAlloc control's CanExit event; when false, OK is refused
          // silently here.
          if (!ValidateSettings() || !mCanExit)
@@ -389,6 +385,9 @@ namespace VpxClient
 			GetControlsValues(mCPUResAlloc, mCPUResAllocControl);
 			GetControlsValues(mMemoryResAlloc, mMemoryResAllocControl);
 			
+			// The OK button carries no DialogResult: a modal form given a result starts closing at
+			// once, so the result is set only once the checks passed.
+			this.DialogResult = DialogResult.OK;
          this.Close();
 		}
 
@@ -462,7 +461,7 @@ namespace VpxClient
 			this.mBtnOk.AccessibleName = resources.GetString("mBtnOk.AccessibleName");
 			this.mBtnOk.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("mBtnOk.Anchor")));
 			this.mBtnOk.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("mBtnOk.BackgroundImage")));
-			this.mBtnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.mBtnOk.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.mBtnOk.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("mBtnOk.Dock")));
 			this.mBtnOk.Enabled = ((bool)(resources.GetObject("mBtnOk.Enabled")));
 			this.mBtnOk.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("mBtnOk.FlatStyle")));

@@ -244,7 +244,7 @@ namespace VpxClient.Admin
          this.okButton.AccessibleName = resources.GetString("okButton.AccessibleName");
          this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("okButton.Anchor")));
          this.okButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("okButton.BackgroundImage")));
-         this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+         this.okButton.DialogResult = System.Windows.Forms.DialogResult.None;
          this.okButton.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("okButton.Dock")));
          this.okButton.Enabled = ((bool)(resources.GetObject("okButton.Enabled")));
          this.okButton.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("okButton.FlatStyle")));
@@ -561,8 +561,8 @@ namespace VpxClient.Admin
          // Something has to be selected.
          if (!mIncludeVcLog && (mSelectedHosts.Count == 0))
          {
-            // The OK button has DialogResult.OK, which would close the form. Resetting it to None
-            // keeps the dialog open so the user can correct the selection.
+            // The OK button carries no DialogResult (a modal form given a result starts closing
+            // at once), so the dialog stays open for the user to correct the selection.
             this.DialogResult = DialogResult.None;
             Dialogs.ShowWarning(Resource.GetString("Admin.SaveDiagnosticDataForm.NoSelections"), this.Text, MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
             return;
@@ -584,6 +584,7 @@ namespace VpxClient.Admin
          // Remembered only after every check passes, so an empty or missing folder never becomes
          // the next default.
          mLastGoodPath = mSelectedPath;
+         this.DialogResult = DialogResult.OK;
       }
 
       /// <summary>

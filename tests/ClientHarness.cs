@@ -347,7 +347,7 @@ namespace VpxClient.Tests
 
       /// <summary>
       /// Right-clicks the object's node in the inventory tree and, once the item of the menu shown is
-      /// enabled, clicks it without waiting (it may open a dialog).
+      /// visible and enabled, clicks it without waiting (it may open a dialog).
       /// </summary>
       public static void MenuOf(string item, string suid)
       {
@@ -357,13 +357,13 @@ namespace VpxClient.Tests
             WaitFor(() => (node = Globals.TheNavView.GetNode(suid)) != null, suid + " in the tree");
             ContextMenu menu = (ContextMenu)ContextMenu(node);
             MenuItem mi = Field<MenuItem>(menu.SourceControl, item);
-            if (Ui(() => mi.Enabled))
+            if (Ui(() => mi.Visible && mi.Enabled))
             {
                UiPost(mi.PerformClick);
                return;
             }
             if (DateTime.Now > end)
-               NUnit.Framework.Assert.Fail(item + " stays disabled");
+               NUnit.Framework.Assert.Fail(item + " stays hidden or disabled");
          }
       }
 

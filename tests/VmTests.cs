@@ -22,7 +22,7 @@ namespace VpxClient.Tests
 
       /// <summary>
       /// Right-clicks the machine (or template) in the inventory tree and, once the item of the menu
-      /// shown is enabled, clicks it without waiting (it may open a dialog).
+      /// shown is visible and enabled, clicks it without waiting (it may open a dialog).
       /// </summary>
       static void Menu(string item, string moid)
       {

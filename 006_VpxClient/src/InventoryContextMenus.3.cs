@@ -257,7 +257,7 @@ namespace VpxClient
             mDatastoreProps.Enabled = false;
          }
          else if (mo is Vmomi.Datacenter) {
-            miDatastoreBrowse.Visible = false;
+            miDatastoreBrowse.Visible = Helper.CheckPrivilegeOnEntity( (Vmomi.ManagedEntity) mo,VmomiSupport.PrivilegeIds.Datastore.Browse);
             // The &= keeps rename off when accessibility already ruled it out; the privilege can
             // only narrow it.
             mDatastoreRename.Enabled &= Helper.CheckPrivilegeOnEntity( (Vmomi.ManagedEntity) mo,VmomiSupport.PrivilegeIds.Datastore.Rename);

@@ -316,6 +316,33 @@ namespace VpxClient.Tests
          Menu(menus, item);
       }
 
+      /// <summary>Presses the key in the control that has the keyboard focus, without waiting (it may open a message box).</summary>
+      static void Key(Keys key)
+      {
+         Func<Control, Control> focused = null;
+         focused = c => c.Focused ? c : c.Controls.Cast<Control>().Select(focused).FirstOrDefault(f => f != null);
+         Control target = ClientHarness.Ui(() => focused(Main));
+         Assert.IsNotNull(target, "a control with the keyboard focus for " + key);
+         object[] down = ClientHarness.Ui(() => new object[] { Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero) });
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, down));
+         ClientHarness.Ui(() => 0);
+      }
+
+      /// <summary>Right-clicks the row as the mouse does and, while the menu shown is open, clicks its item as the mouse does.</summary>
+      static void RowMenu(ListView list, ListViewItem row, string item)
+      {
+         string text = ClientHarness.Ui(() => ((MenuItem)Field(new InventoryContextMenus(new ArrayList()), item)).Text);
+         object[] up = ClientHarness.Ui(() => new object[] { Message.Create(list.Handle, 0x205, IntPtr.Zero, (IntPtr)(((row.Bounds.Top + row.Bounds.Height / 2) << 16) | (row.Bounds.Left + 5))) });
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, up));
+         Control popup = null;
+         ClientHarness.WaitFor(() => (popup = ClientHarness.OpenMenu()) != null, "the menu of " + row.Text);
+         ClientHarness.Ui(() =>
+         {
+            popup.Hide();
+            Field<Menu>(popup, "menu").MenuItems.Cast<MenuItem>().First(mi => mi.Text == text).PerformClick();
+         });
+      }
+
       [Test]
       public void J75_ARoleIsClonedRenamedAndDeletedFromTheRolesTab()
       {
@@ -324,15 +351,17 @@ namespace VpxClient.Tests
          // The rename waits, as a user typing does, until the client's roles know the copy.
          ClientHarness.WaitFor(() => Field(list, "mEditor") != null
             && VpxClient.Common.UICommands.Authorization.RoleExists(list.SelectedItems[0].Text), "the copy in the roles list, being renamed");
-         // A name another role has is refused with the list's message, and the edit reopened (F2).
-         ClientHarness.UiPost(() => { ((Control)Field(list, "mEditor")).Text = "Read-Only"; list.FinishPendingInlineEditing(); });
+         // A name another role has is refused with the list's message; F2 reopens the edit, Escape leaves it.
+         ClientHarness.Ui(() => ((Control)Field(list, "mEditor")).Text = "Read-Only");
+         Key(Keys.Enter);
          Assert.AreEqual("A role with this name already exists.", Answer("OK"));
-         ClientHarness.Ui(() => list.DoProcessKey(Keys.F2));
-         ClientHarness.Ui(() =>
-         {
-            ((Control)Field(list, "mEditor")).Text = "Operator";
-            list.FinishPendingInlineEditing();
-         });
+         Key(Keys.F2);
+         Assert.IsNotNull(ClientHarness.Ui(() => Field(list, "mEditor")), "the edit reopened by F2");
+         Key(Keys.Escape);
+         // The row's menu renames it.
+         RowMenu(list, ClientHarness.Ui(() => list.SelectedItems[0]), "miRoleRename");
+         ClientHarness.Ui(() => ((Control)Field(list, "mEditor")).Text = "Operator");
+         Key(Keys.Enter);
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
          StringAssert.Contains("<name>Operator</name>", Text("AuthorizationManager", "roleList"));

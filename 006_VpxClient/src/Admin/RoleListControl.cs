@@ -93,9 +93,10 @@ namespace VpxClient.Admin
          if (array != null)
          {
             InventoryContextMenus contextMenus = new InventoryContextMenus(array);
-            contextMenus.ShowRoleMenu( pt );
-            // Each call builds a new menu object, so this handler is attached once per menu shown.
+            // Each call builds a new menu object, so this handler is attached once per menu shown;
+            // it is attached before the menu shows, as the menu may be clicked while Show runs.
             contextMenus.RoleRename.Click += new System.EventHandler(OnRename);
+            contextMenus.ShowRoleMenu( pt );
          }
       }
 

@@ -948,6 +948,10 @@ namespace EvteTo.CustomControls
 			{
 				e.Handled = true;
 				FinishPendingInlineEditing();
+				// The editor that had the focus is gone: the list takes it back, so its keys (F2)
+				// work again; an edit a message let begin keeps it.
+				if (mEditor == null)
+					Focus();
 			}
 		}
 

@@ -409,7 +409,11 @@ namespace VpxClient.Tests
          List<string> boxes = CloseBoxes();
          Assert.IsNotEmpty(boxes);
          StringAssert.Contains("licence server", boxes[0]);
-         Assert.IsInstanceOf<VpxClient.Admin.LicenseView>(ClientHarness.Ui(() => Main.GetActiveAdminView()));
+         // One box per refused query (the server's features, the host pane's two feature lists), not one per activation.
+         Assert.LessOrEqual(boxes.Count, 3);
+         VpxClient.Admin.LicenseView view = (VpxClient.Admin.LicenseView)ClientHarness.Ui(() => Main.GetActiveAdminView());
+         ListView hosts = ((VpxClient.Admin.HostLicenseView)Field(view, "mHostLicenseView")).ListView.List;
+         ClientHarness.WaitFor(() => hosts.FindItemWithText("host1") != null && hosts.FindItemWithText("host2") != null, "the hosts in the host pane");
       }
 
       [Test]

@@ -7,7 +7,7 @@ namespace VpxClient.Admin
 {
    /// <summary>
    /// The Administration view of the main window. It holds the AdminPropView with the roles,
-   /// sessions, licenses and system logs tabs, and signals OnViewActivated each time it is shown.
+   /// sessions, licenses and system logs tabs.
    /// </summary>
    public class AdminView : ViewEx
    {
@@ -16,7 +16,8 @@ namespace VpxClient.Admin
       #endregion
 
       /// <summary>
-      /// Raised after the view is shown; the license view refreshes on it.
+      /// The license view subscribes to it, but it is not raised: the prop view already activates
+      /// the tab shown, and a raise would activate (and query) the license view while hidden.
       /// </summary>
       public event VirtualInfrastructure.SignalRecipient OnViewActivated;
 
@@ -51,10 +52,6 @@ namespace VpxClient.Admin
       {
          base.ViewActivated();
          mPropView.ViewActivated();
-         if (OnViewActivated != null)
-         {
-            OnViewActivated();
-         }
       }
 
       public override ArrayList GetCurrSelectionObject(bool ignoreFocus)

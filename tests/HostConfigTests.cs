@@ -405,8 +405,15 @@ namespace VpxClient.Tests
       public void LicensedFeaturesReachTheLicenceSourceAndShowItsRefusal()
       {
          List<string> boxes = new List<string>();
-         Page("HostConfig.HostConfig.LicFeatures", boxes);
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.LicFeatures", boxes);
          Assert.That(boxes, Has.Some.Contains("127.0.0.1"));
+         // The refusal does not keep the page from showing the source the usage names.
+         ClientHarness.WaitFor(() => Texts(page).Contains("127.0.0.1 (not available)"), "the licence source on the page");
+         // An empty licence server is refused with a message, and the dialog stays open.
+         Form form = Dialog(page, "mEditSourceLink", "FormSetLicenseSource");
+         ClientHarness.Ui(() => ((Control)Field(form, "mLicenseServer")).Text = "");
+         Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("HostConfig.LicensedFeatures.LicenseServerBadFormat"), Ok(form));
+         ClientHarness.Ui(() => ((Button)form.CancelButton).PerformClick());
       }
 
       [Test]

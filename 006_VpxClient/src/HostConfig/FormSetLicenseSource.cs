@@ -145,9 +145,6 @@ namespace VpxClient.HostConfig
          // Check license server name    
          if (mUseLicenseServerRadio.Checked)
          {
-            if (0 == mLicenseServer.Text.Length)
-               return false;
-
             try 
             {
                // We need to distinguish fake license  server from legal name w/o user
@@ -156,7 +153,8 @@ namespace VpxClient.HostConfig
                string[] segment = licenseServer.Split('@');
                int val = Convert.ToInt32 (segment[0]);
 
-               if (val <= 0)
+               // An empty address would read as the default port alone: it gets the same message.
+               if (val <= 0 || 0 == mLicenseServer.Text.Length)
                {
                   Dialogs.ShowError (Resource.GetString ("HostConfig.LicensedFeatures.LicenseServerBadFormat"));
                   mLicenseServer.Focus ();

@@ -406,7 +406,16 @@ namespace VpxClient.HostConfig
 					// Query the license manager for source availability.  The result is typically completely different from
 					// the current state list, reflecting what the host "could" be licensed for.  For example, an unlicensed
 					// host that is managed by VC may show ESX Standard is available eventhough the EVAL license is in use.
-					infoAry = mLicMgr.QuerySourceAvailability(mManagedObject as HostSystem);
+					// A refused query is shown, and the page is still filled from the usage read
+					// above; with no availability the edit links stay off.
+					try
+					{
+						infoAry = mLicMgr.QuerySourceAvailability(mManagedObject as HostSystem);
+					}
+					catch (Exception x)
+					{
+						Dialogs.ShowException (x);
+					}
 				}
 
                 // Build 62930 (RTM 2.5) license keys that are not installed in vc will still show up in query source availability.

@@ -492,7 +492,17 @@ namespace VpxClient.Tests
          Form settings = WaitForm("Form");
          Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
-         ClientHarness.Ui(() => ((Control)Field(settings, "mPageSize")).Text = "250");
+         // A page size out of range is refused once as the box is left, and the box gets the focus back.
+         Control pageSize = (Control)Field(settings, "mPageSize");
+         ClientHarness.Ui(() => { pageSize.Focus(); pageSize.Text = "99999"; });
+         Control consoles = (Control)Field(settings, "mNumConsolesLimit");
+         object[] down = ClientHarness.Ui(() => new object[] { Message.Create(consoles.Handle, 0x201, (IntPtr)1, (IntPtr)((5 << 16) | 5)) });
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(consoles, down));
+         StringAssert.Contains("between 10 and 1000", ClientHarness.CloseMessageBox());
+         Thread.Sleep(1000);
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "the message again");
+         Assert.IsTrue(ClientHarness.Ui(() => pageSize.Focused));
+         ClientHarness.Ui(() => pageSize.Text = "250");
          Click(settings, "mBtnOk");
          string size = null;
          ClientHarness.WaitFor(() => { VpxClient.Common.Util.Helper.RegKey.GetPreferencesProp(VpxClient.Common.Util.Helper.TasksEventsPageSizeKey, ref size); return size == "250"; }, "the page size saved");

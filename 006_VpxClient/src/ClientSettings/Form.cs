@@ -605,7 +605,9 @@ namespace VpxClient.ClientSettings
             }
 
             VpxClient.Common.Util.Dialogs.ShowError(msg);
-            editCtrl.Focus();
+            // The check runs while the focus is leaving the box: the focus is put back only once
+            // that move is over, as a move back in its midst makes the box leave and check again.
+            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
          }
       }
 

@@ -149,6 +149,9 @@ namespace VpxClient.Tests
       [Test]
       public void J05_AVirtualMachinesSummaryShowsItsHostAndPowerState()
       {
+         // A machine's property view, left for a host and shown again for another machine.
+         Select("vm2");
+         Select("host1");
          Select("vm1");
          PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
          ClientHarness.Click(ClientHarness.Ui(() => prop.ContainedView.Buttons.Find(b => b.Text == Resource.GetString("VMPropView.AddTab.Summary"))));

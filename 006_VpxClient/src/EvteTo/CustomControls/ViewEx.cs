@@ -309,8 +309,12 @@ namespace EvteTo.CustomControls
 					b.State = b.ViewIDs[0].ViewID == view.ViewID ? ButtonState.Activated : ButtonState.Normal;
 			if (mActiveView == view)
 			{
-				// The tab may have been hidden from outside (PropView hides the tab of the view it leaves).
+				// The tab may have been hidden from outside (PropView hides the tab of the view it leaves);
+				// shown again, it is activated again, so an object given to it while hidden is loaded.
+				bool hidden = !view.Visible;
 				view.Visible = true;
+				if (hidden)
+					view.ViewActivated();
 				return;
 			}
 			foreach (ViewEx v in mViews)

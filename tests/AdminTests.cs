@@ -152,7 +152,23 @@ namespace VpxClient.Tests
          Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
          VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
          TreeNode node = Node(dc);
-         Call(Globals.TheNavView, "tree_AfterLabelEdit", Field(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(node, "DC-J07"));
+         string name = ClientHarness.Ui(() => node.Text);
+         // Names typed in the node's edit box: a sibling's, which the server refuses, then a new one.
+         foreach (string label in new[] { "Datacenter1", "DC-J07" })
+         {
+            ClientHarness.Ui(() =>
+            {
+               node.BeginEdit();
+               ((TextBox)Field(node.TreeView, "edit_text_box")).Text = label;
+               node.EndEdit(false);
+            });
+            if (label == "Datacenter1")
+            {
+               Assert.AreEqual("The name 'Datacenter1' already exists.", ClientHarness.CloseMessageBox());
+               ClientHarness.WaitFor(() => node.Text == name, "the refused name undone in the tree");
+               Assert.AreEqual(name, Text(dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), "name"));
+            }
+         }
          ClientHarness.WaitFor(() => node.Text == "DC-J07", "the renamed node");
          Assert.AreEqual("DC-J07", Text(dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), "name"));
 
@@ -161,24 +177,6 @@ namespace VpxClient.Tests
          StringAssert.Contains("DC-J07", Answer("Yes"));
          ClientHarness.WaitFor(() => Node(dc) == null && node.TreeView == null, "the datacenter to leave the tree");
          Assert.IsFalse(Children("group-d1").Contains(dc.Suid));
-      }
-
-      [Test]
-      public void RenamingToASiblingsNameIsRefusedByTheServerAndTheFaultShown()
-      {
-         Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
-         VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
-         string moid = dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), name = Text(moid, "name");
-         try
-         {
-            Call(Globals.TheNavView, "tree_AfterLabelEdit", Field(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(Node(dc), "Datacenter1"));
-            Assert.AreEqual("The name 'Datacenter1' already exists.", ClientHarness.CloseMessageBox());
-            Assert.AreEqual(name, Text(moid, "name"));
-         }
-         finally
-         {
-            ((Vmomi.ManagedEntity)dc).Destroy();
-         }
       }
 
       [Test]

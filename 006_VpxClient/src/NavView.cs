@@ -2060,13 +2060,15 @@ namespace VpxClient
         {
             try
             {
-                if ( info.State_ == Vmomi.TaskInfo.State.Success )
+                if ( info.State_ == Vmomi.TaskInfo.State.Success || info.State_ == Vmomi.TaskInfo.State.Error )
                 {
                     TreeNode node = GetNode(
                         Globals.Vmomi.InventoryData.GetNodeFromObject(info.Entity));
                     if ( node != null )
                     {
-                        node.Text = info.EntityName;
+                        // A refused name gives way to the name the object still has.
+                        node.Text = ( info.State_ == Vmomi.TaskInfo.State.Success ) ?
+                            info.EntityName : Globals.Vmomi.InventoryData.GetObjectName(info.Entity);
                     }
                 }
             }

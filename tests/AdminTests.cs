@@ -130,19 +130,22 @@ namespace VpxClient.Tests
          Assert.AreEqual(ClientHarness.Server.Port, port);
          Core.ClientVersion = "3";
          Core.ClientDownloadUrl = "http://*:1/client/setup.exe";
+         // As in a command-line start, the "Connecting..." window is the main form.
+         FormAutoUpgrade connecting = ClientHarness.Ui(() => new FormAutoUpgrade(null));
+         typeof(VpxMain).GetField("mUpgradeForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, connecting);
+         ClientHarness.Ui(() => { app.MainForm = connecting; connecting.Show(); });
          try
          {
-            bool? goOn = null;
-            ClientHarness.UiPost(() => goOn = app.CheckClientVersion(ref port));
+            ClientHarness.UiPost(app.ConnectToServer);
             Form notice = WaitForm("FormUpgradingNotification");
             Assert.AreEqual("http://127.0.0.1:1/client/setup.exe", ClientHarness.Ui(() => Field(notice, "mDownloadUrl")));
             ClientHarness.Ui(notice.Close);
-            ClientHarness.WaitFor(() => goOn == false, "the check to stop the login");
+            ClientHarness.WaitFor(() => login.Visible && !connecting.Visible, "the login form instead of the connecting window");
          }
          finally
          {
             Core.ClientVersion = null;
-            ClientHarness.Ui(login.Dispose);
+            ClientHarness.Ui(() => { app.MainForm = null; login.Dispose(); connecting.Dispose(); });
          }
       }
 

@@ -276,6 +276,12 @@ namespace VpxClient
                 Vmomi.Directory.Instance.RetrieveServiceInstance(mCnxSpec);
                 mConnectForm.WaitStatus(mTxtAuth);
             }
+            else if (MainForm == mUpgradeForm)
+            {
+                // A command-line start shows its "Connecting..." window as the main form: back to
+                // the login form, as after a failed upgrade.
+                ReturnConnect();
+            }
             else
             {
                 mConnectForm.Close();

@@ -163,6 +163,11 @@ namespace VpxClient.Tests
          object general = Field(editor, "mGeneralControl");
          ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDasCheckBox")).Checked = true);
          SetText(general, "mClusterNameTextBox", "HostsTests-J15b");
+         // The Rules page of DRS: Add... opens the rule editor, closed with Cancel.
+         TreeNode rules = (TreeNode)Field(editor, "mNodeClusterDrsRules");
+         ClientHarness.Ui(() => rules.TreeView.SelectedNode = rules);
+         Click(rules.Tag, "mButtonAdd");
+         Click(WaitForm("ClusterDrsRuleEditControl"), "mButtonCancel");
          Click(editor, "mButtonOK");
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));

@@ -9,14 +9,17 @@ classes' InitializeComponent; the children of each container are stacked top to 
 shares its row with its input, buttons share a row; a long column wraps), sized by control type;
 containers are sized to their content; Dock stays as the code sets it (a Splitter and its siblings
 get one). Texts come from the control names, leaving out product and company names. Images are
-left out (the casts take null). The run ends with a check that no sibling controls overlap.
+left out (the casts take null), but for an ErrorProvider's icon, a red disc. The run ends with a
+check that no sibling controls overlap.
 
 Run:  python3 tools/resxgen/resxgen.py [--dump keys.tsv]
 (--dump writes "manifest, key, cast, control type" lines and "manifest, @prefix, type" lines for
  the ApplyResources targets, for a load test.)
 """
+import base64
 import hashlib
 import re
+import struct
 import sys
 from pathlib import Path
 from xml.sax.saxutils import escape
@@ -457,6 +460,8 @@ SIZES_FIXED = {'AutoScaleBaseSize': '5, 13', 'ImageSize': '16, 16', 'ItemSize': 
 def value(u, n, prop, cast):
     """(text, type) for one key; type None means a string; None means leave the key out."""
     t = cast.rpartition('.')[2]
+    if t == 'Icon' and n.typ == 'ErrorProvider':      # its icon is drawn and may not be null
+        return ERROR_ICON, DR % t
     if t in NULLABLE:
         return None
     if t == 'ListViewItem':       # Items.AddRange throws on null
@@ -628,12 +633,32 @@ def resx(u):
         if v is None:
             continue
         typ = ' type="%s"' % v[1] if v[1] else ' mimetype="%s"' % BINARY if v[0] is LIST_ITEM else ''
+        if v[0] is ERROR_ICON:
+            typ += ' mimetype="%s"' % BYTES
         lines[key] = '  <data name="%s"%s><value>%s</value></data>' % (escape(key, {'"': '&quot;'}), typ,
                                                                      escape(v[0]))
     return lines, overlaps(nodes['$this']), ks
 
 
 BINARY = 'application/x-microsoft.net.object.binary.base64'
+BYTES = 'application/x-microsoft.net.object.bytearray.base64'
+
+
+def error_icon():
+    """A 16x16 icon file of a red disc, 4 bits a pixel: colour 1 inside, a see-through mask outside."""
+    inside = [[(x - 7.5) ** 2 + (y - 7.5) ** 2 < 56 for x in range(16)] for y in range(16)]
+    pixels = b''.join(bytes(0x11 * a & 0xF0 | b for a, b in zip(row[::2], row[1::2])) for row in inside[::-1])
+    mask = b''.join(sum((not p) << 15 - x for x, p in enumerate(row)).to_bytes(2, 'big') + b'\0\0'
+                    for row in inside[::-1])
+    palette = bytes(4) + bytes((0, 0, 0xC0, 0)) + bytes(56)
+    image = struct.pack('<IiiHHIIiiII', 40, 16, 32, 1, 4, 0, len(pixels + mask), 0, 0, 16, 0)
+    image += palette + pixels + mask
+    return base64.b64encode(struct.pack('<HHH', 0, 1, 1) + struct.pack('<BBBBHHII', 16, 16, 16, 0, 1, 4,
+                                                                        len(image), 22) + image).decode()
+
+
+ERROR_ICON = error_icon()
+
 # new ListViewItem("") as Mono's BinaryFormatter writes it
 LIST_ITEM = ''.join('''
 AAEAAAD/////AQAAAAAAAAAMAgAAAFdTeXN0ZW0uV2luZG93cy5Gb3JtcywgVmVyc2lvbj00LjAuMC4wLCBDdWx0dXJlPW5ldXRy

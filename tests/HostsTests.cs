@@ -202,8 +202,10 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.ClusterComputeResource:" + cluster));
          PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
          ClientHarness.WaitFor(() => prop.ContainedView != null && prop.ContainedView.ManagedObject == mo, "the cluster's views");
-         string tab = Res("ClusterPropView.AddTab.Migrations");
-         ClientHarness.Click(ClientHarness.Ui(() => prop.ContainedView.Buttons.Find(b => b.Text == tab)));
+         // The Summary's Recommendations link opens the Migrations tab.
+         LinkLabel link = null;
+         ClientHarness.WaitFor(() => (link = (LinkLabel)prop.ContainedView.GetActiveView().Controls.Find("mLinkLabelRecommendations", true)[0]).LinkArea.Length > 0, "the Recommendations link");
+         ClientHarness.Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
          object view = null;
          ClientHarness.WaitFor(() => (view = prop.ContainedView.GetActiveView()) is VpxClient.Cluster.Migration.MigrationView, "the Migrations tab");
          ListView list = (ListView)Field(Field(view, "mRecommendationsView"), "mRecommendationsList");

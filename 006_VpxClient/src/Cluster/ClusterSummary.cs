@@ -1746,7 +1746,7 @@ namespace VpxClient.Cluster
 
 		private void mLinkLabelRecommendations_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			((ViewData) this.Parent).SetActiveView(EvteTo.CustomControls.ViewID.DrsRecommendation); 
+			((ViewData) this.Parent).SetActiveView(EvteTo.CustomControls.ViewID.MIGRATION_VIEW); 
 		}
 
         private void cNode_InventoryTreeNodeChanged(InventoryTreeNode node)

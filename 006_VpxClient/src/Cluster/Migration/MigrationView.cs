@@ -11,7 +11,7 @@ namespace VpxClient.Cluster.Migration
 	/// The Migrations tab of a cluster (shown while DRS is on): the cluster's current DRS
 	/// recommendations, which the user can apply, above the history of the migrations DRS made.
 	/// Both lists follow the cluster's drsRecommendation and migrationHistory properties. The
-	/// recommendations view carries ViewID.DrsRecommendation, so the summary's link can show it.
+	/// summary's Recommendations link shows this tab.
 	/// </summary>
 	public class MigrationView : ViewData
 	{

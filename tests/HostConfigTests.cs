@@ -187,9 +187,10 @@ namespace VpxClient.Tests
 
       /// <summary>
       /// Adds storage through the Storage page's Add Storage wizard (up to its close or a message box),
-      /// an NFS folder or, with vmfs, a datastore on the first free disk; returns the page.
+      /// an NFS folder or, with vmfs, a datastore on the first free disk; returns the page. The rows
+      /// of its summary page go to summary.
       /// </summary>
-      static HostConfig.HostConfigPage AddStorage(string name, bool vmfs = false)
+      static HostConfig.HostConfigPage AddStorage(string name, bool vmfs = false, List<string> summary = null)
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StorageSCSISANNFS");
          Form wizard = Dialog(page, "mAddLinkButton", "AddDatastoreWizard");
@@ -211,8 +212,11 @@ namespace VpxClient.Tests
                {
                   ((Control)Field(now, "mTextServerName")).Text = "nas.example.test";
                   ((Control)Field(now, "mTextFolder")).Text = "/export/" + name;
-                  ((Control)Field(now, "mTextVolumeLabel")).Text = name;
+                  ((Control)Field(now, "mTextVolumeLabel")).Text = name + "-label";
+                  ((Control)Field(now, "mTextDatastoreName")).Text = name;
                });
+            else if (now is TocWizard.TocSummaryPage && summary != null)
+               summary.AddRange(ClientHarness.Ui(() => ((ListView)Field(now, "mSummaryList")).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToList()));
             ClientHarness.WaitFor(() => box() || ((Button)Field(wizard, "btnNext")).Enabled, "Next on " + now.GetType().Name);
             ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
             ClientHarness.WaitFor(() => !wizard.Visible || box() || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != now, "the next page");
@@ -301,7 +305,9 @@ namespace VpxClient.Tests
       [Test]
       public void AddStorageMakesAVmfsDatastoreOnAFreeDisk()
       {
-         HostConfig.HostConfigPage page = AddStorage("hc-vmfs", true);
+         List<string> summary = new List<string>();
+         HostConfig.HostConfigPage page = AddStorage("hc-vmfs", true, summary);
+         Assert.Contains(VpxClient.Common.Localization.Resource.GetString("AddDatastoreWizard.Summary.DiskLUN") + " vmhba0:1:0", summary);
          Until(() => Datastore("hc-vmfs") != null, "the datastore");
          ClientHarness.WaitFor(() => ((DatastoreView)Field(page, "mDatastoreView")).List.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-vmfs"), "the datastore listed");
       }

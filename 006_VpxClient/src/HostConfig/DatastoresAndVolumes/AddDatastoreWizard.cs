@@ -558,7 +558,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 						// here and ends up in the catch.
 						nas.RemoteHost = this.NFSServerName.Trim();
 						nas.RemotePath = this.NFSFolder.Trim();
-						nas.LocalPath = this.VolumeName.Trim();
+						nas.LocalPath = this.DatastoreName.Trim();
 
 						string flag = "";
 						if (this.mMountReadOnly)

@@ -90,7 +90,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 		public override void AddSummaryItems(ListView list)
 		{
 			mSummaryOption = Resource.GetString("AddDatastoreWizard.Summary.DiskLUN");
-			mSummaryValue = "Selected Disk";
+			mSummaryValue = mParent.ScsiDisk.CanonicalName;
 			base.AddSummaryItems (list);
 		}
 

@@ -452,6 +452,15 @@ namespace VpxClient.Tests
             Form form = Dialog(page, "mPropertiesLinkButton", "FormVMStartupShutdown");
             ComboBox action = ClientHarness.Ui(() => (ComboBox)Field(form, "mDefaultShutdownAction"));
             Assert.AreEqual(1 - index, ClientHarness.Ui(() => action.SelectedIndex), "the host's stop action shown");
+            // The startup order lists vm1; Edit... on a category row edits nothing.
+            ListViewEx order = ClientHarness.Ui(() => ((HostConfig.VMStartupShutdownList)Field(form, "mStartupOrderList")).List);
+            Assert.IsTrue(ClientHarness.Ui(() => order.Items.Cast<ListViewItem>().Any(i => order.GetItemTag(i) is Vmomi.Host.AutoStartManager.AutoPowerInfo)), "vm1 in the startup order");
+            ClientHarness.Ui(() =>
+            {
+               ((CheckBox)Field(form, "mAutoStartStopCheckBox")).Checked = true;
+               order.Items[0].Selected = true;
+               ((Button)Field(form, "mEditButton")).PerformClick();
+            });
             ClientHarness.Ui(() => action.SelectedIndex = index);
             Assert.IsNull(Ok(form));
             Until(() => Text("autoStartManager-6", "config.defaults.stopAction") == (index == 0 ? "guestShutdown" : "powerOff"), "the stop action");

@@ -929,6 +929,10 @@ namespace VpxClient.HostConfig {
 
         private void mEditButton_Click(object sender, EventArgs e) {
             ListViewItem selectedItem = this.mStartupOrderList.List.SelectedItems[0];
+            // A category row has no machine settings to edit.
+            if (!(mStartupOrderList.List.GetItemTag(selectedItem) is AutoStartManager.AutoPowerInfo)) {
+                return;
+            }
             // The default delays are passed so that the per-machine dialog has them available.
             FormVMAutostartSettings vmSettingsDialog = new FormVMAutostartSettings((int)mAutoStartCfg.Defaults.StartDelay, (int)mAutoStartCfg.Defaults.StopDelay);
             AutoStartManager.AutoPowerInfo oldInfo = mStartupOrderList.List.GetItemTag(selectedItem) as AutoStartManager.AutoPowerInfo;

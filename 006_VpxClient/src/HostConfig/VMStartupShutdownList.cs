@@ -294,6 +294,11 @@ namespace VpxClient.HostConfig
 			mList.AddTextSubItem(item, "", 4, "");
 			mList.AddTextSubItem(item, "", 5, "");
             UpdateSubItems(item);
+            // The row goes below the last row of its category.
+            int index = itemCat.Index + 1;
+            while (index < mList.Items.Count && mList.GetParentItem(mList.Items[index]) == itemCat)
+                index++;
+            mList.Items.Insert(index, item);
             mList.SetParentItem(item, itemCat, true);
 			return item;
 		}

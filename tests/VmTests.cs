@@ -215,7 +215,17 @@ namespace VpxClient.Tests
                item.Selected = item.Text == "Hard Disk";
             // Disk type, capacity, advanced options, summary: the defaults, then Finish.
             for (int page = 0; page < 5; page++)
+            {
                Field<Button>(wz, "btnNext").PerformClick();
+               if (page == 1)
+               {
+                  // The capacity page: its number box shows the size clear of its arrows.
+                  Control box = Field<Control>(Field<Control>(WzPage(wz), "mDiskCapControl"), "nudex");
+                  foreach (Control arrows in box.Controls)
+                     if (!(arrows is TextBox))
+                        Assert.Greater(arrows.Left, TextRenderer.MeasureText(box.Text, box.Font).Width, "the arrows beside " + box.Text);
+               }
+            }
          });
          ClientHarness.WaitFor(() => Field<ListViewEx>(form, "mListViewHardware").Items.Count == 8 && Field<ListViewEx>(form, "mListViewHardware").Items[7].Text == "New Hard Disk(adding)", "the new disk in the editor");
          Click(form, "btnOK");

@@ -490,6 +490,8 @@ def value(u, n, prop, cast):
         return '0, %d' % len(string_value(u, n, 'Text')), WF % t
     if t == 'RightToLeft' and n.name == '$this':
         return 'No', WF % t
+    if t == 'LeftRightAlignment' and prop == 'UpDownAlign':     # on the left, Mono lays the digits under it
+        return 'Right', WF % t
     if t == 'DockStyle':
         return n.dock or 'None', WF % t
     if t == 'ScrollBars' and multiline(n):

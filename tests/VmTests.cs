@@ -111,11 +111,17 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J45ConsoleTabConnectsToTheMachine()
+      public void J45ConsoleTabConnectsToTheMachineAndTakesCtrlAltDelFromItsMenu()
       {
-         int before = Events().Count;
-         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Console));
-         ClientHarness.WaitFor(() => Events().Count > before && Events()[Events().Count - 1].Contains("console of vm2"), "the console's connect event");
+         MKSview mks = Field<MKSview>(ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Console)), "m_MKS");
+         ClientHarness.WaitFor(() => mks.MksConnected, "the console's session");
+         Menu("miVmAltCtrlDel", "vm-21");
+         QuickMksAxLib.QuickMksAxCtl control = Field<QuickMksAxLib.QuickMksAxCtl>(Field<object>(mks, "mQuickMks"), "ocx");
+         ClientHarness.WaitFor(() => control.CADsSent == 1, "Ctrl-Alt-Del at the machine's console");
+         ViewEx tab = ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.TasksAndEvents));
+         ClientHarness.Ui(() => tab.SetActiveView(ViewID.EventView));
+         ListView events = Field<ListView>(Field<object>(tab, "m_eventView"), "mEventList");
+         ClientHarness.WaitFor(() => events.FindItemWithText("A user opened the console of vm2.") != null, "the console's event among the machine's events");
       }
 
       [Test]

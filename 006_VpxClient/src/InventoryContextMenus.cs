@@ -334,7 +334,8 @@ namespace VpxClient
             set { mDatastoreSystem = value; }
         }
         /// <summary>
-        /// This only stores and returns the flag; nothing shown in this class reads it.
+        /// Set when the menu is shown over a machine's console: the console item goes and
+        /// Ctrl-Alt-Del can be sent.
         /// </summary>
         public bool IsHostedInConsole
         {

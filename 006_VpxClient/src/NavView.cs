@@ -2328,6 +2328,8 @@ namespace VpxClient
                         else
                         {
                             contextMenu.VmRename.Click += new EventHandler(OnRename);
+                            // Over the machine's Console tab the menu sends Ctrl-Alt-Del to that console.
+                            contextMenu.IsHostedInConsole = Globals.TheApp.GetActivePropView() is ConsoleView;
                         }
                         contextMenu.ShowVmMenu(pt, true);
                         break;

@@ -1,7 +1,7 @@
 // Stand-in for the native VM console control itself. It keeps the state of a console session
-// (connected or not, the guest screen size, input grab, full screen, the client devices attached
-// to virtual machines), answers from it and reports each change to its event sink. It draws no
-// screen and reaches no device.
+// (connected or not, the guest screen size, input grab, full screen, the Ctrl-Alt-Del sent to the
+// guest, the client devices attached to virtual machines), answers from it and reports each change
+// to its event sink. It draws no screen and reaches no device.
 using System.Collections;
 using System.Threading;
 
@@ -28,6 +28,7 @@ namespace QuickMksAxLib
       private int mScreenHeight;
       private bool mInputGrabbed;
       private bool mFullScreen;
+      private int mCADsSent;
       /// <summary>Local device path -> the device attached through it.</summary>
       private readonly Hashtable mDevices = new Hashtable();
 
@@ -127,9 +128,16 @@ namespace QuickMksAxLib
          mFullScreen = mConnected && fullScreen;
       }
 
-      /// <summary>There is no guest to send the keys to.</summary>
+      /// <summary>How many Ctrl-Alt-Del key sequences went to the guest of an open session.</summary>
+      public int CADsSent { get { return mCADsSent; } }
+
+      /// <summary>The keys go to the guest while a session is open; there is no guest screen to show them.</summary>
       public void SendCAD()
       {
+         if (mConnected)
+         {
+            mCADsSent++;
+         }
       }
 
       /// <summary>There is no window whose focus could be checked.</summary>

@@ -352,6 +352,9 @@ namespace ServerStandIn
             "host", Argument("vim.event.HostEventArgument", "host", host),
             "vm", entity.Type == "vim.VirtualMachine" ? Argument("vim.event.VmEventArgument", "vm", entity) : null,
             "fullFormattedMessage", Val.Str(message),
+            // A user's event carries its text and the entity it is about.
+            "message", type == "vim.event.GeneralUserEvent" ? Val.Str(message) : null,
+            "entity", type == "vim.event.GeneralUserEvent" ? Argument("vim.event.ManagedEntityEventArgument", "entity", entity) : null,
             "template", entity.Type == "vim.VirtualMachine" ? Val.Bool(false) : null);
          MoObject manager = Find("EventManager");
          List<Val> events = new List<Val>(manager.Props.Get("events").Items);

@@ -60,11 +60,13 @@ namespace EvteTo.CustomControls
 		TasksEventsView, TasksEventsViewId, Template, TemplateView, Templates, Thumbnails, Toolbar,
 		Triggered, Undefined, UserGroupsPane_GroupTab, UserGroupsPane_UserTab, VIEWID_ACL,
 		VIEWID_ALARM, VIEWID_EVENT, VIEWID_HOST, VIEWID_MAPS, VIEWID_TASK_EVENT, VIEWID_VM,
-		VIEW_HOSTSANDCLUSTERS, VIRTUALMACHINE, VIRTUAL_MACHINE, VM, VMDetailsConsole, VMView, VMViewId,
+		VIEW_HOSTSANDCLUSTERS, VIRTUALMACHINE, VIRTUAL_MACHINE, VM, VMView, VMViewId,
 		Admin, Licenses, Sessions, SystemLogs,
 		VM_Console, VM_Summary, VM_VIEW, VMs, View0, ViewOne, ViewVms, Virtual, VirtualMachines,
 		// A tree node's view before one is chosen: none, so the property view shows its first tab.
-		DefaultView = None
+		DefaultView = None,
+		// A machine's Console tab, as the context menu's Ctrl-Alt-Del names it.
+		VMDetailsConsole = VM_Console
 	}
 
 	/// <summary>

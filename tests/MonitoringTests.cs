@@ -279,19 +279,20 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J73_AScheduledTaskIsRunEditedAndRemovedFromItsMenu()
+      public void J73_AScheduledTaskIsEditedAndRemovedBeforeItRunsAndAnotherRunFromItsMenu()
       {
          TaskList list = NewScheduledTask("Mon run");
-         Click(RowMenu(list, "Mon run"), "miRunScheduledTask");
-         ClientHarness.WaitFor(() => Scheduled("Mon run", "state") == "success", "the run");
-         lock (Core.Lock)
-            Assert.AreEqual("poweredOn", Core.Find("vm-20").Props.Resolve("runtime.powerState").Text);
          Click(RowMenu(list, "Mon run"), "miScheduledTaskProperties");
          RunWizard(WaitForm("WzChangePowerState"), "Mon run 2");
          ClientHarness.WaitFor(() => Row(list, "Mon run 2") != null && Scheduled("Mon run 2", "entity") == "vm-20", "the edited task");
          Click(RowMenu(list, "Mon run 2"), "miRemoveScheduledTask");
          Answer("Yes");
          ClientHarness.WaitFor(() => Row(list, "Mon run 2") == null && Scheduled("Mon run 2", "entity") == null, "the removed task");
+         list = NewScheduledTask("Mon run");
+         Click(RowMenu(list, "Mon run"), "miRunScheduledTask");
+         WaitState("vm-20", "runtime.powerState", "poweredOn");
+         ClientHarness.WaitFor(() => Scheduled("Mon run", "state") == "success", "the run's outcome");
+         ClientHarness.Ui(() => ((ScheduleTaskItemInfo)Row(list, "Mon run").Tag).TaskInfo.ScheduledTask.Remove());
          ClientHarness.Ui(() => ((Vmomi.VirtualMachine)Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20")).PowerOff());
       }
 

@@ -986,7 +986,8 @@ namespace ServerStandIn
                "scheduler", spec.Get("scheduler"), "action", spec.Get("action"), "notification", spec.Get("notification"),
                "scheduledTask", st.Ref, "entity", entity.Ref, "lastModifiedTime", Val.Time(DateTime.Now), "lastModifiedUser", Val.Str(s.User ?? ""),
                "nextRunTime", next == null ? null : Val.Time(next.Value), "prevRunTime", old == null ? null : old.Get("prevRunTime"),
-               "state", old == null ? Val.Prim("vim.TaskInfo.State", "queued") : old.Get("state"),
+               // A task that waits for its next run is not busy: it reads as the outcome of its last run, success before any.
+               "state", old == null ? Val.Prim("vim.TaskInfo.State", "success") : old.Get("state"),
                "error", old == null ? null : old.Get("error"), "result", old == null ? null : old.Get("result"));
          }
 

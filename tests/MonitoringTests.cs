@@ -200,12 +200,13 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J71_TheMapsTabBuildsTheMapButTheGraphLibraryRefusesItsLicence()
+      public void J71_TheMapsTabBuildsTheMapWithTheHostsCompatibilityButTheGraphLibraryRefusesItsLicence()
       {
          Form1 main = Main;
          Maps.GraphManagerView view = (Maps.GraphManagerView)ClientHarness.Ui(() => main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.Maps));
          AxTomSawyer.AxTSUnicodeGraphEditorControl graph = null;
          ClientHarness.WaitFor(() => (graph = Field<AxTomSawyer.AxTSUnicodeGraphEditorControl>(Field<object>(view, "mCurrentMap"), "mTomSawyerWindow")).mainDisplayGraph.nodeList.GetEnumerator().MoveNext(), "the map's nodes");
+         ClientHarness.WaitFor(() => Field<bool>(Field<object>(view, "mCurrentMap"), "mGotCPUSoftwareInfo"), "the hosts' migration compatibility");
          Assert.IsFalse(ClientHarness.Ui(() => Field<bool>(graph, "mLicensed")));
       }
 

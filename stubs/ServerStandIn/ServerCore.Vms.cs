@@ -47,6 +47,7 @@ namespace ServerStandIn
          && Register("vim.ClusterComputeResource.GetEnvironmentBrowser", (c, s, t, a) => VmsArea.EnvironmentBrowser(c, t))
          && Register("vim.Folder.createVm", (c, s, t, a) => VmsArea.CreateVm(c, s, t, VmsArea.Arg(a, "config"), c.Find(VmsArea.Arg(a, "pool")), c.Find(VmsArea.Arg(a, "host"))))
          && Register("vim.Folder.registerVm", (c, s, t, a) => VmsArea.RegisterVm(c, s, t, Text(a, "path"), Text(a, "name"), Text(a, "asTemplate") == "true", c.Find(VmsArea.Arg(a, "pool")), c.Find(VmsArea.Arg(a, "host"))))
+         && Register("vim.ServiceInstance.queryVMotionCompatibility", (c, s, t, a) => VmsArea.VMotionCompatibility(c, c.Find(VmsArea.Arg(a, "vm")), VmsArea.Arg(a, "host"), VmsArea.Arg(a, "compatibility")))
          && Register("vim.ServiceInstance.validateMigration", (c, s, t, a) => VmsArea.ValidateMigration(c, VmsArea.Arg(a, "vm"), Text(a, "state"), c.Find(VmsArea.Arg(a, "pool")), c.Find(VmsArea.Arg(a, "host"))))
          && Register("vim.EnvironmentBrowser.queryConfigOptionDescriptor", (c, s, t, a) => VmsArea.ConfigOptionDescriptors(c, t))
          && Register("vim.EnvironmentBrowser.queryConfigOption", (c, s, t, a) => VmsArea.ConfigOption(c, Text(a, "key")))
@@ -802,6 +803,35 @@ namespace ServerStandIn
                      "fault", fault.With("msg", Val.Str(fault.Type)), "fullFormattedMessage", Val.Str(fault.Type), "template", Val.Bool(false)));
             }
             return Val.Arr("vim.event.Event[]", events);
+         }
+
+         /// <summary>
+         /// The checks (of those asked for) each host passes for a machine: "cpu" when its processor
+         /// is the model of the machine's own host, "software" when it runs the machine's hardware
+         /// version (a host of the older line runs vmx-03 at the most).
+         /// </summary>
+         internal static Val VMotionCompatibility(ServerCore c, MoObject vm, Val hosts, Val checks)
+         {
+            if (vm == null || vm.Type != "vim.VirtualMachine")
+               throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("vm"));
+            MoObject own = c.Find(vm.Props.Resolve("runtime.host"));
+            Val model = own == null ? null : own.Props.Resolve("summary.hardware.cpuModel");
+            List<Val> found = new List<Val>();
+            foreach (Val h in Items(hosts))
+            {
+               MoObject host = c.Find(h);
+               if (host == null)
+                  throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("host"));
+               Val version = host.Props.Resolve("summary.config.product.version");
+               List<Val> passed = new List<Val>();
+               if (model != null && host.Props.Resolve("summary.hardware.cpuModel") != null && host.Props.Resolve("summary.hardware.cpuModel").Text == model.Text)
+                  passed.Add(Val.Str("cpu"));
+               if (version != null && (!version.Text.StartsWith("2.") || string.CompareOrdinal(vm.Props.Resolve("config.version").Text ?? "", "vmx-03") <= 0))
+                  passed.Add(Val.Str("software"));
+               found.Add(Val.Data("vim.ServiceInstance.HostVMotionCompatibility", "host", host.Ref,
+                  "compatibility", Val.Arr("string[]", passed.FindAll(p => checks == null || Items(checks).Exists(k => k.Text == p.Text)))));
+            }
+            return Val.Arr("vim.ServiceInstance.HostVMotionCompatibility[]", found);
          }
 
          internal static Val Migrate(ServerCore c, Session s, MoObject vm, MoObject pool, MoObject host, string state)

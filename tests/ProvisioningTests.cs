@@ -236,13 +236,27 @@ namespace VpxClient.Tests
             Field<TextBox>(p, "mTxtName").Text = "web01";
             Field<TextBox>(p, "mTxtDomain").Text = "example.test";
          });
-         Next(customize, "WzCustomizeNetwork");
+         Next(customize, "WzCustomizeNetwork", p => Field<RadioButton>(p, "mRadioCustom").Checked = true);
+         Control adapters = null;
+         ClientHarness.WaitFor(() => (adapters = Field<Control>(Field<object>(customize, "mPages"), "mCurrentPage")).GetType().Name == "WzCustomizeNetworkCustom", "the adapters page");
+         ClientHarness.Ui(() => Field<ListView>(adapters, "mList").Items[0].Selected = true);
+         ClientHarness.Click(adapters, "mButtonCustomize");
+         Form nic = WaitForm("WzCustomizeNetworkAdapter");
+         ClientHarness.Ui(() =>
+         {
+            Field<RadioButton>(nic, "mRadioIPManual").Checked = true;
+            Field<TextBox>(nic, "mTxtIPAddress").Text = "10.0.0.50";
+            Field<TextBox>(nic, "mTxtSubnetMask").Text = "255.255.255.0";
+            Field<Button>(nic, "mButtonOK").PerformClick();
+         });
+         Next(customize, "WzCustomizeNetworkCustom");
          Next(customize, "WzCustomizeLinuxDNS");
          Next(customize, "WzCustomizeSaveSpec", p => Field<CheckBox>(p, "mSaveSpec").Checked = false);
          Next(customize, "TocSummaryPage");
          Next(wizard, "NWzSummaryPage");
          string vm = Shown("deployed1");
          WaitState(vm, "guest.hostName", "web01");
+         WaitState(vm, "guest.ipAddress", "10.0.0.50");
          Menu("miVmDeleteFiles", vm);
          Answer("Yes");
          Gone(vm);

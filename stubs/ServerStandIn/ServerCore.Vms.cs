@@ -1057,13 +1057,16 @@ namespace ServerStandIn
             });
          }
 
-         /// <summary>A customization spec applied to a machine: the guest takes the spec's computer name.</summary>
+         /// <summary>A customization spec applied to a machine: the guest takes the spec's computer name and the fixed address of its first adapter that has one.</summary>
          static void Customized(ServerCore c, MoObject vm, Val spec)
          {
             Val name = spec.Resolve("identity.userData.computerName") ?? spec.Resolve("identity.hostName");
             string host = name == null ? null : name.Get("name") != null ? name.GetText("name") : name.Type == "vim.vm.customization.VirtualMachineNameGenerator" ? Name(vm) : null;
             if (host != null)
                c.Set(vm, "guest", vm.Props.Get("guest").With("hostName", Val.Str(host)));
+            Val ip = Items(spec.Get("nicSettingMap")).ConvertAll(m => m.Resolve("adapter.ip")).Find(a => a != null && a.Type == "vim.vm.customization.FixedIp");
+            if (ip != null)
+               c.Set(vm, "guest", vm.Props.Get("guest").With("ipAddress", ip.Get("ipAddress")));
          }
 
          internal static Val CheckCustomization(ServerCore c, MoObject vm, Val spec)

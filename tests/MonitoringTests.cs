@@ -40,6 +40,15 @@ namespace VpxClient.Tests
          return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
       }
 
+      /// <summary>The task a task list shows running, or null.</summary>
+      static Vmomi.TaskInfo Running(StatusTaskList list)
+      {
+         foreach (ListViewItem item in list.Items)
+            if (((TaskItemInfo)item.Tag).TaskInfo.State_ == Vmomi.TaskInfo.State.Running)
+               return ((TaskItemInfo)item.Tag).TaskInfo;
+         return null;
+      }
+
       /// <summary>The row of a task list that shows the task with the key, or null.</summary>
       static ListViewItem TaskRow(StatusTaskList list, string key)
       {
@@ -81,28 +90,26 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J68_ARunningTaskShowsInTheRecentPaneAndTheTasksTabWithDetailsAndIsCancelled()
+      public void J68_ALongTaskIsCancelledFromTheRecentPaneAndShownInTheTasksTabWithDetails()
       {
          Form1 main = Main;
-         MoObject task;
-         lock (Core.Lock)
-         {
-            task = Core.StartTask(Field<List<Session>>(Core, "mSessions")[0], Core.Find("vm-21"), "vim.VirtualMachine.powerOn");
-            Core.Set(task, "info.cancelable", Val.Bool(true));
-         }
+         MenuOf("miCompleteVmotion", "vim.VirtualMachine:vm-21");
          StatusTaskList recent = ClientHarness.Ui(() => Field<StatusTaskView>(Field<StatusView>(main, "mStatusView"), "m_statusTaskView").StatusTaskList);
-         ClientHarness.WaitFor(() => TaskRow(recent, task.Moid) != null, "the task in the recent tasks pane");
-         StatusTaskView tab = ClientHarness.Ui(() => Field<StatusTaskView>(main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.TasksAndEvents), "m_statusTaskView"));
-         ListViewItem row = null;
-         ClientHarness.WaitFor(() => (row = TaskRow(tab.StatusTaskList, task.Moid)) != null, "the task in the Tasks tab");
+         Vmomi.TaskInfo running = null;
+         ClientHarness.WaitFor(() => (running = Running(recent)) != null, "the running relocation in the recent tasks pane");
+         ListViewItem row = TaskRow(recent, running.Key);
          ClientHarness.Ui(() => row.Selected = true);
-         ClientHarness.WaitFor(() => FindLink(Field<Control>(tab, "m_detailsView"), "vm2"), "the task's details");
-         Menu menu = ShownMenu(() => tab.StatusTaskList.DoContextMenu(row, tab.StatusTaskList.PointToScreen(row.Position)));
+         Menu menu = ShownMenu(() => recent.DoContextMenu(row, recent.PointToScreen(row.Position)));
          ClientHarness.UiPost(menu.MenuItems[0].PerformClick);
          Assert.AreEqual(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Answer("Yes"));
-         ClientHarness.WaitFor(() => tab.StatusTaskList.GetColumnProgressText(row, 2) == "Canceled", "the cancelled task");
-         lock (Core.Lock)
-            Assert.AreEqual("error", task.Props.Resolve("info.state").Text);
+         // The relocation's own message tells of its end (the updates after it wait for it).
+         StringAssert.Contains("canceled", CloseMessageBox());
+         ClientHarness.WaitFor(() => recent.GetColumnProgressText(row, 2) == "Canceled", "the cancelled task");
+         Assert.AreEqual("error", Text(running.Key, "info.state"));
+         StatusTaskView tab = ClientHarness.Ui(() => Field<StatusTaskView>(main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.TasksAndEvents), "m_statusTaskView"));
+         ClientHarness.WaitFor(() => (row = TaskRow(tab.StatusTaskList, running.Key)) != null, "the task in the Tasks tab");
+         ClientHarness.Ui(() => row.Selected = true);
+         ClientHarness.WaitFor(() => FindLink(Field<Control>(tab, "m_detailsView"), "vm2"), "the task's details");
       }
 
       /// <summary>The shown button with the ID under c, or null.</summary>

@@ -1071,12 +1071,21 @@ namespace ServerStandIn
                error = f.Data.Get("msg") == null ? f.Data.With("msg", Val.Str(f.Data.Type)) : f.Data;
             }
             MoObject task = result != null && result.Type == "vim.Task" ? c.Find(result) : null;
-            if (task != null)
+            if (task == null)
+               RunEnded(c, s, st, entity, result, error);
+            else
             {
+               // The scheduled task runs until the task it started ends.
                c.Set(task, "info.reason", Val.Data("vim.TaskReasonSchedule", "name", info.Get("name"), "scheduledTask", st.Ref));
-               error = task.Props.Resolve("info.error");
-               result = task.Props.Resolve("info.result");
+               c.WhenEnded(task, () => RunEnded(c, s, st, entity, task.Props.Resolve("info.result"), task.Props.Resolve("info.error")));
             }
+            return null;
+         }
+
+         /// <summary>The end of a scheduled task's run: the outcome, the next run time and the event.</summary>
+         static void RunEnded(ServerCore c, Session s, MoObject st, MoObject entity, Val result, Val error)
+         {
+            Val info = st.Props.Get("info");
             DateTime? next = info.GetText("enabled") == "true" ? NextRun(c, info.Get("scheduler"), DateTime.UtcNow, true) : null;
             info = st.Props.Get("info")
                .With("state", Val.Prim("vim.TaskInfo.State", error == null ? "success" : "error"))
@@ -1087,7 +1096,6 @@ namespace ServerStandIn
             LogEvent(c, s, error == null ? "vim.event.ScheduledTaskCompletedEvent" : "vim.event.ScheduledTaskFailedEvent", entity,
                (error == null ? "Task " + info.GetText("name") + " on " + Name(entity) + " completed" : "Task " + info.GetText("name") + " on " + Name(entity) + " failed"),
                "scheduledTask", TaskArgument(st), "entity", EntityArgument(entity), "reason", error);
-            return null;
          }
 
          /// <summary>Runs each enabled scheduled task whose next run time has come, as the user who last changed it.</summary>

@@ -123,23 +123,33 @@ namespace ServerStandIn
                c.Set(mo, prop, Val.Arr(mo.Props.Get(prop).Type, Items(mo.Props.Get(prop)).FindAll(v => v.Moid != item.Moid)));
          }
 
-         /// <summary>Runs the work of a method as a task of the machine; a fault ends the task in error. The work's value is the task's result.</summary>
-         static Val AsTask(ServerCore c, Session s, MoObject vm, string method, Func<Val> work)
+         /// <summary>
+         /// Runs the work of a method as a task of the machine, at once or (longTask) as a long task
+         /// that can be cancelled; a fault ends the task in error. The work's value is the task's result.
+         /// </summary>
+         static Val AsTask(ServerCore c, Session s, MoObject vm, string method, Func<Val> work, bool longTask = false)
          {
             MoObject task = c.StartTask(s, vm, method);
-            Val result;
-            try
+            Action run = delegate
             {
-               result = work();
-            }
-            catch (Fault f)
-            {
-               c.EndTask(task, f.Data.With("msg", Val.Str(f.Data.Type)));
-               return task.Ref;
-            }
-            if (result != null)
-               c.Set(task, "info.result", result);
-            c.EndTask(task, null);
+               Val result;
+               try
+               {
+                  result = work();
+               }
+               catch (Fault f)
+               {
+                  c.EndTask(task, f.Data.With("msg", Val.Str(f.Data.Type)));
+                  return;
+               }
+               if (result != null)
+                  c.Set(task, "info.result", result);
+               c.EndTask(task, null);
+            };
+            if (longTask)
+               c.RunLong(task, run);
+            else
+               run();
             return task.Ref;
          }
 
@@ -860,7 +870,7 @@ namespace ServerStandIn
                Event(c, s, "VmMigratedEvent", vm, "Migrated " + Name(vm) + " from " + (from == null ? "" : Name(from)) + " to " + Name(host),
                   "sourceHost", HostArgument(from));
                return null;
-            });
+            }, true);
          }
 
          /// <summary>relocate: to another host, pool and datastore; the machine's files move with it.</summary>
@@ -886,7 +896,7 @@ namespace ServerStandIn
                SetCompletionPending(c, vm, false);
                Event(c, s, "VmRelocatedEvent", vm, "Relocated " + Name(vm) + " to " + (host == null ? "" : Name(host)), "sourceHost", HostArgument(from));
                return null;
-            });
+            }, true);
          }
 
          #endregion
@@ -1054,7 +1064,7 @@ namespace ServerStandIn
                   c.LogEvent(s, "vim.event.VmPoweredOnEvent", clone, name + " is powered on");
                }
                return clone.Ref;
-            });
+            }, true);
          }
 
          /// <summary>A customization spec applied to a machine: the guest takes the spec's computer name and the fixed address of its first adapter that has one.</summary>

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Xml;
 
 namespace ServerStandIn
@@ -38,6 +39,11 @@ namespace ServerStandIn
       Dictionary<string, MoObject> mById = new Dictionary<string, MoObject>();
       List<Session> mSessions = new List<Session>();
       int mNextKey = 1;
+      /// <summary>How long a long task runs before its work is done.</summary>
+      const int LongTaskMs = 5000;
+      /// <summary>The timers of the long tasks that run, and what waits for a task's end, by the task's moid.</summary>
+      Dictionary<string, Timer> mLongTasks = new Dictionary<string, Timer>();
+      Dictionary<string, Action> mTaskEnded = new Dictionary<string, Action>();
 
       /// <summary>
       /// Reads the settings file (key=value lines: address, port, inventory, account=user:password)
@@ -326,7 +332,7 @@ namespace ServerStandIn
          return task;
       }
 
-      /// <summary>Completes a task: success, or error with the given fault.</summary>
+      /// <summary>Completes a task: success, or error with the given fault; then runs what waits for its end.</summary>
       public void EndTask(MoObject task, Val fault)
       {
          Val info = task.Props.Get("info")
@@ -334,6 +340,59 @@ namespace ServerStandIn
             .With("error", fault)
             .With("completeTime", Val.Time(DateTime.Now));
          Set(task, "info", info);
+         Action ended;
+         if (mTaskEnded.TryGetValue(task.Moid, out ended))
+         {
+            mTaskEnded.Remove(task.Moid);
+            ended();
+         }
+      }
+
+      /// <summary>Runs ended once the task has ended (at once when it has).</summary>
+      public void WhenEnded(MoObject task, Action ended)
+      {
+         string state = task.Props.Resolve("info.state").Text;
+         if (state == "running" || state == "queued")
+            mTaskEnded[task.Moid] = ended;
+         else
+            ended();
+      }
+
+      /// <summary>
+      /// A long task (one that copies or moves a machine): it runs for LongTaskMs with its progress
+      /// going up in tenths and can be cancelled meanwhile; then work does what it does and ends
+      /// it. A cancelled task ends without the work.
+      /// </summary>
+      public void RunLong(MoObject task, Action work)
+      {
+         Set(task, "info.cancelable", Val.Bool(true));
+         Set(task, "info.progress", Val.Int(0));
+         mLongTasks[task.Moid] = new Timer(state =>
+         {
+            lock (Lock)
+            {
+               int progress = int.Parse(task.Props.Resolve("info.progress").Text) + 10;
+               if (task.Props.Resolve("info.state").Text == "running" && progress < 100)
+                  Set(task, "info.progress", Val.Int(progress));
+               else
+               {
+                  mLongTasks[task.Moid].Dispose();
+                  mLongTasks.Remove(task.Moid);
+                  try
+                  {
+                     if (task.Props.Resolve("info.state").Text == "running")
+                        work();
+                  }
+                  catch (Exception e)
+                  {
+                     // As a method that fails in the stand-in itself (Session.Run), but no caller waits here.
+                     Console.Error.WriteLine("ServerStandIn: " + task.Moid + ": " + e);
+                     EndTask(task, Val.Data("vmodl.fault.SystemError", "reason", Val.Str(e.Message), "msg", Val.Str(e.Message)));
+                  }
+               }
+               CheckWaits();
+            }
+         }, null, LongTaskMs / 10, LongTaskMs / 10);
       }
 
       /// <summary>Records an event about an entity (a virtual machine or a host) in the event manager.</summary>

@@ -1289,8 +1289,10 @@ namespace EvteTo.CustomControls
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			ListViewItem item = GetItemAt(e.X, e.Y);
-			ListViewHitTestInfo hit = HitTest(e.X, e.Y);
-			int index = hit.SubItem == null || item == null ? -1 : item.SubItems.IndexOf(hit.SubItem);
+			// A button let go outside the list (a click elsewhere while its menu was open) comes here
+			// too; Mono's HitTest throws for such a point.
+			ListViewHitTestInfo hit = ClientRectangle.Contains(e.Location) ? HitTest(e.X, e.Y) : null;
+			int index = hit == null || hit.SubItem == null || item == null ? -1 : item.SubItems.IndexOf(hit.SubItem);
 			if (EnableSubitemSelection)
 				SubitemSelectionIndex = index;
 			if (e.Button == MouseButtons.Right && EnableContextMenu)

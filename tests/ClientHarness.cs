@@ -145,15 +145,26 @@ namespace VpxClient.Tests
       /// </summary>
       public static Menu ContextMenu(TreeNode node)
       {
-         object[] up = Ui(() =>
-         {
-            node.EnsureVisible();
-            Rectangle b = node.Bounds;
-            return new object[] { Message.Create(node.TreeView.Handle, 0x205, IntPtr.Zero, (IntPtr)(((b.Top + b.Height / 2) << 16) | (b.Left + 5))) };
-         });
-         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.TreeView, up));
+         Rectangle b = Ui(() => { node.EnsureVisible(); return node.Bounds; });
+         return Shown(RightClick(node.TreeView, new Point(b.Left + 5, b.Top + b.Height / 2)));
+      }
+
+      /// <summary>
+      /// Right-clicks control at point as the mouse does (WM_RBUTTONUP there, which asks for the
+      /// context menu) and returns the menu window the program shows, still open.
+      /// </summary>
+      public static Control RightClick(Control control, Point point)
+      {
+         object[] up = Ui(() => new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, (IntPtr)((point.Y << 16) | point.X)) });
+         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, up));
          Control popup = null;
-         WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + node.Text);
+         WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + control.Name);
+         return popup;
+      }
+
+      /// <summary>Closes the shown menu window and returns its menu; click its items with PerformClick.</summary>
+      public static Menu Shown(Control popup)
+      {
          Ui(popup.Hide);
          return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
       }

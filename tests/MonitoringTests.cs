@@ -97,8 +97,10 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => (row = TaskRow(tab.StatusTaskList, task.Moid)) != null, "the task in the Tasks tab");
          ClientHarness.Ui(() => row.Selected = true);
          ClientHarness.WaitFor(() => FindLink(Field<Control>(tab, "m_detailsView"), "vm2"), "the task's details");
-         Menu menu = ShownMenu(() => tab.StatusTaskList.DoContextMenu(row, tab.StatusTaskList.PointToScreen(row.Position)));
-         ClientHarness.UiPost(menu.MenuItems[0].PerformClick);
+         System.Drawing.Point at = ClientHarness.Ui(() => new System.Drawing.Point(row.Bounds.Left + 5, row.Bounds.Top + 5));
+         Control popup = ClientHarness.RightClick(tab.StatusTaskList, at);
+         Assert.AreEqual(ClientHarness.Ui(() => tab.StatusTaskList.PointToScreen(at)), ClientHarness.Ui(() => popup.Location), "the task's menu opens at the pointer");
+         ClientHarness.UiPost(ClientHarness.Shown(popup).MenuItems[0].PerformClick);
          Assert.AreEqual(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Answer("Yes"));
          ClientHarness.WaitFor(() => tab.StatusTaskList.GetColumnProgressText(row, 2) == "Canceled", "the cancelled task");
          lock (Core.Lock)

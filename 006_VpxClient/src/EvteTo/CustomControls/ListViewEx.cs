@@ -1052,10 +1052,16 @@ namespace EvteTo.CustomControls
 		{
 		}
 
+		/// <summary>
+		/// The menu of a right click on item; pt is the screen point clicked.
+		/// </summary>
 		public virtual void DoContextMenu(ListViewItem item, Point pt)
 		{
 		}
 
+		/// <summary>
+		/// The menu of a right click off the rows; pt is the point clicked in the list.
+		/// </summary>
 		public virtual void DoDefaultContextMenu(Point pt)
 		{
 		}
@@ -1300,7 +1306,7 @@ namespace EvteTo.CustomControls
 				if (ShowingContextMenu != null)
 					ShowingContextMenu(this, new ContextMenuEventArgs(item, new Point(e.X, e.Y)));
 				if (item != null)
-					DoContextMenu(item, new Point(e.X, e.Y));
+					DoContextMenu(item, PointToScreen(new Point(e.X, e.Y)));
 				else
 					DoDefaultContextMenu(new Point(e.X, e.Y));
 			}

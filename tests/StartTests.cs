@@ -67,6 +67,22 @@ namespace VpxClient.Tests
          return null;
       }
 
+      /// <summary>Whether the cell of the row with the text draws a pixel of the colour where the list draws its rows.</summary>
+      static bool Draws(ListView list, string row, int column, System.Drawing.Color colour)
+      {
+         Control rows = Field<Control>(list, "item_control");
+         System.Drawing.Rectangle cell = System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<ListViewItem>(list.Items), i => i.Text == row).SubItems[column].Bounds;
+         using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(rows.Width, rows.Height))
+         {
+            rows.DrawToBitmap(b, rows.ClientRectangle);
+            for (int x = cell.Left; x < cell.Right && x < b.Width; x++)
+               for (int y = cell.Top; y < cell.Bottom && y < b.Height; y++)
+                  if (b.GetPixel(x, y).ToArgb() == colour.ToArgb())
+                     return true;
+         }
+         return false;
+      }
+
       static void InventoryMenu(int index)
       {
          ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[index].PerformClick());
@@ -182,6 +198,8 @@ namespace VpxClient.Tests
       {
          Select("Datacenter1");
          WaitForList(Resource.GetString("DatacenterPropView.AddTab.VirtualMachines"), "template1", "vm1", "vm2");
+         ListView vms = ClientHarness.Ui(() => FirstList(Globals.TheApp.MainView.InventoryView.PropView.ContainedView.GetActiveView()));
+         ClientHarness.WaitFor(() => Draws(vms, "vm2", 4, System.Drawing.Color.Green), "vm2's CPU usage drawn as a bar");
          WaitForList(Resource.GetString("DatacenterPropView.AddTab.Hosts"), "host1", "host2");
          try
          {

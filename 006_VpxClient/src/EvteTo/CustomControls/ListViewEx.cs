@@ -114,6 +114,10 @@ namespace EvteTo.CustomControls
 		public int ItemHeight = 17;
 		public bool Loading;
 		public int MaxLengthInlineEditing = 80;
+		/// <summary>
+		/// Set by the lists' designer code; whatever it holds, DoDrawSubItem draws the cells.
+		/// </summary>
+		public new bool OwnerDraw;
 		public bool SavePropWhenDestroyed;
 		public bool SavePropWhenModified;
 		public string SortedColumnProp = "";
@@ -125,7 +129,7 @@ namespace EvteTo.CustomControls
 			m_columns = new EvteTo.CustomControls.ColumnHeaderCollection(this);
 			View = View.Details;
 			FullRowSelect = true;
-			OwnerDraw = true;
+			base.OwnerDraw = true;
 			HideSelection = false;
 		}
 
@@ -1241,7 +1245,8 @@ namespace EvteTo.CustomControls
 
 		protected override void OnDrawItem(DrawListViewItemEventArgs e)
 		{
-			if (View != View.Details)
+			// Mono draws the check boxes of a row only when it draws the whole row.
+			if (View != View.Details || CheckBoxes)
 				e.DrawDefault = true;
 			else if (e.Item.Selected)
 				e.Graphics.FillRectangle(Focused ? SystemBrushes.Highlight : SystemBrushes.Control, e.Bounds);

@@ -62,6 +62,7 @@ namespace VpxClient.Tests
       {
          Performance.PerformanceView view = PerfTab();
          Assert.AreEqual("vm2", ClientHarness.Ui(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[1].Text));
+         ClientHarness.WaitFor(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[4].Text.Length > 0 && !Field<Control>(view, "mNoChartReasonLabel").Visible, "the legend's latest value");
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonLaunchChart")));
          Form popUp = WaitForm("FormPerfCharts");
          ClientHarness.Ui(() => popUp.Close());

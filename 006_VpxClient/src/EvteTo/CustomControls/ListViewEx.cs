@@ -442,8 +442,10 @@ namespace EvteTo.CustomControls
 			ListViewSubItemEx sub = new ListViewSubItemEx(item, text);
 			sub.SortValue = sortValue;
 			item.SubItems.Add(sub);
+			TextObject obj = SetObject(item, new TextObject(), null, item.SubItems.Count - 1);
+			obj.TextList.Add(text);
 			if (imageIndex > 0)
-				SetObject(item, new TextObject(), null, item.SubItems.Count - 1).ImageIndex = imageIndex;
+				obj.ImageIndex = imageIndex;
 		}
 
 		public string GetColumnText(ListViewItem item, int index)

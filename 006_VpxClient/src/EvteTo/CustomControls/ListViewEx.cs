@@ -1352,6 +1352,20 @@ namespace EvteTo.CustomControls
 			}
 		}
 
+		/// <summary>
+		/// Mono lays out a list that changes while hidden with its rows over its column headers; a
+		/// list shown again is laid out once more.
+		/// </summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible && mRedrawLock == 0)
+			{
+				BeginUpdate();
+				EndUpdate();
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && SavePropWhenDestroyed)

@@ -141,6 +141,7 @@ namespace VpxClient.Tests
          File.Delete(file);
          Form1 main = Main;
          ViewEx events = TopView("Events", "mEventPropView");
+         ClientHarness.WaitFor(() => ((EventPropView)events).EventView.EventList.Items.Count > 0, "the events in the Events tab");
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
          ClientHarness.Ui(() => { Field<RadioButton>(dialog, "mRadBtnUser").Checked = true; Field<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Field<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });

@@ -147,15 +147,16 @@ namespace EvteTo.CustomControls
 		}
 
 		/// <summary>
-		/// Marks the view active and passes activation on to the active child view.
+		/// Marks the view active and passes activation on to the child view shown (GetView): the
+		/// active tab, or in a view without tabs its first child view.
 		/// </summary>
 		public virtual void ViewActivated()
 		{
 			if (mFirstActive)
 				OnFirstActive();
 			Active = true;
-			if (mActiveView != null)
-				mActiveView.ViewActivated();
+			if (GetView() != null)
+				GetView().ViewActivated();
 			AfterViewActivated();
 		}
 

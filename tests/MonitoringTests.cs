@@ -140,6 +140,11 @@ namespace VpxClient.Tests
          string file = Path.Combine(Path.GetTempPath(), "mon_events.csv");
          File.Delete(file);
          Form1 main = Main;
+         MenuOf("miHostDisconnect", "vim.ComputeResource:domain-s8");
+         Answer("Yes");
+         WaitState("host-9", "runtime.connectionState", "disconnected");
+         MenuOf("miHostConnect", "vim.ComputeResource:domain-s8");
+         WaitState("host-9", "runtime.connectionState", "connected");
          ViewEx events = TopView("Events", "mEventPropView");
          ClientHarness.WaitFor(() => ((EventPropView)events).EventView.EventList.Items.Count > 0, "the events in the Events tab");
          PostClick(EnabledButton(events, "Export"));

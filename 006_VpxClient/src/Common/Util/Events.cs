@@ -183,10 +183,10 @@ namespace VpxClient.Common.Util
             }
             catch (Exception e)
             {
-               // Reports completion so the dialog can close, then rethrows on the worker thread,
-               // where nothing catches it.
+               // Reports completion so the dialog can close, then shows what stopped the export: an
+               // exception left on this worker thread would end the client.
                thisForm.Invoke(mCallback, new Object[] { true, MAX_EVENTS });
-               throw e;
+               Dialogs.ShowException(e);
             }
          }
 

@@ -76,9 +76,10 @@ namespace VpxClient.Tests
          Performance.PerformanceView view = PerfTab();
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
          Form dialog = WaitForm("ExportPerfDlg");
-         ClientHarness.Ui(() => { Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => { Field<Button>(dialog, "mBtnAll").PerformClick(); Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
          ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportPerfDlg") == null, "the export");
-         StringAssert.Contains("Usage in MHz", File.ReadAllText(file));
+         StringAssert.Contains("mon_report_files/CPU.xls", File.ReadAllText(file));
+         StringAssert.Contains("Usage in MHz", File.ReadAllText(Path.Combine(Path.GetTempPath(), "mon_report_files", "CPU.xls")));
       }
 
       [Test]

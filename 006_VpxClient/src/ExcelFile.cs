@@ -7,7 +7,7 @@ namespace VpxClient
    /// Export to a worksheet in the HTML form a spreadsheet program opens as a sheet: a table
    /// with a header row and one row per numCols cells. ExcelPopulate.ExcelGraphFile writes its
    /// own head and table into mTextOut and adds its cells with AddSequentialHeader and
-   /// AddDataCell.
+   /// AddDataCell, and the worksheet links of a workbook of several sheets with Add.
    /// </summary>
    public class ExcelFile : FormatedFile
    {
@@ -31,9 +31,20 @@ namespace VpxClient
          mDocument = mTextOut;
       }
 
+      /// <summary>
+      /// The next cell; in a file without columns (ExcelGraphFile's workbook of several sheets,
+      /// which has no table) the markup given, as it is.
+      /// </summary>
       public override void Add(string textToAdd)
       {
-         AddDataCell(textToAdd);
+         if (mNumCols == 0)
+         {
+            mTextOut.Append(textToAdd);
+         }
+         else
+         {
+            AddDataCell(textToAdd);
+         }
       }
 
       public override void AddSequentialHeader(string header)

@@ -71,6 +71,7 @@ namespace VpxClient.Tests
       {
          Performance.PerformanceView view = PerfTab();
          Assert.AreEqual("vm2", ClientHarness.Ui(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[1].Text));
+         ClientHarness.WaitFor(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[4].Text.Length > 0 && !Field<Control>(view, "mNoChartReasonLabel").Visible, "the legend's latest value");
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonLaunchChart")));
          Form popUp = WaitForm("FormPerfCharts");
          ClientHarness.Ui(() => popUp.Close());
@@ -84,9 +85,10 @@ namespace VpxClient.Tests
          Performance.PerformanceView view = PerfTab();
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
          Form dialog = WaitForm("ExportPerfDlg");
-         ClientHarness.Ui(() => { Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => { Field<Button>(dialog, "mBtnAll").PerformClick(); Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
          ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportPerfDlg") == null, "the export");
-         StringAssert.Contains("Usage in MHz", File.ReadAllText(file));
+         StringAssert.Contains("mon_report_files/CPU.xls", File.ReadAllText(file));
+         StringAssert.Contains("Usage in MHz", File.ReadAllText(Path.Combine(Path.GetTempPath(), "mon_report_files", "CPU.xls")));
       }
 
       [Test]
@@ -99,8 +101,10 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => (running = Running(recent)) != null, "the running relocation in the recent tasks pane");
          ListViewItem row = TaskRow(recent, running.Key);
          ClientHarness.Ui(() => row.Selected = true);
-         Menu menu = ShownMenu(() => recent.DoContextMenu(row, recent.PointToScreen(row.Position)));
-         ClientHarness.UiPost(menu.MenuItems[0].PerformClick);
+         System.Drawing.Point at = ClientHarness.Ui(() => new System.Drawing.Point(row.Bounds.Left + 5, row.Bounds.Top + 5));
+         Control popup = ClientHarness.RightClick(recent, at);
+         Assert.AreEqual(ClientHarness.Ui(() => recent.PointToScreen(at)), ClientHarness.Ui(() => popup.Location), "the task's menu opens at the pointer");
+         ClientHarness.UiPost(ClientHarness.Shown(popup).MenuItems[0].PerformClick);
          Assert.AreEqual(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Answer("Yes"));
          // The relocation's own message tells of its end (the updates after it wait for it).
          StringAssert.Contains("canceled", CloseMessageBox());
@@ -144,7 +148,13 @@ namespace VpxClient.Tests
          string file = Path.Combine(Path.GetTempPath(), "mon_events.csv");
          File.Delete(file);
          Form1 main = Main;
+         MenuOf("miHostDisconnect", "vim.ComputeResource:domain-s8");
+         Answer("Yes");
+         WaitState("host-9", "runtime.connectionState", "disconnected");
+         MenuOf("miHostConnect", "vim.ComputeResource:domain-s8");
+         WaitState("host-9", "runtime.connectionState", "connected");
          ViewEx events = TopView("Events", "mEventPropView");
+         ClientHarness.WaitFor(() => ((EventPropView)events).EventView.EventList.Items.Count > 0, "the events in the Events tab");
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
          ClientHarness.Ui(() => { Field<RadioButton>(dialog, "mRadBtnUser").Checked = true; Field<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Field<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });

@@ -487,6 +487,8 @@ def value(u, n, prop, cast):
         return 'No', WF % t
     if t == 'DockStyle':
         return n.dock or 'None', WF % t
+    if prop == 'UpDownAlign':     # spin buttons on the left cover the number (as Mono draws them)
+        return 'Right', WF % t
     if t == 'ScrollBars' and multiline(n):
         return 'Vertical', WF % t
     if t in ENUMS:

@@ -1190,6 +1190,15 @@ namespace EvteTo.CustomControls
 			ObjectEx obj = GetObject(item, subItem);
 			ColumnHeaderEx ch = ColumnEx(col);
 			Rectangle rc = rcSubItem;
+			if (obj is ImageObject && ((ImageObject)obj).CanToggle)
+			{
+				// A tick box cell (ImageIndex 1 ticked): its picture strip is blank, so the box is drawn.
+				int size = Math.Min(13, rc.Height - 2);
+				System.Windows.Forms.ButtonState state = System.Windows.Forms.ButtonState.Flat;
+				ControlPaint.DrawCheckBox(g, rc.X + 3, rc.Y + (rc.Height - size) / 2, size, size,
+					obj.ImageIndex == 1 ? state | System.Windows.Forms.ButtonState.Checked : state);
+				return;
+			}
 			int image = col == 0 ? item.ImageIndex : obj == null ? -1 : obj.ImageIndex;
 			if (SmallImageList != null && image >= 0 && image < SmallImageList.Images.Count)
 			{

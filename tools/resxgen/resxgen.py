@@ -478,8 +478,8 @@ def value(u, n, prop, cast):
     if t == 'Size':
         size = n.size if prop in ('Size', 'ClientSize') else (0, 0)
         return SIZES_FIXED.get(prop, '%d, %d' % size), DR % t
-    if t == 'ContentAlignment':
-        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' else
+    if t == 'ContentAlignment':       # a link drawn centred loses its first letters (as Mono draws it)
+        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' and 'Link' not in (n.typ or '') else
                 'TopLeft' if n.kind == 'label' and prop == 'TextAlign' else 'MiddleLeft'), DR % t
     if t == 'LinkArea':
         return '0, %d' % len(string_value(u, n, 'Text')), WF % t

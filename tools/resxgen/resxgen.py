@@ -407,21 +407,22 @@ def captions(kids):
     if not kids or kids[0].cls not in CAPTION_PAIRS:
         return {}
     labels = [k for k in kids if k.kind == 'label']
-    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in labels}
+    stem = {k: ''.join(strip_roles(words(re.sub('^static', '', k.name)), k.kind, k.typ)).lower().rstrip('s')
+            for k in labels}      # staticiSCSIAlias / mDetails_iSCSIAliasLabel, staticTargets / mTargetLabel
     out = {}
+    alike = (lambda v, c: v == c, lambda v, c: v.endswith(c) or c.endswith(v), lambda v, c: v.startswith(c))
     for static in (True, False):
-        for a in labels:
-            if a in out or a in out.values() or len(stem[a]) < 2 or \
-                    (not a.name.startswith('static') if static else
-                     not a.name.endswith('Label') or a.name.startswith('static')):
-                continue
-            free = [k for k in labels if k is not a and k not in out and k not in out.values() and
-                    not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
-            b = next((k for k in free if stem[k] == stem[a]), None) or \
-                next((k for k in free if stem[k].endswith(stem[a]) or stem[a].endswith(stem[k])), None) or \
-                next((k for k in free if stem[k].startswith(stem[a])), None)
-            if b:
-                out[a] = b
+        for same in alike:              # every caption named the same as a value first (staticCHAPName before
+            for a in labels:            # staticCHAPHeader takes mCHAPName)
+                if a in out or a in out.values() or len(stem[a]) < 2 or \
+                        (not a.name.startswith('static') if static else
+                         not a.name.endswith('Label') or a.name.startswith('static')):
+                    continue
+                free = [k for k in labels if k is not a and k not in out and k not in out.values() and
+                        not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
+                b = next((k for k in free if same(stem[k], stem[a])), None)
+                if b:
+                    out[a] = b
     return out
 
 
@@ -525,7 +526,8 @@ DOCKS = {
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
-CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
+CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
+                 'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
@@ -551,6 +553,75 @@ VALUES = {
     ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
     ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 274',
+    # Host configuration, cluster and resource screens (layout2).
+    # The cluster settings: page tree beside a page area that holds the largest page and grows with the dialog.
+    ('ClusterEditorForm', '$this.ClientSize'): '680, 447', ('ClusterEditorForm', 'panelEx1.Size'): '664, 400',
+    ('ClusterEditorForm', 'panelEx1.Anchor'): 'Top, Bottom, Left, Right',
+    ('ClusterEditorForm', 'mTreeViewCluster.Size'): '180, 384', ('ClusterEditorForm', 'mPanelContainer.Size'): '465, 384',
+    ('ClusterEditorForm', 'mButtonOK.Location'): '434, 414', ('ClusterEditorForm', 'mButtonCancel.Location'): '515, 414',
+    ('ClusterEditorForm', 'mButtonHelp.Location'): '596, 414', ('ClusterEditorForm', 'mButtonOK.Anchor'): 'Bottom, Right',
+    ('ClusterEditorForm', 'mButtonCancel.Anchor'): 'Bottom, Right', ('ClusterEditorForm', 'mButtonHelp.Anchor'): 'Bottom, Right',
+    ('ClusterGeneralPropertiesControl', 'mClusterFeaturesGroupBox.Size'): '440, 150',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDasLabel.Size'): '420, 30',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox.Location'): '8, 52',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox.Size'): '420, 20',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDrsLabel.Location'): '8, 84',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDrsLabel.Size'): '420, 30',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox.Location'): '8, 116',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox.Size'): '420, 20',
+    ('ClusterDasPropertiesControl', 'mHostFailuresGroupBox.Size'): '450, 80',
+    ('ClusterDasPropertiesControl', 'mStaticHostFailuresDetails.Size'): '430, 30',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlGroupBox.Location'): '8, 94',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlGroupBox.Size'): '450, 74',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOnRadioButton.Size'): '430, 20',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton.Size'): '430, 20',
+    ('ClusterDasPropertiesControl', 'mButtonAdvancedOptions.Location'): '8, 174',
+    # Resource scheduling: each automation level with its description; the threshold slider between its ends.
+    ('ClusterDrsPropertiesControl', '$this.Size'): '456, 330',
+    ('ClusterDrsPropertiesControl', 'mAutomationLevelGroupBox.Size'): '440, 284',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual.Location'): '12, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails.Location'): '30, 42',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially.Location'): '12, 66',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated.Location'): '30, 88',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated.Location'): '12, 112',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated.Location'): '30, 134',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThreshold.Location'): '12, 166',
+    ('ClusterDrsPropertiesControl', 'mStaticAggressive.Location'): '12, 196',
+    ('ClusterDrsPropertiesControl', 'mMigrationThresholdTrackBar.Location'): '96, 190',
+    ('ClusterDrsPropertiesControl', 'mMigrationThresholdTrackBar.Size'): '240, 45',
+    ('ClusterDrsPropertiesControl', 'mStaticConservative.Location'): '342, 196',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Location'): '12, 240',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Size'): '420, 34',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Location'): '8, 300',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Size'): '130, 23',
+    # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
+    ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '200, 150',
+    ('HostConfig', 'mSoftwarePanel.Size'): '200, 150',
+    # Storage adapters: the list on top, the details below it scroll (the iSCSI header is taller than the panel).
+    ('SCSIAdapters', '$this.Size'): '360, 300', ('SCSIAdapters', 'mTopPanel.Dock'): 'Top',
+    ('SCSIAdapters', 'mTopPanel.Size'): '376, 181', ('SCSIAdapters', 'mSCSIAdaptersList.Size'): '360, 110',
+    ('SCSIAdapters', 'mSCSIAdaptersList.Anchor'): 'Top, Bottom, Left, Right',
+    ('SCSIAdapters', 'mBottomPanel.Dock'): 'Fill', ('SCSIAdapters', 'mPanelDetails.AutoScroll'): 'True',
+    ('SCSIAdapters', 'mPanelDetails.Anchor'): 'Top, Bottom, Left, Right',
+    ('SCSIAdapters', 'mPanelDetailsHeader.Location'): '0, 0', ('SCSIAdapters', 'mPanelDetailsHeader.Size'): '316, 150',
+    ('SCSIAdapters', 'mPanelDetailsHeader.Anchor'): 'Top, Left, Right',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Location'): '0, 150', ('SCSIAdapters', 'mPanelDetailsTargets.Size'): '316, 300',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Anchor'): 'Top, Left, Right',
+    ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Location'): '157, 86',
+    ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Size'): '220, 20',
+    # The iSCSI initiator dialog holds its largest page (general, dynamic discovery).
+    ('FormiScsiInitiatorProps', '$this.ClientSize'): '446, 584', ('FormiScsiInitiatorProps', 'miScsiTabHost.Size'): '430, 539',
+    ('FormiScsiInitiatorProps', 'mGeneralTab.Size'): '422, 513', ('FormiScsiInitiatorProps', 'mDynamicDiscTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mStaticDiscTab.Size'): '422, 513', ('FormiScsiInitiatorProps', 'mCHAPAuthTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mHelpButton.Location'): '282, 553',
+    ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
+    ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
@@ -558,6 +629,43 @@ TEXTS = {
     ('UserControlGroups', 'columnHeaderEx2'): 'Users',
     ('StatusView', 'm_name'): 'Recent Tasks',
     ('SummaryView', 'labelEx4'): 'Memory:', ('SummaryView', 'labelEx1'): 'CPU:', ('SummaryView', 'mLabelActiveTasks'): '',
+    # Host configuration, cluster and resource screens (layout2).
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDasLabel'):
+        'High availability restarts the virtual machines of a failed host on the other hosts of the cluster.',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox'): 'Turn on high availability (HA)',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox'): 'Turn on resource scheduling (DRS)',
+    ('ClusterDasPropertiesControl', 'mStaticHostFailuresDetails'):
+        'Room is kept on the other hosts to restart the virtual machines of this many failed hosts.',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOnRadioButton'):
+        'Do not power on virtual machines that would break the failover capacity',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton'):
+        'Power on virtual machines even if they break the failover capacity',
+    ('ClusterDasPropertiesControl', 'mButtonAdvancedOptions'): 'Advanced Options...',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual'): 'Manual',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails'): 'Recommends where to place and migrate virtual machines.',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially'): 'Partially automated',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated'): 'Places virtual machines at power on, recommends migrations.',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated'): 'Fully automated',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated'): 'Places and migrates virtual machines by itself.',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThreshold'): 'Migration threshold:',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton'): 'Advanced Options...',
+    ('iSCSIInitiators', 'staticiSCSIAlias'): 'iSCSI alias:', ('iSCSIInitiators', 'staticiSCSIName'): 'iSCSI name:',
+    ('PageiScsiGeneral', 'staticiScsiAlias'): 'iSCSI alias:', ('PageiScsiGeneral', 'staticiScsiName'): 'iSCSI name:',
+    ('PageiScsiGeneral', 'mConfigButton'): 'Configure...', ('PageiScsiGeneral', 'miScsiPropertiesGroup'): 'iSCSI properties',
+    ('PageiScsiGeneral', 'miScsiSoftwareGroup'): 'Software initiator',
+    ('FormiScsiGenSoftwareCfg', 'staticiScsiAlias'): 'iSCSI alias:', ('FormiScsiGenSoftwareCfg', 'staticiScsiName'): 'iSCSI name:',
+    ('PageiScsiDynamicDiscovery', 'miSNSConfigButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'mSLPConfigButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'mAddSendTargetsButton'): 'Add...',
+    ('PageiScsiDynamicDiscovery', 'mEditSendTargetsButton'): 'Edit...',
+    ('PageiScsiDynamicDiscovery', 'mRemoveSendTargetsButton'): 'Remove',
+    ('PageiScsiDynamicDiscovery', 'miScsiServerCol'): 'iSCSI server', ('PageiScsiDynamicDiscovery', 'miScsiServerStatusCol'): 'Status',
+    ('PageiScsiAuthentication', 'mAuthCfgButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'staticiSNSStatus'): 'iSNS status:', ('PageiScsiDynamicDiscovery', 'staticISNSHeader'): 'iSNS',
+    ('PageiScsiDynamicDiscovery', 'staticiSNSServer'): 'iSNS server:', ('PageiScsiDynamicDiscovery', 'staticSLPHeader'): 'SLP',
+    ('FormiScsiInitiatorProps', 'mDynamicDiscTab'): 'Dynamic Discovery',
+    ('FormiScsiInitiatorProps', 'mStaticDiscTab'): 'Static Discovery',
+    ('FormiScsiInitiatorProps', 'mCHAPAuthTab'): 'CHAP Authentication',
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})

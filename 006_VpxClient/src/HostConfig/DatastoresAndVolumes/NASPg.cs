@@ -160,10 +160,10 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.groupBoxProperties.Enabled = System.Boolean.Parse( "True" );
          this.groupBoxProperties.Font = null;
          this.groupBoxProperties.ImeMode = System.Windows.Forms.ImeMode.Disable;
-         this.groupBoxProperties.Location = new System.Drawing.Point(16, 144);
+         this.groupBoxProperties.Location = new System.Drawing.Point(16, 8);
          this.groupBoxProperties.Name = "groupBoxProperties";
          this.groupBoxProperties.RightToLeft = System.Windows.Forms.RightToLeft.No;
-         this.groupBoxProperties.Size = new System.Drawing.Size(376, 104);
+         this.groupBoxProperties.Size = new System.Drawing.Size(376, 144);
          this.groupBoxProperties.TabIndex = 1;
          this.groupBoxProperties.TabStop = false;
          this.groupBoxProperties.Text = "NFS Mount Properties";
@@ -182,7 +182,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.staticFolderNameExample.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
          this.staticFolderNameExample.ImageIndex = 0;
          this.staticFolderNameExample.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.staticFolderNameExample.Location = new System.Drawing.Point(184, 80);
+         this.staticFolderNameExample.Location = new System.Drawing.Point(184, 96);
          this.staticFolderNameExample.Name = "staticFolderNameExample";
          this.staticFolderNameExample.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.staticFolderNameExample.Size = new System.Drawing.Size(160, 16);
@@ -202,7 +202,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.mTextFolder.Enabled = System.Boolean.Parse( "True" );
          this.mTextFolder.Font = null;
          this.mTextFolder.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.mTextFolder.Location = new System.Drawing.Point(184, 56);
+         this.mTextFolder.Location = new System.Drawing.Point(184, 72);
          this.mTextFolder.MaxLength = 39;
          this.mTextFolder.Multiline = false;
          this.mTextFolder.Name = "mTextFolder";
@@ -230,7 +230,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.staticServerNameExample.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
          this.staticServerNameExample.ImageIndex = 0;
          this.staticServerNameExample.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.staticServerNameExample.Location = new System.Drawing.Point(184, 32);
+         this.staticServerNameExample.Location = new System.Drawing.Point(184, 48);
          this.staticServerNameExample.Name = "staticServerNameExample";
          this.staticServerNameExample.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.staticServerNameExample.Size = new System.Drawing.Size(100, 16);
@@ -250,7 +250,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.mTextServerName.Enabled = System.Boolean.Parse( "True" );
          this.mTextServerName.Font = null;
          this.mTextServerName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.mTextServerName.Location = new System.Drawing.Point(184, 8);
+         this.mTextServerName.Location = new System.Drawing.Point(184, 24);
          this.mTextServerName.MaxLength = 40;
          this.mTextServerName.Multiline = false;
          this.mTextServerName.Name = "mTextServerName";
@@ -278,7 +278,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.staticFolder.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
          this.staticFolder.ImageIndex = 0;
          this.staticFolder.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.staticFolder.Location = new System.Drawing.Point(8, 56);
+         this.staticFolder.Location = new System.Drawing.Point(8, 72);
          this.staticFolder.Name = "staticFolder";
          this.staticFolder.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.staticFolder.Size = new System.Drawing.Size(112, 16);
@@ -300,12 +300,12 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.staticServerName.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
          this.staticServerName.ImageIndex = 0;
          this.staticServerName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.staticServerName.Location = new System.Drawing.Point(8, 8);
+         this.staticServerName.Location = new System.Drawing.Point(8, 24);
          this.staticServerName.Name = "staticServerName";
          this.staticServerName.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.staticServerName.Size = new System.Drawing.Size(176, 16);
          this.staticServerName.TabIndex = 0;
-         this.staticServerName.Text = "Name or IP Address of NFS Server:";
+         this.staticServerName.Text = "NFS server name or address:";
          this.staticServerName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
          this.staticServerName.Visible = System.Boolean.Parse( "True" );
          // 
@@ -325,7 +325,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.mNFSReadonlyChBox.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
          this.mNFSReadonlyChBox.ImageIndex = 0;
          this.mNFSReadonlyChBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-         this.mNFSReadonlyChBox.Location = new System.Drawing.Point(184, 96);
+         this.mNFSReadonlyChBox.Location = new System.Drawing.Point(184, 112);
          this.mNFSReadonlyChBox.Name = "mNFSReadonlyChBox";
          this.mNFSReadonlyChBox.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.mNFSReadonlyChBox.Size = new System.Drawing.Size(176, 24);
@@ -347,7 +347,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.groupBox1.Enabled = System.Boolean.Parse( "True" );
          this.groupBox1.Font = null;
          this.groupBox1.ImeMode = System.Windows.Forms.ImeMode.Disable;
-         this.groupBox1.Location = new System.Drawing.Point(16, 256);
+         this.groupBox1.Location = new System.Drawing.Point(16, 216);
          this.groupBox1.Name = "groupBox1";
          this.groupBox1.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.groupBox1.Size = new System.Drawing.Size(376, 48);
@@ -415,7 +415,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          this.staticGBvolLabel.Enabled = System.Boolean.Parse( "True" );
          this.staticGBvolLabel.Font = null;
          this.staticGBvolLabel.ImeMode = System.Windows.Forms.ImeMode.Disable;
-         this.staticGBvolLabel.Location = new System.Drawing.Point(16, 195);
+         this.staticGBvolLabel.Location = new System.Drawing.Point(16, 160);
          this.staticGBvolLabel.Name = "staticGBvolLabel";
          this.staticGBvolLabel.RightToLeft = System.Windows.Forms.RightToLeft.No;
          this.staticGBvolLabel.Size = new System.Drawing.Size(376, 48);

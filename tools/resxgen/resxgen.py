@@ -391,8 +391,8 @@ def measure(n):
 
 def pairs(kids):
     """Label and input named alike (staticLabelHostName, mTextBoxHostName), both ways."""
-    out = {}
-    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in kids}
+    out = {}       # an input keeps its type's words (mIPAddressEdit of IPAddressEdit is "ipaddress", not "edit")
+    stem = {k: ''.join(strip_roles(words(k.name), k.kind, None if k.kind in INPUTS else k.typ)).lower() for k in kids}
     for a in (k for k in kids if k.kind == 'label' and len(stem[k]) > 2):
         b = next((k for k in kids if k.kind in INPUTS and k not in out and
                   (stem[k].endswith(stem[a]) or stem[a].endswith(stem[k]) or stem[k].startswith(stem[a]))), None)
@@ -612,6 +612,48 @@ VALUES = {
     ('StorageTypePg', 'mDiagnosticRadioButton.Location'): '8, 108',
     ('StorageTypePg', 'mDiagnosticRadioButton.Size'): '200, 20',
     ('StorageTypePg', 'staticDiagnosticText.Location'): '26, 128', ('StorageTypePg', 'staticDiagnosticText.Size'): '400, 20',
+    # The migration network of an older host: IP address and gateway each beside its label.
+    ('FormVMotionConfig', '$this.ClientSize'): '354, 227', ('FormVMotionConfig', 'panelEx1.Size'): '338, 171',
+    ('FormVMotionConfig', 'mIPGroupBox.Size'): '322, 74', ('FormVMotionConfig', 'staticIPAddress.Location'): '8, 20',
+    ('FormVMotionConfig', 'staticIPAddress.Size'): '100, 20', ('FormVMotionConfig', 'mIPAddressEdit.Location'): '114, 20',
+    ('FormVMotionConfig', 'staticSubnetMask.Location'): '8, 46', ('FormVMotionConfig', 'staticSubnetMask.Size'): '100, 20',
+    ('FormVMotionConfig', 'mGatewayEdit.Location'): '114, 46', ('FormVMotionConfig', 'mCheckboxEnabled.Location'): '8, 88',
+    ('FormVMotionConfig', 'mCheckboxEnabled.Size'): '200, 20', ('FormVMotionConfig', 'mVnicGroupBox.Location'): '8, 114',
+    # Add networking: an adapter row's tick box, name, speed and networks sit under one header row.
+    ('AccessMethodSelector', '$this.Size'): '440, 120', ('AccessMethodSelector', 'mCategoryRadioButton.Location'): '4, 6',
+    ('AccessMethodSelector', 'mCategoryRadioButton.Size'): '200, 20',
+    ('AccessMethodSelector', 'mSpeedLabel.Location'): '210, 8', ('AccessMethodSelector', 'mSpeedLabel.Size'): '60, 16',
+    ('AccessMethodSelector', 'mNetworksLabel.Location'): '280, 8', ('AccessMethodSelector', 'mNetworksLabel.Size'): '150, 16',
+    ('AccessMethodSelector', 'mSeparator.Size'): '440, 2',
+    ('EnableNetworkConnectionsPg', '$this.Size'): '456, 200',
+    ('EnableNetworkConnectionsPg', 'mNetworkConnectionsGroupBox.Size'): '440, 160',
+    ('EnableNetworkConnectionsPg', 'mVirtualMachinesRadioButton.Location'): '8, 20',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines.Location'): '26, 40',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton.Location'): '8, 66',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton.Size'): '200, 20',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices.Location'): '26, 86',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'mServiceConsoleRadioButton.Location'): '8, 112',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole.Location'): '26, 132',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'staticVmotionlbl.Location'): '8, 176',
+    ('VMAccessMethodPg', '$this.ClientSize'): '476, 339', ('VMAccessMethodPg', 'mTopPanel.Size'): '460, 323',
+    ('VMAccessMethodPg', 'mAccessMethodPanel.Size'): '460, 150', ('VMAccessMethodPg', 'mBottomPanel.Size'): '460, 150',
+    # The port group's properties: label, VLAN and migration choice; the kernel port's or service console's IP
+    # settings below them.
+    ('VMConnectionSettingsPg', '$this.Size'): '480, 420', ('VMConnectionSettingsPg', 'mTopPanel.Size'): '480, 117',
+    ('VMConnectionSettingsPg', 'mPortGroupPropertiesGroupBox.Size'): '360, 101',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel.Location'): '8, 20',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel.Size'): '120, 20',
+    ('VMConnectionSettingsPg', 'mNetworkLabelTextBox.Location'): '134, 20',
+    ('VMConnectionSettingsPg', 'staticVLANID.Location'): '8, 46', ('VMConnectionSettingsPg', 'staticVLANID.Size'): '120, 20',
+    ('VMConnectionSettingsPg', 'mVLANIDComboBox.Location'): '134, 46',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion.Location'): '8, 73',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', '$this.Size'): '472, 243', ('ServiceConsoleIPEdit', 'mDHCPRadioButton.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton.Location'): '8, 30',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton.Size'): '300, 20', ('ServiceConsoleIPEdit', 'mGroupBox.Location'): '8, 56',
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
     ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '200, 150',
     ('HostConfig', 'mSoftwarePanel.Size'): '200, 150',
@@ -667,6 +709,20 @@ TEXTS = {
     ('StorageTypePg', 'staticNASButtonText'): 'Mount a folder of an NFS server as a datastore.',
     ('StorageTypePg', 'mDiagnosticRadioButton'): 'Diagnostic Partition',
     ('StorageTypePg', 'staticDiagnosticText'): 'Make a partition where the host writes its core dumps.',
+    ('FormVMotionConfig', '$this'): 'Migration Network', ('FormVMotionConfig', 'mIPGroupBox'): 'IP settings',
+    ('FormVMotionConfig', 'staticIPAddress'): 'IP address:', ('FormVMotionConfig', 'staticSubnetMask'): 'Default gateway:',
+    ('FormVMotionConfig', 'mCheckboxEnabled'): 'Enable migration', ('FormVMotionConfig', 'mVnicGroupBox'): 'Port group',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton'): 'Kernel port',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines'): 'Add a port group for the traffic of virtual machines.',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices'):
+        'Add a kernel port for migrating running virtual machines and for IP storage.',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole'): 'Add a service console port for managing the host.',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel'): 'Network label:',
+    ('VMConnectionSettingsPg', 'staticVLANID'): 'VLAN ID (optional):',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion'): 'Use this port group for migration',
+    ('VMotionIPEdit', 'mGroupBox'): 'IP settings', ('ServiceConsoleIPEdit', 'mGroupBox'): 'IP settings',
+    ('ServiceConsoleIPEdit', 'mDHCPRadioButton'): 'Obtain IP settings automatically',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton'): 'Use the following IP settings:',
     ('iSCSIInitiators', 'staticiSCSIAlias'): 'iSCSI alias:', ('iSCSIInitiators', 'staticiSCSIName'): 'iSCSI name:',
     ('PageiScsiGeneral', 'staticiScsiAlias'): 'iSCSI alias:', ('PageiScsiGeneral', 'staticiScsiName'): 'iSCSI name:',
     ('PageiScsiGeneral', 'mConfigButton'): 'Configure...', ('PageiScsiGeneral', 'miScsiPropertiesGroup'): 'iSCSI properties',

@@ -466,6 +466,8 @@ def value(u, n, prop, cast):
         return string_value(u, n, prop), None
     if t in ('bool', 'Boolean'):
         return str(prop in TRUE or bool(prop == 'Multiline' and multiline(n))), CORE % 'Boolean'
+    if t in ('int', 'Int32') and prop == 'ItemHeight' and n.kind == 'combo':
+        return '15', CORE % 'Int32'        # lower than its font's line and margins, Mono's drop-down list is blank
     if t in ('int', 'Int32'):
         return str(n.tab if prop == 'TabIndex' else INTS.get(prop, 0)), CORE % 'Int32'
     if t == 'long':

@@ -22,6 +22,8 @@ namespace VpxClient
             // The bitmap is assumed to hold four button images.
             base.ImageCount = 4;
             BackgroundImageEx = new Bitmap(Resource.GetImage("icons/buttonexInfoButton"));
+            // One image wide; a plain button's size covers the port group name beside it.
+            Size = new Size(16, 16);
         }
     }
 }

@@ -511,6 +511,7 @@ ITEMS = {
     ('FormSelectMetrics', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
     ('ExportEventsDlg', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
     ('PolicyDefaults', 'mPromiscuousModeComboBox'): ['Reject', 'Accept'],
+    ('FormEditVSwitch', 'mStatusComboBox'): ['Disabled', 'Enabled'],
     ('WzTaskSchedule', 'comboFrequency'): ['Once', 'After Startup', 'Hourly', 'Daily', 'Weekly', 'Monthly'],
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
@@ -657,8 +658,8 @@ VALUES = {
     ('ServiceConsoleIPEdit', 'mStaticRadioButton.Location'): '8, 30',
     ('ServiceConsoleIPEdit', 'mStaticRadioButton.Size'): '300, 20', ('ServiceConsoleIPEdit', 'mGroupBox.Location'): '8, 56',
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
-    ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '200, 150',
-    ('HostConfig', 'mSoftwarePanel.Size'): '200, 150',
+    ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
+    ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
     # Storage adapters: the list on top, the details below it scroll (the iSCSI header is taller than the panel).
     ('SCSIAdapters', '$this.Size'): '360, 300', ('SCSIAdapters', 'mTopPanel.Dock'): 'Top',
     ('SCSIAdapters', 'mTopPanel.Size'): '376, 181', ('SCSIAdapters', 'mSCSIAdaptersList.Size'): '360, 110',

@@ -230,6 +230,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
          // The background bitmap holds two frames, one per button state.
          ImageCount = 2;         
          BackgroundImageEx = new Bitmap(Resource.GetImage("hostConfig/vSwitch/buttonexPortGroupExpand")); 
+         Size = new Size(16, 16);
          Style = ButtonStyle.Switch;  
          State = mOwner.Expanded?ButtonState.Pressed:ButtonState.Normal;
       }

@@ -394,8 +394,8 @@ def measure(n):
 
 def pairs(kids):
     """Label and input named alike (staticLabelHostName, mTextBoxHostName), both ways."""
-    out = {}
-    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in kids}
+    out = {}       # an input keeps its type's words (mIPAddressEdit of IPAddressEdit is "ipaddress", not "edit")
+    stem = {k: ''.join(strip_roles(words(k.name), k.kind, None if k.kind in INPUTS else k.typ)).lower() for k in kids}
     for a in (k for k in kids if k.kind == 'label' and len(stem[k]) > 2):
         b = next((k for k in kids if k.kind in INPUTS and k not in out and
                   (stem[k].endswith(stem[a]) or stem[a].endswith(stem[k]) or stem[k].startswith(stem[a]))), None)
@@ -410,21 +410,22 @@ def captions(kids):
     if not kids or kids[0].cls not in CAPTION_PAIRS:
         return {}
     labels = [k for k in kids if k.kind == 'label']
-    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in labels}
+    stem = {k: ''.join(strip_roles(words(re.sub('^static', '', k.name)), k.kind, k.typ)).lower().rstrip('s')
+            for k in labels}      # staticiSCSIAlias / mDetails_iSCSIAliasLabel, staticTargets / mTargetLabel
     out = {}
+    alike = (lambda v, c: v == c, lambda v, c: v.endswith(c) or c.endswith(v), lambda v, c: v.startswith(c))
     for static in (True, False):
-        for a in labels:
-            if a in out or a in out.values() or len(stem[a]) < 2 or \
-                    (not a.name.startswith('static') if static else
-                     not a.name.endswith('Label') or a.name.startswith('static')):
-                continue
-            free = [k for k in labels if k is not a and k not in out and k not in out.values() and
-                    not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
-            b = next((k for k in free if stem[k] == stem[a]), None) or \
-                next((k for k in free if stem[k].endswith(stem[a]) or stem[a].endswith(stem[k])), None) or \
-                next((k for k in free if stem[k].startswith(stem[a])), None)
-            if b:
-                out[a] = b
+        for same in alike:              # every caption named the same as a value first (staticCHAPName before
+            for a in labels:            # staticCHAPHeader takes mCHAPName)
+                if a in out or a in out.values() or len(stem[a]) < 2 or \
+                        (not a.name.startswith('static') if static else
+                         not a.name.endswith('Label') or a.name.startswith('static')):
+                    continue
+                free = [k for k in labels if k is not a and k not in out and k not in out.values() and
+                        not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
+                b = next((k for k in free if same(stem[k], stem[a])), None)
+                if b:
+                    out[a] = b
     return out
 
 
@@ -470,6 +471,8 @@ def value(u, n, prop, cast):
         return string_value(u, n, prop), None
     if t in ('bool', 'Boolean'):
         return str(prop in TRUE or bool(prop == 'Multiline' and multiline(n))), CORE % 'Boolean'
+    if t in ('int', 'Int32') and prop == 'ItemHeight' and n.kind == 'combo':
+        return '15', CORE % 'Int32'        # lower than its font's line and margins, Mono's drop-down list is blank
     if t in ('int', 'Int32'):
         return str(n.tab if prop == 'TabIndex' else INTS.get(prop, 0)), CORE % 'Int32'
     if t == 'long':
@@ -483,8 +486,8 @@ def value(u, n, prop, cast):
     if t == 'Size':
         size = n.size if prop in ('Size', 'ClientSize') else (0, 0)
         return SIZES_FIXED.get(prop, '%d, %d' % size), DR % t
-    if t == 'ContentAlignment':
-        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' else
+    if t == 'ContentAlignment':       # a link drawn centred loses its first letters (as Mono draws it)
+        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' and 'Link' not in (n.typ or '') else
                 'TopLeft' if n.kind == 'label' and prop == 'TextAlign' else 'MiddleLeft'), DR % t
     if t == 'LinkArea':
         return '0, %d' % len(string_value(u, n, 'Text')), WF % t
@@ -494,6 +497,8 @@ def value(u, n, prop, cast):
         return 'Right', WF % t
     if t == 'DockStyle':
         return n.dock or 'None', WF % t
+    if prop == 'UpDownAlign':     # spin buttons on the left cover the number (as Mono draws them)
+        return 'Right', WF % t
     if t == 'ScrollBars' and multiline(n):
         return 'Vertical', WF % t
     if t in ENUMS:
@@ -513,6 +518,7 @@ ITEMS = {
     ('FormSelectMetrics', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
     ('ExportEventsDlg', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
     ('PolicyDefaults', 'mPromiscuousModeComboBox'): ['Reject', 'Accept'],
+    ('FormEditVSwitch', 'mStatusComboBox'): ['Disabled', 'Enabled'],
     ('WzTaskSchedule', 'comboFrequency'): ['Once', 'After Startup', 'Hourly', 'Daily', 'Weekly', 'Monthly'],
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
@@ -530,7 +536,8 @@ DOCKS = {
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
-CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
+CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
+                 'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
@@ -542,6 +549,16 @@ VALUES = {
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
+    # Its Resources panel: CPU, host memory and guest memory usage each beside its caption, the lists below.
+    ('SummaryView', 'slidePanelResources.Size'): '316, 416',
+    ('SummaryView', 'staticCpu.Location'): '8, 24', ('SummaryView', 'mLabelCpuUtilization.Location'): '146, 24',
+    ('SummaryView', 'staticMemory.Location'): '8, 50', ('SummaryView', 'mLabelMemUtilization.Location'): '146, 50',
+    ('SummaryView', 'staticMemoryHeader.Location'): '8, 76',
+    ('SummaryView', 'mLabelGuestMemUtilization.Location'): '146, 76',
+    ('SummaryView', 'staticCpu.Size'): '136, 20', ('SummaryView', 'mLabelCpuUtilization.Size'): '160, 20',
+    ('SummaryView', 'staticMemory.Size'): '136, 20', ('SummaryView', 'mLabelMemUtilization.Size'): '160, 20',
+    ('SummaryView', 'staticMemoryHeader.Size'): '136, 20', ('SummaryView', 'mLabelGuestMemUtilization.Size'): '160, 20',
+    ('SummaryView', 'mDatastoreView.Location'): '8, 102', ('SummaryView', 'mNetworkView.Location'): '8, 258',
     # Its memory and CPU size rows under their captions (labelEx4, labelEx1), tasks and host below.
     ('SummaryView', 'labelEx4.Location'): '8, 154', ('SummaryView', 'mLabelResourcesMemory.Location'): '87, 154',
     ('SummaryView', 'labelEx1.Location'): '8, 180', ('SummaryView', 'mLabelResourcesCPU.Location'): '87, 180',
@@ -555,7 +572,251 @@ VALUES = {
     ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
     ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
-    ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 274',
+    ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 170',
+    # The resource pool summary scrolls; its CPU and memory values stand beside their captions (the names don't pair).
+    ('ResourceSummary', '$this.AutoScroll'): 'True', ('ResourceSummary', '$this.Size'): '692, 362',
+    ('ResourceSummary', 'slidePanel1.Size'): '364, 80', ('ResourceSummary', 'mCPUSlidePanel.Size'): '300, 156',
+    ('ResourceSummary', 'mMemSlidePanel.Size'): '300, 156',
+    ('ResourceSummary', 'staticCpuHeader.Location'): '8, 24', ('ResourceSummary', 'mCurrCPUUsage.Location'): '134, 24',
+    ('ResourceSummary', 'staticMemoryHeader.Location'): '8, 50',
+    ('ResourceSummary', 'mCurrMemUsage.Location'): '134, 50',
+    ('ResourceSummary', 'staticCpuReservationType.Location'): '8, 24',
+    ('ResourceSummary', 'mCPUType.Location'): '134, 24',
+    ('ResourceSummary', 'staticCPUSharesLabel.Location'): '8, 50',
+    ('ResourceSummary', 'mCPUShares.Location'): '134, 50',
+    ('ResourceSummary', 'staticConfiguredCPULabel.Location'): '8, 76',
+    ('ResourceSummary', 'mCPUReservation.Location'): '134, 76',
+    ('ResourceSummary', 'staticMinCPUAvailableLabel.Location'): '8, 102',
+    ('ResourceSummary', 'mCPUUnreserved.Location'): '134, 102',
+    ('ResourceSummary', 'staticMaxCPUAllowedLabel.Location'): '8, 128',
+    ('ResourceSummary', 'mCPULimit.Location'): '134, 128',
+    ('ResourceSummary', 'staticMemType.Location'): '8, 24', ('ResourceSummary', 'mMemType.Location'): '134, 24',
+    ('ResourceSummary', 'mlMemSharesLabel.Location'): '8, 50', ('ResourceSummary', 'mMemShares.Location'): '134, 50',
+    ('ResourceSummary', 'staticConfiguredMemLabel.Location'): '8, 76',
+    ('ResourceSummary', 'mMemReserved.Location'): '134, 76',
+    ('ResourceSummary', 'staticMinMemAvailableLabel.Location'): '8, 102',
+    ('ResourceSummary', 'mMemUnreserved.Location'): '134, 102',
+    ('ResourceSummary', 'staticMaxMemAllowedLabel.Location'): '8, 128',
+    ('ResourceSummary', 'mMemLimit.Location'): '134, 128',
+    ('ResourceSummary', 'staticCpuHeader.Size'): '120, 20', ('ResourceSummary', 'staticMemoryHeader.Size'): '120, 20',
+    ('ResourceSummary', 'staticCpuReservationType.Size'): '120, 20', ('ResourceSummary', 'mCPUType.Size'): '160, 20',
+    ('ResourceSummary', 'staticCPUSharesLabel.Size'): '120, 20', ('ResourceSummary', 'mCPUShares.Size'): '160, 20',
+    ('ResourceSummary', 'staticConfiguredCPULabel.Size'): '120, 20',
+    ('ResourceSummary', 'mCPUReservation.Size'): '160, 20',
+    ('ResourceSummary', 'staticMinCPUAvailableLabel.Size'): '120, 20',
+    ('ResourceSummary', 'mCPUUnreserved.Size'): '160, 20',
+    ('ResourceSummary', 'staticMaxCPUAllowedLabel.Size'): '120, 20', ('ResourceSummary', 'mCPULimit.Size'): '160, 20',
+    ('ResourceSummary', 'staticMemType.Size'): '120, 20', ('ResourceSummary', 'mMemType.Size'): '160, 20',
+    ('ResourceSummary', 'mlMemSharesLabel.Size'): '120, 20', ('ResourceSummary', 'mMemShares.Size'): '160, 20',
+    ('ResourceSummary', 'staticConfiguredMemLabel.Size'): '120, 20',
+    ('ResourceSummary', 'mMemReserved.Size'): '160, 20',
+    ('ResourceSummary', 'staticMinMemAvailableLabel.Size'): '120, 20',
+    ('ResourceSummary', 'mMemUnreserved.Size'): '160, 20',
+    ('ResourceSummary', 'staticMaxMemAllowedLabel.Size'): '120, 20', ('ResourceSummary', 'mMemLimit.Size'): '160, 20',
+    # Host configuration, cluster and resource screens (layout2).
+    # The cluster settings: page tree beside a page area that holds the largest page and grows with the dialog.
+    ('ClusterEditorForm', '$this.ClientSize'): '680, 447', ('ClusterEditorForm', 'panelEx1.Size'): '664, 400',
+    ('ClusterEditorForm', 'panelEx1.Anchor'): 'Top, Bottom, Left, Right',
+    ('ClusterEditorForm', 'mTreeViewCluster.Size'): '180, 384',
+    ('ClusterEditorForm', 'mPanelContainer.Size'): '465, 384',
+    ('ClusterEditorForm', 'mButtonOK.Location'): '434, 414',
+    ('ClusterEditorForm', 'mButtonCancel.Location'): '515, 414',
+    ('ClusterEditorForm', 'mButtonHelp.Location'): '596, 414',
+    ('ClusterEditorForm', 'mButtonOK.Anchor'): 'Bottom, Right',
+    ('ClusterEditorForm', 'mButtonCancel.Anchor'): 'Bottom, Right',
+    ('ClusterEditorForm', 'mButtonHelp.Anchor'): 'Bottom, Right',
+    ('ClusterGeneralPropertiesControl', 'mClusterFeaturesGroupBox.Size'): '440, 150',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDasLabel.Size'): '420, 30',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox.Location'): '8, 52',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox.Size'): '420, 20',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDrsLabel.Location'): '8, 84',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDrsLabel.Size'): '420, 30',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox.Location'): '8, 116',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox.Size'): '420, 20',
+    ('ClusterDasPropertiesControl', 'mHostFailuresGroupBox.Size'): '450, 80',
+    ('ClusterDasPropertiesControl', 'mStaticHostFailuresDetails.Size'): '430, 30',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlGroupBox.Location'): '8, 94',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlGroupBox.Size'): '450, 74',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOnRadioButton.Size'): '430, 20',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton.Size'): '430, 20',
+    ('ClusterDasPropertiesControl', 'mButtonAdvancedOptions.Location'): '8, 174',
+    # Resource scheduling: each automation level with its description; the threshold slider between its ends.
+    ('ClusterDrsPropertiesControl', '$this.Size'): '456, 330',
+    ('ClusterDrsPropertiesControl', 'mAutomationLevelGroupBox.Size'): '440, 284',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual.Location'): '12, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails.Location'): '30, 42',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially.Location'): '12, 66',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated.Location'): '30, 88',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated.Location'): '12, 112',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated.Location'): '30, 134',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThreshold.Location'): '12, 166',
+    ('ClusterDrsPropertiesControl', 'mStaticAggressive.Location'): '12, 196',
+    ('ClusterDrsPropertiesControl', 'mMigrationThresholdTrackBar.Location'): '96, 190',
+    ('ClusterDrsPropertiesControl', 'mMigrationThresholdTrackBar.Size'): '240, 45',
+    ('ClusterDrsPropertiesControl', 'mStaticConservative.Location'): '342, 196',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Location'): '12, 240',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Size'): '420, 34',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Location'): '8, 300',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Size'): '130, 23',
+    # Add storage: each storage type with its description; the diagnostic choice last, since the code cuts it
+    # off the bottom of the box when the host has a diagnostic partition.
+    ('StorageTypePg', '$this.Size'): '456, 172', ('StorageTypePg', 'groupBoxStorageType.Size'): '440, 156',
+    ('StorageTypePg', 'mDiskLUNRadioButton.Location'): '8, 20',
+    ('StorageTypePg', 'mDiskLUNRadioButton.Size'): '200, 20',
+    ('StorageTypePg', 'staticDiskLUNButtonText.Location'): '26, 40',
+    ('StorageTypePg', 'staticDiskLUNButtonText.Size'): '400, 20',
+    ('StorageTypePg', 'mNetworkFileSystemRadioButton.Location'): '8, 64',
+    ('StorageTypePg', 'mNetworkFileSystemRadioButton.Size'): '200, 20',
+    ('StorageTypePg', 'staticNASButtonText.Location'): '26, 84',
+    ('StorageTypePg', 'staticNASButtonText.Size'): '400, 20',
+    ('StorageTypePg', 'mDiagnosticRadioButton.Location'): '8, 108',
+    ('StorageTypePg', 'mDiagnosticRadioButton.Size'): '200, 20',
+    ('StorageTypePg', 'staticDiagnosticText.Location'): '26, 128',
+    ('StorageTypePg', 'staticDiagnosticText.Size'): '400, 20',
+    # The migration network of an older host: IP address and gateway each beside its label.
+    ('FormVMotionConfig', '$this.ClientSize'): '354, 227', ('FormVMotionConfig', 'panelEx1.Size'): '338, 171',
+    ('FormVMotionConfig', 'mIPGroupBox.Size'): '322, 74', ('FormVMotionConfig', 'staticIPAddress.Location'): '8, 20',
+    ('FormVMotionConfig', 'staticIPAddress.Size'): '100, 20',
+    ('FormVMotionConfig', 'mIPAddressEdit.Location'): '114, 20',
+    ('FormVMotionConfig', 'staticSubnetMask.Location'): '8, 46',
+    ('FormVMotionConfig', 'staticSubnetMask.Size'): '100, 20',
+    ('FormVMotionConfig', 'mGatewayEdit.Location'): '114, 46',
+    ('FormVMotionConfig', 'mCheckboxEnabled.Location'): '8, 88',
+    ('FormVMotionConfig', 'mCheckboxEnabled.Size'): '200, 20',
+    ('FormVMotionConfig', 'mVnicGroupBox.Location'): '8, 114',
+    # Add networking: an adapter row's tick box, name, speed and networks sit under one header row.
+    ('AccessMethodSelector', '$this.Size'): '440, 120',
+    ('AccessMethodSelector', 'mCategoryRadioButton.Location'): '4, 6',
+    ('AccessMethodSelector', 'mCategoryRadioButton.Size'): '200, 20',
+    ('AccessMethodSelector', 'mSpeedLabel.Location'): '210, 8', ('AccessMethodSelector', 'mSpeedLabel.Size'): '60, 16',
+    ('AccessMethodSelector', 'mNetworksLabel.Location'): '280, 8',
+    ('AccessMethodSelector', 'mNetworksLabel.Size'): '150, 16',
+    ('AccessMethodSelector', 'mSeparator.Size'): '440, 2',
+    ('EnableNetworkConnectionsPg', '$this.Size'): '456, 200',
+    ('EnableNetworkConnectionsPg', 'mNetworkConnectionsGroupBox.Size'): '440, 160',
+    ('EnableNetworkConnectionsPg', 'mVirtualMachinesRadioButton.Location'): '8, 20',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines.Location'): '26, 40',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton.Location'): '8, 66',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton.Size'): '200, 20',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices.Location'): '26, 86',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'mServiceConsoleRadioButton.Location'): '8, 112',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole.Location'): '26, 132',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'staticVmotionlbl.Location'): '8, 176',
+    ('VMAccessMethodPg', '$this.ClientSize'): '476, 339', ('VMAccessMethodPg', 'mTopPanel.Size'): '460, 323',
+    ('VMAccessMethodPg', 'mAccessMethodPanel.Size'): '460, 150', ('VMAccessMethodPg', 'mBottomPanel.Size'): '460, 150',
+    # The port group's properties: label, VLAN and migration choice; the kernel port's or service console's IP
+    # settings below them.
+    ('VMConnectionSettingsPg', '$this.Size'): '480, 420', ('VMConnectionSettingsPg', 'mTopPanel.Size'): '480, 117',
+    ('VMConnectionSettingsPg', 'mPortGroupPropertiesGroupBox.Size'): '360, 101',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel.Location'): '8, 20',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel.Size'): '120, 20',
+    ('VMConnectionSettingsPg', 'mNetworkLabelTextBox.Location'): '134, 20',
+    ('VMConnectionSettingsPg', 'staticVLANID.Location'): '8, 46',
+    ('VMConnectionSettingsPg', 'staticVLANID.Size'): '120, 20',
+    ('VMConnectionSettingsPg', 'mVLANIDComboBox.Location'): '134, 46',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion.Location'): '8, 73',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', '$this.Size'): '472, 243', ('ServiceConsoleIPEdit', 'mDHCPRadioButton.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton.Location'): '8, 30',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', 'mGroupBox.Location'): '8, 56',
+    # Resource allocation (pools, the host's system resources, a VM's CPU): shares, reservation with its slider and
+    # units, limit likewise, each row behind its caption.
+    ('ResAlloc', '$this.Size'): '436, 176', ('ResAlloc', 'mGbxResAlloc.Size'): '420, 160',
+    ('ResAlloc', 'label1.Location'): '8, 22', ('ResAlloc', 'label1.Size'): '90, 20',
+    ('ResAlloc', 'mCbxShares.Location'): '104, 20', ('ResAlloc', 'mCbxShares.Size'): '120, 21',
+    ('ResAlloc', 'mSpinNumShares.Location'): '232, 20', ('ResAlloc', 'mSpinNumShares.Size'): '90, 20',
+    ('ResAlloc', 'label2.Location'): '8, 52', ('ResAlloc', 'label2.Size'): '90, 20',
+    ('ResAlloc', 'mBarMin.Location'): '104, 48', ('ResAlloc', 'mBarMin.Size'): '150, 23',
+    ('ResAlloc', 'mSpinMin.Location'): '262, 50', ('ResAlloc', 'mSpinMin.Size'): '90, 20',
+    ('ResAlloc', 'mLabUnits.Location'): '358, 52', ('ResAlloc', 'mLabUnits.Size'): '50, 20',
+    ('ResAlloc', 'mChkBxAllowGrow.Location'): '104, 76', ('ResAlloc', 'mChkBxAllowGrow.Size'): '250, 20',
+    ('ResAlloc', 'label3.Location'): '8, 106', ('ResAlloc', 'label3.Size'): '90, 20',
+    ('ResAlloc', 'mBarMax.Location'): '104, 102', ('ResAlloc', 'mBarMax.Size'): '150, 23',
+    ('ResAlloc', 'mSpinMax.Location'): '262, 104', ('ResAlloc', 'mSpinMax.Size'): '90, 20',
+    ('ResAlloc', 'mLabUnits2.Location'): '358, 106', ('ResAlloc', 'mLabUnits2.Size'): '50, 20',
+    ('ResAlloc', 'mChkBxUnlimitedMax.Location'): '104, 130', ('ResAlloc', 'mChkBxUnlimitedMax.Size'): '250, 20',
+    ('ResPoolEditDlg', '$this.ClientSize'): '452, 433', ('ResPoolEditDlg', 'label1.Location'): '8, 11',
+    ('ResPoolEditDlg', 'label1.Size'): '50, 20', ('ResPoolEditDlg', 'mTxtName.Location'): '60, 8',
+    ('ResPoolEditDlg', 'mTxtName.Size'): '300, 20', ('ResPoolEditDlg', 'mCPUResAllocControl.Location'): '8, 36',
+    ('ResPoolEditDlg', 'mCPUResAllocControl.Size'): '436, 176',
+    ('ResPoolEditDlg', 'mMemoryResAllocControl.Location'): '8, 218',
+    ('ResPoolEditDlg', 'mMemoryResAllocControl.Size'): '436, 176',
+    ('ResPoolEditDlg', 'mBtnOk.Location'): '206, 402', ('ResPoolEditDlg', 'mBtnCancel.Location'): '287, 402',
+    ('ResPoolEditDlg', 'mHelpButton.Location'): '368, 402',
+    ('FormEditCpuResAlloc', '$this.ClientSize'): '452, 414', ('FormEditCpuResAlloc', 'mCPUResources.Size'): '436, 176',
+    ('FormEditCpuResAlloc', 'mMemResources.Location'): '8, 190',
+    ('FormEditCpuResAlloc', 'mMemResources.Size'): '436, 176',
+    ('RPCpu', '$this.Size'): '452, 192', ('RPCpu', 'mResAlloc.Size'): '436, 176',
+    # Server settings: title and subtitle of the page above the page list and a page area that holds the largest page.
+    ('FormServerSettings', '$this.ClientSize'): '680, 583', ('FormServerSettings', 'mPanelTitle.Size'): '664, 54',
+    ('FormServerSettings', 'mPanelTitle.Location'): '8, 8', ('FormServerSettings', 'mLabelTitle.Size'): '640, 20',
+    ('FormServerSettings', 'mLabelTitle.Font'): 'Tahoma, 8.25pt, style=Bold',
+    ('FormServerSettings', 'mLabelSubtitle.Location'): '8, 30', ('FormServerSettings', 'mLabelSubtitle.Size'): '640, 20',
+    ('FormServerSettings', 'panelEx1.Location'): '8, 68', ('FormServerSettings', 'panelEx1.Size'): '664, 476',
+    ('FormServerSettings', 'mTreeView.Size'): '180, 460', ('FormServerSettings', 'mPanelContainer.Size'): '465, 460',
+    ('FormServerSettings', 'mButtonOK.Location'): '434, 552', ('FormServerSettings', 'mButtonCancel.Location'): '515, 552',
+    ('FormServerSettings', 'mButtonHelp.Location'): '596, 552',
+    ('VCConnectionOptionsPage', 'staticGroupBoxTimeout.Size'): '344, 74',
+    ('VCConnectionOptionsPage', 'staticLabelLongOp.Location'): '8, 20', ('VCConnectionOptionsPage', 'staticLabelLongOp.Size'): '170, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxLongOp.Location'): '184, 20', ('VCConnectionOptionsPage', 'mTextBoxLongOp.Size'): '80, 20',
+    ('VCConnectionOptionsPage', 'staticLabelMinutes.Location'): '270, 20',
+    ('VCConnectionOptionsPage', 'staticLabelNormOp.Location'): '8, 46', ('VCConnectionOptionsPage', 'staticLabelNormOp.Size'): '170, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxNormOp.Location'): '184, 46', ('VCConnectionOptionsPage', 'mTextBoxNormOp.Size'): '80, 20',
+    ('VCConnectionOptionsPage', 'label3.Location'): '270, 46',
+    ('VCConnectionOptionsPage', 'staticGroupBoxThreshold.Location'): '8, 88',
+    ('VCConnectionOptionsPage', 'staticGroupBoxThreshold.Size'): '344, 48',
+    ('VCConnectionOptionsPage', 'staticLabelRecconnectLimit.Location'): '8, 20',
+    ('VCConnectionOptionsPage', 'staticLabelRecconnectLimit.Size'): '170, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxReconnectTimeLimit.Location'): '184, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxReconnectTimeLimit.Size'): '80, 20',
+    ('VCConnectionOptionsPage', 'staticLabelReconnectUnits.Location'): '270, 20',
+    ('VCConnectionOptionsPage', 'staticLabelReconnectUnits.Size'): '60, 20',
+    ('VCRuntimePage', 'staticLabelRestart.Size'): '300, 20',
+    ('VCLicenseServerPage', 'staticGroupBox.Size'): '380, 150',
+    ('VCLicenseServerPage', 'mRadioButtonEnableLicense.Location'): '8, 20',
+    ('VCLicenseServerPage', 'mRadioButtonEnableLicense.Size'): '300, 20',
+    ('VCLicenseServerPage', 'mRadioButtonUseServer.Location'): '8, 46',
+    ('VCLicenseServerPage', 'mRadioButtonUseServer.Size'): '300, 20',
+    ('VCLicenseServerPage', 'mTextBoxRemoteServer.Location'): '26, 70',
+    ('VCLicenseServerPage', 'mCheckBoxHostSettings.Location'): '8, 98',
+    ('VCLicenseServerPage', 'mCheckBoxHostSettings.Size'): '300, 20',
+    ('VCLicenseServerPage', 'mLabelDisabled.Location'): '8, 124',
+    # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
+    ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
+    ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
+    # Storage adapters: the list on top, the details below it scroll (the iSCSI header is taller than the panel).
+    ('SCSIAdapters', '$this.Size'): '360, 300', ('SCSIAdapters', 'mTopPanel.Dock'): 'Top',
+    ('SCSIAdapters', 'mTopPanel.Size'): '376, 181', ('SCSIAdapters', 'mSCSIAdaptersList.Size'): '360, 110',
+    ('SCSIAdapters', 'mSCSIAdaptersList.Anchor'): 'Top, Bottom, Left, Right',
+    ('SCSIAdapters', 'mBottomPanel.Dock'): 'Fill', ('SCSIAdapters', 'mPanelDetails.AutoScroll'): 'True',
+    ('SCSIAdapters', 'mPanelDetails.Anchor'): 'Top, Bottom, Left, Right',
+    ('SCSIAdapters', 'mPanelDetailsHeader.Location'): '0, 0', ('SCSIAdapters', 'mPanelDetailsHeader.Size'): '316, 150',
+    ('SCSIAdapters', 'mPanelDetailsHeader.Anchor'): 'Top, Left, Right',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Location'): '0, 150',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Size'): '316, 300',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Anchor'): 'Top, Left, Right',
+    ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Location'): '157, 86',
+    ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Size'): '220, 20',
+    # The iSCSI initiator dialog holds its largest page (general, dynamic discovery).
+    ('FormiScsiInitiatorProps', '$this.ClientSize'): '446, 584',
+    ('FormiScsiInitiatorProps', 'miScsiTabHost.Size'): '430, 539',
+    ('FormiScsiInitiatorProps', 'mGeneralTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mDynamicDiscTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mStaticDiscTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mCHAPAuthTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mHelpButton.Location'): '282, 553',
+    ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
+    ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
@@ -563,6 +824,100 @@ TEXTS = {
     ('UserControlGroups', 'columnHeaderEx2'): 'Users',
     ('StatusView', 'm_name'): 'Recent Tasks',
     ('SummaryView', 'labelEx4'): 'Memory:', ('SummaryView', 'labelEx1'): 'CPU:', ('SummaryView', 'mLabelActiveTasks'): '',
+    # Host configuration, cluster and resource screens (layout2).
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDasLabel'):
+        'High availability restarts the virtual machines of a failed host on the other hosts of the cluster.',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox'): 'Turn on high availability (HA)',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox'): 'Turn on resource scheduling (DRS)',
+    ('ClusterDasPropertiesControl', 'mStaticHostFailuresDetails'):
+        'Room is kept on the other hosts to restart the virtual machines of this many failed hosts.',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOnRadioButton'):
+        'Do not power on virtual machines that would break the failover capacity',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton'):
+        'Power on virtual machines even if they break the failover capacity',
+    ('ClusterDasPropertiesControl', 'mButtonAdvancedOptions'): 'Advanced Options...',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual'): 'Manual',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails'): 'Recommends where to place and migrate virtual machines.',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially'): 'Partially automated',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated'): 'Places virtual machines at power on, recommends migrations.',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated'): 'Fully automated',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated'): 'Places and migrates virtual machines by itself.',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThreshold'): 'Migration threshold:',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton'): 'Advanced Options...',
+    ('StorageTypePg', 'mDiskLUNRadioButton'): 'Disk/LUN',
+    ('StorageTypePg', 'staticDiskLUNButtonText'): 'Make a datastore on a disk or LUN of the host.',
+    ('StorageTypePg', 'mNetworkFileSystemRadioButton'): 'Network File System',
+    ('StorageTypePg', 'staticNASButtonText'): 'Mount a folder of an NFS server as a datastore.',
+    ('StorageTypePg', 'mDiagnosticRadioButton'): 'Diagnostic Partition',
+    ('StorageTypePg', 'staticDiagnosticText'): 'Make a partition where the host writes its core dumps.',
+    ('FormVMotionConfig', '$this'): 'Migration Network', ('FormVMotionConfig', 'mIPGroupBox'): 'IP settings',
+    ('FormVMotionConfig', 'staticIPAddress'): 'IP address:',
+    ('FormVMotionConfig', 'staticSubnetMask'): 'Default gateway:',
+    ('FormVMotionConfig', 'mCheckboxEnabled'): 'Enable migration', ('FormVMotionConfig', 'mVnicGroupBox'): 'Port group',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton'): 'Kernel port',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines'): 'Add a port group for the traffic of virtual machines.',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices'):
+        'Add a kernel port for migrating running virtual machines and for IP storage.',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole'): 'Add a service console port for managing the host.',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel'): 'Network label:',
+    ('VMConnectionSettingsPg', 'staticVLANID'): 'VLAN ID (optional):',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion'): 'Use this port group for migration',
+    ('VMotionIPEdit', 'mGroupBox'): 'IP settings', ('ServiceConsoleIPEdit', 'mGroupBox'): 'IP settings',
+    ('ServiceConsoleIPEdit', 'mDHCPRadioButton'): 'Obtain IP settings automatically',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton'): 'Use the following IP settings:',
+    ('SummaryView', 'staticCpu'): 'CPU usage:', ('SummaryView', 'staticMemory'): 'Host memory usage:',
+    ('SummaryView', 'staticMemoryHeader'): 'Guest memory usage:',
+    ('VCConnectionOptionsPage', 'staticGroupBoxTimeout'): 'Timeouts', ('VCConnectionOptionsPage', 'staticLabelLongOp'):
+        'Long operations:', ('VCConnectionOptionsPage', 'staticLabelNormOp'): 'Normal operations:',
+    ('VCConnectionOptionsPage', 'staticLabelMinutes'): 'minutes', ('VCConnectionOptionsPage', 'label3'): 'seconds',
+    ('VCConnectionOptionsPage', 'staticGroupBoxThreshold'): 'Reconnection',
+    ('VCConnectionOptionsPage', 'staticLabelRecconnectLimit'): 'Reconnect time limit:',
+    ('VCConnectionOptionsPage', 'staticLabelReconnectUnits'): 'minutes',
+    ('VCRuntimePage', 'staticLabelRestart'): 'Changes take effect when the server restarts.',
+    ('VCWebServicePage', 'staticLabelRestartTip'): 'Changes take effect when the server restarts.',
+    ('VCDatabaseSettingsPage', 'staticLabelRestart'): 'Changes take effect when the server restarts.',
+    ('VCLoggingOptionsPage', 'staticLabelTip'): '', ('VCStatisticsPage', 'staticGroupBoxSysRes'): 'Collection',
+    ('VCLicenseServerPage', 'staticGroupBox'): 'License server',
+    ('VCLicenseServerPage', 'mRadioButtonEnableLicense'): 'Use the local license server',
+    ('VCLicenseServerPage', 'mRadioButtonUseServer'): 'Use this license server:',
+    ('VCLicenseServerPage', 'mCheckBoxHostSettings'): 'Hosts use this license server too',
+    ('VCLicenseServerPage', 'mLabelDisabled'): 'Not supported by this server',
+    ('VCLicenseServerPage', 'labelNoLicensePermissions'): 'You may not change the license settings.',
+    ('ResourceSummary', 'staticCpuReservationType'): 'Reservation type:',
+    ('ResourceSummary', 'staticMemType'): 'Reservation type:',
+    ('ResourceSummary', 'staticCPUSharesLabel'): 'Shares:', ('ResourceSummary', 'mlMemSharesLabel'): 'Shares:',
+    ('ResourceSummary', 'staticConfiguredCPULabel'): 'Reservation:',
+    ('ResourceSummary', 'staticConfiguredMemLabel'): 'Reservation:',
+    ('ResourceSummary', 'staticMinCPUAvailableLabel'): 'Unreserved:',
+    ('ResourceSummary', 'staticMinMemAvailableLabel'): 'Unreserved:',
+    ('ResourceSummary', 'staticMaxCPUAllowedLabel'): 'Limit:',
+    ('ResourceSummary', 'staticMaxMemAllowedLabel'): 'Limit:',
+    ('ResourceSummary', 'staticCpuHeader'): 'CPU usage:', ('ResourceSummary', 'staticMemoryHeader'): 'Memory usage:',
+    ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
+    ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
+    ('ResPoolEditDlg', 'label1'): 'Name:',
+    ('iSCSIInitiators', 'staticiSCSIAlias'): 'iSCSI alias:', ('iSCSIInitiators', 'staticiSCSIName'): 'iSCSI name:',
+    ('PageiScsiGeneral', 'staticiScsiAlias'): 'iSCSI alias:', ('PageiScsiGeneral', 'staticiScsiName'): 'iSCSI name:',
+    ('PageiScsiGeneral', 'mConfigButton'): 'Configure...',
+    ('PageiScsiGeneral', 'miScsiPropertiesGroup'): 'iSCSI properties',
+    ('PageiScsiGeneral', 'miScsiSoftwareGroup'): 'Software initiator',
+    ('FormiScsiGenSoftwareCfg', 'staticiScsiAlias'): 'iSCSI alias:',
+    ('FormiScsiGenSoftwareCfg', 'staticiScsiName'): 'iSCSI name:',
+    ('PageiScsiDynamicDiscovery', 'miSNSConfigButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'mSLPConfigButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'mAddSendTargetsButton'): 'Add...',
+    ('PageiScsiDynamicDiscovery', 'mEditSendTargetsButton'): 'Edit...',
+    ('PageiScsiDynamicDiscovery', 'mRemoveSendTargetsButton'): 'Remove',
+    ('PageiScsiDynamicDiscovery', 'miScsiServerCol'): 'iSCSI server',
+    ('PageiScsiDynamicDiscovery', 'miScsiServerStatusCol'): 'Status',
+    ('PageiScsiAuthentication', 'mAuthCfgButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'staticiSNSStatus'): 'iSNS status:',
+    ('PageiScsiDynamicDiscovery', 'staticISNSHeader'): 'iSNS',
+    ('PageiScsiDynamicDiscovery', 'staticiSNSServer'): 'iSNS server:',
+    ('PageiScsiDynamicDiscovery', 'staticSLPHeader'): 'SLP',
+    ('FormiScsiInitiatorProps', 'mDynamicDiscTab'): 'Dynamic Discovery',
+    ('FormiScsiInitiatorProps', 'mStaticDiscTab'): 'Static Discovery',
+    ('FormiScsiInitiatorProps', 'mCHAPAuthTab'): 'CHAP Authentication',
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})

@@ -431,7 +431,8 @@ def captions(kids):
 
 def overlaps(n):
     """Pairs of siblings whose rectangles overlap (sanity check): undocked ones, or one beside a Fill."""
-    free = [k for k in n.kids if k.dock in (None, 'None') and not re.search('ColumnHeader', k.typ or '')]
+    free = [k for k in n.kids if k.dock in (None, 'None') and not re.search('ColumnHeader', k.typ or '')
+            and (k.cls, k.name + '.Location') not in VALUES]      # placed in the dock padding
     bad = [(f.name, k.name) for f in n.kids if f.dock == 'Fill' for k in free]
     if n.kind != 'tabs':
         for i, a in enumerate(free):
@@ -453,7 +454,8 @@ ENUMS = {'AnchorStyles': 'Top, Left', 'DockStyle': 'None', 'ImeMode': 'NoControl
          'Border3DSide': 'All', 'Orientation': 'Horizontal', 'TabAppearance': 'Normal',
          'TabAlignment': 'Top', 'BorderStyle': 'Fixed3D', 'Border3DStyle': 'Etched'}
 TRUE = {'Enabled', 'Visible', 'WordWrap', 'LabelWrap', 'IntegralHeight', 'ShowShortcut', 'ShowToolTips'}
-INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 13,
+# ItemHeight: a line of the font as drawn here (Mono draws no text in a drop-down row of 13).
+INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 15,
         'MaxDropDownItems': 8, 'Indent': 19, 'MinSize': 25, 'MinExtra': 25, 'MinWidth': 10, 'Max': 4095}
 SIZES_FIXED = {'AutoScaleBaseSize': '5, 13', 'ImageSize': '16, 16', 'ItemSize': '0, 18'}
 
@@ -534,6 +536,17 @@ DOCKS = {
     ('DatastoreView', 'mDatastoreList'): 'Fill', ('NetworkView', 'm_networksList'): 'Fill',
     ('StatusView', 'm_statusTaskView'): 'Fill', ('StatusView', 'm_alarmTriggerView'): 'Fill',
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
+    # Views and panes of the main window, monitoring and administration: the view or list fills (a
+    # details pane's header stands at its top).
+    ('TasksView', 'm_taskView'): 'Fill', ('EventPropView', 'm_eventView'): 'Fill',
+    ('TaskView', 'mTaskList'): 'Fill', ('EventView', 'mEventList'): 'Fill',
+    ('AlarmDefinitionView', 'mAlarmDefinitionList'): 'Fill', ('AclView', 'aclList'): 'Fill',
+    ('DetailsEventView', 'm_headerLabel'): 'Top', ('DetailsTaskView', 'm_headerLabel'): 'Top',
+    ('RoleListControl', 'mRolesListView'): 'Fill', ('RoleUsageControl', 'roleUsageTreeView'): 'Fill',
+    ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
+    ('LogViewControl', 'mListViewEx'): 'Fill',
+    ('QuestionView', 'mPanelMain'): 'Fill',
+    ('FormDownloadManager', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
@@ -818,6 +831,109 @@ VALUES = {
     ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
     ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
+
+def keyed(cls, table):
+    """{(cls, key): value} for the entries of one class."""
+    return {(cls, k): v for k, v in table.items()}
+
+
+def placed(cls, controls):
+    """VALUES of one class: {control: (location, size, anchor)}, None or left out keeps the measured
+    value; the size of $this stands for a control's Size and a form's ClientSize."""
+    props = {'Location': 0, 'Size': 1, 'ClientSize': 1, 'Anchor': 2}
+    return {(cls, name + '.' + prop): vs[i] for name, vs in controls.items() for prop, i in props.items()
+            if i < len(vs) and vs[i] and (name == '$this' or prop != 'ClientSize')}
+
+
+# Views and panes of the main window, monitoring and administration dialogs.
+# The main window's views: the toolbar above the tab button (which the view places at
+# ButtonsStartPosition), both in the view's dock padding.
+VALUES.update(placed('TasksView', {'m_tasksButton': ('4, 46',), 'm_taskToolbar': ('0, 0', '316, 32')}))
+VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar': ('0, 0', '316, 32')}))
+# Roles: each caption above its list, in the control's dock padding.
+VALUES.update(placed('RoleListControl', {'mRolesLabel': ('4, 4', '368, 17')}))
+VALUES.update(placed('RoleUsageControl', {'mUsageLabel': ('4, 4', '368, 17')}))
+# System logs: the log fills the view above More / Show all; the log choice (or, without the
+# permission, its notice) stands at the right of the log's filter row.
+VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
+    'mLogViewControl': ('4, 4', '792, 363', 'Top, Bottom, Left, Right'),
+    'mComboBoxLogs': ('514, 12', '250, 21', 'Top, Right'),
+    'mLabelNoPermisson': ('514, 14', '250, 17', 'Top, Right'), 'mButtonMore': ('640, 373', None, 'Bottom, Right'),
+    'mButtonShowAll': ('721, 373', None, 'Bottom, Right')}))
+# A machine's question: title and text beside the icon (the code fits the text's height to this
+# width), the choices (added by the code) under the text, OK at the bottom of the height the code
+# gives the view.
+VALUES.update(placed('QuestionView', {'$this': (None, '420, 160'), 'mPanelMain': ('1, 1', '418, 158'),
+    'staticTitle': ('48, 8', '360, 20'), 'mLabelQuestionText': ('48, 32', '360, 20'),
+    'mButtonOK': ('48, 127', None, 'Bottom, Left')}))
+# Sessions: the counts on one row, the session list, then the message of the day and its button
+# (anchored at the top: a list anchored at the bottom too loses its place when the pane is small).
+VALUES.update(placed('SessionsView', {'$this': (None, '600, 400'), 'activeSessionsLabel': ('8, 8',),
+    'activeSessionsText': ('120, 8', '40, 20'), 'idleSessionsLabel': ('170, 8',),
+    'idleSessionsText': ('280, 8', '40, 20'), 'label1': ('330, 8',),
+    'sessionsListControl': ('8, 32', '584, 228', 'Top, Left, Right'), 'messageOfTheDayLabel': ('8, 268',),
+    'mMessageOfTheDayBox': ('8, 290', '584, 72', 'Top, Left, Right'), 'mChangeMessageBtn': ('8, 369',)}))
+# Licenses: the source above the feature list; the hosts at the left of the host pane, the host's
+# edition, link and feature lists (the code moves the second under the first) at its right.
+VALUES.update(placed('LicenseListControl', {'$this': (None, '376, 260'), 'staticLicenseSource': ('8, 8',),
+    'mLicenseSource': ('126, 8', '242, 20', 'Top, Left, Right'),
+    'mLicenseList': ('8, 32', '360, 220', 'Top, Bottom, Left, Right')}))
+VALUES.update(placed('HostLicenseView', {'$this': (None, '600, 400'),
+    'mHostViewContainer': ('0, 0', '250, 400', 'Top, Bottom, Left'), 'panelEdition': ('258, 4', '334, 24'),
+    'staticHostEdition': ('0, 4',), 'mHostEdition': ('100, 4', '230, 20'),
+    'mHostConfigLinkLabel': ('258, 30', '334, 20'),
+    'mImplicitFeatureList': ('258, 54', '334, 150', 'Top, Left, Right'),
+    'mLicenseFeaturesList': ('258, 212', '334, 150', 'Top, Left, Right')}))
+# Diagnostic data: the folder row, then what to collect, with a host tree large enough to tick
+# hosts one by one.
+VALUES.update(placed('SaveDiagnosticDataForm', {'$this': (None, '420, 458'), 'mContainerPanel': (None, '404, 410'),
+    'outputLocationGroupBox': (None, '388, 76'), 'mSaveInstructionsLabel': (None, '372, 17'),
+    'mTextBoxSelectedPath': ('8, 42', '291, 20'), 'mButtonBrowse': ('305, 41',),
+    'mDataSelectGroupBox': ('8, 92', '388, 310'), 'mCheckBoxIncludeVcServer': (None, '372, 20'),
+    'mDiagnosticDataLabel': ('8, 48', '372, 17'), 'mCheckboxNavView': ('8, 68', '372, 234'),
+    'okButton': ('175, 426',), 'cancelButton': ('256, 426',), 'mHelpButton': ('337, 426',)}))
+# Downloads: the list, the selected download's file, folder and error beside their captions.
+VALUES.update(placed('FormDownloadManager', {'$this': (None, '480, 336'), 'mPanelExTop': ('8, 8', '464, 180'),
+    'mGroupBoxDetails': ('8, 196', '464, 102'), 'mLabelFileTitle': ('8, 20', '60, 17'),
+    'mLabelFile': ('72, 20', '384, 17'), 'mLabelFolderTitle': ('8, 42', '60, 17'),
+    'mLabelFolder': ('72, 42', '384, 17'), 'mLabelErrorTitle': ('8, 64', '60, 17'),
+    'mLabelError': ('72, 64', '384, 32'), 'mButtonRetry': ('8, 305',), 'mButtonClose': ('316, 305',),
+    'mHelpButton': ('397, 305',)}))
+# Export events: what (type, severity, users) and the file at the left; the time, the number of
+# events and the progress at the right.
+VALUES.update(placed('ExportEventsDlg', {'$this': (None, '540, 356'), 'mBxEvents': ('8, 8', '260, 200'),
+    'staticType': ('8, 22', '60, 17'), 'mRadBtnSystem': ('72, 20', '80, 20'), 'mRadBtnUser': ('156, 20', '80, 20'),
+    'staticSeverity': ('8, 46', '60, 17'), 'm_warningCheckBox': ('72, 44', '70, 20'),
+    'm_errorCheckBox': ('144, 44', '56, 20'), 'm_infoCheckBox': ('202, 44', '50, 20'), 'label1': ('8, 176',),
+    'mPnlUsers': ('8, 70', '244, 104'), 'mRadBtnAllUsers': ('64, 0', '170, 20'),
+    'mRadBtnTheseUsers': ('64, 24', '170, 20'), 'mTxtUser': ('80, 48', '156, 20'), 'mBtnSearch': ('161, 74',),
+    'mBxFile': ('8, 216', '260, 78'), 'm_fileNamelabel': ('8, 20', '244, 17'),
+    'm_fileNameTextBox': ('8, 40', '163, 20'), 'm_browseButton': ('177, 39',), 'mBxTime': ('276, 8', '256, 100'),
+    'mRadBtnLast': ('8, 20', '56, 20'), 'mUpDownNum': ('66, 20', '56, 20'), 'mCmbBxTime': ('128, 20', '100, 21'),
+    'm_fromRadioButton': ('8, 46', '56, 20'), 'm_fromDateTimePicker': ('66, 46', '182, 20'),
+    'm_toLabel': ('36, 74', '28, 17'), 'm_toDateTimePicker': ('66, 72', '182, 20'),
+    'mBxLimits': ('276, 116', '256, 74'), 'mRadBtnAllEvents': ('8, 20', '200, 20'),
+    'mRadBtnSomeEvents': ('8, 44', '72, 20'), 'mCmbBxNumEvents': ('82, 44',), 'label2': ('168, 46',),
+    'label3': ('200, 20', '40, 17'), 'mPBar': ('276, 202', '256, 23'), 'm_okButton': ('295, 302',),
+    'm_cancelButton': ('376, 302',), 'mBtnHelp': ('457, 302',)}))
+# Export performance data: file, time and chart options stacked (on a single host the code hides
+# the time box and moves the chart options up into its place); the code shows the per-machine
+# chart type for hosts only.
+VALUES.update(placed('ExportPerfDlg', {'$this': (None, '400, 491'), 'mBxFile': ('8, 8', '384, 52'),
+    'm_fileNamelabel': ('8, 22', '64, 17'), 'm_fileNameTextBox': ('76, 20', '219, 20'),
+    'm_browseButton': ('301, 19',), 'mBxTime': ('8, 68', '384, 76'), 'mRadBtnLast': ('8, 20', '56, 20'),
+    'mUpDownNum': ('68, 20', '56, 20'), 'mCmbBxTime': ('130, 20', '100, 21'),
+    'm_fromRadioButton': ('8, 46', '56, 20'), 'm_fromDateTimePicker': ('68, 46', '140, 20'),
+    'm_toLabel': ('214, 48', '24, 17'), 'm_toDateTimePicker': ('240, 46', '136, 20'),
+    'mBxChartOptions': ('8, 152', '384, 300'), 'panel1': ('8, 20', '368, 24'),
+    'mRadioLineGraph': ('0, 2', '96, 20'), 'mRadioStackedGraph': ('104, 2', '110, 20'),
+    'mRadioStackedGraphPerVm': ('220, 2', '148, 20'), 'staticSizeLbl': ('8, 52', '70, 17'),
+    'mRadSmall': ('80, 50', '64, 20'), 'mRadMedium': ('148, 50', '72, 20'), 'mRadLarge': ('224, 50', '64, 20'),
+    'label1': ('8, 78', '360, 17'), 'mComboMetric': ('8, 98', '368, 160'), 'mBtnAll': ('8, 264',),
+    'mBtnNone': ('89, 264',), 'mBtnAdvanced': ('293, 264', '83, 23'), 'm_okButton': ('155, 460',),
+    'm_cancelButton': ('236, 460',), 'mBtnHelp': ('317, 460',)}))
+VALUES[('ExportPerfDlg', 'mRadioStackedGraphPerVm.Visible')] = 'False'
+
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -921,6 +1037,74 @@ TEXTS = {
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
+# Views and panes of the main window, monitoring and administration dialogs.
+TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
+TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
+TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
+    'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
+    'messageOfTheDayLabel': 'Message of the day:'}))
+TEXTS.update(keyed('LicenseListControl', {'staticLicenseSource': 'License source:', 'mLicenseSource': ''}))
+TEXTS.update(keyed('HostLicenseView', {'staticHostEdition': 'Host edition:', 'mHostEdition': '',
+    'mHostConfigLinkLabel': "Open the host's licensed features"}))
+TEXTS.update(keyed('LogViewControl', {'columnHeaderEx1': 'Log entry'}))
+TEXTS.update(keyed('SaveDiagnosticDataForm', {'outputLocationGroupBox': 'Folder',
+    'mSaveInstructionsLabel': 'Save the diagnostic data in this folder:', 'mDataSelectGroupBox': 'Data to collect',
+    'mCheckBoxIncludeVcServer': "Include the server's log",
+    'mDiagnosticDataLabel': 'Include the logs of the ticked hosts:'}))
+TEXTS.update(keyed('FormDownloadManager', {'mLabelFileTitle': 'File:', 'mLabelFolderTitle': 'Folder:',
+    'mLabelErrorTitle': 'Error:', 'mLabelFile': '', 'mLabelFolder': '', 'mLabelError': ''}))
+TEXTS.update(keyed('ExportEventsDlg', {'mBxEvents': 'Events', 'staticType': 'Type:', 'staticSeverity': 'Severity:',
+    'mRadBtnTheseUsers': 'These users:', 'mBtnSearch': 'Search...', 'mBxLimits': 'Number of events',
+    'mRadBtnSomeEvents': 'At most', 'label2': 'events', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:',
+    'm_toLabel': 'To:', 'mBxFile': 'File', 'm_fileNamelabel': 'File name:'}))
+TEXTS.update(keyed('ExportPerfDlg', {'$this': 'Export performance data', 'mBxFile': 'File',
+    'm_fileNamelabel': 'File name:', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:', 'm_toLabel': 'to',
+    'mBxChartOptions': 'Chart options', 'staticSizeLbl': 'Chart size:', 'label1': 'Counter groups to export:',
+    'mBtnAdvanced': 'Advanced...'}))
+# The inventory's right-click menus (also the main window's Inventory menu): what each item does.
+TEXTS.update(keyed('InventoryContextMenus', {'miVmPowerOn': 'Power On', 'miVmPowerOff': 'Power Off',
+    'miVmSuspend': 'Suspend', 'miVmReset': 'Reset', 'miVmShutDownGuest': 'Shut Down Guest',
+    'miVmStandbyGuest': 'Put Guest on Standby', 'miVmRestartGuest': 'Restart Guest',
+    'miVmUpgrade': 'Upgrade Virtual Hardware', 'miTakeSnapshot': 'Take Snapshot...',
+    'miRevertSnapshot': 'Revert to Snapshot', 'miSnapshotManager': 'Snapshot Manager...',
+    'miCompleteVmotion': 'Complete Migration', 'miVmMigrate': 'Migrate...', 'miVmClone': 'Clone...',
+    'miVmCloneToTemplate': 'Clone to Template...', 'miVmTemplatize': 'Convert to Template',
+    'miVmAddAlarm': 'Add Alarm...', 'miVmAddPermission': 'Add Permission...', 'miVmConsole': 'Open Console',
+    'miVmAltCtrlDel': 'Send Ctrl+Alt+Del', 'miVmAnswerQuestion': 'Answer Question...',
+    'miVMPerfReport': 'Report Performance...', 'miVmInstallTools': 'Install Guest Tools',
+    'miVmProperties': 'Edit Settings...', 'miVmRename': 'Rename', 'miVmRemove': 'Remove from Inventory',
+    'miVmDeleteFiles': 'Delete from Disk', 'miHostNewVM': 'New Virtual Machine...',
+    'miHostNewResourcePool': 'New Resource Pool...', 'miHostConnect': 'Connect', 'miHostDisconnect': 'Disconnect',
+    'miMaintainHost': 'Enter Maintenance Mode', 'miHostAddAlarm': 'Add Alarm...',
+    'miHostAddPermission': 'Add Permission...', 'miHostShutdown': 'Shut Down', 'miHostReboot': 'Reboot',
+    'miHostReport': 'Report Summary...', 'miHostPerfReport': 'Report Performance...',
+    'miHostProperties': 'Migration Settings...', 'miHostRemove': 'Remove',
+    'miRelocateVmFiles': 'Relocate Virtual Machine Files...', 'miReconfigureDas': 'Reconfigure for HA',
+    'miAddHost': 'Add Host...', 'miClusterNewVM': 'New Virtual Machine...',
+    'miClusterNewResPool': 'New Resource Pool...', 'miClusterAddAlarm': 'Add Alarm...',
+    'miClusterAddPermission': 'Add Permission...', 'miClusterSettings': 'Edit Settings...',
+    'miClusterRemove': 'Remove', 'miClusterRename': 'Rename', 'miResourceGroupNewVM': 'New Virtual Machine...',
+    'miAddResourceSubGroup': 'New Resource Pool...', 'miPerfResourceGroup': 'Report Performance...',
+    'miResGrpAddAlarm': 'Add Alarm...', 'miResGrpAddPermission': 'Add Permission...',
+    'miResourceGroupSettings': 'Edit Settings...', 'miRemoveResourceGroup': 'Remove',
+    'miResourceGroupRename': 'Rename', 'miNewFolder': 'New Folder', 'miFolderNewDatacenter': 'New Datacenter',
+    'miFolderNewCluster': 'New Cluster...', 'miFolderAddHost': 'Add Host...',
+    'miFolderNewVM': 'New Virtual Machine...', 'miFolderAddAlarm': 'Add Alarm...',
+    'miFolderAddPermission': 'Add Permission...', 'miFolderRemove': 'Remove', 'miFolderRename': 'Rename',
+    'miDatacenterNewFolder': 'New Folder', 'miDatacenterNewCluster': 'New Cluster...',
+    'miDatacenterAddHost': 'Add Host...', 'miDatacenterAddAlarm': 'Add Alarm...',
+    'miDatacenterAddPermission': 'Add Permission...', 'miDatacenterRemove': 'Remove',
+    'miDatacenterRename': 'Rename', 'miTemplateClone': 'Clone...',
+    'miTemplateConvert': 'Convert to Virtual Machine', 'miTemplateDeploy': 'Deploy Virtual Machine...',
+    'miTemplateAddPermission': 'Add Permission...', 'miTemplateRename': 'Rename',
+    'miTemplateRemove': 'Remove from Inventory', 'miTemplateDelete': 'Delete from Disk',
+    'miRunScheduledTask': 'Run', 'miRemoveScheduledTask': 'Remove', 'miScheduledTaskProperties': 'Edit...',
+    'miDeletePermission': 'Delete', 'miEditPermission': 'Edit...', 'miRoleAdd': 'Add...',
+    'miRoleDuplicate': 'Duplicate', 'miRoleRename': 'Rename', 'miRoleRemove': 'Remove',
+    'miRoleSettings': 'Edit...', 'miDatastoreBrowse': 'Browse Datastore...', 'mDatastoreRename': 'Rename',
+    'mDatastoreProps': 'Properties...', 'mRemoveDatastore': 'Remove', 'miDatastoreRefresh': 'Refresh',
+    'mNetworkProperties': 'Properties...', 'mNetworkRemove': 'Remove', 'miAlarmSettings': 'Edit Settings...',
+    'miAlarmRemove': 'Remove', 'miAlarmRename': 'Rename'}))
 
 
 def string_value(u, n, prop):

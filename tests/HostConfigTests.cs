@@ -292,7 +292,7 @@ namespace VpxClient.Tests
       {
          int before = Value("datastoreSystem-6", "datastore").Items.Count;
          AddStorage("storage1");
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'storage1' already exists.", ClientHarness.CloseMessageBox());
          ClientHarness.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "AddDatastoreWizard" && f.Visible), "the wizard closed");
          Assert.AreEqual(before, Value("datastoreSystem-6", "datastore").Items.Count);
          Assert.AreEqual("storage1", Text("datastore-12", "summary.name"));
@@ -339,7 +339,7 @@ namespace VpxClient.Tests
          HostConfig.HostConfigPage page = StoragePage("storage1");
          ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveDatastore"), Answer(DialogResult.Yes));
-         StringAssert.Contains("ResourceInUse", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The resource 'storage1' is in use.", ClientHarness.CloseMessageBox());
          Assert.That(Value("datastoreSystem-6", "datastore").Items.Select(d => d.Moid), Has.Member("datastore-12"));
       }
 

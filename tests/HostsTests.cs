@@ -450,7 +450,7 @@ namespace VpxClient.Tests
       public void NewResourcePoolWithATakenNameShowsTheFault()
       {
          NewPoolDialog("Pool1");
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'Pool1' already exists.", ClientHarness.CloseMessageBox());
          lock (Core.Lock)
             Assert.AreEqual(1, Core.Find("resgroup-7").Props.Get("resourcePool").Items.FindAll(v => Text(v.Moid, "name") == "Pool1").Count);
       }

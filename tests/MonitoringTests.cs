@@ -327,7 +327,7 @@ namespace VpxClient.Tests
          Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(root))), "miFolderAddAlarm");
          Form edit = WaitForm("AlarmEdit");
          ClientHarness.UiPost(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Host connection state"; Field<Button>(edit, "mOkButton").PerformClick(); });
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'Host connection state' already exists.", ClientHarness.CloseMessageBox());
          lock (Core.Lock)
             Assert.AreEqual(1, System.Linq.Enumerable.Count(Field<Dictionary<string, MoObject>>(Core, "mById").Values, mo => mo.Type == "vim.alarm.Alarm" && mo.Props.Resolve("info.name").Text == "Host connection state"));
       }

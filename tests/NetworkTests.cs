@@ -237,7 +237,7 @@ namespace VpxClient.Tests
          Form form = Open(properties, "mEditButton", "FormEditVSwitch");
          ClientHarness.Ui(() => ((Control)Field(Field(form, "mVirtualMachinePortPropertiesEdit"), "mNetworkLabel")).Text = "VMkernel");
          string box = Ok(form) ?? ClientHarness.CloseMessageBox();
-         StringAssert.Contains("AlreadyExists", box);
+         Assert.AreEqual("The specified key, name, or identifier 'VMkernel' already exists.", box);
          ClientHarness.Ui(() => properties.Close());
          Until(n => Item(n, "portgroup", "spec.name", "VM Network") != null && n.Get("portgroup").Items.Count(p => p.Resolve("spec.name").Text == "VMkernel") == 1, "nothing renamed");
       }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
@@ -172,6 +173,12 @@ namespace VpxClient.Tests
          Menu("miVmUpgrade", "vm-20");
          Answer("Yes");
          WaitState("vm-20", "config.version", "vmx-04");
+         // A second upgrade fails; the task's Progress cell in Recent Tasks gives the server's reason.
+         Menu("miVmUpgrade", "vm-20");
+         Answer("Yes");
+         StatusTaskList recent = ClientHarness.Ui(() => Field<StatusTaskView>(Field<StatusView>(Globals.TheApp, "mStatusView"), "m_statusTaskView").StatusTaskList);
+         ClientHarness.WaitFor(() => recent.Items.Cast<ListViewItem>().Any(i => recent.GetColumnProgressText(i, 2)
+            == "The virtual hardware of the virtual machine is already at the latest version."), "the refusal in Recent Tasks");
       }
 
       [Test]
@@ -276,7 +283,7 @@ namespace VpxClient.Tests
       public void NewVirtualMachineOverFilesLeftOnTheDatastoreShowsTheFault()
       {
          NewVm("vm3"); // vm3 left the inventory; its files stay on storage1
-         Assert.AreEqual("vim.fault.FileAlreadyExists", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The file [storage1] vm3/vm3.vmx already exists.", ClientHarness.CloseMessageBox());
          Assert.IsNull(ClientHarness.Ui(() => Node(Globals.TheNavView.NavTree.Nodes, "vm3")));
       }
 

@@ -48,11 +48,7 @@ namespace ServerStandIn
          && Register("createHistoricalInterval", (core, s, target, args) => core.CreateInterval(s, target, args["intervalId"]))
          && Register("removeHistoricalInterval", (core, s, target, args) => core.RemoveInterval(s, target, Int(args, "samplePeriod")))
          && Register("updateHistoricalInterval", (core, s, target, args) => core.UpdateInterval(s, target, args["interval"]))
-         && Register("querySourceAvailability", (core, s, target, args) =>
-            {
-               throw new Fault("vim.fault.LicenseServerUnavailable", "licenseServer", Val.Str(core.Address),
-                  "msg", Val.Str("The licence server of " + core.Address + " is unavailable"));
-            })
+         && Register("querySourceAvailability", (core, s, target, args) => { throw new Fault("vim.fault.LicenseServerUnavailable", "licenseServer", Val.Str(core.Address)); })
          && OnLoad(core => core.UpdateEffectiveRoles());
 
       /// <summary>The files a client may fetch over HTTP on the server's port, by path (log bundles).</summary>
@@ -140,7 +136,7 @@ namespace ServerStandIn
          {
             if (sibling != mo && sibling.Props.GetText("name") == name)
             {
-               EndTask(task, Val.Data("vim.fault.DuplicateName", "msg", Val.Str("The name '" + name + "' already exists."), "name", Val.Str(name), "object", sibling.Ref));
+               EndTask(task, Val.Data("vim.fault.DuplicateName", "name", Val.Str(name), "object", sibling.Ref));
                return task.Ref;
             }
          }

@@ -134,7 +134,7 @@ namespace ServerStandIn
             return data.With(field, Val.Arr(old != null && old.Type != null ? old.Type : type, items));
          }
 
-         static Val NotFound(string what) { throw new Fault("vim.fault.NotFound", "msg", Val.Str(what)); }
+         static Val NotFound(string what) { throw new Fault("vim.fault.NotFound", "msg", Val.Str(what + " was not found.")); }
 
          /// <summary>The host a configuration manager belongs to (its moid ends as the host's does).</summary>
          internal static MoObject Host(ServerCore c, MoObject manager)

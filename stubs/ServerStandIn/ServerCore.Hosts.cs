@@ -113,7 +113,7 @@ namespace ServerStandIn
             }
             catch (Fault f)
             {
-               c.EndTask(task, f.Data.Get("msg") != null ? f.Data : f.Data.With("msg", Val.Str(f.Data.Type)));
+               c.EndTask(task, f.Data);
                return task.Ref;
             }
             c.EndTask(task, null);
@@ -187,9 +187,9 @@ namespace ServerStandIn
             if (string.IsNullOrEmpty(password))
                throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("password"));
             if (!c.CheckAccount(username, password))
-               throw new Fault("vim.fault.InvalidLogin", "msg", Val.Str("Cannot complete login due to an incorrect user name or password."));
+               throw new Fault("vim.fault.InvalidLogin");
             if (FindHost(c, hostname) != null)
-               throw new Fault("vim.fault.AlreadyConnected", "name", Val.Str(hostname), "msg", Val.Str("Already connected to " + hostname + "."));
+               throw new Fault("vim.fault.AlreadyConnected", "name", Val.Str(hostname));
          }
 
          internal static Val QueryConnectionInfo(ServerCore c, string hostname, string username, string password)
@@ -415,7 +415,7 @@ namespace ServerStandIn
                fault = Val.Data("vim.fault.InvalidState");
             if (fault != null)
             {
-               c.EndTask(task, fault.With("msg", Val.Str(fault.Type)));
+               c.EndTask(task, fault);
                return task.Ref;
             }
             c.LogEvent(s, "vim.event.EnteringMaintenanceModeEvent", host, "Host " + Name(host) + " is entering maintenance mode");
@@ -436,7 +436,7 @@ namespace ServerStandIn
                c.mHostsPendingMaintenance.Remove(pending.Key);
                if (host == null)
                {
-                  c.EndTask(pending.Value, Val.Data("vmodl.fault.ManagedObjectNotFound", "msg", Val.Str("vmodl.fault.ManagedObjectNotFound")));
+                  c.EndTask(pending.Value, Val.Data("vmodl.fault.ManagedObjectNotFound"));
                   continue;
                }
                SetHostState(c, host, "connected", true);

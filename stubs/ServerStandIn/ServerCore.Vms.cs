@@ -133,7 +133,7 @@ namespace ServerStandIn
             }
             catch (Fault f)
             {
-               c.EndTask(task, f.Data.With("msg", Val.Str(f.Data.Type)));
+               c.EndTask(task, f.Data);
                return task.Ref;
             }
             if (result != null)
@@ -796,10 +796,10 @@ namespace ServerStandIn
             foreach (Val v in Items(vms))
             {
                MoObject vm = c.Find(v);
-               foreach (Val fault in Problems(c, vm, host, pool, state))
+               foreach (Val fault in Problems(c, vm, host, pool, state).ConvertAll(Fault.Readable))
                   events.Add(Val.Data("vim.event.MigrationHostErrorEvent", "key", Val.Int(c.NewKey()), "chainId", Val.Int(0),
                      "createdTime", Val.Time(DateTime.Now), "userName", Val.Str(""), "vm", VmArgument(vm), "dstHost", HostArgument(host),
-                     "fault", fault.With("msg", Val.Str(fault.Type)), "fullFormattedMessage", Val.Str(fault.Type), "template", Val.Bool(false)));
+                     "fault", fault, "fullFormattedMessage", fault.Get("msg"), "template", Val.Bool(false)));
             }
             return Val.Arr("vim.event.Event[]", events);
          }
@@ -1435,7 +1435,7 @@ namespace ServerStandIn
             MoObject task = c.StartTask(s, datastore ?? browser, subFolders ? "vim.host.DatastoreBrowser.searchSubFolders" : "vim.host.DatastoreBrowser.search");
             if (datastore == null || DatastoreBrowser(c, datastore) != browser)
             {
-               c.EndTask(task, Val.Data("vim.fault.InvalidDatastore", "msg", Val.Str("vim.fault.InvalidDatastore"), "name", Val.Str(datastorePath ?? "")));
+               c.EndTask(task, Val.Data("vim.fault.InvalidDatastore", "name", Val.Str(datastorePath ?? "")));
                return task.Ref;
             }
             string root = datastorePath.Trim().TrimEnd('/');
@@ -1454,7 +1454,7 @@ namespace ServerStandIn
                folders[Directory(f.GetText("path"))].Add(f);
             if (!folders.ContainsKey(root))
             {
-               c.EndTask(task, Val.Data("vim.fault.FileNotFound", "msg", Val.Str("vim.fault.FileNotFound"), "file", Val.Str(datastorePath)));
+               c.EndTask(task, Val.Data("vim.fault.FileNotFound", "file", Val.Str(datastorePath)));
                return task.Ref;
             }
             List<Val> results = new List<Val>();

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace ServerStandIn
@@ -22,7 +23,67 @@ namespace ServerStandIn
    {
       public Val Data;
 
-      public Fault(string type, params object[] fields) : base(type) { Data = Val.Data(type, fields); }
+      public Fault(string type, params object[] fields) : base(type) { Data = Readable(Val.Data(type, fields)); }
+
+      /// <summary>The server's message for each fault it raises, by type; {field} stands for that field of the fault.</summary>
+      static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
+      {
+         { "vim.fault.AlreadyConnected", "Already connected to {name}." },
+         { "vim.fault.AlreadyExists", "The specified key, name, or identifier '{name}' already exists." },
+         { "vim.fault.AlreadyUpgraded", "The virtual hardware of the virtual machine is already at the latest version." },
+         { "vim.fault.CannotAccessFile", "Cannot access file {file}." },
+         { "vim.fault.ConcurrentAccess", "The object was changed by someone else since it was read; read it again and repeat the change." },
+         { "vim.fault.CustomizationFault", "The customization specification is incomplete." },
+         { "vim.fault.DasConfigFault", "The HA agent cannot be configured: the host is not in a cluster with HA turned on." },
+         { "vim.fault.DatastoreNotWritableOnHost", "The datastore {name} cannot be written from the destination host." },
+         { "vim.fault.DuplicateName", "The name '{name}' already exists." },
+         { "vim.fault.FileAlreadyExists", "The file {file} already exists." },
+         { "vim.fault.FileLocked", "The file {file} is locked: a virtual machine uses it." },
+         { "vim.fault.FileNotFound", "The file {file} was not found." },
+         { "vim.fault.HostConfigFault", "The host configuration could not be changed." },
+         { "vim.fault.InsufficientResourcesFault", "Insufficient resources to satisfy the configured reservations." },
+         { "vim.fault.InvalidDatastore", "The datastore path {name} is not valid." },
+         { "vim.fault.InvalidDeviceBacking", "The network of a device of the virtual machine is not available on the destination host." },
+         { "vim.fault.InvalidDeviceSpec", "The change of device {deviceIndex} is not valid: {property}." },
+         { "vim.fault.InvalidFolder", "The folder cannot hold an object of this kind." },
+         { "vim.fault.InvalidLogin", "Cannot complete login due to an incorrect user name or password." },
+         { "vim.fault.InvalidName", "The name '{name}' is not valid." },
+         { "vim.fault.InvalidPowerState", "The operation is not allowed in the current power state ({existingState})." },
+         { "vim.fault.InvalidState", "The operation is not allowed in the current state." },
+         { "vim.fault.LicenseServerUnavailable", "The licence server of {licenseServer} is unavailable." },
+         { "vim.fault.MissingWindowsCustResources", "The server lacks the system preparation tools needed to customize this guest." },
+         { "vim.fault.NoHost", "No host in {name} can run the virtual machine." },
+         { "vim.fault.NotFound", "The object or item referred to could not be found." },
+         { "vim.fault.RemoveFailed", "The role is in use and could not be removed." },
+         { "vim.fault.ResourceInUse", "The resource '{name}' is in use." },
+         { "vim.fault.ToolsUnavailable", "The guest tools are not running in the virtual machine." },
+         { "vim.fault.UncustomizableGuest", "The guest operating system cannot be customized." },
+         { "vim.fault.UserNotFound", "The user or group '{principal}' was not found." },
+         { "vim.fault.VirtualHardwareVersionNotSupported", "The host does not support that virtual hardware version." },
+         { "vim.fault.VMotionNotConfigured", "VMotion is not configured on the source or the destination host." },
+         { "vmodl.fault.InvalidArgument", "A specified parameter was not correct: {invalidProperty}." },
+         { "vmodl.fault.InvalidRequest", "The request is not valid in the current state." },
+         { "vmodl.fault.InvalidState", "The operation is not allowed in the current state." },
+         { "vmodl.fault.ManagedObjectNotFound", "The object has already been deleted or has not been completely created." },
+         { "vmodl.fault.MethodNotFound", "The server does not know the method {method}." },
+         { "vmodl.fault.NotSupported", "The operation is not supported on the object." },
+         { "vmodl.fault.RequestCanceled", "The request was canceled." },
+         { "vmodl.fault.SystemError", "A general system error occurred: {reason}" },
+      };
+
+      /// <summary>
+      /// The fault with its message in msg, the field the client shows: a message it has already,
+      /// else the server's message for its type with the fault's fields put in.
+      /// </summary>
+      public static Val Readable(Val fault)
+      {
+         string text;
+         if (fault == null || fault.Get("msg") != null)
+            return fault;
+         if (!Messages.TryGetValue(fault.Type, out text))
+            text = "The operation failed (" + fault.Type + ").";
+         return fault.With("msg", Val.Str(Regex.Replace(text, "\\{(\\w+)\\}", m => fault.GetText(m.Groups[1].Value) ?? "")));
+      }
    }
 
    public partial class ServerCore
@@ -331,7 +392,7 @@ namespace ServerStandIn
       {
          Val info = task.Props.Get("info")
             .With("state", Val.Prim("vim.TaskInfo.State", fault == null ? "success" : "error"))
-            .With("error", fault)
+            .With("error", Fault.Readable(fault))
             .With("completeTime", Val.Time(DateTime.Now));
          Set(task, "info", info);
       }

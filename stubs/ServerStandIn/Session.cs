@@ -136,8 +136,8 @@ namespace ServerStandIn
       {
          List<string[]> batch = new List<string[]>();
          // A fault carries its message, as the client reads it (FaultObject.Msg is not optional).
-         if (status == "error" && value != null && value.Get("msg") == null)
-            value = value.With("msg", Val.Str(value.Type));
+         if (status == "error")
+            value = Fault.Readable(value);
          if (value != null)
             batch.Add(new string[] { "SET", cmd + path, Val.Document(value) });
          batch.Add(new string[] { "SET", cmd + "status/", status });

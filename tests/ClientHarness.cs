@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -269,6 +270,14 @@ namespace VpxClient.Tests
             foreach (Val ev in Server.Core.Find("EventManager").Props.Get("events").Items)
                texts.Add(ev.GetText("fullFormattedMessage"));
          return texts;
+      }
+
+      /// <summary>Waits for a row of the main window's Recent Tasks pane whose task name (column 0) or progress (column 2) reads text.</summary>
+      public static void WaitForRecentTask(int column, string text)
+      {
+         StatusTaskList recent = Ui(() => Field<StatusTaskView>(Field<StatusView>(Globals.TheApp, "mStatusView"), "m_statusTaskView").StatusTaskList);
+         WaitFor(() => recent.Items.Cast<ListViewItem>().Any(i => (column == 2 ? recent.GetColumnProgressText(i, 2) : i.SubItems[column].Text) == text),
+            "Recent Tasks showing " + text);
       }
 
       /// <summary>The first tree node under nodes labelled text, or null.</summary>

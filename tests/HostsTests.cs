@@ -376,6 +376,7 @@ namespace VpxClient.Tests
             ClientHarness.WaitFor(() => !form.Visible, "the dialog to close");
             Assert.AreEqual("192.0.2.25", Text("vmotionSystem-6", "ipConfig.ipAddress"));
             Assert.AreEqual("192.0.2.254", Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway"));
+            WaitForRecentTask(0, "Update VMotion IP configuration");
          });
       }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using NUnit.Framework;
@@ -184,6 +185,20 @@ namespace VpxClient.Tests
       [Test]
       public void J55MigrateAMachine()
       {
+         // Running, vm1 can't go to host2, which has no VMotion: the page gives the server's reason.
+         Menu("miVmPowerOn", "vm-20");
+         WaitState("vm-20", "runtime.powerState", "poweredOn");
+         Menu("miVmMigrate", "vm-20");
+         Form refused = WaitForm("MigrationWizard");
+         Next(refused, "MigrationWizardClusterPage", Pick("mUserControlNavView", "host-9"));
+         Func<Control, string> texts = null;
+         texts = c => c.Text + string.Concat(c.Controls.Cast<Control>().Select(texts));
+         Control issues = Field<Control>(Field<Control>(Field<object>(refused, "mPages"), "mCurrentPage"), "mUserControlCompatibility");
+         ClientHarness.WaitFor(() => texts(issues).Contains("VMotion is not configured on the source or the destination host."), "the reason");
+         ClientHarness.Ui(refused.Close);
+         Menu("miVmPowerOff", "vm-20");
+         Answer("Yes");
+         WaitState("vm-20", "runtime.powerState", "poweredOff");
          Menu("miVmMigrate", "vm-20");
          Form wizard = WaitForm("MigrationWizard");
          Next(wizard, "MigrationWizardClusterPage", Pick("mUserControlNavView", "host-9"));

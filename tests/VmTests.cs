@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
@@ -176,9 +175,7 @@ namespace VpxClient.Tests
          // A second upgrade fails; the task's Progress cell in Recent Tasks gives the server's reason.
          Menu("miVmUpgrade", "vm-20");
          Answer("Yes");
-         StatusTaskList recent = ClientHarness.Ui(() => Field<StatusTaskView>(Field<StatusView>(Globals.TheApp, "mStatusView"), "m_statusTaskView").StatusTaskList);
-         ClientHarness.WaitFor(() => recent.Items.Cast<ListViewItem>().Any(i => recent.GetColumnProgressText(i, 2)
-            == "The virtual hardware of the virtual machine is already at the latest version."), "the refusal in Recent Tasks");
+         WaitForRecentTask(2, "The virtual hardware of the virtual machine is already at the latest version.");
       }
 
       [Test]

@@ -23,11 +23,11 @@ namespace ServerStandIn
          && Register("vim.host.StorageSystem.rescanVmfs", (c, s, t, a) => HostConfigArea.Run(c, s, t, "rescanVmfs", "Rescanned VMFS volumes", () => { }))
          && Register("vim.host.StorageSystem.refresh", (c, s, t, a) => HostConfigArea.Run(c, s, t, "refresh", "Refreshed the storage system", () => { }))
          && Register("vim.host.StorageSystem.updateSoftwareInternetScsiEnabled", (c, s, t, a) => HostConfigArea.SoftwareIscsi(c, s, t, Text(a, "enabled") == "true"))
-         && Register("vim.host.StorageSystem.updateInternetScsiName", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "iScsiName", "iScsiName"))
-         && Register("vim.host.StorageSystem.updateInternetScsiAlias", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "iScsiAlias", "iScsiAlias"))
-         && Register("vim.host.StorageSystem.updateInternetScsiIPProperties", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "ipProperties", "ipProperties"))
-         && Register("vim.host.StorageSystem.updateInternetScsiDiscoveryProperties", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "discoveryProperties", "discoveryProperties"))
-         && Register("vim.host.StorageSystem.updateInternetScsiAuthenticationProperties", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "authenticationProperties", "authenticationProperties"))
+         && Register("vim.host.StorageSystem.updateInternetScsiName", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "updateInternetScsiName", "iScsiName"))
+         && Register("vim.host.StorageSystem.updateInternetScsiAlias", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "updateInternetScsiAlias", "iScsiAlias"))
+         && Register("vim.host.StorageSystem.updateInternetScsiIPProperties", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "updateInternetScsiIPProperties", "ipProperties"))
+         && Register("vim.host.StorageSystem.updateInternetScsiDiscoveryProperties", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "updateInternetScsiDiscoveryProperties", "discoveryProperties"))
+         && Register("vim.host.StorageSystem.updateInternetScsiAuthenticationProperties", (c, s, t, a) => HostConfigArea.Iscsi(c, s, t, a, "updateInternetScsiAuthenticationProperties", "authenticationProperties"))
          && Register("vim.host.StorageSystem.addInternetScsiSendTargets", (c, s, t, a) => HostConfigArea.IscsiTargets(c, s, t, a, "configuredSendTarget", true))
          && Register("vim.host.StorageSystem.removeInternetScsiSendTargets", (c, s, t, a) => HostConfigArea.IscsiTargets(c, s, t, a, "configuredSendTarget", false))
          && Register("vim.host.StorageSystem.addInternetScsiStaticTargets", (c, s, t, a) => HostConfigArea.IscsiTargets(c, s, t, a, "configuredStaticTarget", true))
@@ -385,14 +385,14 @@ namespace ServerStandIn
          }
 
          /// <summary>Sets one property of an iSCSI adapter (name, alias, IP, discovery or CHAP settings).</summary>
-         internal static Val Iscsi(ServerCore c, Session s, MoObject storage, Dictionary<string, Val> args, string argument, string field)
+         internal static Val Iscsi(ServerCore c, Session s, MoObject storage, Dictionary<string, Val> args, string method, string field)
          {
             string device = Text(args, "iScsiHbaDevice");
-            return Run(c, s, storage, "update" + char.ToUpperInvariant(field[0]) + field.Substring(1), "Changed the iSCSI settings of " + device, () =>
+            return Run(c, s, storage, method, "Changed the iSCSI settings of " + device, () =>
             {
                Val info = storage.Props.Get("storageDeviceInfo");
                Val hba = InternetScsi(info, device);
-               Val value = Arg(args, argument);
+               Val value = Arg(args, field);
                if (field == "iScsiName" && (value == null || !(value.Text.StartsWith("iqn.") || value.Text.StartsWith("eui."))))
                   throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("iScsiName"));
                if (value != null && value.IsData && hba.Get(field) != null)
@@ -1268,7 +1268,8 @@ namespace ServerStandIn
             string device = selected == null ? null : selected.GetText("device");
             if (device == null)
                throw new Fault("vim.fault.HostConfigFault");
-            return Network(c, s, ns, "updateIpConfig", n => UpdateVnic(n, "vnic", device, Val.Data("vim.host.VirtualNic.Specification", "ip", ip)));
+            return Run(c, s, vmotion, "updateIpConfig", "Changed the VMotion IP configuration",
+               () => PutNetwork(c, ns, UpdateVnic(ns.Props.Get("networkInfo"), "vnic", device, Val.Data("vim.host.VirtualNic.Specification", "ip", ip))));
          }
 
          #endregion

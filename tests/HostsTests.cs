@@ -383,6 +383,7 @@ namespace VpxClient.Tests
             ClientHarness.WaitFor(() => !form.Visible, "the dialog to close");
             Assert.AreEqual("192.0.2.25", Text("vmotionSystem-6", "ipConfig.ipAddress"));
             Assert.AreEqual("192.0.2.254", Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway"));
+            WaitForRecentTask(0, "Update VMotion IP configuration");
          });
       }
 
@@ -464,7 +465,7 @@ namespace VpxClient.Tests
       public void NewResourcePoolWithATakenNameShowsTheFault()
       {
          NewPoolDialog("Pool1");
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'Pool1' already exists.", ClientHarness.CloseMessageBox());
          lock (Core.Lock)
             Assert.AreEqual(1, Core.Find("resgroup-7").Props.Get("resourcePool").Items.FindAll(v => Text(v.Moid, "name") == "Pool1").Count);
       }

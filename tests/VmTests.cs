@@ -178,6 +178,10 @@ namespace VpxClient.Tests
          Menu("miVmUpgrade", "vm-20");
          Answer("Yes");
          WaitState("vm-20", "config.version", "vmx-04");
+         // A second upgrade fails; the task's Progress cell in Recent Tasks gives the server's reason.
+         Menu("miVmUpgrade", "vm-20");
+         Answer("Yes");
+         WaitForRecentTask(2, "The virtual hardware of the virtual machine is already at the latest version.");
       }
 
       [Test]
@@ -296,7 +300,7 @@ namespace VpxClient.Tests
       public void NewVirtualMachineOverFilesLeftOnTheDatastoreShowsTheFault()
       {
          NewVm("vm3"); // vm3 left the inventory; its files stay on storage1
-         Assert.AreEqual("vim.fault.FileAlreadyExists", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The file [storage1] vm3/vm3.vmx already exists.", ClientHarness.CloseMessageBox());
          Assert.IsNull(ClientHarness.Ui(() => Node(Globals.TheNavView.NavTree.Nodes, "vm3")));
       }
 

@@ -85,6 +85,8 @@ OWNER = r'(?:\(\(\s*[\w.]+\s*\)\s*\(\s*([\w.]+)\s*\)\s*\)\s*\.|\b([\w.]+)\.)?'  
 ADD = re.compile(OWNER + r'Controls\s*\.\s*Add(Range)?\s*\(([^;]*)')
 DOCK = re.compile(OWNER + r'\bDock\s*=\s*(?:System\.Windows\.Forms\.)?DockStyle\.(\w+)')
 CAST = re.compile(r'\(\s*([A-Za-z_][\w.]*)\s*\)\s*\(?\s*$')
+PLACE = re.compile(r'\b(?:this\.)?(\w+)\.(Location|Size)\s*=\s*new\s+(?:System\.Drawing\.)?(?:Point|Size)\s*'
+                   r'\(\s*(\d+)\s*,\s*(\d+)\s*\)')
 
 
 class Unit:
@@ -92,6 +94,7 @@ class Unit:
     def __init__(self, manifest, cls, cs, owner):
         self.manifest, self.cls, self.cs, self.owner, self.chain = manifest, cls, cs, owner, []
         self.reads, self.applies, self.types, self.adds, self.docks = {}, [], {}, [], {}
+        self.places = {}                 # (control, Location/Size/Text): the value the code sets
 
 
 def parse(cs):
@@ -133,6 +136,10 @@ def read_body(u, body, var):
             u.adds.append((owner(n), child))
     for n in DOCK.finditer(body):
         u.docks[owner(n)] = n.group(3)
+    for n in PLACE.finditer(body):
+        u.places[n.group(1, 2)] = '%s, %s' % n.group(3, 4)
+    for n in re.finditer(r'\b(?:this\.)?(\w+)\.Text\s*=\s*"([^"]*)"\s*;', body):
+        u.places[(n.group(1), 'Text')] = n.group(2)
     for n in re.finditer(r'\b%s\s*\.\s*Get(Object|String)\s*\(\s*"([^"]+)"\s*\)' % var, var and body or ''):
         cast = CAST.search(body[max(0, n.start() - 120):n.start()])
         u.reads.setdefault(n.group(2), cast.group(1) if cast else 'string')
@@ -619,10 +626,16 @@ def resx(u):
     measure(nodes['$this'])
     alias = {p: nodes.get(o) for o, p in u.applies}
     lines, ks = {}, keys(u, nodes)
+    placed = {}                          # a base class's own controls keep the place and text it gives them
+    for b in u.chain:
+        placed.update({(c, 'Text'): '' for c in b.types if not b.cls})     # built in code, without a .resx
+        placed.update({k: v for k, v in b.places.items() if k[0] in b.types})
     for key, cast in ks.items():
         obj, _, prop = key.rpartition('.')
         n = alias.get(obj) or nodes.get(obj) or Node(obj, None, 0)
         v = value(u, n, prop, cast)
+        if v is not None and (obj, prop) in placed:
+            v = placed[(obj, prop)], v[1]
         if v is not None and (u.cls, key) in VALUES:
             v = VALUES[(u.cls, key)], v[1]
         if v is None:

@@ -397,6 +397,22 @@ namespace VpxClient.TocWizard
       }
 
       /// <summary>
+      /// PageList agent for DoNewPage: grows the form, within the screen, so that the page area
+      /// holds a page not yet shown at the size it was laid out for (once shown it fills the area).
+      /// </summary>
+      private bool PageFitter(TocWzPage page, object cookie)
+      {
+         if (page.Parent != pnlPage)
+         {
+            Rectangle screen = Screen.GetWorkingArea(this);
+            int width = Math.Min(mTocWidth + page.Width, screen.Width - 16);
+            int height = Math.Min(pnlHeading.Height + page.Height + pnlButtons.Height, screen.Height - 40);
+            ClientSize = new Size(Math.Max(ClientSize.Width, width), Math.Max(ClientSize.Height, height));
+         }
+         return false;
+      }
+
+      /// <summary>
       /// Hides the page being left.
       /// </summary>
       protected void DoOldPage(MoveType move)
@@ -428,6 +444,7 @@ namespace VpxClient.TocWizard
          // Each page is added once and then only shown or hidden; the form disposes it on close.
          if (page.Parent != pnlPage)
          {
+            mPages.ForAllPages(new PageList.PageListDelegate(PageFitter), null);
             page.Visible = false;
             page.Dock = DockStyle.Fill;
             pnlPage.Controls.Add(page);

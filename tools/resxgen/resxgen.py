@@ -95,6 +95,7 @@ class Unit:
         self.manifest, self.cls, self.cs, self.owner, self.chain = manifest, cls, cs, owner, []
         self.reads, self.applies, self.types, self.adds, self.docks = {}, [], {}, [], {}
         self.places = {}                 # (control, Location/Size/Text): the value the code sets
+        self.filled = set()              # controls whose text the code sets when it runs
 
 
 def parse(cs):
@@ -112,11 +113,25 @@ def parse(cs):
         spans.append(enclosing_block(bare, m.start()))
         if not re.search(r'\bInitializeComponent\s*\(\s*\)\s*$', bare[:spans[-1][0]]):
             continue                      # a string table, not a form
-        yield read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+        u = read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+        u.filled = filled(cs, cls)
+        yield u
     for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
         if not any(a <= m.end() <= b for a, b in spans):
             u = Unit(None, None, cs, class_at(bare, m.start()))
             yield read_body(u, code[m.end() - 1:block_end(bare, m.end() - 1)], None)
+
+
+def filled(cs, cls):
+    """Controls whose text the class's code sets (out of InitializeComponent), in its files."""
+    out = set()
+    for f in list(cs.parent.glob(cls + '.cs')) + list(cs.parent.glob(cls + '.*.cs')):
+        code, bare = scan(f.read_text(encoding='utf-8-sig', errors='replace'))
+        for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
+            code = code[:m.end()] + ' ' * (block_end(bare, m.end() - 1) - m.end()) + code[block_end(bare, m.end() - 1):]
+        out |= {m.group(1) for m in re.finditer(r'\b(\w+)\s*\.\s*Text\s*=(?!=)([^;]*)', code)
+                if not re.search(r'\b%s\s*\.\s*Text\b' % m.group(1), m.group(2))}     # not x.Text = x.Text...
+    return out
 
 
 def class_at(bare, pos):
@@ -189,7 +204,7 @@ SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (8
          'list': (360, 150), 'picture': (32, 32), 'bar': (200, 23), 'splitter': (3, 3),
          'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
 ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
-        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl'}
+        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm', 'colm'}
 KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
               'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
               'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
@@ -199,6 +214,8 @@ NAMES = set('7532bac1 486ef388 e7159cfe b3004226 adac2c19 f55170e6 10e2336f 8cf6
             '1ea0b794 eecddd10 e68b0723 3a61e43c ba324ca7 5d503d65 61e7dd89 ab378b80 81cbe726 dd442c5a 33ceb62b'.split())
 ACRONYMS = {w.lower(): w for w in 'VM VMs CPU IP DNS SCSI iSCSI DRS HA NIC NICs TCP LUN LUNs VLAN ID '
             'MB GB KB OS URL SSL OK CD DVD IDE USB MAC CHAP NFS SNMP SMTP DHCP HBA VLANs'.split()}
+FREE_TEXTS = {'intro', 'desc', 'description', 'explanation', 'info', 'instructions', 'help', 'title', 'page title',
+              'summary', 'header', 'text', 'message', 'warning'}
 BUTTONS = {'ok': 'OK', 'browse': 'Browse...', 'add': 'Add...', 'edit': 'Edit...', 'properties': 'Properties...'}
 
 
@@ -212,6 +229,7 @@ def kind_of(name, typ):
 
 def words(name):
     name = re.sub(r'(?<=[a-z])lbl$', 'Lbl', re.sub(r'^m(?=(link|lbl|txt|btn|chk)[A-Z])', '', name))
+    name = re.sub(r'([A-Z]{2,})(to|of|on|in|or|and|for)(?=[A-Z]|$)', r'\1_\2', name)     # VMtoNetwork
     ws = re.findall(r'[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
     for i in range(len(ws) - 1, 0, -1):         # VMotion, vSwitch: a lone v belongs to the next word
         if ws[i - 1] in ('v', 'V'):
@@ -254,8 +272,9 @@ def caption(n):
         return ''
     if n.kind == 'button' and len(ws) == 1 and ws[0].lower() in BUTTONS:
         return BUTTONS[ws[0].lower()]
-    if n.kind == 'menu' and ws[-1].lower() in ('separator', 'sep', 'divider', 'line'):
-        return '-'
+    if [w for w in ws if not w.isdigit()][-1].lower() in ('separator', 'seperator', 'sep', 'divider', 'line'):
+        if n.kind in ('menu', 'label'):       # a menu's separator; a label drawn as a line has no text
+            return '-' if n.kind == 'menu' else ''
     return sentence(ws)
 
 
@@ -270,7 +289,7 @@ class Node:
         self.name, self.typ, self.order, self.kids, self.parent, self.added = name, typ, order, [], None, 0
         self.kind = 'form' if name == '$this' else kind_of(name, typ)
         self.loc, self.size, self.dock, self.paired, self.text, self.tab = (0, 0), (0, 0), None, False, '', 0
-        self.cls = None
+        self.cls, self.room = None, ''     # room: the text a label the code fills is sized for
 
 
 def build_tree(chain):
@@ -289,7 +308,8 @@ def build_tree(chain):
         if c != p and not is_ancestor(nodes[c], nodes[p]):
             nodes[c].parent, nodes[c].added = nodes[p], i
     for n in nodes.values():
-        n.cls = chain[-1].cls
+        n.cls, n.manifest = chain[-1].cls, chain[-1].manifest
+        n.filled = n.kind == 'label' and n.name in chain[-1].filled and n.cls not in CAPTION_PAIRS
         n.dock = DOCKS.get((chain[-1].cls, n.name)) or docks.get(n.name) or \
             {'toolbar': 'Top', 'status': 'Bottom'}.get(n.kind)
         if n.name != '$this' and n.kind not in ('menu', 'column'):
@@ -324,6 +344,12 @@ INPUTS = ('text', 'combo', 'updown')
 DIALOG_BUTTONS = {'OK', 'Cancel', 'Help', 'Close', 'Apply', 'Back', 'Next', 'Finish'}
 
 
+WRAP = 420                              # the widest a label grows before its text wraps
+FILLED_CAPTION = 140                    # a caption beside an input that the code fills
+SENTENCES = {'intro', 'desc', 'description', 'explanation', 'info', 'instruction', 'help', 'message', 'warning',
+             'error', 'note'}
+
+
 def text_width(s):
     return 7 * len(s) + 10
 
@@ -334,7 +360,13 @@ def measure(n):
         measure(k)
     if not n.kids:
         if n.kind in ('label', 'check', 'radio'):
-            n.size = (max(text_width(n.text) + (20 if n.kind != 'label' else 0), 60), 20)
+            n.size = (max(text_width(n.text or n.room) + (20 if n.kind != 'label' else 0), 60), 20)
+            if n.size[0] > WRAP:         # a sentence wraps
+                n.size = (WRAP, 14 * -(-n.size[0] // (WRAP - 40)) + 6)
+            elif n.filled and not n.text and sentence_label(n):     # room for the sentence the code puts in
+                n.size = (WRAP, 34)
+            elif n.filled and not n.text and not n.dock:     # and for a word or a value
+                n.size = (max(n.size[0], FILLED_CAPTION), 20)
         elif n.kind == 'button':
             n.size = (max(text_width(n.text), 75), 23)
         else:
@@ -370,7 +402,8 @@ def measure(n):
             rows.append([k])
     for r in rows:
         r[0].paired = r[0].kind == 'label' and len(r) == 2 and (r[1].kind in INPUTS or r[1] in values.values())
-    lw = max([text_width(r[0].text + ':') for r in rows if r[0].paired] + [0])
+    lw = max([text_width(r[0].text + ':') if r[0].text or not r[0].filled else FILLED_CAPTION
+              for r in rows if r[0].paired] + [0])
     top = dt + (20 if n.kind == 'group' else 24 if n.typ == 'SlidePanel' else M)
     x0, y, right, bottom, colw = dl + M, top, 0, 0, 0
     for row in rows:
@@ -380,7 +413,7 @@ def measure(n):
         x = x0
         for k in row:
             if k.paired:
-                k.size = (lw, k.size[1])
+                k.size = (lw, 20 if k.filled else k.size[1])
             k.loc, x = (x, y), x + k.size[0] + GAP
         colw = max(colw, x - GAP - x0)
         right, bottom, y = max(right, x - GAP), max(bottom, y + h), y + h + GAP
@@ -570,11 +603,11 @@ TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)}
 
 def string_value(u, n, prop):
     if prop == 'Text':
-        if (u.cls, n.name) in TEXTS:
-            return TEXTS[(u.cls, n.name)]
+        if told(n) is not None:
+            return told(n)
         if n.name == '$this':
             return title(u.cls)
-        return n.text + ':' if n.paired else n.text
+        return n.text + ':' if n.paired and n.text else n.text
     if prop == 'Title':
         return sentence(plain(strip_roles(words(n.name), 'form', n.typ), 'form'))
     if prop == 'Filter':
@@ -587,13 +620,27 @@ def string_value(u, n, prop):
     return ''       # AccessibleName/Description, tool tips, SetError texts
 
 
+def sentence_label(n):
+    """A label named for a sentence (mHelpText, mLabelConnectionInstruction, staticInfo)."""
+    return not n.dock and any(w.lower().rstrip('s') in SENTENCES for w in words(n.name))
+
+
+def told(n):
+    """The TEXTS entry of a control: by manifest where two classes share a name, else by class."""
+    return TEXTS.get((n.manifest, n.name), TEXTS.get((n.cls, n.name)))
+
+
 def texts(n):
     for k in n.kids:
         texts(k)
     n.text = caption(n) if n.kind in ('label', 'button', 'check', 'radio', 'group', 'page', 'menu', 'column') else ''
-    options = [k for k in n.kids if k.text == 'Option']
-    for i, k in enumerate(options if len(options) > 1 else []):
-        k.text = 'Option %d' % (i + 1)
+    paired = pairs(n.kids)
+    for k in n.kids:                      # an intro, help or info text (intro1): the name doesn't tell it
+        if k.kind == 'label' and k not in paired and \
+                ' '.join(w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()) in FREE_TEXTS:
+            k.text = ''
+        k.text, k.room = ('', k.text) if k.filled else (k.text, '')   # a label the code fills stays empty
+        k.text = k.text if told(k) is None else told(k)
 
 
 def keys(u, nodes):
@@ -611,7 +658,7 @@ def keys(u, nodes):
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
             if (u.cls, obj) in DOCKS:
                 out[prefix + '.Dock'] = 'DockStyle'
-            if n.text or (u.cls, obj) in TEXTS:
+            if n.text:
                 out[prefix + '.Text'] = 'string'
     return out
 

@@ -549,6 +549,10 @@ ITEMS = {
     ('WzTaskSchedule', 'comboFrequency'): ['Once', 'After Startup', 'Hourly', 'Daily', 'Weekly', 'Monthly'],
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
+    # Wizards and the virtual machine screens (layout1): the lists the code picks from by index.
+    ('NWzTypicalNICPage', 'cmbCount'): ['None', '1', '2', '3', '4'],
+    ('HPSerial', 'cmbNearEnd'): ['This end is the client', 'This end is the server'],
+    ('HPSerial', 'cmbFarEnd'): ['The other end is a virtual machine', 'The other end is an application'],
 }
 # Docking the code leaves to the .resx, where the layout needs it (a view's list or tree fills it):
 # by class and control.
@@ -565,6 +569,11 @@ DOCKS = {
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
 VALUE_WIDTH = 220
+def per_class(cls, entries):
+    """Table entries of one class: {(cls, key): value}."""
+    return {(cls, k): v for k, v in entries.items()}
+
+
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
     ('InventoryView', '$this.Size'): '600, 400', ('InventoryView', 'm_toolbarContainer.Location'): '0, 0',
@@ -590,6 +599,50 @@ VALUES = {
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
     ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 274',
 }
+# Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
+# under the slider and beside the legend rows; the network page is a grid of up to four adapters.
+VALUES.update(per_class('NWzMemoryPage', {
+    'staticMemPage.Location': '8, 8', 'staticMemPage.Size': '400, 16',
+    'staticMemory.Location': '8, 35', 'staticMemory.Size': '60, 16', 'mupdMemory.Location': '72, 32',
+    'staticMB.Location': '158, 35', 'staticMB.Size': '30, 16',
+    'mtrkMemory.Location': '8, 60', 'mtrkMemory.Size': '400, 45',
+    'lblMin.Location': '8, 118', 'lblMin.Size': '80, 16', 'lblMax.Location': '328, 118', 'lblMax.Size': '80, 16',
+    'staticTriangles.Location': '8, 142', 'staticTriangles.Size': '400, 16',
+    'lblGosMin.Location': '28, 164', 'lblGosMinMB.Location': '176, 164',
+    'lblGosRec.Location': '28, 186', 'lblGosRecMB.Location': '176, 186',
+    'lblGosPerf.Location': '28, 208', 'lblGosPerfMB.Location': '176, 208',
+    'lblGosMax.Location': '28, 230', 'lblGosMaxMB.Location': '176, 230',
+    'lblGosMin.Size': '140, 16', 'lblGosRec.Size': '140, 16', 'lblGosPerf.Size': '140, 16', 'lblGosMax.Size': '140, 16',
+    'lblGosMinMB.Size': '100, 16', 'lblGosRecMB.Size': '100, 16', 'lblGosPerfMB.Size': '100, 16',
+    'lblGosMaxMB.Size': '100, 16', '$this.Size': '416, 256'}))
+VALUES.update(per_class('NWzTypicalNICPage', {
+    'grpNormal.Location': '8, 8', 'grpNormal.Size': '544, 184', 'grpWarning.Size': '544, 100',
+    'staticCount.Location': '8, 24', 'staticCount.Size': '126, 16', 'cmbCount.Location': '140, 20',
+    'cmbCount.Size': '60, 21', 'lblNetwork.Location': '72, 54', 'lblNetwork.Size': '184, 16',
+    'lblAdapter.Location': '264, 54', 'lblAdapter.Size': '110, 16',
+    'lblConnect.Location': '384, 54', 'lblConnect.Size': '150, 16',
+    'linkAdapter.Location': '8, 180', 'labelAdapter1.Location': '8, 180', 'labelAdapter2.Location': '8, 180',
+    'labelAdapter3.Location': '8, 180', 'picWarning.Location': '8, 24', 'lblBigHonkinWarning.Location': '48, 30',
+    'linkWarning4.Location': '48, 60', '$this.Size': '560, 200'}))
+VALUES.update({('NWzTypicalNICPage', '%s%d.%s' % (c, i, p)): v for i in range(1, 5) for c, p, v in (
+    ('lblNIC', 'Location', '8, %d' % (51 + 26 * i)), ('lblNIC', 'Size', '60, 16'),
+    ('cmbNet', 'Location', '72, %d' % (48 + 26 * i)), ('cmbNet', 'Size', '184, 21'),
+    ('cmbAdapter', 'Location', '264, %d' % (48 + 26 * i)), ('cmbAdapter', 'Size', '110, 21'),
+    ('chkConnect', 'Location', '384, %d' % (48 + 26 * i)), ('chkConnect', 'Size', '20, 20'))})
+VALUES.update(per_class('BWzVDiskCapPage', {
+    'label3.Location': '8, 11', 'label3.Size': '120, 16', 'txtStore.Location': '132, 8', 'btnBrowse.Location': '340, 7',
+    'label4.Location': '8, 37', 'label4.Size': '120, 16', 'txtAvail.Location': '132, 34',
+    'label1.Location': '8, 67', 'label1.Size': '120, 16', 'capControl.Location': '132, 64', 'capControl.Size': '150, 24',
+    'label2.Location': '8, 96', 'label2.Size': '400, 4', 'chkFlat.Location': '8, 104', 'chkFlat.Size': '400, 20',
+    'lblFlat1.Location': '28, 126', 'lblFlat1.Size': '380, 16', 'lblFlat2.Location': '28, 144', 'lblFlat2.Size': '380, 16',
+    'chkChunky.Location': '8, 166', 'chkChunky.Size': '400, 20', 'lblChunky.Location': '28, 188',
+    'lblChunky.Size': '380, 16', 'chkThin.Location': '8, 210', 'chkThin.Size': '400, 20',
+    'lblThin.Location': '28, 232', 'lblThin.Size': '380, 16', '$this.Size': '416, 256'}))
+VALUES.update(per_class('DiskCapControl', {'nudex.Location': '0, 0', 'cmb.Location': '86, 0', 'cmb.Size': '60, 21',
+    '$this.Size': '150, 24'}))
+VALUES.update(per_class('NWzGOSPage', {
+    'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
+    'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -599,6 +652,37 @@ TEXTS = {
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
+# Wizards and the virtual machine screens (layout1): titles, the choices the code tells apart, and
+# the texts a name doesn't tell.
+TEXTS.update({(c, '$this'): t for c, t in {
+    'VpxClient.VMConfig.NWz': 'New Virtual Machine', 'VpxClient.AddHostWizard.NWz': 'Add Host', 'HWz': 'Add Hardware',
+    'MigrationWizard': 'Migrate Virtual Machine', 'WzMakeSnapshot': 'Make a Snapshot of a Virtual Machine',
+    'SchedulableTocWizard': 'Schedule a Task'}.items()})
+TEXTS.update(per_class('TocSummaryPage', {
+    'mIntro1': 'Click Finish to go on with these settings, or Back to change them.'}))
+TEXTS.update(per_class('HWzSummaryPage', {'mIntro1': 'The new device has these settings:',
+    'staticLabelClickFinish': 'Click Finish to add the device.'}))
+TEXTS.update(per_class('NWzGOSPage', {'radioWindows': 'Windows', 'radioLinux': 'Linux', 'radioNetware': 'NetWare',
+    'radioSolaris': 'Solaris', 'lblGOSFamily': 'Guest operating system:'}))
+TEXTS.update(per_class('OPGeneral', {'mRadWindows': 'Windows', 'mRadLinux': 'Linux', 'mRadNetware': 'NetWare',
+    'mRadSolaris': 'Solaris'}))
+TEXTS.update(per_class('NWzSCSICtlr', {'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(per_class('HPSCSICntrlConfirmChange', {'radLsiLogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(per_class('HPNicConfirmChange', {'mRadVlance': 'Flexible', 'mRadVmxnet': 'Paravirtual'}))
+TEXTS.update(per_class('EthernetConnectionPage', {'mRadioButtonVlance': 'Flexible',
+    'mRadioButtonVmnet': 'Paravirtual'}))
+TEXTS.update(per_class('NWzTypicalNICPage', {'lblBigHonkinWarning': 'No network is available on this host.',
+    'staticCount': 'Network adapters:', 'lblAdapter': 'Adapter type', 'lblConnect': 'Connect at power on',
+    'linkAdapter': '', 'labelAdapter1': '', 'labelAdapter2': '', 'labelAdapter3': '', 'grpNormal': '',
+    'lblNIC1': 'Adapter 1:', 'lblNIC2': 'Adapter 2:', 'lblNIC3': 'Adapter 3:', 'lblNIC4': 'Adapter 4:',
+    'chkConnect1': '', 'chkConnect2': '', 'chkConnect3': '', 'chkConnect4': ''}))
+TEXTS.update(per_class('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
+TEXTS.update(per_class('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
+    'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))
+TEXTS.update(per_class('BWzVDiskCapPage', {'label3': 'Datastore:', 'label4': 'Free space (GB):',
+    'label1': 'Disk size:', 'chkFlat': 'Allocate all the disk space now',
+    'lblFlat1': 'Otherwise the disk file grows as the guest writes to it.', 'lblFlat2': '',
+    'chkChunky': 'Split the disk into files of 2 GB', 'lblChunky': '', 'chkThin': 'Thin disk', 'lblThin': ''}))
 
 
 def string_value(u, n, prop):

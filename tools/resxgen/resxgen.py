@@ -88,6 +88,8 @@ OWNER = r'(?:\(\(\s*[\w.]+\s*\)\s*\(\s*([\w.]+)\s*\)\s*\)\s*\.|\b([\w.]+)\.)?'  
 ADD = re.compile(OWNER + r'Controls\s*\.\s*Add(Range)?\s*\(([^;]*)')
 DOCK = re.compile(OWNER + r'\bDock\s*=\s*(?:System\.Windows\.Forms\.)?DockStyle\.(\w+)')
 CAST = re.compile(r'\(\s*([A-Za-z_][\w.]*)\s*\)\s*\(?\s*$')
+PLACE = re.compile(r'\b(?:this\.)?(\w+)\.(Location|Size)\s*=\s*new\s+(?:System\.Drawing\.)?(?:Point|Size)\s*'
+                   r'\(\s*(\d+)\s*,\s*(\d+)\s*\)')
 
 
 class Unit:
@@ -95,6 +97,8 @@ class Unit:
     def __init__(self, manifest, cls, cs, owner):
         self.manifest, self.cls, self.cs, self.owner, self.chain = manifest, cls, cs, owner, []
         self.reads, self.applies, self.types, self.adds, self.docks = {}, [], {}, [], {}
+        self.places = {}                 # (control, Location/Size/Text): the value the code sets
+        self.filled = set()              # controls whose text the code sets when it runs
 
 
 def parse(cs):
@@ -112,11 +116,25 @@ def parse(cs):
         spans.append(enclosing_block(bare, m.start()))
         if not re.search(r'\bInitializeComponent\s*\(\s*\)\s*$', bare[:spans[-1][0]]):
             continue                      # a string table, not a form
-        yield read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+        u = read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+        u.filled = filled(cs, cls)
+        yield u
     for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
         if not any(a <= m.end() <= b for a, b in spans):
             u = Unit(None, None, cs, class_at(bare, m.start()))
             yield read_body(u, code[m.end() - 1:block_end(bare, m.end() - 1)], None)
+
+
+def filled(cs, cls):
+    """Controls whose text the class's code sets (out of InitializeComponent), in its files."""
+    out = set()
+    for f in list(cs.parent.glob(cls + '.cs')) + list(cs.parent.glob(cls + '.*.cs')):
+        code, bare = scan(f.read_text(encoding='utf-8-sig', errors='replace'))
+        for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
+            code = code[:m.end()] + ' ' * (block_end(bare, m.end() - 1) - m.end()) + code[block_end(bare, m.end() - 1):]
+        out |= {m.group(1) for m in re.finditer(r'\b(\w+)\s*\.\s*Text\s*=(?!=)([^;]*)', code)
+                if not re.search(r'\b%s\s*\.\s*Text\b' % m.group(1), m.group(2))}     # not x.Text = x.Text...
+    return out
 
 
 def class_at(bare, pos):
@@ -136,6 +154,10 @@ def read_body(u, body, var):
             u.adds.append((owner(n), child))
     for n in DOCK.finditer(body):
         u.docks[owner(n)] = n.group(3)
+    for n in PLACE.finditer(body):
+        u.places[n.group(1, 2)] = '%s, %s' % n.group(3, 4)
+    for n in re.finditer(r'\b(?:this\.)?(\w+)\.Text\s*=\s*"([^"]*)"\s*;', body):
+        u.places[(n.group(1), 'Text')] = n.group(2)
     for n in re.finditer(r'\b%s\s*\.\s*Get(Object|String)\s*\(\s*"([^"]+)"\s*\)' % var, var and body or ''):
         cast = CAST.search(body[max(0, n.start() - 120):n.start()])
         u.reads.setdefault(n.group(2), cast.group(1) if cast else 'string')
@@ -185,7 +207,7 @@ SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (8
          'list': (360, 150), 'picture': (32, 32), 'bar': (200, 23), 'splitter': (3, 3),
          'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
 ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
-        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl'}
+        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm', 'colm'}
 KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
               'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
               'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
@@ -195,6 +217,8 @@ NAMES = set('7532bac1 486ef388 e7159cfe b3004226 adac2c19 f55170e6 10e2336f 8cf6
             '1ea0b794 eecddd10 e68b0723 3a61e43c ba324ca7 5d503d65 61e7dd89 ab378b80 81cbe726 dd442c5a 33ceb62b'.split())
 ACRONYMS = {w.lower(): w for w in 'VM VMs CPU IP DNS SCSI iSCSI DRS HA NIC NICs TCP LUN LUNs VLAN ID '
             'MB GB KB OS URL SSL OK CD DVD IDE USB MAC CHAP NFS SNMP SMTP DHCP HBA VLANs'.split()}
+FREE_TEXTS = {'intro', 'desc', 'description', 'explanation', 'info', 'instructions', 'help', 'title', 'page title',
+              'summary', 'header', 'text', 'message', 'warning'}
 BUTTONS = {'ok': 'OK', 'browse': 'Browse...', 'add': 'Add...', 'edit': 'Edit...', 'properties': 'Properties...'}
 
 
@@ -208,6 +232,7 @@ def kind_of(name, typ):
 
 def words(name):
     name = re.sub(r'(?<=[a-z])lbl$', 'Lbl', re.sub(r'^m(?=(link|lbl|txt|btn|chk)[A-Z])', '', name))
+    name = re.sub(r'([A-Z]{2,})(to|of|on|in|or|and|for)(?=[A-Z]|$)', r'\1_\2', name)     # VMtoNetwork
     ws = re.findall(r'[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
     for i in range(len(ws) - 1, 0, -1):         # VMotion, vSwitch: a lone v belongs to the next word
         if ws[i - 1] in ('v', 'V'):
@@ -250,8 +275,9 @@ def caption(n):
         return ''
     if n.kind == 'button' and len(ws) == 1 and ws[0].lower() in BUTTONS:
         return BUTTONS[ws[0].lower()]
-    if n.kind == 'menu' and ws[-1].lower() in ('separator', 'sep', 'divider', 'line'):
-        return '-'
+    if [w for w in ws if not w.isdigit()][-1].lower() in ('separator', 'seperator', 'sep', 'divider', 'line'):
+        if n.kind in ('menu', 'label'):       # a menu's separator; a label drawn as a line has no text
+            return '-' if n.kind == 'menu' else ''
     return sentence(ws)
 
 
@@ -266,7 +292,7 @@ class Node:
         self.name, self.typ, self.order, self.kids, self.parent, self.added = name, typ, order, [], None, 0
         self.kind = 'form' if name == '$this' else kind_of(name, typ)
         self.loc, self.size, self.dock, self.paired, self.text, self.tab = (0, 0), (0, 0), None, False, '', 0
-        self.cls = None
+        self.cls, self.room = None, ''     # room: the text a label the code fills is sized for
 
 
 def build_tree(chain):
@@ -285,7 +311,8 @@ def build_tree(chain):
         if c != p and not is_ancestor(nodes[c], nodes[p]):
             nodes[c].parent, nodes[c].added = nodes[p], i
     for n in nodes.values():
-        n.cls = chain[-1].cls
+        n.cls, n.manifest = chain[-1].cls, chain[-1].manifest
+        n.filled = n.kind == 'label' and n.name in chain[-1].filled and n.cls not in CAPTION_PAIRS
         n.dock = DOCKS.get((chain[-1].cls, n.name)) or docks.get(n.name) or \
             {'toolbar': 'Top', 'status': 'Bottom'}.get(n.kind)
         if n.name != '$this' and n.kind not in ('menu', 'column'):
@@ -320,6 +347,12 @@ INPUTS = ('text', 'combo', 'updown')
 DIALOG_BUTTONS = {'OK', 'Cancel', 'Help', 'Close', 'Apply', 'Back', 'Next', 'Finish'}
 
 
+WRAP = 420                              # the widest a label grows before its text wraps
+FILLED_CAPTION = 140                    # a caption beside an input that the code fills
+SENTENCES = {'intro', 'desc', 'description', 'explanation', 'info', 'instruction', 'help', 'message', 'warning',
+             'error', 'note'}
+
+
 def text_width(s):
     return 7 * len(s) + 10
 
@@ -330,7 +363,13 @@ def measure(n):
         measure(k)
     if not n.kids:
         if n.kind in ('label', 'check', 'radio'):
-            n.size = (max(text_width(n.text) + (20 if n.kind != 'label' else 0), 60), 20)
+            n.size = (max(text_width(n.text or n.room) + (20 if n.kind != 'label' else 0), 60), 20)
+            if n.size[0] > WRAP:         # a sentence wraps
+                n.size = (WRAP, 14 * -(-n.size[0] // (WRAP - 40)) + 6)
+            elif n.filled and not n.text and sentence_label(n):     # room for the sentence the code puts in
+                n.size = (WRAP, 34)
+            elif n.filled and not n.text and not n.dock:     # and for a word or a value
+                n.size = (max(n.size[0], FILLED_CAPTION), 20)
         elif n.kind == 'button':
             n.size = (max(text_width(n.text), 75), 23)
         else:
@@ -366,7 +405,8 @@ def measure(n):
             rows.append([k])
     for r in rows:
         r[0].paired = r[0].kind == 'label' and len(r) == 2 and (r[1].kind in INPUTS or r[1] in values.values())
-    lw = max([text_width(r[0].text + ':') for r in rows if r[0].paired] + [0])
+    lw = max([text_width(r[0].text + ':') if r[0].text or not r[0].filled else FILLED_CAPTION
+              for r in rows if r[0].paired] + [0])
     top = dt + (20 if n.kind == 'group' else 24 if n.typ == 'SlidePanel' else M)
     x0, y, right, bottom, colw = dl + M, top, 0, 0, 0
     for row in rows:
@@ -376,7 +416,7 @@ def measure(n):
         x = x0
         for k in row:
             if k.paired:
-                k.size = (lw, k.size[1])
+                k.size = (lw, 20 if k.filled else k.size[1])
             k.loc, x = (x, y), x + k.size[0] + GAP
         colw = max(colw, x - GAP - x0)
         right, bottom, y = max(right, x - GAP), max(bottom, y + h), y + h + GAP
@@ -524,6 +564,10 @@ ITEMS = {
     ('WzTaskSchedule', 'comboFrequency'): ['Once', 'After Startup', 'Hourly', 'Daily', 'Weekly', 'Monthly'],
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
+    # Wizards and the virtual machine screens (layout1): the lists the code picks from by index.
+    ('NWzTypicalNICPage', 'cmbCount'): ['None', '1', '2', '3', '4'],
+    ('HPSerial', 'cmbNearEnd'): ['This end is the client', 'This end is the server'],
+    ('HPSerial', 'cmbFarEnd'): ['The other end is a virtual machine', 'The other end is an application'],
 }
 # Docking the code leaves to the .resx, where the layout needs it (a view's list or tree fills it):
 # by class and control.
@@ -934,6 +978,50 @@ VALUES.update(placed('ExportPerfDlg', {'$this': (None, '400, 491'), 'mBxFile': (
     'm_cancelButton': ('236, 460',), 'mBtnHelp': ('317, 460',)}))
 VALUES[('ExportPerfDlg', 'mRadioStackedGraphPerVm.Visible')] = 'False'
 
+# Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
+# under the slider and beside the legend rows; the network page is a grid of up to four adapters.
+VALUES.update(keyed('NWzMemoryPage', {
+    'staticMemPage.Location': '8, 8', 'staticMemPage.Size': '400, 16',
+    'staticMemory.Location': '8, 35', 'staticMemory.Size': '60, 16', 'mupdMemory.Location': '72, 32',
+    'staticMB.Location': '158, 35', 'staticMB.Size': '30, 16',
+    'mtrkMemory.Location': '8, 60', 'mtrkMemory.Size': '400, 45',
+    'lblMin.Location': '8, 118', 'lblMin.Size': '80, 16', 'lblMax.Location': '328, 118', 'lblMax.Size': '80, 16',
+    'staticTriangles.Location': '8, 142', 'staticTriangles.Size': '400, 16',
+    'lblGosMin.Location': '28, 164', 'lblGosMinMB.Location': '176, 164',
+    'lblGosRec.Location': '28, 186', 'lblGosRecMB.Location': '176, 186',
+    'lblGosPerf.Location': '28, 208', 'lblGosPerfMB.Location': '176, 208',
+    'lblGosMax.Location': '28, 230', 'lblGosMaxMB.Location': '176, 230',
+    'lblGosMin.Size': '140, 16', 'lblGosRec.Size': '140, 16', 'lblGosPerf.Size': '140, 16', 'lblGosMax.Size': '140, 16',
+    'lblGosMinMB.Size': '100, 16', 'lblGosRecMB.Size': '100, 16', 'lblGosPerfMB.Size': '100, 16',
+    'lblGosMaxMB.Size': '100, 16', '$this.Size': '416, 256'}))
+VALUES.update(keyed('NWzTypicalNICPage', {
+    'grpNormal.Location': '8, 8', 'grpNormal.Size': '544, 184', 'grpWarning.Size': '544, 100',
+    'staticCount.Location': '8, 24', 'staticCount.Size': '126, 16', 'cmbCount.Location': '140, 20',
+    'cmbCount.Size': '60, 21', 'lblNetwork.Location': '72, 54', 'lblNetwork.Size': '184, 16',
+    'lblAdapter.Location': '264, 54', 'lblAdapter.Size': '110, 16',
+    'lblConnect.Location': '384, 54', 'lblConnect.Size': '150, 16',
+    'linkAdapter.Location': '8, 180', 'labelAdapter1.Location': '8, 180', 'labelAdapter2.Location': '8, 180',
+    'labelAdapter3.Location': '8, 180', 'picWarning.Location': '8, 24', 'lblBigHonkinWarning.Location': '48, 30',
+    'linkWarning4.Location': '48, 60', '$this.Size': '560, 200'}))
+VALUES.update({('NWzTypicalNICPage', '%s%d.%s' % (c, i, p)): v for i in range(1, 5) for c, p, v in (
+    ('lblNIC', 'Location', '8, %d' % (51 + 26 * i)), ('lblNIC', 'Size', '60, 16'),
+    ('cmbNet', 'Location', '72, %d' % (48 + 26 * i)), ('cmbNet', 'Size', '184, 21'),
+    ('cmbAdapter', 'Location', '264, %d' % (48 + 26 * i)), ('cmbAdapter', 'Size', '110, 21'),
+    ('chkConnect', 'Location', '384, %d' % (48 + 26 * i)), ('chkConnect', 'Size', '20, 20'))})
+VALUES.update(keyed('BWzVDiskCapPage', {
+    'label3.Location': '8, 11', 'label3.Size': '120, 16', 'txtStore.Location': '132, 8', 'btnBrowse.Location': '340, 7',
+    'label4.Location': '8, 37', 'label4.Size': '120, 16', 'txtAvail.Location': '132, 34',
+    'label1.Location': '8, 67', 'label1.Size': '120, 16', 'capControl.Location': '132, 64', 'capControl.Size': '150, 24',
+    'label2.Location': '8, 96', 'label2.Size': '400, 4', 'chkFlat.Location': '8, 104', 'chkFlat.Size': '400, 20',
+    'lblFlat1.Location': '28, 126', 'lblFlat1.Size': '380, 16', 'lblFlat2.Location': '28, 144', 'lblFlat2.Size': '380, 16',
+    'chkChunky.Location': '8, 166', 'chkChunky.Size': '400, 20', 'lblChunky.Location': '28, 188',
+    'lblChunky.Size': '380, 16', 'chkThin.Location': '8, 210', 'chkThin.Size': '400, 20',
+    'lblThin.Location': '28, 232', 'lblThin.Size': '380, 16', '$this.Size': '416, 256'}))
+VALUES.update(keyed('DiskCapControl', {'nudex.Location': '0, 0', 'cmb.Location': '86, 0', 'cmb.Size': '60, 21',
+    '$this.Size': '150, 24'}))
+VALUES.update(keyed('NWzGOSPage', {
+    'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
+    'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -1105,15 +1193,46 @@ TEXTS.update(keyed('InventoryContextMenus', {'miVmPowerOn': 'Power On', 'miVmPow
     'mDatastoreProps': 'Properties...', 'mRemoveDatastore': 'Remove', 'miDatastoreRefresh': 'Refresh',
     'mNetworkProperties': 'Properties...', 'mNetworkRemove': 'Remove', 'miAlarmSettings': 'Edit Settings...',
     'miAlarmRemove': 'Remove', 'miAlarmRename': 'Rename'}))
+# Wizards and the virtual machine screens (layout1): titles, the choices the code tells apart, and
+# the texts a name doesn't tell.
+TEXTS.update({(c, '$this'): t for c, t in {
+    'VpxClient.VMConfig.NWz': 'New Virtual Machine', 'VpxClient.AddHostWizard.NWz': 'Add Host', 'HWz': 'Add Hardware',
+    'MigrationWizard': 'Migrate Virtual Machine', 'WzMakeSnapshot': 'Make a Snapshot of a Virtual Machine',
+    'SchedulableTocWizard': 'Schedule a Task'}.items()})
+TEXTS.update(keyed('TocSummaryPage', {
+    'mIntro1': 'Click Finish to go on with these settings, or Back to change them.'}))
+TEXTS.update(keyed('HWzSummaryPage', {'mIntro1': 'The new device has these settings:',
+    'staticLabelClickFinish': 'Click Finish to add the device.'}))
+TEXTS.update(keyed('NWzGOSPage', {'radioWindows': 'Windows', 'radioLinux': 'Linux', 'radioNetware': 'NetWare',
+    'radioSolaris': 'Solaris', 'lblGOSFamily': 'Guest operating system:'}))
+TEXTS.update(keyed('OPGeneral', {'mRadWindows': 'Windows', 'mRadLinux': 'Linux', 'mRadNetware': 'NetWare',
+    'mRadSolaris': 'Solaris'}))
+TEXTS.update(keyed('NWzSCSICtlr', {'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(keyed('HPSCSICntrlConfirmChange', {'radLsiLogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(keyed('HPNicConfirmChange', {'mRadVlance': 'Flexible', 'mRadVmxnet': 'Paravirtual'}))
+TEXTS.update(keyed('EthernetConnectionPage', {'mRadioButtonVlance': 'Flexible',
+    'mRadioButtonVmnet': 'Paravirtual'}))
+TEXTS.update(keyed('NWzTypicalNICPage', {'lblBigHonkinWarning': 'No network is available on this host.',
+    'staticCount': 'Network adapters:', 'lblAdapter': 'Adapter type', 'lblConnect': 'Connect at power on',
+    'linkAdapter': '', 'labelAdapter1': '', 'labelAdapter2': '', 'labelAdapter3': '', 'grpNormal': '',
+    'lblNIC1': 'Adapter 1:', 'lblNIC2': 'Adapter 2:', 'lblNIC3': 'Adapter 3:', 'lblNIC4': 'Adapter 4:',
+    'chkConnect1': '', 'chkConnect2': '', 'chkConnect3': '', 'chkConnect4': ''}))
+TEXTS.update(keyed('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
+TEXTS.update(keyed('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
+    'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))
+TEXTS.update(keyed('BWzVDiskCapPage', {'label3': 'Datastore:', 'label4': 'Free space (GB):',
+    'label1': 'Disk size:', 'chkFlat': 'Allocate all the disk space now',
+    'lblFlat1': 'Otherwise the disk file grows as the guest writes to it.', 'lblFlat2': '',
+    'chkChunky': 'Split the disk into files of 2 GB', 'lblChunky': '', 'chkThin': 'Thin disk', 'lblThin': ''}))
 
 
 def string_value(u, n, prop):
     if prop == 'Text':
-        if (u.cls, n.name) in TEXTS:
-            return TEXTS[(u.cls, n.name)]
+        if told(n) is not None:
+            return told(n)
         if n.name == '$this':
             return title(u.cls)
-        return n.text + ':' if n.paired else n.text
+        return n.text + ':' if n.paired and n.text else n.text
     if prop == 'Title':
         return sentence(plain(strip_roles(words(n.name), 'form', n.typ), 'form'))
     if prop == 'Filter':
@@ -1126,13 +1245,27 @@ def string_value(u, n, prop):
     return ''       # AccessibleName/Description, tool tips, SetError texts
 
 
+def sentence_label(n):
+    """A label named for a sentence (mHelpText, mLabelConnectionInstruction, staticInfo)."""
+    return not n.dock and any(w.lower().rstrip('s') in SENTENCES for w in words(n.name))
+
+
+def told(n):
+    """The TEXTS entry of a control: by manifest where two classes share a name, else by class."""
+    return TEXTS.get((n.manifest, n.name), TEXTS.get((n.cls, n.name)))
+
+
 def texts(n):
     for k in n.kids:
         texts(k)
     n.text = caption(n) if n.kind in ('label', 'button', 'check', 'radio', 'group', 'page', 'menu', 'column') else ''
-    options = [k for k in n.kids if k.text == 'Option']
-    for i, k in enumerate(options if len(options) > 1 else []):
-        k.text = 'Option %d' % (i + 1)
+    paired = pairs(n.kids)
+    for k in n.kids:                      # an intro, help or info text (intro1): the name doesn't tell it
+        if k.kind == 'label' and k not in paired and \
+                ' '.join(w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()) in FREE_TEXTS:
+            k.text = ''
+        k.text, k.room = ('', k.text) if k.filled else (k.text, '')   # a label the code fills stays empty
+        k.text = k.text if told(k) is None else told(k)
 
 
 def keys(u, nodes):
@@ -1150,7 +1283,7 @@ def keys(u, nodes):
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
             if (u.cls, obj) in DOCKS:
                 out[prefix + '.Dock'] = 'DockStyle'
-            if n.text or (u.cls, obj) in TEXTS:
+            if n.text:
                 out[prefix + '.Text'] = 'string'
     return out
 
@@ -1165,10 +1298,16 @@ def resx(u):
     measure(nodes['$this'])
     alias = {p: nodes.get(o) for o, p in u.applies}
     lines, ks = {}, keys(u, nodes)
+    placed = {}                          # a base class's own controls keep the place and text it gives them
+    for b in u.chain:
+        placed.update({(c, 'Text'): '' for c in b.types if not b.cls})     # built in code, without a .resx
+        placed.update({k: v for k, v in b.places.items() if k[0] in b.types})
     for key, cast in ks.items():
         obj, _, prop = key.rpartition('.')
         n = alias.get(obj) or nodes.get(obj) or Node(obj, None, 0)
         v = value(u, n, prop, cast)
+        if v is not None and (obj, prop) in placed:
+            v = placed[(obj, prop)], v[1]
         if v is not None and (u.cls, key) in VALUES:
             v = VALUES[(u.cls, key)], v[1]
         if v is None:

@@ -454,7 +454,7 @@ namespace VpxClient.Tests
             Assert.AreEqual(1 - index, ClientHarness.Ui(() => action.SelectedIndex), "the host's stop action shown");
             // The startup order lists vm1; Edit... on a category row edits nothing.
             ListViewEx order = ClientHarness.Ui(() => ((HostConfig.VMStartupShutdownList)Field(form, "mStartupOrderList")).List);
-            Assert.IsTrue(ClientHarness.Ui(() => order.Items.Cast<ListViewItem>().Any(i => order.GetItemTag(i) is Vmomi.Host.AutoStartManager.AutoPowerInfo)), "vm1 in the startup order");
+            Assert.IsTrue(ClientHarness.Ui(() => order.Items.Cast<ListViewItem>().Any(i => i.SubItems.Count > 1 && i.SubItems[1].Text == "vm1")), "vm1 in the startup order");
             ClientHarness.Ui(() =>
             {
                ((CheckBox)Field(form, "mAutoStartStopCheckBox")).Checked = true;

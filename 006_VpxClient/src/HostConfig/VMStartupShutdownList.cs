@@ -375,6 +375,12 @@ namespace VpxClient.HostConfig
 			{
 				obj.TextList[0] = GetFormattedSeconds(api.StopDelay);
 			}
+
+			// The cells show their new texts.
+			foreach (ListViewItem.ListViewSubItem subItem in item.SubItems)
+			{
+				mList.GetObject(item, subItem).Invalidate();
+			}
 		}
 
 		string GetStopActionDisplay(string sAction)

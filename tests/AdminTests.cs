@@ -130,19 +130,22 @@ namespace VpxClient.Tests
          Assert.AreEqual(ClientHarness.Server.Port, port);
          Core.ClientVersion = "3";
          Core.ClientDownloadUrl = "http://*:1/client/setup.exe";
+         // As in a command-line start, the "Connecting..." window is the main form.
+         FormAutoUpgrade connecting = ClientHarness.Ui(() => new FormAutoUpgrade(null));
+         typeof(VpxMain).GetField("mUpgradeForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, connecting);
+         ClientHarness.Ui(() => { app.MainForm = connecting; connecting.Show(); });
          try
          {
-            bool? goOn = null;
-            ClientHarness.UiPost(() => goOn = app.CheckClientVersion(ref port));
+            ClientHarness.UiPost(app.ConnectToServer);
             Form notice = WaitForm("FormUpgradingNotification");
             Assert.AreEqual("http://127.0.0.1:1/client/setup.exe", ClientHarness.Ui(() => Field(notice, "mDownloadUrl")));
             ClientHarness.Ui(notice.Close);
-            ClientHarness.WaitFor(() => goOn == false, "the check to stop the login");
+            ClientHarness.WaitFor(() => login.Visible && !connecting.Visible, "the login form instead of the connecting window");
          }
          finally
          {
             Core.ClientVersion = null;
-            ClientHarness.Ui(login.Dispose);
+            ClientHarness.Ui(() => { app.MainForm = null; login.Dispose(); connecting.Dispose(); });
          }
       }
 
@@ -152,7 +155,23 @@ namespace VpxClient.Tests
          Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
          VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
          TreeNode node = Node(dc);
-         Call(Globals.TheNavView, "tree_AfterLabelEdit", Field(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(node, "DC-J07"));
+         string name = ClientHarness.Ui(() => node.Text);
+         // Names typed in the node's edit box: a sibling's, which the server refuses, then a new one.
+         foreach (string label in new[] { "Datacenter1", "DC-J07" })
+         {
+            ClientHarness.Ui(() =>
+            {
+               node.BeginEdit();
+               ((TextBox)Field(node.TreeView, "edit_text_box")).Text = label;
+               node.EndEdit(false);
+            });
+            if (label == "Datacenter1")
+            {
+               Assert.AreEqual("The name 'Datacenter1' already exists.", ClientHarness.CloseMessageBox());
+               ClientHarness.WaitFor(() => node.Text == name, "the refused name undone in the tree");
+               Assert.AreEqual(name, Text(dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), "name"));
+            }
+         }
          ClientHarness.WaitFor(() => node.Text == "DC-J07", "the renamed node");
          Assert.AreEqual("DC-J07", Text(dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), "name"));
 
@@ -161,24 +180,6 @@ namespace VpxClient.Tests
          StringAssert.Contains("DC-J07", Answer("Yes"));
          ClientHarness.WaitFor(() => Node(dc) == null && node.TreeView == null, "the datacenter to leave the tree");
          Assert.IsFalse(Children("group-d1").Contains(dc.Suid));
-      }
-
-      [Test]
-      public void RenamingToASiblingsNameIsRefusedByTheServerAndTheFaultShown()
-      {
-         Vmomi.Folder root = Obj<Vmomi.Folder>("vim.Folder:group-d1");
-         VirtualInfrastructure.ManagedObject dc = NewChild("group-d1", () => VpxClient.Common.UiCommands.Folder.CreateDatacenter(root));
-         string moid = dc.Suid.Substring(dc.Suid.IndexOf(':') + 1), name = Text(moid, "name");
-         try
-         {
-            Call(Globals.TheNavView, "tree_AfterLabelEdit", Field(Globals.TheNavView, "mTree"), new NodeLabelEditEventArgs(Node(dc), "Datacenter1"));
-            Assert.AreEqual("The name 'Datacenter1' already exists.", ClientHarness.CloseMessageBox());
-            Assert.AreEqual(name, Text(moid, "name"));
-         }
-         finally
-         {
-            ((Vmomi.ManagedEntity)dc).Destroy();
-         }
       }
 
       [Test]
@@ -316,6 +317,33 @@ namespace VpxClient.Tests
          Menu(menus, item);
       }
 
+      /// <summary>Presses the key in the control that has the keyboard focus, without waiting (it may open a message box).</summary>
+      static void Key(Keys key)
+      {
+         Func<Control, Control> focused = null;
+         focused = c => c.Focused ? c : c.Controls.Cast<Control>().Select(focused).FirstOrDefault(f => f != null);
+         Control target = ClientHarness.Ui(() => focused(Main));
+         Assert.IsNotNull(target, "a control with the keyboard focus for " + key);
+         object[] down = ClientHarness.Ui(() => new object[] { Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero) });
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, down));
+         ClientHarness.Ui(() => 0);
+      }
+
+      /// <summary>Right-clicks the row as the mouse does and, while the menu shown is open, clicks its item as the mouse does.</summary>
+      static void RowMenu(ListView list, ListViewItem row, string item)
+      {
+         string text = ClientHarness.Ui(() => ((MenuItem)Field(new InventoryContextMenus(new ArrayList()), item)).Text);
+         object[] up = ClientHarness.Ui(() => new object[] { Message.Create(list.Handle, 0x205, IntPtr.Zero, (IntPtr)(((row.Bounds.Top + row.Bounds.Height / 2) << 16) | (row.Bounds.Left + 5))) });
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, up));
+         Control popup = null;
+         ClientHarness.WaitFor(() => (popup = ClientHarness.OpenMenu()) != null, "the menu of " + row.Text);
+         ClientHarness.Ui(() =>
+         {
+            popup.Hide();
+            Field<Menu>(popup, "menu").MenuItems.Cast<MenuItem>().First(mi => mi.Text == text).PerformClick();
+         });
+      }
+
       [Test]
       public void J75_ARoleIsClonedRenamedAndDeletedFromTheRolesTab()
       {
@@ -324,15 +352,17 @@ namespace VpxClient.Tests
          // The rename waits, as a user typing does, until the client's roles know the copy.
          ClientHarness.WaitFor(() => Field(list, "mEditor") != null
             && VpxClient.Common.UICommands.Authorization.RoleExists(list.SelectedItems[0].Text), "the copy in the roles list, being renamed");
-         // A name another role has is refused with the list's message, and the edit reopened (F2).
-         ClientHarness.UiPost(() => { ((Control)Field(list, "mEditor")).Text = "Read-Only"; list.FinishPendingInlineEditing(); });
+         // A name another role has is refused with the list's message; F2 reopens the edit, Escape leaves it.
+         ClientHarness.Ui(() => ((Control)Field(list, "mEditor")).Text = "Read-Only");
+         Key(Keys.Enter);
          Assert.AreEqual("A role with this name already exists.", Answer("OK"));
-         ClientHarness.Ui(() => list.DoProcessKey(Keys.F2));
-         ClientHarness.Ui(() =>
-         {
-            ((Control)Field(list, "mEditor")).Text = "Operator";
-            list.FinishPendingInlineEditing();
-         });
+         Key(Keys.F2);
+         Assert.IsNotNull(ClientHarness.Ui(() => Field(list, "mEditor")), "the edit reopened by F2");
+         Key(Keys.Escape);
+         // The row's menu renames it.
+         RowMenu(list, ClientHarness.Ui(() => list.SelectedItems[0]), "miRoleRename");
+         ClientHarness.Ui(() => ((Control)Field(list, "mEditor")).Text = "Operator");
+         Key(Keys.Enter);
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
          StringAssert.Contains("<name>Operator</name>", Text("AuthorizationManager", "roleList"));
@@ -380,7 +410,11 @@ namespace VpxClient.Tests
          List<string> boxes = CloseBoxes();
          Assert.IsNotEmpty(boxes);
          StringAssert.Contains("licence server", boxes[0]);
-         Assert.IsInstanceOf<VpxClient.Admin.LicenseView>(ClientHarness.Ui(() => Main.GetActiveAdminView()));
+         // One box per refused query (the server's features, the host pane's two feature lists), not one per activation.
+         Assert.LessOrEqual(boxes.Count, 3);
+         VpxClient.Admin.LicenseView view = (VpxClient.Admin.LicenseView)ClientHarness.Ui(() => Main.GetActiveAdminView());
+         ListView hosts = ((VpxClient.Admin.HostLicenseView)Field(view, "mHostLicenseView")).ListView.List;
+         ClientHarness.WaitFor(() => hosts.FindItemWithText("host1") != null && hosts.FindItemWithText("host2") != null, "the hosts in the host pane");
       }
 
       [Test]
@@ -416,6 +450,11 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => Globals.TheNavView.SelectedObject = dc);
          Menu(Main, "mMenuDiagnostics");
          Form save = WaitForm("SaveDiagnosticDataForm");
+         // With no folder OK asks for one, and the dialog stays open for it.
+         ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = "");
+         Click(save, "okButton");
+         StringAssert.Contains("folder", ClientHarness.CloseMessageBox());
+         Assert.IsTrue(ClientHarness.Ui(() => save.Visible));
          ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = folder);
          Click(save, "okButton");
          Form downloads = WaitForm("FormDownloadManager");
@@ -454,7 +493,17 @@ namespace VpxClient.Tests
          Form settings = WaitForm("Form");
          Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
-         ClientHarness.Ui(() => ((Control)Field(settings, "mPageSize")).Text = "250");
+         // A page size out of range is refused once as the box is left, and the box gets the focus back.
+         Control pageSize = (Control)Field(settings, "mPageSize");
+         ClientHarness.Ui(() => { pageSize.Focus(); pageSize.Text = "99999"; });
+         Control consoles = (Control)Field(settings, "mNumConsolesLimit");
+         object[] down = ClientHarness.Ui(() => new object[] { Message.Create(consoles.Handle, 0x201, (IntPtr)1, (IntPtr)((5 << 16) | 5)) });
+         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(consoles, down));
+         StringAssert.Contains("between 10 and 1000", ClientHarness.CloseMessageBox());
+         Thread.Sleep(1000);
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "the message again");
+         Assert.IsTrue(ClientHarness.Ui(() => pageSize.Focused));
+         ClientHarness.Ui(() => pageSize.Text = "250");
          Click(settings, "mBtnOk");
          string size = null;
          ClientHarness.WaitFor(() => { VpxClient.Common.Util.Helper.RegKey.GetPreferencesProp(VpxClient.Common.Util.Helper.TasksEventsPageSizeKey, ref size); return size == "250"; }, "the page size saved");

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -145,15 +146,26 @@ namespace VpxClient.Tests
       /// </summary>
       public static Menu ContextMenu(TreeNode node)
       {
-         object[] up = Ui(() =>
-         {
-            node.EnsureVisible();
-            Rectangle b = node.Bounds;
-            return new object[] { Message.Create(node.TreeView.Handle, 0x205, IntPtr.Zero, (IntPtr)(((b.Top + b.Height / 2) << 16) | (b.Left + 5))) };
-         });
-         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.TreeView, up));
+         Rectangle b = Ui(() => { node.EnsureVisible(); return node.Bounds; });
+         return Shown(RightClick(node.TreeView, new Point(b.Left + 5, b.Top + b.Height / 2)));
+      }
+
+      /// <summary>
+      /// Right-clicks control at point as the mouse does (WM_RBUTTONUP there, which asks for the
+      /// context menu) and returns the menu window the program shows, still open.
+      /// </summary>
+      public static Control RightClick(Control control, Point point)
+      {
+         object[] up = Ui(() => new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, (IntPtr)((point.Y << 16) | point.X)) });
+         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, up));
          Control popup = null;
-         WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + node.Text);
+         WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + control.Name);
+         return popup;
+      }
+
+      /// <summary>Closes the shown menu window and returns its menu; click its items with PerformClick.</summary>
+      public static Menu Shown(Control popup)
+      {
          Ui(popup.Hide);
          return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
       }
@@ -271,6 +283,14 @@ namespace VpxClient.Tests
          return texts;
       }
 
+      /// <summary>Waits for a row of the main window's Recent Tasks pane whose task name (column 0) or progress (column 2) reads text.</summary>
+      public static void WaitForRecentTask(int column, string text)
+      {
+         StatusTaskList recent = Ui(() => Field<StatusTaskView>(Field<StatusView>(Globals.TheApp, "mStatusView"), "m_statusTaskView").StatusTaskList);
+         WaitFor(() => recent.Items.Cast<ListViewItem>().Any(i => (column == 2 ? recent.GetColumnProgressText(i, 2) : i.SubItems[column].Text) == text),
+            "Recent Tasks showing " + text);
+      }
+
       /// <summary>The first tree node under nodes labelled text, or null.</summary>
       public static TreeNode Node(TreeNodeCollection nodes, string text)
       {
@@ -347,7 +367,7 @@ namespace VpxClient.Tests
 
       /// <summary>
       /// Right-clicks the object's node in the inventory tree and, once the item of the menu shown is
-      /// enabled, clicks it without waiting (it may open a dialog).
+      /// visible and enabled, clicks it without waiting (it may open a dialog).
       /// </summary>
       public static void MenuOf(string item, string suid)
       {
@@ -357,13 +377,13 @@ namespace VpxClient.Tests
             WaitFor(() => (node = Globals.TheNavView.GetNode(suid)) != null, suid + " in the tree");
             ContextMenu menu = (ContextMenu)ContextMenu(node);
             MenuItem mi = Field<MenuItem>(menu.SourceControl, item);
-            if (Ui(() => mi.Enabled))
+            if (Ui(() => mi.Visible && mi.Enabled))
             {
                UiPost(mi.PerformClick);
                return;
             }
             if (DateTime.Now > end)
-               NUnit.Framework.Assert.Fail(item + " stays disabled");
+               NUnit.Framework.Assert.Fail(item + " stays hidden or disabled");
          }
       }
 

@@ -187,9 +187,10 @@ namespace VpxClient.Tests
 
       /// <summary>
       /// Adds storage through the Storage page's Add Storage wizard (up to its close or a message box),
-      /// an NFS folder or, with vmfs, a datastore on the first free disk; returns the page.
+      /// an NFS folder or, with vmfs, a datastore on the first free disk; returns the page. The rows
+      /// of its summary page go to summary.
       /// </summary>
-      static HostConfig.HostConfigPage AddStorage(string name, bool vmfs = false)
+      static HostConfig.HostConfigPage AddStorage(string name, bool vmfs = false, List<string> summary = null)
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StorageSCSISANNFS");
          Form wizard = Dialog(page, "mAddLinkButton", "AddDatastoreWizard");
@@ -211,8 +212,11 @@ namespace VpxClient.Tests
                {
                   ((Control)Field(now, "mTextServerName")).Text = "nas.example.test";
                   ((Control)Field(now, "mTextFolder")).Text = "/export/" + name;
-                  ((Control)Field(now, "mTextVolumeLabel")).Text = name;
+                  ((Control)Field(now, "mTextVolumeLabel")).Text = name + "-label";
+                  ((Control)Field(now, "mTextDatastoreName")).Text = name;
                });
+            else if (now is TocWizard.TocSummaryPage && summary != null)
+               summary.AddRange(ClientHarness.Ui(() => ((ListView)Field(now, "mSummaryList")).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToList()));
             ClientHarness.WaitFor(() => box() || ((Button)Field(wizard, "btnNext")).Enabled, "Next on " + now.GetType().Name);
             ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
             ClientHarness.WaitFor(() => !wizard.Visible || box() || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != now, "the next page");
@@ -292,7 +296,7 @@ namespace VpxClient.Tests
       {
          int before = Value("datastoreSystem-6", "datastore").Items.Count;
          AddStorage("storage1");
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'storage1' already exists.", ClientHarness.CloseMessageBox());
          ClientHarness.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "AddDatastoreWizard" && f.Visible), "the wizard closed");
          Assert.AreEqual(before, Value("datastoreSystem-6", "datastore").Items.Count);
          Assert.AreEqual("storage1", Text("datastore-12", "summary.name"));
@@ -301,7 +305,9 @@ namespace VpxClient.Tests
       [Test]
       public void AddStorageMakesAVmfsDatastoreOnAFreeDisk()
       {
-         HostConfig.HostConfigPage page = AddStorage("hc-vmfs", true);
+         List<string> summary = new List<string>();
+         HostConfig.HostConfigPage page = AddStorage("hc-vmfs", true, summary);
+         Assert.Contains(VpxClient.Common.Localization.Resource.GetString("AddDatastoreWizard.Summary.DiskLUN") + " vmhba0:1:0", summary);
          Until(() => Datastore("hc-vmfs") != null, "the datastore");
          ClientHarness.WaitFor(() => ((DatastoreView)Field(page, "mDatastoreView")).List.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-vmfs"), "the datastore listed");
       }
@@ -339,7 +345,7 @@ namespace VpxClient.Tests
          HostConfig.HostConfigPage page = StoragePage("storage1");
          ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveDatastore"), Answer(DialogResult.Yes));
-         StringAssert.Contains("ResourceInUse", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The resource 'storage1' is in use.", ClientHarness.CloseMessageBox());
          Assert.That(Value("datastoreSystem-6", "datastore").Items.Select(d => d.Moid), Has.Member("datastore-12"));
       }
 
@@ -405,8 +411,15 @@ namespace VpxClient.Tests
       public void LicensedFeaturesReachTheLicenceSourceAndShowItsRefusal()
       {
          List<string> boxes = new List<string>();
-         Page("HostConfig.HostConfig.LicFeatures", boxes);
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.LicFeatures", boxes);
          Assert.That(boxes, Has.Some.Contains("127.0.0.1"));
+         // The refusal does not keep the page from showing the source the usage names.
+         ClientHarness.WaitFor(() => Texts(page).Contains("127.0.0.1 (not available)"), "the licence source on the page");
+         // An empty licence server is refused with a message, and the dialog stays open.
+         Form form = Dialog(page, "mEditSourceLink", "FormSetLicenseSource");
+         ClientHarness.Ui(() => ((Control)Field(form, "mLicenseServer")).Text = "");
+         Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("HostConfig.LicensedFeatures.LicenseServerBadFormat"), Ok(form));
+         ClientHarness.Ui(() => ((Button)form.CancelButton).PerformClick());
       }
 
       [Test]
@@ -446,6 +459,15 @@ namespace VpxClient.Tests
             Form form = Dialog(page, "mPropertiesLinkButton", "FormVMStartupShutdown");
             ComboBox action = ClientHarness.Ui(() => (ComboBox)Field(form, "mDefaultShutdownAction"));
             Assert.AreEqual(1 - index, ClientHarness.Ui(() => action.SelectedIndex), "the host's stop action shown");
+            // The startup order lists vm1; Edit... on a category row edits nothing.
+            ListViewEx order = ClientHarness.Ui(() => ((HostConfig.VMStartupShutdownList)Field(form, "mStartupOrderList")).List);
+            Assert.IsTrue(ClientHarness.Ui(() => order.Items.Cast<ListViewItem>().Any(i => i.SubItems.Count > 1 && i.SubItems[1].Text == "vm1")), "vm1 in the startup order");
+            ClientHarness.Ui(() =>
+            {
+               ((CheckBox)Field(form, "mAutoStartStopCheckBox")).Checked = true;
+               order.Items[0].Selected = true;
+               ((Button)Field(form, "mEditButton")).PerformClick();
+            });
             ClientHarness.Ui(() => action.SelectedIndex = index);
             Assert.IsNull(Ok(form));
             Until(() => Text("autoStartManager-6", "config.defaults.stopAction") == (index == 0 ? "guestShutdown" : "powerOff"), "the stop action");

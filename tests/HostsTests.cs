@@ -163,6 +163,11 @@ namespace VpxClient.Tests
          object general = Field(editor, "mGeneralControl");
          ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDasCheckBox")).Checked = true);
          SetText(general, "mClusterNameTextBox", "HostsTests-J15b");
+         // The Rules page of DRS: Add... opens the rule editor, closed with Cancel.
+         TreeNode rules = (TreeNode)Field(editor, "mNodeClusterDrsRules");
+         ClientHarness.Ui(() => rules.TreeView.SelectedNode = rules);
+         Click(rules.Tag, "mButtonAdd");
+         Click(WaitForm("ClusterDrsRuleEditControl"), "mButtonCancel");
          Click(editor, "mButtonOK");
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
@@ -197,8 +202,10 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.ClusterComputeResource:" + cluster));
          PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
          ClientHarness.WaitFor(() => prop.ContainedView != null && prop.ContainedView.ManagedObject == mo, "the cluster's views");
-         string tab = Res("ClusterPropView.AddTab.Migrations");
-         ClientHarness.Click(ClientHarness.Ui(() => prop.ContainedView.Buttons.Find(b => b.Text == tab)));
+         // The Summary's Recommendations link opens the Migrations tab.
+         LinkLabel link = null;
+         ClientHarness.WaitFor(() => (link = (LinkLabel)prop.ContainedView.GetActiveView().Controls.Find("mLinkLabelRecommendations", true)[0]).LinkArea.Length > 0, "the Recommendations link");
+         ClientHarness.Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
          object view = null;
          ClientHarness.WaitFor(() => (view = prop.ContainedView.GetActiveView()) is VpxClient.Cluster.Migration.MigrationView, "the Migrations tab");
          ListView list = (ListView)Field(Field(view, "mRecommendationsView"), "mRecommendationsList");
@@ -376,6 +383,7 @@ namespace VpxClient.Tests
             ClientHarness.WaitFor(() => !form.Visible, "the dialog to close");
             Assert.AreEqual("192.0.2.25", Text("vmotionSystem-6", "ipConfig.ipAddress"));
             Assert.AreEqual("192.0.2.254", Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway"));
+            WaitForRecentTask(0, "Update VMotion IP configuration");
          });
       }
 
@@ -414,7 +422,14 @@ namespace VpxClient.Tests
       [Test]
       public void J63_NewResourcePool()
       {
-         string pool = NewPool("HostsTests-J63");
+         // An empty name is refused with its message, and the dialog stays open for the name.
+         Form dialog = NewPoolDialog("");
+         Assert.AreEqual(Res("vpxClient.ResPoolEditDlg.ResourcePoolName"), ClientHarness.CloseMessageBox());
+         Assert.IsTrue(ClientHarness.Ui(() => dialog.Visible));
+         SetText(dialog, "mTxtName", "HostsTests-J63");
+         Click(dialog, "mBtnOk");
+         string pool = null;
+         ClientHarness.WaitFor(() => (pool = Moid("vim.ResourcePool", "HostsTests-J63")) != null, "the new pool");
          Assert.AreEqual("resgroup-7", Value(pool, "parent").Moid);
          ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J63", "the pool in the tree");
       }
@@ -450,7 +465,7 @@ namespace VpxClient.Tests
       public void NewResourcePoolWithATakenNameShowsTheFault()
       {
          NewPoolDialog("Pool1");
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'Pool1' already exists.", ClientHarness.CloseMessageBox());
          lock (Core.Lock)
             Assert.AreEqual(1, Core.Find("resgroup-7").Props.Get("resourcePool").Items.FindAll(v => Text(v.Moid, "name") == "Pool1").Count);
       }

@@ -40,6 +40,15 @@ namespace VpxClient.Tests
          return (Menu)popup.GetType().GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
       }
 
+      /// <summary>The task a task list shows running, or null.</summary>
+      static Vmomi.TaskInfo Running(StatusTaskList list)
+      {
+         foreach (ListViewItem item in list.Items)
+            if (((TaskItemInfo)item.Tag).TaskInfo.State_ == Vmomi.TaskInfo.State.Running)
+               return ((TaskItemInfo)item.Tag).TaskInfo;
+         return null;
+      }
+
       /// <summary>The row of a task list that shows the task with the key, or null.</summary>
       static ListViewItem TaskRow(StatusTaskList list, string key)
       {
@@ -62,6 +71,7 @@ namespace VpxClient.Tests
       {
          Performance.PerformanceView view = PerfTab();
          Assert.AreEqual("vm2", ClientHarness.Ui(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[1].Text));
+         ClientHarness.WaitFor(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[4].Text.Length > 0 && !Field<Control>(view, "mNoChartReasonLabel").Visible, "the legend's latest value");
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonLaunchChart")));
          Form popUp = WaitForm("FormPerfCharts");
          ClientHarness.Ui(() => popUp.Close());
@@ -75,34 +85,35 @@ namespace VpxClient.Tests
          Performance.PerformanceView view = PerfTab();
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
          Form dialog = WaitForm("ExportPerfDlg");
-         ClientHarness.Ui(() => { Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => { Field<Button>(dialog, "mBtnAll").PerformClick(); Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
          ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportPerfDlg") == null, "the export");
-         StringAssert.Contains("Usage in MHz", File.ReadAllText(file));
+         StringAssert.Contains("mon_report_files/CPU.xls", File.ReadAllText(file));
+         StringAssert.Contains("Usage in MHz", File.ReadAllText(Path.Combine(Path.GetTempPath(), "mon_report_files", "CPU.xls")));
       }
 
       [Test]
-      public void J68_ARunningTaskShowsInTheRecentPaneAndTheTasksTabWithDetailsAndIsCancelled()
+      public void J68_ALongTaskIsCancelledFromTheRecentPaneAndShownInTheTasksTabWithDetails()
       {
          Form1 main = Main;
-         MoObject task;
-         lock (Core.Lock)
-         {
-            task = Core.StartTask(Field<List<Session>>(Core, "mSessions")[0], Core.Find("vm-21"), "vim.VirtualMachine.powerOn");
-            Core.Set(task, "info.cancelable", Val.Bool(true));
-         }
+         MenuOf("miCompleteVmotion", "vim.VirtualMachine:vm-21");
          StatusTaskList recent = ClientHarness.Ui(() => Field<StatusTaskView>(Field<StatusView>(main, "mStatusView"), "m_statusTaskView").StatusTaskList);
-         ClientHarness.WaitFor(() => TaskRow(recent, task.Moid) != null, "the task in the recent tasks pane");
+         Vmomi.TaskInfo running = null;
+         ClientHarness.WaitFor(() => (running = Running(recent)) != null, "the running relocation in the recent tasks pane");
+         ListViewItem row = TaskRow(recent, running.Key);
+         ClientHarness.Ui(() => row.Selected = true);
+         System.Drawing.Point at = ClientHarness.Ui(() => new System.Drawing.Point(row.Bounds.Left + 5, row.Bounds.Top + 5));
+         Control popup = ClientHarness.RightClick(recent, at);
+         Assert.AreEqual(ClientHarness.Ui(() => recent.PointToScreen(at)), ClientHarness.Ui(() => popup.Location), "the task's menu opens at the pointer");
+         ClientHarness.UiPost(ClientHarness.Shown(popup).MenuItems[0].PerformClick);
+         Assert.AreEqual(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Answer("Yes"));
+         // The relocation's own message tells of its end (the updates after it wait for it).
+         StringAssert.Contains("canceled", CloseMessageBox());
+         ClientHarness.WaitFor(() => recent.GetColumnProgressText(row, 2) == "Canceled", "the cancelled task");
+         Assert.AreEqual("error", Text(running.Key, "info.state"));
          StatusTaskView tab = ClientHarness.Ui(() => Field<StatusTaskView>(main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.TasksAndEvents), "m_statusTaskView"));
-         ListViewItem row = null;
-         ClientHarness.WaitFor(() => (row = TaskRow(tab.StatusTaskList, task.Moid)) != null, "the task in the Tasks tab");
+         ClientHarness.WaitFor(() => (row = TaskRow(tab.StatusTaskList, running.Key)) != null, "the task in the Tasks tab");
          ClientHarness.Ui(() => row.Selected = true);
          ClientHarness.WaitFor(() => FindLink(Field<Control>(tab, "m_detailsView"), "vm2"), "the task's details");
-         Menu menu = ShownMenu(() => tab.StatusTaskList.DoContextMenu(row, tab.StatusTaskList.PointToScreen(row.Position)));
-         ClientHarness.UiPost(menu.MenuItems[0].PerformClick);
-         Assert.AreEqual(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Answer("Yes"));
-         ClientHarness.WaitFor(() => tab.StatusTaskList.GetColumnProgressText(row, 2) == "Canceled", "the cancelled task");
-         lock (Core.Lock)
-            Assert.AreEqual("error", task.Props.Resolve("info.state").Text);
       }
 
       /// <summary>The shown button with the ID under c, or null.</summary>
@@ -137,7 +148,13 @@ namespace VpxClient.Tests
          string file = Path.Combine(Path.GetTempPath(), "mon_events.csv");
          File.Delete(file);
          Form1 main = Main;
+         MenuOf("miHostDisconnect", "vim.ComputeResource:domain-s8");
+         Answer("Yes");
+         WaitState("host-9", "runtime.connectionState", "disconnected");
+         MenuOf("miHostConnect", "vim.ComputeResource:domain-s8");
+         WaitState("host-9", "runtime.connectionState", "connected");
          ViewEx events = TopView("Events", "mEventPropView");
+         ClientHarness.WaitFor(() => ((EventPropView)events).EventView.EventList.Items.Count > 0, "the events in the Events tab");
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
          ClientHarness.Ui(() => { Field<RadioButton>(dialog, "mRadBtnUser").Checked = true; Field<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Field<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
@@ -200,12 +217,13 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J71_TheMapsTabBuildsTheMapButTheGraphLibraryRefusesItsLicence()
+      public void J71_TheMapsTabBuildsTheMapWithTheHostsCompatibilityButTheGraphLibraryRefusesItsLicence()
       {
          Form1 main = Main;
          Maps.GraphManagerView view = (Maps.GraphManagerView)ClientHarness.Ui(() => main.NavigateTo("vim.VirtualMachine:vm-21", ViewID.Maps));
          AxTomSawyer.AxTSUnicodeGraphEditorControl graph = null;
          ClientHarness.WaitFor(() => (graph = Field<AxTomSawyer.AxTSUnicodeGraphEditorControl>(Field<object>(view, "mCurrentMap"), "mTomSawyerWindow")).mainDisplayGraph.nodeList.GetEnumerator().MoveNext(), "the map's nodes");
+         ClientHarness.WaitFor(() => Field<bool>(Field<object>(view, "mCurrentMap"), "mGotCPUSoftwareInfo"), "the hosts' migration compatibility");
          Assert.IsFalse(ClientHarness.Ui(() => Field<bool>(graph, "mLicensed")));
       }
 
@@ -279,19 +297,20 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J73_AScheduledTaskIsRunEditedAndRemovedFromItsMenu()
+      public void J73_AScheduledTaskIsEditedAndRemovedBeforeItRunsAndAnotherRunFromItsMenu()
       {
          TaskList list = NewScheduledTask("Mon run");
-         Click(RowMenu(list, "Mon run"), "miRunScheduledTask");
-         ClientHarness.WaitFor(() => Scheduled("Mon run", "state") == "success", "the run");
-         lock (Core.Lock)
-            Assert.AreEqual("poweredOn", Core.Find("vm-20").Props.Resolve("runtime.powerState").Text);
          Click(RowMenu(list, "Mon run"), "miScheduledTaskProperties");
          RunWizard(WaitForm("WzChangePowerState"), "Mon run 2");
          ClientHarness.WaitFor(() => Row(list, "Mon run 2") != null && Scheduled("Mon run 2", "entity") == "vm-20", "the edited task");
          Click(RowMenu(list, "Mon run 2"), "miRemoveScheduledTask");
          Answer("Yes");
          ClientHarness.WaitFor(() => Row(list, "Mon run 2") == null && Scheduled("Mon run 2", "entity") == null, "the removed task");
+         list = NewScheduledTask("Mon run");
+         Click(RowMenu(list, "Mon run"), "miRunScheduledTask");
+         WaitState("vm-20", "runtime.powerState", "poweredOn");
+         ClientHarness.WaitFor(() => Scheduled("Mon run", "state") == "success", "the run's outcome");
+         ClientHarness.Ui(() => ((ScheduleTaskItemInfo)Row(list, "Mon run").Tag).TaskInfo.ScheduledTask.Remove());
          ClientHarness.Ui(() => ((Vmomi.VirtualMachine)Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20")).PowerOff());
       }
 
@@ -327,7 +346,7 @@ namespace VpxClient.Tests
          Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(root))), "miFolderAddAlarm");
          Form edit = WaitForm("AlarmEdit");
          ClientHarness.UiPost(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Host connection state"; Field<Button>(edit, "mOkButton").PerformClick(); });
-         StringAssert.Contains("DuplicateName", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The name 'Host connection state' already exists.", ClientHarness.CloseMessageBox());
          lock (Core.Lock)
             Assert.AreEqual(1, System.Linq.Enumerable.Count(Field<Dictionary<string, MoObject>>(Core, "mById").Values, mo => mo.Type == "vim.alarm.Alarm" && mo.Props.Resolve("info.name").Text == "Host connection state"));
       }

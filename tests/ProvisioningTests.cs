@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using NUnit.Framework;
@@ -184,6 +185,20 @@ namespace VpxClient.Tests
       [Test]
       public void J55MigrateAMachine()
       {
+         // Running, vm1 can't go to host2, which has no VMotion: the page gives the server's reason.
+         Menu("miVmPowerOn", "vm-20");
+         WaitState("vm-20", "runtime.powerState", "poweredOn");
+         Menu("miVmMigrate", "vm-20");
+         Form refused = WaitForm("MigrationWizard");
+         Next(refused, "MigrationWizardClusterPage", Pick("mUserControlNavView", "host-9"));
+         Func<Control, string> texts = null;
+         texts = c => c.Text + string.Concat(c.Controls.Cast<Control>().Select(texts));
+         Control issues = Field<Control>(Field<Control>(Field<object>(refused, "mPages"), "mCurrentPage"), "mUserControlCompatibility");
+         ClientHarness.WaitFor(() => texts(issues).Contains("VMotion is not configured on the source or the destination host."), "the reason");
+         ClientHarness.Ui(refused.Close);
+         Menu("miVmPowerOff", "vm-20");
+         Answer("Yes");
+         WaitState("vm-20", "runtime.powerState", "poweredOff");
          Menu("miVmMigrate", "vm-20");
          Form wizard = WaitForm("MigrationWizard");
          Next(wizard, "MigrationWizardClusterPage", Pick("mUserControlNavView", "host-9"));
@@ -236,13 +251,27 @@ namespace VpxClient.Tests
             Field<TextBox>(p, "mTxtName").Text = "web01";
             Field<TextBox>(p, "mTxtDomain").Text = "example.test";
          });
-         Next(customize, "WzCustomizeNetwork");
+         Next(customize, "WzCustomizeNetwork", p => Field<RadioButton>(p, "mRadioCustom").Checked = true);
+         Control adapters = null;
+         ClientHarness.WaitFor(() => (adapters = Field<Control>(Field<object>(customize, "mPages"), "mCurrentPage")).GetType().Name == "WzCustomizeNetworkCustom", "the adapters page");
+         ClientHarness.Ui(() => Field<ListView>(adapters, "mList").Items[0].Selected = true);
+         ClientHarness.Click(adapters, "mButtonCustomize");
+         Form nic = WaitForm("WzCustomizeNetworkAdapter");
+         ClientHarness.Ui(() =>
+         {
+            Field<RadioButton>(nic, "mRadioIPManual").Checked = true;
+            Field<TextBox>(nic, "mTxtIPAddress").Text = "10.0.0.50";
+            Field<TextBox>(nic, "mTxtSubnetMask").Text = "255.255.255.0";
+            Field<Button>(nic, "mButtonOK").PerformClick();
+         });
+         Next(customize, "WzCustomizeNetworkCustom");
          Next(customize, "WzCustomizeLinuxDNS");
          Next(customize, "WzCustomizeSaveSpec", p => Field<CheckBox>(p, "mSaveSpec").Checked = false);
          Next(customize, "TocSummaryPage");
          Next(wizard, "NWzSummaryPage");
          string vm = Shown("deployed1");
          WaitState(vm, "guest.hostName", "web01");
+         WaitState(vm, "guest.ipAddress", "10.0.0.50");
          Menu("miVmDeleteFiles", vm);
          Answer("Yes");
          Gone(vm);

@@ -22,7 +22,7 @@ namespace VpxClient.Tests
 
       /// <summary>
       /// Right-clicks the machine (or template) in the inventory tree and, once the item of the menu
-      /// shown is enabled, clicks it without waiting (it may open a dialog).
+      /// shown is visible and enabled, clicks it without waiting (it may open a dialog).
       /// </summary>
       static void Menu(string item, string moid)
       {
@@ -111,11 +111,17 @@ namespace VpxClient.Tests
       }
 
       [Test]
-      public void J45ConsoleTabConnectsToTheMachine()
+      public void J45ConsoleTabConnectsToTheMachineAndTakesCtrlAltDelFromItsMenu()
       {
-         int before = Events().Count;
-         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Console));
-         ClientHarness.WaitFor(() => Events().Count > before && Events()[Events().Count - 1].Contains("console of vm2"), "the console's connect event");
+         MKSview mks = Field<MKSview>(ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Console)), "m_MKS");
+         ClientHarness.WaitFor(() => mks.MksConnected, "the console's session");
+         Menu("miVmAltCtrlDel", "vm-21");
+         QuickMksAxLib.QuickMksAxCtl control = Field<QuickMksAxLib.QuickMksAxCtl>(Field<object>(mks, "mQuickMks"), "ocx");
+         ClientHarness.WaitFor(() => control.CADsSent == 1, "Ctrl-Alt-Del at the machine's console");
+         ViewEx tab = ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.TasksAndEvents));
+         ClientHarness.Ui(() => tab.SetActiveView(ViewID.EventView));
+         ListView events = Field<ListView>(Field<object>(tab, "m_eventView"), "mEventList");
+         ClientHarness.WaitFor(() => events.FindItemWithText("A user opened the console of vm2.") != null, "the console's event among the machine's events");
       }
 
       [Test]
@@ -172,6 +178,10 @@ namespace VpxClient.Tests
          Menu("miVmUpgrade", "vm-20");
          Answer("Yes");
          WaitState("vm-20", "config.version", "vmx-04");
+         // A second upgrade fails; the task's Progress cell in Recent Tasks gives the server's reason.
+         Menu("miVmUpgrade", "vm-20");
+         Answer("Yes");
+         WaitForRecentTask(2, "The virtual hardware of the virtual machine is already at the latest version.");
       }
 
       [Test]
@@ -215,7 +225,17 @@ namespace VpxClient.Tests
                item.Selected = item.Text == "Hard Disk";
             // Disk type, capacity, advanced options, summary: the defaults, then Finish.
             for (int page = 0; page < 5; page++)
+            {
                Field<Button>(wz, "btnNext").PerformClick();
+               if (page == 1)
+               {
+                  // The capacity page: its number box shows the size clear of its arrows.
+                  Control box = Field<Control>(Field<Control>(WzPage(wz), "mDiskCapControl"), "nudex");
+                  foreach (Control arrows in box.Controls)
+                     if (!(arrows is TextBox))
+                        Assert.Greater(arrows.Left, TextRenderer.MeasureText(box.Text, box.Font).Width, "the arrows beside " + box.Text);
+               }
+            }
          });
          ClientHarness.WaitFor(() => Field<ListViewEx>(form, "mListViewHardware").Items.Count == 8 && Field<ListViewEx>(form, "mListViewHardware").Items[7].Text == "New Hard Disk(adding)", "the new disk in the editor");
          Click(form, "btnOK");
@@ -224,18 +244,22 @@ namespace VpxClient.Tests
 
 
       [Test]
-      public void J49NotesAreSavedWhenTheBoxIsLeft()
+      public void J49NotesAreSavedOnceWhenTheBoxIsLeft()
       {
          ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
          ClientHarness.WaitFor(() => View("SummaryView") != null, "the summary");
+         int saves = Events().FindAll(e => e.StartsWith("Reconfigured vm1")).Count;
          ClientHarness.Ui(() =>
          {
             TextBox notes = Field<TextBox>(View("SummaryView"), "mTextNotes");
             notes.Focus();
             notes.Text = "Web server";
-            Globals.TheNavView.Focus();
+            // The box is left by a click on another machine in the tree.
+            Globals.TheNavView.NavTree.Focus();
+            Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.VirtualMachine:vm-21");
          });
          WaitState("vm-20", "config.annotation", "Web server");
+         Assert.AreEqual(saves + 1, Events().FindAll(e => e.StartsWith("Reconfigured vm1")).Count);
       }
 
       [Test]
@@ -276,18 +300,8 @@ namespace VpxClient.Tests
       public void NewVirtualMachineOverFilesLeftOnTheDatastoreShowsTheFault()
       {
          NewVm("vm3"); // vm3 left the inventory; its files stay on storage1
-         Assert.AreEqual("vim.fault.FileAlreadyExists", ClientHarness.CloseMessageBox());
+         Assert.AreEqual("The file [storage1] vm3/vm3.vmx already exists.", ClientHarness.CloseMessageBox());
          Assert.IsNull(ClientHarness.Ui(() => Node(Globals.TheNavView.NavTree.Nodes, "vm3")));
-      }
-
-      [Test]
-      public void NotesAreSavedWhenAnotherMachineIsShown()
-      {
-         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
-         ClientHarness.WaitFor(() => View("SummaryView") != null, "the summary");
-         ClientHarness.Ui(() => Field<TextBox>(View("SummaryView"), "mTextNotes").Text = "Database");
-         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Summary));
-         WaitState("vm-20", "config.annotation", "Database");
       }
 
       [Test]

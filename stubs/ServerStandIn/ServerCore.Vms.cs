@@ -47,6 +47,7 @@ namespace ServerStandIn
          && Register("vim.ClusterComputeResource.GetEnvironmentBrowser", (c, s, t, a) => VmsArea.EnvironmentBrowser(c, t))
          && Register("vim.Folder.createVm", (c, s, t, a) => VmsArea.CreateVm(c, s, t, VmsArea.Arg(a, "config"), c.Find(VmsArea.Arg(a, "pool")), c.Find(VmsArea.Arg(a, "host"))))
          && Register("vim.Folder.registerVm", (c, s, t, a) => VmsArea.RegisterVm(c, s, t, Text(a, "path"), Text(a, "name"), Text(a, "asTemplate") == "true", c.Find(VmsArea.Arg(a, "pool")), c.Find(VmsArea.Arg(a, "host"))))
+         && Register("vim.ServiceInstance.queryVMotionCompatibility", (c, s, t, a) => VmsArea.VMotionCompatibility(c, c.Find(VmsArea.Arg(a, "vm")), VmsArea.Arg(a, "host"), VmsArea.Arg(a, "compatibility")))
          && Register("vim.ServiceInstance.validateMigration", (c, s, t, a) => VmsArea.ValidateMigration(c, VmsArea.Arg(a, "vm"), Text(a, "state"), c.Find(VmsArea.Arg(a, "pool")), c.Find(VmsArea.Arg(a, "host"))))
          && Register("vim.EnvironmentBrowser.queryConfigOptionDescriptor", (c, s, t, a) => VmsArea.ConfigOptionDescriptors(c, t))
          && Register("vim.EnvironmentBrowser.queryConfigOption", (c, s, t, a) => VmsArea.ConfigOption(c, Text(a, "key")))
@@ -122,23 +123,33 @@ namespace ServerStandIn
                c.Set(mo, prop, Val.Arr(mo.Props.Get(prop).Type, Items(mo.Props.Get(prop)).FindAll(v => v.Moid != item.Moid)));
          }
 
-         /// <summary>Runs the work of a method as a task of the machine; a fault ends the task in error. The work's value is the task's result.</summary>
-         static Val AsTask(ServerCore c, Session s, MoObject vm, string method, Func<Val> work)
+         /// <summary>
+         /// Runs the work of a method as a task of the machine, at once or (longTask) as a long task
+         /// that can be cancelled; a fault ends the task in error. The work's value is the task's result.
+         /// </summary>
+         static Val AsTask(ServerCore c, Session s, MoObject vm, string method, Func<Val> work, bool longTask = false)
          {
             MoObject task = c.StartTask(s, vm, method);
-            Val result;
-            try
+            Action run = delegate
             {
-               result = work();
-            }
-            catch (Fault f)
-            {
-               c.EndTask(task, f.Data.With("msg", Val.Str(f.Data.Type)));
-               return task.Ref;
-            }
-            if (result != null)
-               c.Set(task, "info.result", result);
-            c.EndTask(task, null);
+               Val result;
+               try
+               {
+                  result = work();
+               }
+               catch (Fault f)
+               {
+                  c.EndTask(task, f.Data);
+                  return;
+               }
+               if (result != null)
+                  c.Set(task, "info.result", result);
+               c.EndTask(task, null);
+            };
+            if (longTask)
+               c.RunLong(task, run);
+            else
+               run();
             return task.Ref;
          }
 
@@ -796,12 +807,41 @@ namespace ServerStandIn
             foreach (Val v in Items(vms))
             {
                MoObject vm = c.Find(v);
-               foreach (Val fault in Problems(c, vm, host, pool, state))
+               foreach (Val fault in Problems(c, vm, host, pool, state).ConvertAll(Fault.Readable))
                   events.Add(Val.Data("vim.event.MigrationHostErrorEvent", "key", Val.Int(c.NewKey()), "chainId", Val.Int(0),
                      "createdTime", Val.Time(DateTime.Now), "userName", Val.Str(""), "vm", VmArgument(vm), "dstHost", HostArgument(host),
-                     "fault", fault.With("msg", Val.Str(fault.Type)), "fullFormattedMessage", Val.Str(fault.Type), "template", Val.Bool(false)));
+                     "fault", fault, "fullFormattedMessage", fault.Get("msg"), "template", Val.Bool(false)));
             }
             return Val.Arr("vim.event.Event[]", events);
+         }
+
+         /// <summary>
+         /// The checks (of those asked for) each host passes for a machine: "cpu" when its processor
+         /// is the model of the machine's own host, "software" when it runs the machine's hardware
+         /// version (a host of the older line runs vmx-03 at the most).
+         /// </summary>
+         internal static Val VMotionCompatibility(ServerCore c, MoObject vm, Val hosts, Val checks)
+         {
+            if (vm == null || vm.Type != "vim.VirtualMachine")
+               throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("vm"));
+            MoObject own = c.Find(vm.Props.Resolve("runtime.host"));
+            Val model = own == null ? null : own.Props.Resolve("summary.hardware.cpuModel");
+            List<Val> found = new List<Val>();
+            foreach (Val h in Items(hosts))
+            {
+               MoObject host = c.Find(h);
+               if (host == null)
+                  throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("host"));
+               Val version = host.Props.Resolve("summary.config.product.version");
+               List<Val> passed = new List<Val>();
+               if (model != null && host.Props.Resolve("summary.hardware.cpuModel") != null && host.Props.Resolve("summary.hardware.cpuModel").Text == model.Text)
+                  passed.Add(Val.Str("cpu"));
+               if (version != null && (!version.Text.StartsWith("2.") || string.CompareOrdinal(vm.Props.Resolve("config.version").Text ?? "", "vmx-03") <= 0))
+                  passed.Add(Val.Str("software"));
+               found.Add(Val.Data("vim.ServiceInstance.HostVMotionCompatibility", "host", host.Ref,
+                  "compatibility", Val.Arr("string[]", passed.FindAll(p => checks == null || Items(checks).Exists(k => k.Text == p.Text)))));
+            }
+            return Val.Arr("vim.ServiceInstance.HostVMotionCompatibility[]", found);
          }
 
          internal static Val Migrate(ServerCore c, Session s, MoObject vm, MoObject pool, MoObject host, string state)
@@ -830,7 +870,7 @@ namespace ServerStandIn
                Event(c, s, "VmMigratedEvent", vm, "Migrated " + Name(vm) + " from " + (from == null ? "" : Name(from)) + " to " + Name(host),
                   "sourceHost", HostArgument(from));
                return null;
-            });
+            }, true);
          }
 
          /// <summary>relocate: to another host, pool and datastore; the machine's files move with it.</summary>
@@ -856,7 +896,7 @@ namespace ServerStandIn
                SetCompletionPending(c, vm, false);
                Event(c, s, "VmRelocatedEvent", vm, "Relocated " + Name(vm) + " to " + (host == null ? "" : Name(host)), "sourceHost", HostArgument(from));
                return null;
-            });
+            }, true);
          }
 
          #endregion
@@ -1024,16 +1064,19 @@ namespace ServerStandIn
                   c.LogEvent(s, "vim.event.VmPoweredOnEvent", clone, name + " is powered on");
                }
                return clone.Ref;
-            });
+            }, true);
          }
 
-         /// <summary>A customization spec applied to a machine: the guest takes the spec's computer name.</summary>
+         /// <summary>A customization spec applied to a machine: the guest takes the spec's computer name and the fixed address of its first adapter that has one.</summary>
          static void Customized(ServerCore c, MoObject vm, Val spec)
          {
             Val name = spec.Resolve("identity.userData.computerName") ?? spec.Resolve("identity.hostName");
             string host = name == null ? null : name.Get("name") != null ? name.GetText("name") : name.Type == "vim.vm.customization.VirtualMachineNameGenerator" ? Name(vm) : null;
             if (host != null)
                c.Set(vm, "guest", vm.Props.Get("guest").With("hostName", Val.Str(host)));
+            Val ip = Items(spec.Get("nicSettingMap")).ConvertAll(m => m.Resolve("adapter.ip")).Find(a => a != null && a.Type == "vim.vm.customization.FixedIp");
+            if (ip != null)
+               c.Set(vm, "guest", vm.Props.Get("guest").With("ipAddress", ip.Get("ipAddress")));
          }
 
          internal static Val CheckCustomization(ServerCore c, MoObject vm, Val spec)
@@ -1435,7 +1478,7 @@ namespace ServerStandIn
             MoObject task = c.StartTask(s, datastore ?? browser, subFolders ? "vim.host.DatastoreBrowser.searchSubFolders" : "vim.host.DatastoreBrowser.search");
             if (datastore == null || DatastoreBrowser(c, datastore) != browser)
             {
-               c.EndTask(task, Val.Data("vim.fault.InvalidDatastore", "msg", Val.Str("vim.fault.InvalidDatastore"), "name", Val.Str(datastorePath ?? "")));
+               c.EndTask(task, Val.Data("vim.fault.InvalidDatastore", "name", Val.Str(datastorePath ?? "")));
                return task.Ref;
             }
             string root = datastorePath.Trim().TrimEnd('/');
@@ -1454,7 +1497,7 @@ namespace ServerStandIn
                folders[Directory(f.GetText("path"))].Add(f);
             if (!folders.ContainsKey(root))
             {
-               c.EndTask(task, Val.Data("vim.fault.FileNotFound", "msg", Val.Str("vim.fault.FileNotFound"), "file", Val.Str(datastorePath)));
+               c.EndTask(task, Val.Data("vim.fault.FileNotFound", "file", Val.Str(datastorePath)));
                return task.Ref;
             }
             List<Val> results = new List<Val>();

@@ -9,14 +9,17 @@ classes' InitializeComponent; the children of each container are stacked top to 
 shares its row with its input, buttons share a row; a long column wraps), sized by control type;
 containers are sized to their content; Dock stays as the code sets it (a Splitter and its siblings
 get one). Texts come from the control names, leaving out product and company names. Images are
-left out (the casts take null). The run ends with a check that no sibling controls overlap.
+left out (the casts take null), but for an ErrorProvider's icon, a red disc. The run ends with a
+check that no sibling controls overlap.
 
 Run:  python3 tools/resxgen/resxgen.py [--dump keys.tsv]
 (--dump writes "manifest, key, cast, control type" lines and "manifest, @prefix, type" lines for
  the ApplyResources targets, for a load test.)
 """
+import base64
 import hashlib
 import re
+import struct
 import sys
 from pathlib import Path
 from xml.sax.saxutils import escape
@@ -85,6 +88,8 @@ OWNER = r'(?:\(\(\s*[\w.]+\s*\)\s*\(\s*([\w.]+)\s*\)\s*\)\s*\.|\b([\w.]+)\.)?'  
 ADD = re.compile(OWNER + r'Controls\s*\.\s*Add(Range)?\s*\(([^;]*)')
 DOCK = re.compile(OWNER + r'\bDock\s*=\s*(?:System\.Windows\.Forms\.)?DockStyle\.(\w+)')
 CAST = re.compile(r'\(\s*([A-Za-z_][\w.]*)\s*\)\s*\(?\s*$')
+PLACE = re.compile(r'\b(?:this\.)?(\w+)\.(Location|Size)\s*=\s*new\s+(?:System\.Drawing\.)?(?:Point|Size)\s*'
+                   r'\(\s*(\d+)\s*,\s*(\d+)\s*\)')
 
 
 class Unit:
@@ -92,6 +97,8 @@ class Unit:
     def __init__(self, manifest, cls, cs, owner):
         self.manifest, self.cls, self.cs, self.owner, self.chain = manifest, cls, cs, owner, []
         self.reads, self.applies, self.types, self.adds, self.docks = {}, [], {}, [], {}
+        self.places = {}                 # (control, Location/Size/Text): the value the code sets
+        self.filled = set()              # controls whose text the code sets when it runs
 
 
 def parse(cs):
@@ -109,11 +116,25 @@ def parse(cs):
         spans.append(enclosing_block(bare, m.start()))
         if not re.search(r'\bInitializeComponent\s*\(\s*\)\s*$', bare[:spans[-1][0]]):
             continue                      # a string table, not a form
-        yield read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+        u = read_body(Unit(manifest, cls, cs, class_at(bare, m.start())), code[slice(*spans[-1])], var)
+        u.filled = filled(cs, cls)
+        yield u
     for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
         if not any(a <= m.end() <= b for a, b in spans):
             u = Unit(None, None, cs, class_at(bare, m.start()))
             yield read_body(u, code[m.end() - 1:block_end(bare, m.end() - 1)], None)
+
+
+def filled(cs, cls):
+    """Controls whose text the class's code sets (out of InitializeComponent), in its files."""
+    out = set()
+    for f in list(cs.parent.glob(cls + '.cs')) + list(cs.parent.glob(cls + '.*.cs')):
+        code, bare = scan(f.read_text(encoding='utf-8-sig', errors='replace'))
+        for m in re.finditer(r'\bvoid\s+InitializeComponent\s*\(\s*\)\s*{', bare):
+            code = code[:m.end()] + ' ' * (block_end(bare, m.end() - 1) - m.end()) + code[block_end(bare, m.end() - 1):]
+        out |= {m.group(1) for m in re.finditer(r'\b(\w+)\s*\.\s*Text\s*=(?!=)([^;]*)', code)
+                if not re.search(r'\b%s\s*\.\s*Text\b' % m.group(1), m.group(2))}     # not x.Text = x.Text...
+    return out
 
 
 def class_at(bare, pos):
@@ -133,6 +154,10 @@ def read_body(u, body, var):
             u.adds.append((owner(n), child))
     for n in DOCK.finditer(body):
         u.docks[owner(n)] = n.group(3)
+    for n in PLACE.finditer(body):
+        u.places[n.group(1, 2)] = '%s, %s' % n.group(3, 4)
+    for n in re.finditer(r'\b(?:this\.)?(\w+)\.Text\s*=\s*"([^"]*)"\s*;', body):
+        u.places[(n.group(1), 'Text')] = n.group(2)
     for n in re.finditer(r'\b%s\s*\.\s*Get(Object|String)\s*\(\s*"([^"]+)"\s*\)' % var, var and body or ''):
         cast = CAST.search(body[max(0, n.start() - 120):n.start()])
         u.reads.setdefault(n.group(2), cast.group(1) if cast else 'string')
@@ -182,7 +207,7 @@ SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (8
          'list': (360, 150), 'picture': (32, 32), 'bar': (200, 23), 'splitter': (3, 3),
          'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
 ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
-        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl'}
+        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm', 'colm'}
 KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
               'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
               'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
@@ -192,6 +217,8 @@ NAMES = set('7532bac1 486ef388 e7159cfe b3004226 adac2c19 f55170e6 10e2336f 8cf6
             '1ea0b794 eecddd10 e68b0723 3a61e43c ba324ca7 5d503d65 61e7dd89 ab378b80 81cbe726 dd442c5a 33ceb62b'.split())
 ACRONYMS = {w.lower(): w for w in 'VM VMs CPU IP DNS SCSI iSCSI DRS HA NIC NICs TCP LUN LUNs VLAN ID '
             'MB GB KB OS URL SSL OK CD DVD IDE USB MAC CHAP NFS SNMP SMTP DHCP HBA VLANs'.split()}
+FREE_TEXTS = {'intro', 'desc', 'description', 'explanation', 'info', 'instructions', 'help', 'title', 'page title',
+              'summary', 'header', 'text', 'message', 'warning'}
 BUTTONS = {'ok': 'OK', 'browse': 'Browse...', 'add': 'Add...', 'edit': 'Edit...', 'properties': 'Properties...'}
 
 
@@ -205,6 +232,7 @@ def kind_of(name, typ):
 
 def words(name):
     name = re.sub(r'(?<=[a-z])lbl$', 'Lbl', re.sub(r'^m(?=(link|lbl|txt|btn|chk)[A-Z])', '', name))
+    name = re.sub(r'([A-Z]{2,})(to|of|on|in|or|and|for)(?=[A-Z]|$)', r'\1_\2', name)     # VMtoNetwork
     ws = re.findall(r'[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
     for i in range(len(ws) - 1, 0, -1):         # VMotion, vSwitch: a lone v belongs to the next word
         if ws[i - 1] in ('v', 'V'):
@@ -247,8 +275,9 @@ def caption(n):
         return ''
     if n.kind == 'button' and len(ws) == 1 and ws[0].lower() in BUTTONS:
         return BUTTONS[ws[0].lower()]
-    if n.kind == 'menu' and ws[-1].lower() in ('separator', 'sep', 'divider', 'line'):
-        return '-'
+    if [w for w in ws if not w.isdigit()][-1].lower() in ('separator', 'seperator', 'sep', 'divider', 'line'):
+        if n.kind in ('menu', 'label'):       # a menu's separator; a label drawn as a line has no text
+            return '-' if n.kind == 'menu' else ''
     return sentence(ws)
 
 
@@ -263,7 +292,7 @@ class Node:
         self.name, self.typ, self.order, self.kids, self.parent, self.added = name, typ, order, [], None, 0
         self.kind = 'form' if name == '$this' else kind_of(name, typ)
         self.loc, self.size, self.dock, self.paired, self.text, self.tab = (0, 0), (0, 0), None, False, '', 0
-        self.cls = None
+        self.cls, self.room = None, ''     # room: the text a label the code fills is sized for
 
 
 def build_tree(chain):
@@ -282,7 +311,8 @@ def build_tree(chain):
         if c != p and not is_ancestor(nodes[c], nodes[p]):
             nodes[c].parent, nodes[c].added = nodes[p], i
     for n in nodes.values():
-        n.cls = chain[-1].cls
+        n.cls, n.manifest = chain[-1].cls, chain[-1].manifest
+        n.filled = n.kind == 'label' and n.name in chain[-1].filled and n.cls not in CAPTION_PAIRS
         n.dock = DOCKS.get((chain[-1].cls, n.name)) or docks.get(n.name) or \
             {'toolbar': 'Top', 'status': 'Bottom'}.get(n.kind)
         if n.name != '$this' and n.kind not in ('menu', 'column'):
@@ -317,6 +347,12 @@ INPUTS = ('text', 'combo', 'updown')
 DIALOG_BUTTONS = {'OK', 'Cancel', 'Help', 'Close', 'Apply', 'Back', 'Next', 'Finish'}
 
 
+WRAP = 420                              # the widest a label grows before its text wraps
+FILLED_CAPTION = 140                    # a caption beside an input that the code fills
+SENTENCES = {'intro', 'desc', 'description', 'explanation', 'info', 'instruction', 'help', 'message', 'warning',
+             'error', 'note'}
+
+
 def text_width(s):
     return 7 * len(s) + 10
 
@@ -327,7 +363,13 @@ def measure(n):
         measure(k)
     if not n.kids:
         if n.kind in ('label', 'check', 'radio'):
-            n.size = (max(text_width(n.text) + (20 if n.kind != 'label' else 0), 60), 20)
+            n.size = (max(text_width(n.text or n.room) + (20 if n.kind != 'label' else 0), 60), 20)
+            if n.size[0] > WRAP:         # a sentence wraps
+                n.size = (WRAP, 14 * -(-n.size[0] // (WRAP - 40)) + 6)
+            elif n.filled and not n.text and sentence_label(n):     # room for the sentence the code puts in
+                n.size = (WRAP, 34)
+            elif n.filled and not n.text and not n.dock:     # and for a word or a value
+                n.size = (max(n.size[0], FILLED_CAPTION), 20)
         elif n.kind == 'button':
             n.size = (max(text_width(n.text), 75), 23)
         else:
@@ -363,7 +405,8 @@ def measure(n):
             rows.append([k])
     for r in rows:
         r[0].paired = r[0].kind == 'label' and len(r) == 2 and (r[1].kind in INPUTS or r[1] in values.values())
-    lw = max([text_width(r[0].text + ':') for r in rows if r[0].paired] + [0])
+    lw = max([text_width(r[0].text + ':') if r[0].text or not r[0].filled else FILLED_CAPTION
+              for r in rows if r[0].paired] + [0])
     top = dt + (20 if n.kind == 'group' else 24 if n.typ == 'SlidePanel' else M)
     x0, y, right, bottom, colw = dl + M, top, 0, 0, 0
     for row in rows:
@@ -373,7 +416,7 @@ def measure(n):
         x = x0
         for k in row:
             if k.paired:
-                k.size = (lw, k.size[1])
+                k.size = (lw, 20 if k.filled else k.size[1])
             k.loc, x = (x, y), x + k.size[0] + GAP
         colw = max(colw, x - GAP - x0)
         right, bottom, y = max(right, x - GAP), max(bottom, y + h), y + h + GAP
@@ -391,8 +434,8 @@ def measure(n):
 
 def pairs(kids):
     """Label and input named alike (staticLabelHostName, mTextBoxHostName), both ways."""
-    out = {}
-    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in kids}
+    out = {}       # an input keeps its type's words (mIPAddressEdit of IPAddressEdit is "ipaddress", not "edit")
+    stem = {k: ''.join(strip_roles(words(k.name), k.kind, None if k.kind in INPUTS else k.typ)).lower() for k in kids}
     for a in (k for k in kids if k.kind == 'label' and len(stem[k]) > 2):
         b = next((k for k in kids if k.kind in INPUTS and k not in out and
                   (stem[k].endswith(stem[a]) or stem[a].endswith(stem[k]) or stem[k].startswith(stem[a]))), None)
@@ -407,21 +450,22 @@ def captions(kids):
     if not kids or kids[0].cls not in CAPTION_PAIRS:
         return {}
     labels = [k for k in kids if k.kind == 'label']
-    stem = {k: ''.join(strip_roles(words(k.name), k.kind, k.typ)).lower() for k in labels}
+    stem = {k: ''.join(strip_roles(words(re.sub('^static', '', k.name)), k.kind, k.typ)).lower().rstrip('s')
+            for k in labels}      # staticiSCSIAlias / mDetails_iSCSIAliasLabel, staticTargets / mTargetLabel
     out = {}
+    alike = (lambda v, c: v == c, lambda v, c: v.endswith(c) or c.endswith(v), lambda v, c: v.startswith(c))
     for static in (True, False):
-        for a in labels:
-            if a in out or a in out.values() or len(stem[a]) < 2 or \
-                    (not a.name.startswith('static') if static else
-                     not a.name.endswith('Label') or a.name.startswith('static')):
-                continue
-            free = [k for k in labels if k is not a and k not in out and k not in out.values() and
-                    not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
-            b = next((k for k in free if stem[k] == stem[a]), None) or \
-                next((k for k in free if stem[k].endswith(stem[a]) or stem[a].endswith(stem[k])), None) or \
-                next((k for k in free if stem[k].startswith(stem[a])), None)
-            if b:
-                out[a] = b
+        for same in alike:              # every caption named the same as a value first (staticCHAPName before
+            for a in labels:            # staticCHAPHeader takes mCHAPName)
+                if a in out or a in out.values() or len(stem[a]) < 2 or \
+                        (not a.name.startswith('static') if static else
+                         not a.name.endswith('Label') or a.name.startswith('static')):
+                    continue
+                free = [k for k in labels if k is not a and k not in out and k not in out.values() and
+                        not k.name.startswith('static') and (static or not k.name.endswith('Label'))]
+                b = next((k for k in free if same(stem[k], stem[a])), None)
+                if b:
+                    out[a] = b
     return out
 
 
@@ -459,6 +503,8 @@ SIZES_FIXED = {'AutoScaleBaseSize': '5, 13', 'ImageSize': '16, 16', 'ItemSize': 
 def value(u, n, prop, cast):
     """(text, type) for one key; type None means a string; None means leave the key out."""
     t = cast.rpartition('.')[2]
+    if t == 'Icon' and n.typ == 'ErrorProvider':      # its icon is drawn and may not be null
+        return ERROR_ICON, DR % t
     if t in NULLABLE:
         return None
     if t == 'ListViewItem':       # Items.AddRange throws on null
@@ -467,6 +513,8 @@ def value(u, n, prop, cast):
         return string_value(u, n, prop), None
     if t in ('bool', 'Boolean'):
         return str(prop in TRUE or bool(prop == 'Multiline' and multiline(n))), CORE % 'Boolean'
+    if t in ('int', 'Int32') and prop == 'ItemHeight' and n.kind == 'combo':
+        return '15', CORE % 'Int32'        # lower than its font's line and margins, Mono's drop-down list is blank
     if t in ('int', 'Int32'):
         return str(n.tab if prop == 'TabIndex' else INTS.get(prop, 0)), CORE % 'Int32'
     if t == 'long':
@@ -480,15 +528,19 @@ def value(u, n, prop, cast):
     if t == 'Size':
         size = n.size if prop in ('Size', 'ClientSize') else (0, 0)
         return SIZES_FIXED.get(prop, '%d, %d' % size), DR % t
-    if t == 'ContentAlignment':
-        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' else
+    if t == 'ContentAlignment':       # a link drawn centred loses its first letters (as Mono draws it)
+        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' and 'Link' not in (n.typ or '') else
                 'TopLeft' if n.kind == 'label' and prop == 'TextAlign' else 'MiddleLeft'), DR % t
     if t == 'LinkArea':
         return '0, %d' % len(string_value(u, n, 'Text')), WF % t
     if t == 'RightToLeft' and n.name == '$this':
         return 'No', WF % t
+    if t == 'LeftRightAlignment' and prop == 'UpDownAlign':     # on the left, Mono lays the digits under it
+        return 'Right', WF % t
     if t == 'DockStyle':
         return n.dock or 'None', WF % t
+    if prop == 'UpDownAlign':     # spin buttons on the left cover the number (as Mono draws them)
+        return 'Right', WF % t
     if t == 'ScrollBars' and multiline(n):
         return 'Vertical', WF % t
     if t in ENUMS:
@@ -508,9 +560,14 @@ ITEMS = {
     ('FormSelectMetrics', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
     ('ExportEventsDlg', 'mCmbBxTime'): ['Hours', 'Days', 'Weeks', 'Months'],
     ('PolicyDefaults', 'mPromiscuousModeComboBox'): ['Reject', 'Accept'],
+    ('FormEditVSwitch', 'mStatusComboBox'): ['Disabled', 'Enabled'],
     ('WzTaskSchedule', 'comboFrequency'): ['Once', 'After Startup', 'Hourly', 'Daily', 'Weekly', 'Monthly'],
     ('WzTaskSchedule', 'mMonthlyWeekOffset'): ['First', 'Second', 'Third', 'Fourth', 'Last'],
     ('DiskCapControl', 'cmb'): ['MB', 'GB'],
+    # Wizards and the virtual machine screens (layout1): the lists the code picks from by index.
+    ('NWzTypicalNICPage', 'cmbCount'): ['None', '1', '2', '3', '4'],
+    ('HPSerial', 'cmbNearEnd'): ['This end is the client', 'This end is the server'],
+    ('HPSerial', 'cmbFarEnd'): ['The other end is a virtual machine', 'The other end is an application'],
 }
 # Docking the code leaves to the .resx, where the layout needs it (a view's list or tree fills it):
 # by class and control.
@@ -538,7 +595,8 @@ DOCKS = {
     ('FormDownloadManager', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
-CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
+CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
+                 'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
@@ -550,6 +608,16 @@ VALUES = {
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
+    # Its Resources panel: CPU, host memory and guest memory usage each beside its caption, the lists below.
+    ('SummaryView', 'slidePanelResources.Size'): '316, 416',
+    ('SummaryView', 'staticCpu.Location'): '8, 24', ('SummaryView', 'mLabelCpuUtilization.Location'): '146, 24',
+    ('SummaryView', 'staticMemory.Location'): '8, 50', ('SummaryView', 'mLabelMemUtilization.Location'): '146, 50',
+    ('SummaryView', 'staticMemoryHeader.Location'): '8, 76',
+    ('SummaryView', 'mLabelGuestMemUtilization.Location'): '146, 76',
+    ('SummaryView', 'staticCpu.Size'): '136, 20', ('SummaryView', 'mLabelCpuUtilization.Size'): '160, 20',
+    ('SummaryView', 'staticMemory.Size'): '136, 20', ('SummaryView', 'mLabelMemUtilization.Size'): '160, 20',
+    ('SummaryView', 'staticMemoryHeader.Size'): '136, 20', ('SummaryView', 'mLabelGuestMemUtilization.Size'): '160, 20',
+    ('SummaryView', 'mDatastoreView.Location'): '8, 102', ('SummaryView', 'mNetworkView.Location'): '8, 258',
     # Its memory and CPU size rows under their captions (labelEx4, labelEx1), tasks and host below.
     ('SummaryView', 'labelEx4.Location'): '8, 154', ('SummaryView', 'mLabelResourcesMemory.Location'): '87, 154',
     ('SummaryView', 'labelEx1.Location'): '8, 180', ('SummaryView', 'mLabelResourcesCPU.Location'): '87, 180',
@@ -563,7 +631,251 @@ VALUES = {
     ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
     ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
-    ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 274',
+    ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 170',
+    # The resource pool summary scrolls; its CPU and memory values stand beside their captions (the names don't pair).
+    ('ResourceSummary', '$this.AutoScroll'): 'True', ('ResourceSummary', '$this.Size'): '692, 362',
+    ('ResourceSummary', 'slidePanel1.Size'): '364, 80', ('ResourceSummary', 'mCPUSlidePanel.Size'): '300, 156',
+    ('ResourceSummary', 'mMemSlidePanel.Size'): '300, 156',
+    ('ResourceSummary', 'staticCpuHeader.Location'): '8, 24', ('ResourceSummary', 'mCurrCPUUsage.Location'): '134, 24',
+    ('ResourceSummary', 'staticMemoryHeader.Location'): '8, 50',
+    ('ResourceSummary', 'mCurrMemUsage.Location'): '134, 50',
+    ('ResourceSummary', 'staticCpuReservationType.Location'): '8, 24',
+    ('ResourceSummary', 'mCPUType.Location'): '134, 24',
+    ('ResourceSummary', 'staticCPUSharesLabel.Location'): '8, 50',
+    ('ResourceSummary', 'mCPUShares.Location'): '134, 50',
+    ('ResourceSummary', 'staticConfiguredCPULabel.Location'): '8, 76',
+    ('ResourceSummary', 'mCPUReservation.Location'): '134, 76',
+    ('ResourceSummary', 'staticMinCPUAvailableLabel.Location'): '8, 102',
+    ('ResourceSummary', 'mCPUUnreserved.Location'): '134, 102',
+    ('ResourceSummary', 'staticMaxCPUAllowedLabel.Location'): '8, 128',
+    ('ResourceSummary', 'mCPULimit.Location'): '134, 128',
+    ('ResourceSummary', 'staticMemType.Location'): '8, 24', ('ResourceSummary', 'mMemType.Location'): '134, 24',
+    ('ResourceSummary', 'mlMemSharesLabel.Location'): '8, 50', ('ResourceSummary', 'mMemShares.Location'): '134, 50',
+    ('ResourceSummary', 'staticConfiguredMemLabel.Location'): '8, 76',
+    ('ResourceSummary', 'mMemReserved.Location'): '134, 76',
+    ('ResourceSummary', 'staticMinMemAvailableLabel.Location'): '8, 102',
+    ('ResourceSummary', 'mMemUnreserved.Location'): '134, 102',
+    ('ResourceSummary', 'staticMaxMemAllowedLabel.Location'): '8, 128',
+    ('ResourceSummary', 'mMemLimit.Location'): '134, 128',
+    ('ResourceSummary', 'staticCpuHeader.Size'): '120, 20', ('ResourceSummary', 'staticMemoryHeader.Size'): '120, 20',
+    ('ResourceSummary', 'staticCpuReservationType.Size'): '120, 20', ('ResourceSummary', 'mCPUType.Size'): '160, 20',
+    ('ResourceSummary', 'staticCPUSharesLabel.Size'): '120, 20', ('ResourceSummary', 'mCPUShares.Size'): '160, 20',
+    ('ResourceSummary', 'staticConfiguredCPULabel.Size'): '120, 20',
+    ('ResourceSummary', 'mCPUReservation.Size'): '160, 20',
+    ('ResourceSummary', 'staticMinCPUAvailableLabel.Size'): '120, 20',
+    ('ResourceSummary', 'mCPUUnreserved.Size'): '160, 20',
+    ('ResourceSummary', 'staticMaxCPUAllowedLabel.Size'): '120, 20', ('ResourceSummary', 'mCPULimit.Size'): '160, 20',
+    ('ResourceSummary', 'staticMemType.Size'): '120, 20', ('ResourceSummary', 'mMemType.Size'): '160, 20',
+    ('ResourceSummary', 'mlMemSharesLabel.Size'): '120, 20', ('ResourceSummary', 'mMemShares.Size'): '160, 20',
+    ('ResourceSummary', 'staticConfiguredMemLabel.Size'): '120, 20',
+    ('ResourceSummary', 'mMemReserved.Size'): '160, 20',
+    ('ResourceSummary', 'staticMinMemAvailableLabel.Size'): '120, 20',
+    ('ResourceSummary', 'mMemUnreserved.Size'): '160, 20',
+    ('ResourceSummary', 'staticMaxMemAllowedLabel.Size'): '120, 20', ('ResourceSummary', 'mMemLimit.Size'): '160, 20',
+    # Host configuration, cluster and resource screens (layout2).
+    # The cluster settings: page tree beside a page area that holds the largest page and grows with the dialog.
+    ('ClusterEditorForm', '$this.ClientSize'): '680, 447', ('ClusterEditorForm', 'panelEx1.Size'): '664, 400',
+    ('ClusterEditorForm', 'panelEx1.Anchor'): 'Top, Bottom, Left, Right',
+    ('ClusterEditorForm', 'mTreeViewCluster.Size'): '180, 384',
+    ('ClusterEditorForm', 'mPanelContainer.Size'): '465, 384',
+    ('ClusterEditorForm', 'mButtonOK.Location'): '434, 414',
+    ('ClusterEditorForm', 'mButtonCancel.Location'): '515, 414',
+    ('ClusterEditorForm', 'mButtonHelp.Location'): '596, 414',
+    ('ClusterEditorForm', 'mButtonOK.Anchor'): 'Bottom, Right',
+    ('ClusterEditorForm', 'mButtonCancel.Anchor'): 'Bottom, Right',
+    ('ClusterEditorForm', 'mButtonHelp.Anchor'): 'Bottom, Right',
+    ('ClusterGeneralPropertiesControl', 'mClusterFeaturesGroupBox.Size'): '440, 150',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDasLabel.Size'): '420, 30',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox.Location'): '8, 52',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox.Size'): '420, 20',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDrsLabel.Location'): '8, 84',
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDrsLabel.Size'): '420, 30',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox.Location'): '8, 116',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox.Size'): '420, 20',
+    ('ClusterDasPropertiesControl', 'mHostFailuresGroupBox.Size'): '450, 80',
+    ('ClusterDasPropertiesControl', 'mStaticHostFailuresDetails.Size'): '430, 30',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlGroupBox.Location'): '8, 94',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlGroupBox.Size'): '450, 74',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOnRadioButton.Size'): '430, 20',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton.Size'): '430, 20',
+    ('ClusterDasPropertiesControl', 'mButtonAdvancedOptions.Location'): '8, 174',
+    # Resource scheduling: each automation level with its description; the threshold slider between its ends.
+    ('ClusterDrsPropertiesControl', '$this.Size'): '456, 330',
+    ('ClusterDrsPropertiesControl', 'mAutomationLevelGroupBox.Size'): '440, 284',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual.Location'): '12, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails.Location'): '30, 42',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially.Location'): '12, 66',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated.Location'): '30, 88',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated.Location'): '12, 112',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated.Size'): '200, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated.Location'): '30, 134',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated.Size'): '400, 20',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThreshold.Location'): '12, 166',
+    ('ClusterDrsPropertiesControl', 'mStaticAggressive.Location'): '12, 196',
+    ('ClusterDrsPropertiesControl', 'mMigrationThresholdTrackBar.Location'): '96, 190',
+    ('ClusterDrsPropertiesControl', 'mMigrationThresholdTrackBar.Size'): '240, 45',
+    ('ClusterDrsPropertiesControl', 'mStaticConservative.Location'): '342, 196',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Location'): '12, 240',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Size'): '420, 34',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Location'): '8, 300',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Size'): '130, 23',
+    # Add storage: each storage type with its description; the diagnostic choice last, since the code cuts it
+    # off the bottom of the box when the host has a diagnostic partition.
+    ('StorageTypePg', '$this.Size'): '456, 172', ('StorageTypePg', 'groupBoxStorageType.Size'): '440, 156',
+    ('StorageTypePg', 'mDiskLUNRadioButton.Location'): '8, 20',
+    ('StorageTypePg', 'mDiskLUNRadioButton.Size'): '200, 20',
+    ('StorageTypePg', 'staticDiskLUNButtonText.Location'): '26, 40',
+    ('StorageTypePg', 'staticDiskLUNButtonText.Size'): '400, 20',
+    ('StorageTypePg', 'mNetworkFileSystemRadioButton.Location'): '8, 64',
+    ('StorageTypePg', 'mNetworkFileSystemRadioButton.Size'): '200, 20',
+    ('StorageTypePg', 'staticNASButtonText.Location'): '26, 84',
+    ('StorageTypePg', 'staticNASButtonText.Size'): '400, 20',
+    ('StorageTypePg', 'mDiagnosticRadioButton.Location'): '8, 108',
+    ('StorageTypePg', 'mDiagnosticRadioButton.Size'): '200, 20',
+    ('StorageTypePg', 'staticDiagnosticText.Location'): '26, 128',
+    ('StorageTypePg', 'staticDiagnosticText.Size'): '400, 20',
+    # The migration network of an older host: IP address and gateway each beside its label.
+    ('FormVMotionConfig', '$this.ClientSize'): '354, 227', ('FormVMotionConfig', 'panelEx1.Size'): '338, 171',
+    ('FormVMotionConfig', 'mIPGroupBox.Size'): '322, 74', ('FormVMotionConfig', 'staticIPAddress.Location'): '8, 20',
+    ('FormVMotionConfig', 'staticIPAddress.Size'): '100, 20',
+    ('FormVMotionConfig', 'mIPAddressEdit.Location'): '114, 20',
+    ('FormVMotionConfig', 'staticSubnetMask.Location'): '8, 46',
+    ('FormVMotionConfig', 'staticSubnetMask.Size'): '100, 20',
+    ('FormVMotionConfig', 'mGatewayEdit.Location'): '114, 46',
+    ('FormVMotionConfig', 'mCheckboxEnabled.Location'): '8, 88',
+    ('FormVMotionConfig', 'mCheckboxEnabled.Size'): '200, 20',
+    ('FormVMotionConfig', 'mVnicGroupBox.Location'): '8, 114',
+    # Add networking: an adapter row's tick box, name, speed and networks sit under one header row.
+    ('AccessMethodSelector', '$this.Size'): '440, 120',
+    ('AccessMethodSelector', 'mCategoryRadioButton.Location'): '4, 6',
+    ('AccessMethodSelector', 'mCategoryRadioButton.Size'): '200, 20',
+    ('AccessMethodSelector', 'mSpeedLabel.Location'): '210, 8', ('AccessMethodSelector', 'mSpeedLabel.Size'): '60, 16',
+    ('AccessMethodSelector', 'mNetworksLabel.Location'): '280, 8',
+    ('AccessMethodSelector', 'mNetworksLabel.Size'): '150, 16',
+    ('AccessMethodSelector', 'mSeparator.Size'): '440, 2',
+    ('EnableNetworkConnectionsPg', '$this.Size'): '456, 200',
+    ('EnableNetworkConnectionsPg', 'mNetworkConnectionsGroupBox.Size'): '440, 160',
+    ('EnableNetworkConnectionsPg', 'mVirtualMachinesRadioButton.Location'): '8, 20',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines.Location'): '26, 40',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton.Location'): '8, 66',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton.Size'): '200, 20',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices.Location'): '26, 86',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'mServiceConsoleRadioButton.Location'): '8, 112',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole.Location'): '26, 132',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole.Size'): '400, 20',
+    ('EnableNetworkConnectionsPg', 'staticVmotionlbl.Location'): '8, 176',
+    ('VMAccessMethodPg', '$this.ClientSize'): '476, 339', ('VMAccessMethodPg', 'mTopPanel.Size'): '460, 323',
+    ('VMAccessMethodPg', 'mAccessMethodPanel.Size'): '460, 150', ('VMAccessMethodPg', 'mBottomPanel.Size'): '460, 150',
+    # The port group's properties: label, VLAN and migration choice; the kernel port's or service console's IP
+    # settings below them.
+    ('VMConnectionSettingsPg', '$this.Size'): '480, 420', ('VMConnectionSettingsPg', 'mTopPanel.Size'): '480, 117',
+    ('VMConnectionSettingsPg', 'mPortGroupPropertiesGroupBox.Size'): '360, 101',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel.Location'): '8, 20',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel.Size'): '120, 20',
+    ('VMConnectionSettingsPg', 'mNetworkLabelTextBox.Location'): '134, 20',
+    ('VMConnectionSettingsPg', 'staticVLANID.Location'): '8, 46',
+    ('VMConnectionSettingsPg', 'staticVLANID.Size'): '120, 20',
+    ('VMConnectionSettingsPg', 'mVLANIDComboBox.Location'): '134, 46',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion.Location'): '8, 73',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', '$this.Size'): '472, 243', ('ServiceConsoleIPEdit', 'mDHCPRadioButton.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton.Location'): '8, 30',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton.Size'): '300, 20',
+    ('ServiceConsoleIPEdit', 'mGroupBox.Location'): '8, 56',
+    # Resource allocation (pools, the host's system resources, a VM's CPU): shares, reservation with its slider and
+    # units, limit likewise, each row behind its caption.
+    ('ResAlloc', '$this.Size'): '436, 176', ('ResAlloc', 'mGbxResAlloc.Size'): '420, 160',
+    ('ResAlloc', 'label1.Location'): '8, 22', ('ResAlloc', 'label1.Size'): '90, 20',
+    ('ResAlloc', 'mCbxShares.Location'): '104, 20', ('ResAlloc', 'mCbxShares.Size'): '120, 21',
+    ('ResAlloc', 'mSpinNumShares.Location'): '232, 20', ('ResAlloc', 'mSpinNumShares.Size'): '90, 20',
+    ('ResAlloc', 'label2.Location'): '8, 52', ('ResAlloc', 'label2.Size'): '90, 20',
+    ('ResAlloc', 'mBarMin.Location'): '104, 48', ('ResAlloc', 'mBarMin.Size'): '150, 23',
+    ('ResAlloc', 'mSpinMin.Location'): '262, 50', ('ResAlloc', 'mSpinMin.Size'): '90, 20',
+    ('ResAlloc', 'mLabUnits.Location'): '358, 52', ('ResAlloc', 'mLabUnits.Size'): '50, 20',
+    ('ResAlloc', 'mChkBxAllowGrow.Location'): '104, 76', ('ResAlloc', 'mChkBxAllowGrow.Size'): '250, 20',
+    ('ResAlloc', 'label3.Location'): '8, 106', ('ResAlloc', 'label3.Size'): '90, 20',
+    ('ResAlloc', 'mBarMax.Location'): '104, 102', ('ResAlloc', 'mBarMax.Size'): '150, 23',
+    ('ResAlloc', 'mSpinMax.Location'): '262, 104', ('ResAlloc', 'mSpinMax.Size'): '90, 20',
+    ('ResAlloc', 'mLabUnits2.Location'): '358, 106', ('ResAlloc', 'mLabUnits2.Size'): '50, 20',
+    ('ResAlloc', 'mChkBxUnlimitedMax.Location'): '104, 130', ('ResAlloc', 'mChkBxUnlimitedMax.Size'): '250, 20',
+    ('ResPoolEditDlg', '$this.ClientSize'): '452, 433', ('ResPoolEditDlg', 'label1.Location'): '8, 11',
+    ('ResPoolEditDlg', 'label1.Size'): '50, 20', ('ResPoolEditDlg', 'mTxtName.Location'): '60, 8',
+    ('ResPoolEditDlg', 'mTxtName.Size'): '300, 20', ('ResPoolEditDlg', 'mCPUResAllocControl.Location'): '8, 36',
+    ('ResPoolEditDlg', 'mCPUResAllocControl.Size'): '436, 176',
+    ('ResPoolEditDlg', 'mMemoryResAllocControl.Location'): '8, 218',
+    ('ResPoolEditDlg', 'mMemoryResAllocControl.Size'): '436, 176',
+    ('ResPoolEditDlg', 'mBtnOk.Location'): '206, 402', ('ResPoolEditDlg', 'mBtnCancel.Location'): '287, 402',
+    ('ResPoolEditDlg', 'mHelpButton.Location'): '368, 402',
+    ('FormEditCpuResAlloc', '$this.ClientSize'): '452, 414', ('FormEditCpuResAlloc', 'mCPUResources.Size'): '436, 176',
+    ('FormEditCpuResAlloc', 'mMemResources.Location'): '8, 190',
+    ('FormEditCpuResAlloc', 'mMemResources.Size'): '436, 176',
+    ('RPCpu', '$this.Size'): '452, 192', ('RPCpu', 'mResAlloc.Size'): '436, 176',
+    # Server settings: title and subtitle of the page above the page list and a page area that holds the largest page.
+    ('FormServerSettings', '$this.ClientSize'): '680, 583', ('FormServerSettings', 'mPanelTitle.Size'): '664, 54',
+    ('FormServerSettings', 'mPanelTitle.Location'): '8, 8', ('FormServerSettings', 'mLabelTitle.Size'): '640, 20',
+    ('FormServerSettings', 'mLabelTitle.Font'): 'Tahoma, 8.25pt, style=Bold',
+    ('FormServerSettings', 'mLabelSubtitle.Location'): '8, 30', ('FormServerSettings', 'mLabelSubtitle.Size'): '640, 20',
+    ('FormServerSettings', 'panelEx1.Location'): '8, 68', ('FormServerSettings', 'panelEx1.Size'): '664, 476',
+    ('FormServerSettings', 'mTreeView.Size'): '180, 460', ('FormServerSettings', 'mPanelContainer.Size'): '465, 460',
+    ('FormServerSettings', 'mButtonOK.Location'): '434, 552', ('FormServerSettings', 'mButtonCancel.Location'): '515, 552',
+    ('FormServerSettings', 'mButtonHelp.Location'): '596, 552',
+    ('VCConnectionOptionsPage', 'staticGroupBoxTimeout.Size'): '344, 74',
+    ('VCConnectionOptionsPage', 'staticLabelLongOp.Location'): '8, 20', ('VCConnectionOptionsPage', 'staticLabelLongOp.Size'): '170, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxLongOp.Location'): '184, 20', ('VCConnectionOptionsPage', 'mTextBoxLongOp.Size'): '80, 20',
+    ('VCConnectionOptionsPage', 'staticLabelMinutes.Location'): '270, 20',
+    ('VCConnectionOptionsPage', 'staticLabelNormOp.Location'): '8, 46', ('VCConnectionOptionsPage', 'staticLabelNormOp.Size'): '170, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxNormOp.Location'): '184, 46', ('VCConnectionOptionsPage', 'mTextBoxNormOp.Size'): '80, 20',
+    ('VCConnectionOptionsPage', 'label3.Location'): '270, 46',
+    ('VCConnectionOptionsPage', 'staticGroupBoxThreshold.Location'): '8, 88',
+    ('VCConnectionOptionsPage', 'staticGroupBoxThreshold.Size'): '344, 48',
+    ('VCConnectionOptionsPage', 'staticLabelRecconnectLimit.Location'): '8, 20',
+    ('VCConnectionOptionsPage', 'staticLabelRecconnectLimit.Size'): '170, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxReconnectTimeLimit.Location'): '184, 20',
+    ('VCConnectionOptionsPage', 'mTextBoxReconnectTimeLimit.Size'): '80, 20',
+    ('VCConnectionOptionsPage', 'staticLabelReconnectUnits.Location'): '270, 20',
+    ('VCConnectionOptionsPage', 'staticLabelReconnectUnits.Size'): '60, 20',
+    ('VCRuntimePage', 'staticLabelRestart.Size'): '300, 20',
+    ('VCLicenseServerPage', 'staticGroupBox.Size'): '380, 150',
+    ('VCLicenseServerPage', 'mRadioButtonEnableLicense.Location'): '8, 20',
+    ('VCLicenseServerPage', 'mRadioButtonEnableLicense.Size'): '300, 20',
+    ('VCLicenseServerPage', 'mRadioButtonUseServer.Location'): '8, 46',
+    ('VCLicenseServerPage', 'mRadioButtonUseServer.Size'): '300, 20',
+    ('VCLicenseServerPage', 'mTextBoxRemoteServer.Location'): '26, 70',
+    ('VCLicenseServerPage', 'mCheckBoxHostSettings.Location'): '8, 98',
+    ('VCLicenseServerPage', 'mCheckBoxHostSettings.Size'): '300, 20',
+    ('VCLicenseServerPage', 'mLabelDisabled.Location'): '8, 124',
+    # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
+    ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
+    ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
+    # Storage adapters: the list on top, the details below it scroll (the iSCSI header is taller than the panel).
+    ('SCSIAdapters', '$this.Size'): '360, 300', ('SCSIAdapters', 'mTopPanel.Dock'): 'Top',
+    ('SCSIAdapters', 'mTopPanel.Size'): '376, 181', ('SCSIAdapters', 'mSCSIAdaptersList.Size'): '360, 110',
+    ('SCSIAdapters', 'mSCSIAdaptersList.Anchor'): 'Top, Bottom, Left, Right',
+    ('SCSIAdapters', 'mBottomPanel.Dock'): 'Fill', ('SCSIAdapters', 'mPanelDetails.AutoScroll'): 'True',
+    ('SCSIAdapters', 'mPanelDetails.Anchor'): 'Top, Bottom, Left, Right',
+    ('SCSIAdapters', 'mPanelDetailsHeader.Location'): '0, 0', ('SCSIAdapters', 'mPanelDetailsHeader.Size'): '316, 150',
+    ('SCSIAdapters', 'mPanelDetailsHeader.Anchor'): 'Top, Left, Right',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Location'): '0, 150',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Size'): '316, 300',
+    ('SCSIAdapters', 'mPanelDetailsTargets.Anchor'): 'Top, Left, Right',
+    ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Location'): '157, 86',
+    ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Size'): '220, 20',
+    # The iSCSI initiator dialog holds its largest page (general, dynamic discovery).
+    ('FormiScsiInitiatorProps', '$this.ClientSize'): '446, 584',
+    ('FormiScsiInitiatorProps', 'miScsiTabHost.Size'): '430, 539',
+    ('FormiScsiInitiatorProps', 'mGeneralTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mDynamicDiscTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mStaticDiscTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mCHAPAuthTab.Size'): '422, 513',
+    ('FormiScsiInitiatorProps', 'mHelpButton.Location'): '282, 553',
+    ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
+    ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
 
 def keyed(cls, table):
@@ -697,12 +1009,150 @@ VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'err
     'remainingRolesComboBox': ('74, 132',), 'reassignAffectedUsersHelpLabel': ('74, 158', '314, 30'),
     'okButton': ('232, 214',), 'cancelButton': ('313, 214',)}))
 
+# Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
+# under the slider and beside the legend rows; the network page is a grid of up to four adapters.
+VALUES.update(keyed('NWzMemoryPage', {
+    'staticMemPage.Location': '8, 8', 'staticMemPage.Size': '400, 16',
+    'staticMemory.Location': '8, 35', 'staticMemory.Size': '60, 16', 'mupdMemory.Location': '72, 32',
+    'staticMB.Location': '158, 35', 'staticMB.Size': '30, 16',
+    'mtrkMemory.Location': '8, 60', 'mtrkMemory.Size': '400, 45',
+    'lblMin.Location': '8, 118', 'lblMin.Size': '80, 16', 'lblMax.Location': '328, 118', 'lblMax.Size': '80, 16',
+    'staticTriangles.Location': '8, 142', 'staticTriangles.Size': '400, 16',
+    'lblGosMin.Location': '28, 164', 'lblGosMinMB.Location': '176, 164',
+    'lblGosRec.Location': '28, 186', 'lblGosRecMB.Location': '176, 186',
+    'lblGosPerf.Location': '28, 208', 'lblGosPerfMB.Location': '176, 208',
+    'lblGosMax.Location': '28, 230', 'lblGosMaxMB.Location': '176, 230',
+    'lblGosMin.Size': '140, 16', 'lblGosRec.Size': '140, 16', 'lblGosPerf.Size': '140, 16', 'lblGosMax.Size': '140, 16',
+    'lblGosMinMB.Size': '100, 16', 'lblGosRecMB.Size': '100, 16', 'lblGosPerfMB.Size': '100, 16',
+    'lblGosMaxMB.Size': '100, 16', '$this.Size': '416, 256'}))
+VALUES.update(keyed('NWzTypicalNICPage', {
+    'grpNormal.Location': '8, 8', 'grpNormal.Size': '544, 184', 'grpWarning.Size': '544, 100',
+    'staticCount.Location': '8, 24', 'staticCount.Size': '126, 16', 'cmbCount.Location': '140, 20',
+    'cmbCount.Size': '60, 21', 'lblNetwork.Location': '72, 54', 'lblNetwork.Size': '184, 16',
+    'lblAdapter.Location': '264, 54', 'lblAdapter.Size': '110, 16',
+    'lblConnect.Location': '384, 54', 'lblConnect.Size': '150, 16',
+    'linkAdapter.Location': '8, 180', 'labelAdapter1.Location': '8, 180', 'labelAdapter2.Location': '8, 180',
+    'labelAdapter3.Location': '8, 180', 'picWarning.Location': '8, 24', 'lblBigHonkinWarning.Location': '48, 30',
+    'linkWarning4.Location': '48, 60', '$this.Size': '560, 200'}))
+VALUES.update({('NWzTypicalNICPage', '%s%d.%s' % (c, i, p)): v for i in range(1, 5) for c, p, v in (
+    ('lblNIC', 'Location', '8, %d' % (51 + 26 * i)), ('lblNIC', 'Size', '60, 16'),
+    ('cmbNet', 'Location', '72, %d' % (48 + 26 * i)), ('cmbNet', 'Size', '184, 21'),
+    ('cmbAdapter', 'Location', '264, %d' % (48 + 26 * i)), ('cmbAdapter', 'Size', '110, 21'),
+    ('chkConnect', 'Location', '384, %d' % (48 + 26 * i)), ('chkConnect', 'Size', '20, 20'))})
+VALUES.update(keyed('BWzVDiskCapPage', {
+    'label3.Location': '8, 11', 'label3.Size': '120, 16', 'txtStore.Location': '132, 8', 'btnBrowse.Location': '340, 7',
+    'label4.Location': '8, 37', 'label4.Size': '120, 16', 'txtAvail.Location': '132, 34',
+    'label1.Location': '8, 67', 'label1.Size': '120, 16', 'capControl.Location': '132, 64', 'capControl.Size': '150, 24',
+    'label2.Location': '8, 96', 'label2.Size': '400, 4', 'chkFlat.Location': '8, 104', 'chkFlat.Size': '400, 20',
+    'lblFlat1.Location': '28, 126', 'lblFlat1.Size': '380, 16', 'lblFlat2.Location': '28, 144', 'lblFlat2.Size': '380, 16',
+    'chkChunky.Location': '8, 166', 'chkChunky.Size': '400, 20', 'lblChunky.Location': '28, 188',
+    'lblChunky.Size': '380, 16', 'chkThin.Location': '8, 210', 'chkThin.Size': '400, 20',
+    'lblThin.Location': '28, 232', 'lblThin.Size': '380, 16', '$this.Size': '416, 256'}))
+VALUES.update(keyed('DiskCapControl', {'nudex.Location': '0, 0', 'cmb.Location': '86, 0', 'cmb.Size': '60, 21',
+    '$this.Size': '150, 24'}))
+VALUES.update(keyed('NWzGOSPage', {
+    'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
+    'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
     ('UserControlGroups', 'columnHeaderEx2'): 'Users',
     ('StatusView', 'm_name'): 'Recent Tasks',
     ('SummaryView', 'labelEx4'): 'Memory:', ('SummaryView', 'labelEx1'): 'CPU:', ('SummaryView', 'mLabelActiveTasks'): '',
+    # Host configuration, cluster and resource screens (layout2).
+    ('ClusterGeneralPropertiesControl', 'mStaticEnableDasLabel'):
+        'High availability restarts the virtual machines of a failed host on the other hosts of the cluster.',
+    ('ClusterGeneralPropertiesControl', 'mEnableDasCheckBox'): 'Turn on high availability (HA)',
+    ('ClusterGeneralPropertiesControl', 'mEnableDrsCheckBox'): 'Turn on resource scheduling (DRS)',
+    ('ClusterDasPropertiesControl', 'mStaticHostFailuresDetails'):
+        'Room is kept on the other hosts to restart the virtual machines of this many failed hosts.',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOnRadioButton'):
+        'Do not power on virtual machines that would break the failover capacity',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton'):
+        'Power on virtual machines even if they break the failover capacity',
+    ('ClusterDasPropertiesControl', 'mButtonAdvancedOptions'): 'Advanced Options...',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonManual'): 'Manual',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails'): 'Recommends where to place and migrate virtual machines.',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonPartially'): 'Partially automated',
+    ('ClusterDrsPropertiesControl', 'mStaticPartiallyAutomated'): 'Places virtual machines at power on, recommends migrations.',
+    ('ClusterDrsPropertiesControl', 'mRadioButtonAutomated'): 'Fully automated',
+    ('ClusterDrsPropertiesControl', 'mStaticFullyAutomated'): 'Places and migrates virtual machines by itself.',
+    ('ClusterDrsPropertiesControl', 'mStaticMigrationThreshold'): 'Migration threshold:',
+    ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton'): 'Advanced Options...',
+    ('StorageTypePg', 'mDiskLUNRadioButton'): 'Disk/LUN',
+    ('StorageTypePg', 'staticDiskLUNButtonText'): 'Make a datastore on a disk or LUN of the host.',
+    ('StorageTypePg', 'mNetworkFileSystemRadioButton'): 'Network File System',
+    ('StorageTypePg', 'staticNASButtonText'): 'Mount a folder of an NFS server as a datastore.',
+    ('StorageTypePg', 'mDiagnosticRadioButton'): 'Diagnostic Partition',
+    ('StorageTypePg', 'staticDiagnosticText'): 'Make a partition where the host writes its core dumps.',
+    ('FormVMotionConfig', '$this'): 'Migration Network', ('FormVMotionConfig', 'mIPGroupBox'): 'IP settings',
+    ('FormVMotionConfig', 'staticIPAddress'): 'IP address:',
+    ('FormVMotionConfig', 'staticSubnetMask'): 'Default gateway:',
+    ('FormVMotionConfig', 'mCheckboxEnabled'): 'Enable migration', ('FormVMotionConfig', 'mVnicGroupBox'): 'Port group',
+    ('EnableNetworkConnectionsPg', 'mVMotionRadioButton'): 'Kernel port',
+    ('EnableNetworkConnectionsPg', 'staticEnableVirtualMachines'): 'Add a port group for the traffic of virtual machines.',
+    ('EnableNetworkConnectionsPg', 'staticEnableTCPIPServices'):
+        'Add a kernel port for migrating running virtual machines and for IP storage.',
+    ('EnableNetworkConnectionsPg', 'staticEnableServiceConsole'): 'Add a service console port for managing the host.',
+    ('VMConnectionSettingsPg', 'staticNetworkLabel'): 'Network label:',
+    ('VMConnectionSettingsPg', 'staticVLANID'): 'VLAN ID (optional):',
+    ('VMConnectionSettingsPg', 'mCheckboxVmotion'): 'Use this port group for migration',
+    ('VMotionIPEdit', 'mGroupBox'): 'IP settings', ('ServiceConsoleIPEdit', 'mGroupBox'): 'IP settings',
+    ('ServiceConsoleIPEdit', 'mDHCPRadioButton'): 'Obtain IP settings automatically',
+    ('ServiceConsoleIPEdit', 'mStaticRadioButton'): 'Use the following IP settings:',
+    ('SummaryView', 'staticCpu'): 'CPU usage:', ('SummaryView', 'staticMemory'): 'Host memory usage:',
+    ('SummaryView', 'staticMemoryHeader'): 'Guest memory usage:',
+    ('VCConnectionOptionsPage', 'staticGroupBoxTimeout'): 'Timeouts', ('VCConnectionOptionsPage', 'staticLabelLongOp'):
+        'Long operations:', ('VCConnectionOptionsPage', 'staticLabelNormOp'): 'Normal operations:',
+    ('VCConnectionOptionsPage', 'staticLabelMinutes'): 'minutes', ('VCConnectionOptionsPage', 'label3'): 'seconds',
+    ('VCConnectionOptionsPage', 'staticGroupBoxThreshold'): 'Reconnection',
+    ('VCConnectionOptionsPage', 'staticLabelRecconnectLimit'): 'Reconnect time limit:',
+    ('VCConnectionOptionsPage', 'staticLabelReconnectUnits'): 'minutes',
+    ('VCRuntimePage', 'staticLabelRestart'): 'Changes take effect when the server restarts.',
+    ('VCWebServicePage', 'staticLabelRestartTip'): 'Changes take effect when the server restarts.',
+    ('VCDatabaseSettingsPage', 'staticLabelRestart'): 'Changes take effect when the server restarts.',
+    ('VCLoggingOptionsPage', 'staticLabelTip'): '', ('VCStatisticsPage', 'staticGroupBoxSysRes'): 'Collection',
+    ('VCLicenseServerPage', 'staticGroupBox'): 'License server',
+    ('VCLicenseServerPage', 'mRadioButtonEnableLicense'): 'Use the local license server',
+    ('VCLicenseServerPage', 'mRadioButtonUseServer'): 'Use this license server:',
+    ('VCLicenseServerPage', 'mCheckBoxHostSettings'): 'Hosts use this license server too',
+    ('VCLicenseServerPage', 'mLabelDisabled'): 'Not supported by this server',
+    ('VCLicenseServerPage', 'labelNoLicensePermissions'): 'You may not change the license settings.',
+    ('ResourceSummary', 'staticCpuReservationType'): 'Reservation type:',
+    ('ResourceSummary', 'staticMemType'): 'Reservation type:',
+    ('ResourceSummary', 'staticCPUSharesLabel'): 'Shares:', ('ResourceSummary', 'mlMemSharesLabel'): 'Shares:',
+    ('ResourceSummary', 'staticConfiguredCPULabel'): 'Reservation:',
+    ('ResourceSummary', 'staticConfiguredMemLabel'): 'Reservation:',
+    ('ResourceSummary', 'staticMinCPUAvailableLabel'): 'Unreserved:',
+    ('ResourceSummary', 'staticMinMemAvailableLabel'): 'Unreserved:',
+    ('ResourceSummary', 'staticMaxCPUAllowedLabel'): 'Limit:',
+    ('ResourceSummary', 'staticMaxMemAllowedLabel'): 'Limit:',
+    ('ResourceSummary', 'staticCpuHeader'): 'CPU usage:', ('ResourceSummary', 'staticMemoryHeader'): 'Memory usage:',
+    ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
+    ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
+    ('ResPoolEditDlg', 'label1'): 'Name:',
+    ('iSCSIInitiators', 'staticiSCSIAlias'): 'iSCSI alias:', ('iSCSIInitiators', 'staticiSCSIName'): 'iSCSI name:',
+    ('PageiScsiGeneral', 'staticiScsiAlias'): 'iSCSI alias:', ('PageiScsiGeneral', 'staticiScsiName'): 'iSCSI name:',
+    ('PageiScsiGeneral', 'mConfigButton'): 'Configure...',
+    ('PageiScsiGeneral', 'miScsiPropertiesGroup'): 'iSCSI properties',
+    ('PageiScsiGeneral', 'miScsiSoftwareGroup'): 'Software initiator',
+    ('FormiScsiGenSoftwareCfg', 'staticiScsiAlias'): 'iSCSI alias:',
+    ('FormiScsiGenSoftwareCfg', 'staticiScsiName'): 'iSCSI name:',
+    ('PageiScsiDynamicDiscovery', 'miSNSConfigButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'mSLPConfigButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'mAddSendTargetsButton'): 'Add...',
+    ('PageiScsiDynamicDiscovery', 'mEditSendTargetsButton'): 'Edit...',
+    ('PageiScsiDynamicDiscovery', 'mRemoveSendTargetsButton'): 'Remove',
+    ('PageiScsiDynamicDiscovery', 'miScsiServerCol'): 'iSCSI server',
+    ('PageiScsiDynamicDiscovery', 'miScsiServerStatusCol'): 'Status',
+    ('PageiScsiAuthentication', 'mAuthCfgButton'): 'Configure...',
+    ('PageiScsiDynamicDiscovery', 'staticiSNSStatus'): 'iSNS status:',
+    ('PageiScsiDynamicDiscovery', 'staticISNSHeader'): 'iSNS',
+    ('PageiScsiDynamicDiscovery', 'staticiSNSServer'): 'iSNS server:',
+    ('PageiScsiDynamicDiscovery', 'staticSLPHeader'): 'SLP',
+    ('FormiScsiInitiatorProps', 'mDynamicDiscTab'): 'Dynamic Discovery',
+    ('FormiScsiInitiatorProps', 'mStaticDiscTab'): 'Static Discovery',
+    ('FormiScsiInitiatorProps', 'mCHAPAuthTab'): 'CHAP Authentication',
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
@@ -786,15 +1236,46 @@ TEXTS.update(keyed('InventoryContextMenus', {'miVmPowerOn': 'Power On', 'miVmPow
     'mDatastoreProps': 'Properties...', 'mRemoveDatastore': 'Remove', 'miDatastoreRefresh': 'Refresh',
     'mNetworkProperties': 'Properties...', 'mNetworkRemove': 'Remove', 'miAlarmSettings': 'Edit Settings...',
     'miAlarmRemove': 'Remove', 'miAlarmRename': 'Rename'}))
+# Wizards and the virtual machine screens (layout1): titles, the choices the code tells apart, and
+# the texts a name doesn't tell.
+TEXTS.update({(c, '$this'): t for c, t in {
+    'VpxClient.VMConfig.NWz': 'New Virtual Machine', 'VpxClient.AddHostWizard.NWz': 'Add Host', 'HWz': 'Add Hardware',
+    'MigrationWizard': 'Migrate Virtual Machine', 'WzMakeSnapshot': 'Make a Snapshot of a Virtual Machine',
+    'SchedulableTocWizard': 'Schedule a Task'}.items()})
+TEXTS.update(keyed('TocSummaryPage', {
+    'mIntro1': 'Click Finish to go on with these settings, or Back to change them.'}))
+TEXTS.update(keyed('HWzSummaryPage', {'mIntro1': 'The new device has these settings:',
+    'staticLabelClickFinish': 'Click Finish to add the device.'}))
+TEXTS.update(keyed('NWzGOSPage', {'radioWindows': 'Windows', 'radioLinux': 'Linux', 'radioNetware': 'NetWare',
+    'radioSolaris': 'Solaris', 'lblGOSFamily': 'Guest operating system:'}))
+TEXTS.update(keyed('OPGeneral', {'mRadWindows': 'Windows', 'mRadLinux': 'Linux', 'mRadNetware': 'NetWare',
+    'mRadSolaris': 'Solaris'}))
+TEXTS.update(keyed('NWzSCSICtlr', {'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(keyed('HPSCSICntrlConfirmChange', {'radLsiLogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(keyed('HPNicConfirmChange', {'mRadVlance': 'Flexible', 'mRadVmxnet': 'Paravirtual'}))
+TEXTS.update(keyed('EthernetConnectionPage', {'mRadioButtonVlance': 'Flexible',
+    'mRadioButtonVmnet': 'Paravirtual'}))
+TEXTS.update(keyed('NWzTypicalNICPage', {'lblBigHonkinWarning': 'No network is available on this host.',
+    'staticCount': 'Network adapters:', 'lblAdapter': 'Adapter type', 'lblConnect': 'Connect at power on',
+    'linkAdapter': '', 'labelAdapter1': '', 'labelAdapter2': '', 'labelAdapter3': '', 'grpNormal': '',
+    'lblNIC1': 'Adapter 1:', 'lblNIC2': 'Adapter 2:', 'lblNIC3': 'Adapter 3:', 'lblNIC4': 'Adapter 4:',
+    'chkConnect1': '', 'chkConnect2': '', 'chkConnect3': '', 'chkConnect4': ''}))
+TEXTS.update(keyed('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
+TEXTS.update(keyed('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
+    'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))
+TEXTS.update(keyed('BWzVDiskCapPage', {'label3': 'Datastore:', 'label4': 'Free space (GB):',
+    'label1': 'Disk size:', 'chkFlat': 'Allocate all the disk space now',
+    'lblFlat1': 'Otherwise the disk file grows as the guest writes to it.', 'lblFlat2': '',
+    'chkChunky': 'Split the disk into files of 2 GB', 'lblChunky': '', 'chkThin': 'Thin disk', 'lblThin': ''}))
 
 
 def string_value(u, n, prop):
     if prop == 'Text':
-        if (u.cls, n.name) in TEXTS:
-            return TEXTS[(u.cls, n.name)]
+        if told(n) is not None:
+            return told(n)
         if n.name == '$this':
             return title(u.cls)
-        return n.text + ':' if n.paired else n.text
+        return n.text + ':' if n.paired and n.text else n.text
     if prop == 'Title':
         return sentence(plain(strip_roles(words(n.name), 'form', n.typ), 'form'))
     if prop == 'Filter':
@@ -807,13 +1288,27 @@ def string_value(u, n, prop):
     return ''       # AccessibleName/Description, tool tips, SetError texts
 
 
+def sentence_label(n):
+    """A label named for a sentence (mHelpText, mLabelConnectionInstruction, staticInfo)."""
+    return not n.dock and any(w.lower().rstrip('s') in SENTENCES for w in words(n.name))
+
+
+def told(n):
+    """The TEXTS entry of a control: by manifest where two classes share a name, else by class."""
+    return TEXTS.get((n.manifest, n.name), TEXTS.get((n.cls, n.name)))
+
+
 def texts(n):
     for k in n.kids:
         texts(k)
     n.text = caption(n) if n.kind in ('label', 'button', 'check', 'radio', 'group', 'page', 'menu', 'column') else ''
-    options = [k for k in n.kids if k.text == 'Option']
-    for i, k in enumerate(options if len(options) > 1 else []):
-        k.text = 'Option %d' % (i + 1)
+    paired = pairs(n.kids)
+    for k in n.kids:                      # an intro, help or info text (intro1): the name doesn't tell it
+        if k.kind == 'label' and k not in paired and \
+                ' '.join(w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()) in FREE_TEXTS:
+            k.text = ''
+        k.text, k.room = ('', k.text) if k.filled else (k.text, '')   # a label the code fills stays empty
+        k.text = k.text if told(k) is None else told(k)
 
 
 def keys(u, nodes):
@@ -831,7 +1326,7 @@ def keys(u, nodes):
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
             if (u.cls, obj) in DOCKS:
                 out[prefix + '.Dock'] = 'DockStyle'
-            if n.text or (u.cls, obj) in TEXTS:
+            if n.text:
                 out[prefix + '.Text'] = 'string'
     return out
 
@@ -846,21 +1341,47 @@ def resx(u):
     measure(nodes['$this'])
     alias = {p: nodes.get(o) for o, p in u.applies}
     lines, ks = {}, keys(u, nodes)
+    placed = {}                          # a base class's own controls keep the place and text it gives them
+    for b in u.chain:
+        placed.update({(c, 'Text'): '' for c in b.types if not b.cls})     # built in code, without a .resx
+        placed.update({k: v for k, v in b.places.items() if k[0] in b.types})
     for key, cast in ks.items():
         obj, _, prop = key.rpartition('.')
         n = alias.get(obj) or nodes.get(obj) or Node(obj, None, 0)
         v = value(u, n, prop, cast)
+        if v is not None and (obj, prop) in placed:
+            v = placed[(obj, prop)], v[1]
         if v is not None and (u.cls, key) in VALUES:
             v = VALUES[(u.cls, key)], v[1]
         if v is None:
             continue
         typ = ' type="%s"' % v[1] if v[1] else ' mimetype="%s"' % BINARY if v[0] is LIST_ITEM else ''
+        if v[0] is ERROR_ICON:
+            typ += ' mimetype="%s"' % BYTES
         lines[key] = '  <data name="%s"%s><value>%s</value></data>' % (escape(key, {'"': '&quot;'}), typ,
                                                                      escape(v[0]))
     return lines, overlaps(nodes['$this']), ks
 
 
 BINARY = 'application/x-microsoft.net.object.binary.base64'
+BYTES = 'application/x-microsoft.net.object.bytearray.base64'
+
+
+def error_icon():
+    """A 16x16 icon file of a red disc, 4 bits a pixel: colour 1 inside, a see-through mask outside."""
+    inside = [[(x - 7.5) ** 2 + (y - 7.5) ** 2 < 56 for x in range(16)] for y in range(16)]
+    pixels = b''.join(bytes(0x11 * a & 0xF0 | b for a, b in zip(row[::2], row[1::2])) for row in inside[::-1])
+    mask = b''.join(sum((not p) << 15 - x for x, p in enumerate(row)).to_bytes(2, 'big') + b'\0\0'
+                    for row in inside[::-1])
+    palette = bytes(4) + bytes((0, 0, 0xC0, 0)) + bytes(56)
+    image = struct.pack('<IiiHHIIiiII', 40, 16, 32, 1, 4, 0, len(pixels + mask), 0, 0, 16, 0)
+    image += palette + pixels + mask
+    return base64.b64encode(struct.pack('<HHH', 0, 1, 1) + struct.pack('<BBBBHHII', 16, 16, 16, 0, 1, 4,
+                                                                        len(image), 22) + image).decode()
+
+
+ERROR_ICON = error_icon()
+
 # new ListViewItem("") as Mono's BinaryFormatter writes it
 LIST_ITEM = ''.join('''
 AAEAAAD/////AQAAAAAAAAAMAgAAAFdTeXN0ZW0uV2luZG93cy5Gb3JtcywgVmVyc2lvbj00LjAuMC4wLCBDdWx0dXJlPW5ldXRy

@@ -114,6 +114,10 @@ namespace EvteTo.CustomControls
 		public int ItemHeight = 17;
 		public bool Loading;
 		public int MaxLengthInlineEditing = 80;
+		/// <summary>
+		/// Set by the lists' designer code; whatever it holds, DoDrawSubItem draws the cells.
+		/// </summary>
+		public new bool OwnerDraw;
 		public bool SavePropWhenDestroyed;
 		public bool SavePropWhenModified;
 		public string SortedColumnProp = "";
@@ -125,7 +129,7 @@ namespace EvteTo.CustomControls
 			m_columns = new EvteTo.CustomControls.ColumnHeaderCollection(this);
 			View = View.Details;
 			FullRowSelect = true;
-			OwnerDraw = true;
+			base.OwnerDraw = true;
 			HideSelection = false;
 		}
 
@@ -438,8 +442,10 @@ namespace EvteTo.CustomControls
 			ListViewSubItemEx sub = new ListViewSubItemEx(item, text);
 			sub.SortValue = sortValue;
 			item.SubItems.Add(sub);
+			TextObject obj = SetObject(item, new TextObject(), null, item.SubItems.Count - 1);
+			obj.TextList.Add(text);
 			if (imageIndex > 0)
-				SetObject(item, new TextObject(), null, item.SubItems.Count - 1).ImageIndex = imageIndex;
+				obj.ImageIndex = imageIndex;
 		}
 
 		public string GetColumnText(ListViewItem item, int index)
@@ -948,6 +954,10 @@ namespace EvteTo.CustomControls
 			{
 				e.Handled = true;
 				FinishPendingInlineEditing();
+				// The editor that had the focus is gone: the list takes it back, so its keys (F2)
+				// work again; an edit a message let begin keeps it.
+				if (mEditor == null)
+					Focus();
 			}
 		}
 
@@ -1052,10 +1062,16 @@ namespace EvteTo.CustomControls
 		{
 		}
 
+		/// <summary>
+		/// The menu of a right click on item; pt is the screen point clicked.
+		/// </summary>
 		public virtual void DoContextMenu(ListViewItem item, Point pt)
 		{
 		}
 
+		/// <summary>
+		/// The menu of a right click off the rows; pt is the point clicked in the list.
+		/// </summary>
 		public virtual void DoDefaultContextMenu(Point pt)
 		{
 		}
@@ -1190,6 +1206,15 @@ namespace EvteTo.CustomControls
 			ObjectEx obj = GetObject(item, subItem);
 			ColumnHeaderEx ch = ColumnEx(col);
 			Rectangle rc = rcSubItem;
+			if (obj is ImageObject && ((ImageObject)obj).CanToggle)
+			{
+				// A tick box cell (ImageIndex 1 ticked): its picture strip is blank, so the box is drawn.
+				int size = Math.Min(13, rc.Height - 2);
+				System.Windows.Forms.ButtonState state = System.Windows.Forms.ButtonState.Flat;
+				ControlPaint.DrawCheckBox(g, rc.X + 3, rc.Y + (rc.Height - size) / 2, size, size,
+					obj.ImageIndex == 1 ? state | System.Windows.Forms.ButtonState.Checked : state);
+				return;
+			}
 			int image = col == 0 ? item.ImageIndex : obj == null ? -1 : obj.ImageIndex;
 			if (SmallImageList != null && image >= 0 && image < SmallImageList.Images.Count)
 			{
@@ -1235,7 +1260,8 @@ namespace EvteTo.CustomControls
 
 		protected override void OnDrawItem(DrawListViewItemEventArgs e)
 		{
-			if (View != View.Details)
+			// Mono draws the check boxes of a row only when it draws the whole row.
+			if (View != View.Details || CheckBoxes)
 				e.DrawDefault = true;
 			else if (e.Item.Selected)
 				e.Graphics.FillRectangle(Focused ? SystemBrushes.Highlight : SystemBrushes.Control, e.Bounds);
@@ -1289,8 +1315,10 @@ namespace EvteTo.CustomControls
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			ListViewItem item = GetItemAt(e.X, e.Y);
-			ListViewHitTestInfo hit = HitTest(e.X, e.Y);
-			int index = hit.SubItem == null || item == null ? -1 : item.SubItems.IndexOf(hit.SubItem);
+			// A button let go outside the list (a click elsewhere while its menu was open) comes here
+			// too; Mono's HitTest throws for such a point.
+			ListViewHitTestInfo hit = ClientRectangle.Contains(e.Location) ? HitTest(e.X, e.Y) : null;
+			int index = hit == null || hit.SubItem == null || item == null ? -1 : item.SubItems.IndexOf(hit.SubItem);
 			if (EnableSubitemSelection)
 				SubitemSelectionIndex = index;
 			if (e.Button == MouseButtons.Right && EnableContextMenu)
@@ -1298,7 +1326,7 @@ namespace EvteTo.CustomControls
 				if (ShowingContextMenu != null)
 					ShowingContextMenu(this, new ContextMenuEventArgs(item, new Point(e.X, e.Y)));
 				if (item != null)
-					DoContextMenu(item, new Point(e.X, e.Y));
+					DoContextMenu(item, PointToScreen(new Point(e.X, e.Y)));
 				else
 					DoDefaultContextMenu(new Point(e.X, e.Y));
 			}
@@ -1334,6 +1362,20 @@ namespace EvteTo.CustomControls
 					mHScrollBarVisible = !mHScrollBarVisible;
 					HScrollBarVisibleChanged();
 				}
+			}
+		}
+
+		/// <summary>
+		/// Mono lays out a list that changes while hidden with its rows over its column headers; a
+		/// list shown again is laid out once more.
+		/// </summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible && mRedrawLock == 0)
+			{
+				BeginUpdate();
+				EndUpdate();
 			}
 		}
 

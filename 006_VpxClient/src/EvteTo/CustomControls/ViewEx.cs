@@ -147,15 +147,16 @@ namespace EvteTo.CustomControls
 		}
 
 		/// <summary>
-		/// Marks the view active and passes activation on to the active child view.
+		/// Marks the view active and passes activation on to the child view shown (GetView): the
+		/// active tab, or in a view without tabs its first child view.
 		/// </summary>
 		public virtual void ViewActivated()
 		{
 			if (mFirstActive)
 				OnFirstActive();
 			Active = true;
-			if (mActiveView != null)
-				mActiveView.ViewActivated();
+			if (GetView() != null)
+				GetView().ViewActivated();
 			AfterViewActivated();
 		}
 
@@ -309,8 +310,12 @@ namespace EvteTo.CustomControls
 					b.State = b.ViewIDs[0].ViewID == view.ViewID ? ButtonState.Activated : ButtonState.Normal;
 			if (mActiveView == view)
 			{
-				// The tab may have been hidden from outside (PropView hides the tab of the view it leaves).
+				// The tab may have been hidden from outside (PropView hides the tab of the view it leaves);
+				// shown again, it is activated again, so an object given to it while hidden is loaded.
+				bool hidden = !view.Visible;
 				view.Visible = true;
+				if (hidden)
+					view.ViewActivated();
 				return;
 			}
 			foreach (ViewEx v in mViews)

@@ -591,6 +591,8 @@ DOCKS = {
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
     ('UserControlUsers', 'mListViewUsers'): 'Fill', ('UserControlGroups', 'mListViewGroups'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
+    ('PerformanceView', 'mPanelLegend'): 'Bottom', ('PerformanceView', 'splitter1'): 'Bottom',
+    ('PerformanceView', 'staticPanelChart'): 'Fill', ('PerformanceView', 'mLabelTitle'): 'Top',
     ('QuestionView', 'mPanelMain'): 'Fill',
     ('FormDownloadManager', 'mListViewEx'): 'Fill',
 }
@@ -909,6 +911,36 @@ VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
     'mComboBoxLogs': ('514, 12', '250, 21', 'Top, Right'),
     'mLabelNoPermisson': ('514, 14', '250, 17', 'Top, Right'), 'mButtonMore': ('640, 373', None, 'Bottom, Right'),
     'mButtonShowAll': ('721, 373', None, 'Bottom, Right')}))
+# Performance charts: the chart above its legend (the legend's caption above its list); the buttons
+# in a row at the top (the view places them at ButtonsStartPosition), the title with the
+# change-counters link (which the code moves after the title) and the refresh note under them.
+VALUES.update(placed('PerformanceView', {'$this': (None, '640, 400'), 'mPanelLegend': (None, '640, 140'),
+    'mStaticLabelLegend': ('0, 0', '640, 17', 'Top, Left, Right'),
+    'mMetricList': ('0, 17', '640, 123', 'Top, Bottom, Left, Right'), 'staticPanelChart': (None, '632, 249'),
+    'mButtonLaunchChart': ('4, 4', '94, 23'), 'mButtonExportChart': ('100, 4', '94, 23'),
+    'mButtonRefresh': ('196, 4', '75, 23'), 'staticTitle': ('8, 34', '300, 17'),
+    'mButtonChangeCounters': ('308, 30', '115, 23'), 'refreshString': ('8, 54', '300, 17'),
+    'mChart': ('8, 76', '616, 165', 'Top, Bottom, Left, Right'),
+    'mNoChartReasonLabel': ('8, 150', '616, 20', 'Top, Left, Right')}))
+VALUES[('PerformanceView', 'mNoChartReasonLabel.TextAlign')] = 'MiddleCenter'
+# Chart options (Change counters): the counter groups and their time ranges with the custom range,
+# the chosen counter's description under them; the objects, the counters and the chart type at the
+# right (the code moves the stacked choice and shows the per-machine one for hosts only).
+VALUES.update(placed('FormSelectMetrics', {'$this': (None, '760, 467'), 'panelEx1': ('8, 8', '744, 420'),
+    'mChartOptionsGroupBox': ('8, 8', '360, 318'), 'mChartTypeTree': ('8, 20', '344, 200'),
+    'mCustomRangePanel': ('8, 226', '344, 84'), 'mRadBtnLast': ('0, 4', '56, 20'), 'mUpDownNum': ('60, 4', '56, 20'),
+    'mCmbBxTime': ('122, 4', '100, 21'), 'mRadBtnFrom': ('0, 32', '56, 20'), 'mDateStart': ('60, 32', '160, 20'),
+    'm_toLabel': ('28, 60', '28, 17'), 'mDateEnd': ('60, 58', '160, 20'),
+    'mDescriptionGroupBox': ('8, 332', '360, 76'), 'mCounterDetailDescription': ('8, 18', '344, 30'),
+    'mStatsLabel': ('8, 52', '70, 17'), 'mCounterStatsType': ('80, 52', '100, 17'), 'mRollupLabel': ('190, 52', '60, 17'),
+    'mCounterRollupType': ('252, 52', '100, 17'), 'groupBox1': ('376, 8', '360, 150'),
+    'mInstanceList': ('8, 20', '344, 96'), 'mLabelNoObjs': ('8, 20', '344, 96'), 'mButtonAllObjects': ('8, 120', '87, 23'),
+    'mButtonClearObjects': ('101, 120', '87, 23'), 'groupBox2': ('376, 164', '360, 190'),
+    'mCounterList': ('8, 20', '344, 134'), 'mLabelNoCtrs': ('8, 20', '344, 134'), 'mButtonAllMetrics': ('8, 158', '87, 23'),
+    'mButtonClearMetrics': ('101, 158', '87, 23'), 'mChartTypeGroupBox': ('376, 360', '360, 48'),
+    'mRadioLineGraph': ('12, 20', '100, 20'), 'mRadioStackedGraph': ('224, 20', '100, 20'),
+    'mRadioStackedGraphPerVm': ('224, 20', '130, 20'), 'mButtonOK': ('432, 436',), 'mButtonCancel': ('513, 436',),
+    'mButtonApply': ('594, 436',), 'mHelpButton': ('675, 436',)}))
 # A machine's question: title and text beside the icon (the code fits the text's height to this
 # width), the choices (added by the code) under the text, OK at the bottom of the height the code
 # gives the view.
@@ -992,13 +1024,15 @@ VALUES.update(placed('FrmAclAddUser', {'$this': (None, '520, 423'), 'label1': ('
     'label2': ('8, 396', '60, 17'), 'mButtonOk': ('356, 392',), 'mButtonCancel': ('437, 392',)}))
 # A host's local user: the account, the password above its confirmation, group membership, shell.
 VALUES.update(placed('FormEditUser', {'$this': (None, '340, 435'), 'panelEx1': ('8, 8', '324, 388'),
-    'mGroupBoxUserInfo': ('8, 8', '308, 104'), 'mLabelLogin': ('8, 22', '72, 17'), 'mTextBoxLogin': ('84, 20', '216, 20'),
+    'mGroupBoxUserInfo': ('8, 8', '308, 104'), 'mLabelLogin': ('8, 22', '72, 17'),
+    'mTextBoxLogin': ('84, 20', '216, 20'),
     'mLabelUserID': ('8, 48', '72, 17'), 'mTextBoxUserID': ('84, 46', '80, 20'), 'label1': ('170, 48', '130, 17'),
     'mLabelUserName': ('8, 74', '72, 17'), 'mTextBoxUserName': ('84, 72', '216, 20'),
     'mCheckBoxChangePassword': ('8, 118', '200, 20'), 'mGroupBoxPassword': ('8, 140', '308, 76'),
     'mLabelPassword': ('8, 22', '72, 17'), 'mTextBoxPassword': ('84, 20', '216, 20'),
     'mLabelConfirm': ('8, 48', '72, 17'), 'mTextBoxConfirm': ('84, 46', '216, 20'), 'groupBox3': ('8, 222', '308, 104'),
-    'mLabelGroups': ('8, 22', '72, 17'), 'mTextBoxGroups': ('84, 20', '216, 20'), 'mTextBoxGroupAdd': ('84, 46', '120, 20'),
+    'mLabelGroups': ('8, 22', '72, 17'), 'mTextBoxGroups': ('84, 20', '216, 20'),
+    'mTextBoxGroupAdd': ('84, 46', '120, 20'),
     'mButtonAddGroup': ('210, 45', '90, 23'), 'mComboBoxGroupRemove': ('84, 74', '120, 21'),
     'mButtonRemoveGroup': ('210, 73', '90, 23'), 'groupBox1': ('8, 332', '308, 48'),
     'mCheckBoxAllowShellAccess': ('8, 20', '292, 20'), 'mButtonOK': ('176, 404',), 'mButtonCancel': ('257, 404',)}))
@@ -1159,6 +1193,15 @@ TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)}
 # Views and panes of the main window, monitoring and administration dialogs.
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
 TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
+TEXTS.update(keyed('PerformanceView', {'columnHeaderEx1': 'Key', 'columnHeaderEx2': 'Object',
+    'columnHeaderEx3': 'Measurement', 'columnHeaderEx4': 'Units', 'columnHeaderEx5': 'Latest',
+    'columnHeaderEx6': 'Maximum', 'columnHeaderEx7': 'Minimum', 'columnHeaderEx8': 'Average'}))
+TEXTS.update(keyed('FormSelectMetrics', {'groupBox1': 'Objects', 'groupBox2': 'Counters',
+    'mButtonAllObjects': 'All', 'mButtonClearObjects': 'None', 'mButtonAllMetrics': 'All', 'mButtonClearMetrics': 'None',
+    'mLabelNoObjs': 'Choose a time range under a counter group.',
+    'mLabelNoCtrs': 'Choose a time range under a counter group.', 'mStatsLabel': 'Statistics:', 'mRollupLabel': 'Rollup:',
+    'mRadBtnFrom': 'From:', 'm_toLabel': 'To:', 'columnHeader1': 'Object', 'columnHeader3': 'Counter',
+    'columnHeader4': 'Units'}))
 TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
     'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
     'messageOfTheDayLabel': 'Message of the day:'}))

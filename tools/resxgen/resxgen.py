@@ -593,6 +593,10 @@ DOCKS = {
     ('LogViewControl', 'mListViewEx'): 'Fill',
     ('PerformanceView', 'mPanelLegend'): 'Bottom', ('PerformanceView', 'splitter1'): 'Bottom',
     ('PerformanceView', 'staticPanelChart'): 'Fill', ('PerformanceView', 'mLabelTitle'): 'Top',
+    ('MapsPropView', 'm_navView'): 'Left', ('MapsPropView', 'mGraphManager'): 'Fill',
+    ('MapsPropView', 'mToolbar'): 'Top',
+    ('MapView', 'mTomSawyerWindow'): 'Fill', ('MapView', 'mBackgroundPanel'): 'Fill',
+    ('InventoryMapView', 'mProgressLabel'): 'Top', ('GraphManagerView', 'mOverviewWindow'): 'Fill',
     ('QuestionView', 'mPanelMain'): 'Fill',
     ('FormDownloadManager', 'mListViewEx'): 'Fill',
 }
@@ -923,6 +927,20 @@ VALUES.update(placed('PerformanceView', {'$this': (None, '640, 400'), 'mPanelLeg
     'mChart': ('8, 76', '616, 165', 'Top, Bottom, Left, Right'),
     'mNoChartReasonLabel': ('8, 150', '616, 20', 'Top, Left, Right')}))
 VALUES[('PerformanceView', 'mNoChartReasonLabel.TextAlign')] = 'MiddleCenter'
+# Maps: the map fills the view (the code docks it); the map's name and Refresh at its top left, the
+# overview and the relationships at its right; the code hides "All hosts" and "All virtual machines"
+# and moves what is under them up.
+VALUES.update(placed('GraphManagerView', {'$this': (None, '600, 460'),
+    'slidePanelOverview': ('392, 8', '200, 120', 'Top, Right'),
+    'mMapComponentsPanel': ('392, 136', '200, 261', 'Top, Right'), 'mMapNameLabel': ('8, 28', '184, 17'),
+    'mHostLabel': ('8, 48', '184, 17'), 'mHostToNetworkCheckbox': ('8, 66', '184, 18'),
+    'mHostVMCheckBox': ('8, 84', '184, 18'), 'mHostToDSCheckbox': ('8, 102', '184, 18'),
+    'mLine1Label': ('8, 122', '184, 2'), 'mAllHostsCheckbox': ('8, 126', '184, 20'), 'mLine2Label': ('8, 148', '184, 2'),
+    'mVMLabel': ('8, 152', '184, 17'), 'mVMtoNetworkCheckbox': ('8, 170', '184, 18'),
+    'mVMToDSCheckbox': ('8, 188', '184, 18'), 'mAllVMsCheckbox': ('8, 206', '184, 20'),
+    'mLine3Label': ('8, 228', '184, 2'), 'mCustomLayoutButton': ('8, 232', '110, 23'),
+    'mVMotionMapLabel': ('8, 8', '300, 17'), 'mRefreshLinkLabel': ('8, 28', '60, 17')}))
+VALUES.update(placed('MapsPropView', {'m_navView': (None, '250, 400'), 'mToolbar': (None, '316, 32')}))
 # Chart options (Change counters): the counter groups and their time ranges with the custom range,
 # the chosen counter's description under them; the objects, the counters and the chart type at the
 # right (the code moves the stacked choice and shows the per-machine one for hosts only).
@@ -1196,6 +1214,10 @@ TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
 TEXTS.update(keyed('PerformanceView', {'columnHeaderEx1': 'Key', 'columnHeaderEx2': 'Object',
     'columnHeaderEx3': 'Measurement', 'columnHeaderEx4': 'Units', 'columnHeaderEx5': 'Latest',
     'columnHeaderEx6': 'Maximum', 'columnHeaderEx7': 'Minimum', 'columnHeaderEx8': 'Average'}))
+TEXTS.update(keyed('GraphManagerView', {'mHostLabel': 'Host relationships:',
+    'mHostVMCheckBox': 'Host to virtual machine', 'mHostToDSCheckbox': 'Host to datastore',
+    'mVMLabel': 'Virtual machine relationships:', 'mVMtoNetworkCheckbox': 'Virtual machine to network',
+    'mVMToDSCheckbox': 'Virtual machine to datastore', 'mAllVMsCheckbox': 'All virtual machines'}))
 TEXTS.update(keyed('FormSelectMetrics', {'groupBox1': 'Objects', 'groupBox2': 'Counters',
     'mButtonAllObjects': 'All', 'mButtonClearObjects': 'None', 'mButtonAllMetrics': 'All', 'mButtonClearMetrics': 'None',
     'mLabelNoObjs': 'Choose a time range under a counter group.',

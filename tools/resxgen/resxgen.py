@@ -591,8 +591,10 @@ DOCKS = {
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
     ('UserControlUsers', 'mListViewUsers'): 'Fill', ('UserControlGroups', 'mListViewGroups'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
+    ('CPUView', 'm_cpuList'): 'Fill', ('MemoryView', 'm_memoryList'): 'Fill',
     ('PerformanceView', 'mPanelLegend'): 'Bottom', ('PerformanceView', 'splitter1'): 'Bottom',
     ('PerformanceView', 'staticPanelChart'): 'Fill', ('PerformanceView', 'mLabelTitle'): 'Top',
+    ('ConsoleView', 'm_MKS'): 'Fill', ('MKSview', 'mCnxnsMsgPanel'): 'Top',
     ('MapsPropView', 'm_navView'): 'Left', ('MapsPropView', 'mGraphManager'): 'Fill',
     ('MapsPropView', 'mToolbar'): 'Top',
     ('MapView', 'mTomSawyerWindow'): 'Fill', ('MapView', 'mBackgroundPanel'): 'Fill',
@@ -941,6 +943,9 @@ VALUES.update(placed('GraphManagerView', {'$this': (None, '600, 460'),
     'mLine3Label': ('8, 228', '184, 2'), 'mCustomLayoutButton': ('8, 232', '110, 23'),
     'mVMotionMapLabel': ('8, 8', '300, 17'), 'mRefreshLinkLabel': ('8, 28', '60, 17')}))
 VALUES.update(placed('MapsPropView', {'m_navView': (None, '250, 400'), 'mToolbar': (None, '316, 32')}))
+# A machine's console: the connections notice (which the code opens to 24 pixels) across the top.
+VALUES.update(placed('MKSview', {'mCnxnsMsgPanel': (None, '452, 24'),
+    'mMessageLabel': ('8, 4', '404, 16', 'Top, Left, Right'), 'mCloseBox': ('428, 4', '16, 16', 'Top, Right')}))
 # Chart options (Change counters): the counter groups and their time ranges with the custom range,
 # the chosen counter's description under them; the objects, the counters and the chart type at the
 # right (the code moves the stacked choice and shows the per-machine one for hosts only).
@@ -1224,6 +1229,7 @@ TEXTS.update(keyed('FormSelectMetrics', {'groupBox1': 'Objects', 'groupBox2': 'C
     'mLabelNoCtrs': 'Choose a time range under a counter group.', 'mStatsLabel': 'Statistics:', 'mRollupLabel': 'Rollup:',
     'mRadBtnFrom': 'From:', 'm_toLabel': 'To:', 'columnHeader1': 'Object', 'columnHeader3': 'Counter',
     'columnHeader4': 'Units'}))
+TEXTS.update(keyed('DatastoreView', {'mIDColumnHeader': 'Name', 'mDeviceColumnID': 'Device'}))
 TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
     'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
     'messageOfTheDayLabel': 'Message of the day:'}))

@@ -946,6 +946,14 @@ VALUES.update(placed('MapsPropView', {'m_navView': (None, '250, 400'), 'mToolbar
 # A machine's console: the connections notice (which the code opens to 24 pixels) across the top.
 VALUES.update(placed('MKSview', {'mCnxnsMsgPanel': (None, '452, 24'),
     'mMessageLabel': ('8, 4', '404, 16', 'Top, Left, Right'), 'mCloseBox': ('428, 4', '16, 16', 'Top, Right')}))
+# Client settings: the command timeout (the server's or this many seconds), the consoles limit and
+# the page size of tasks and events, each in its titled group.
+VALUES.update(placed('Form', {'$this': (None, '360, 299'), 'tabControl': ('8, 8', '344, 252'),
+    'groupBox1': ('8, 8', '320, 74'), 'mRadioUseServerDeflt': ('8, 20', '300, 20'),
+    'mRadioUseCustomVal': ('8, 44', '150, 20'), 'mTxtTimeout': ('160, 44', '60, 20'), 'groupBox2': ('8, 90', '320, 48'),
+    'mLabelConsoles': ('8, 22', '150, 17'), 'mNumConsolesLimit': ('160, 20', '60, 20'), 'groupBox3': ('8, 146', '320, 48'),
+    'mLabelPageSize': ('8, 22', '150, 17'), 'mPageSize': ('160, 20', '60, 20'), 'label2': ('8, 200', '300, 17'),
+    'mBtnOk': ('116, 268',), 'mBtnCancel': ('197, 268',), 'mHelpButton': ('278, 268',)}))
 # Chart options (Change counters): the counter groups and their time ranges with the custom range,
 # the chosen counter's description under them; the objects, the counters and the chart type at the
 # right (the code moves the stacked choice and shows the per-machine one for hosts only).
@@ -1230,6 +1238,10 @@ TEXTS.update(keyed('FormSelectMetrics', {'groupBox1': 'Objects', 'groupBox2': 'C
     'mRadBtnFrom': 'From:', 'm_toLabel': 'To:', 'columnHeader1': 'Object', 'columnHeader3': 'Counter',
     'columnHeader4': 'Units'}))
 TEXTS.update(keyed('DatastoreView', {'mIDColumnHeader': 'Name', 'mDeviceColumnID': 'Device'}))
+TEXTS.update(keyed('Form', {'$this': 'Client Settings', 'groupBox1': 'Server command timeout',
+    'mRadioUseServerDeflt': "Use the server's timeout", 'mRadioUseCustomVal': 'Use (seconds):',
+    'groupBox2': 'Consoles', 'mLabelConsoles': 'Open consoles at most:', 'groupBox3': 'Tasks and events',
+    'mLabelPageSize': 'Entries per page:'}))
 TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
     'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
     'messageOfTheDayLabel': 'Message of the day:'}))

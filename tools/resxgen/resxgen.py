@@ -978,6 +978,9 @@ VALUES.update(placed('FormSelectMetrics', {'$this': (None, '760, 467'), 'panelEx
 VALUES.update(placed('QuestionView', {'$this': (None, '420, 160'), 'mPanelMain': ('1, 1', '418, 158'),
     'staticTitle': ('48, 8', '360, 20'), 'mLabelQuestionText': ('48, 32', '360, 20'),
     'mButtonOK': ('48, 127', None, 'Bottom, Left')}))
+# The code gives the text a line of the view's font per line; a larger view font leaves room for the
+# taller lines the text's own font draws here.
+VALUES[('QuestionView', '$this.Font')] = 'Tahoma, 9.75pt'
 # Sessions: the counts on one row, the session list, then the message of the day and its button
 # (anchored at the top: a list anchored at the bottom too loses its place when the pane is small).
 VALUES.update(placed('SessionsView', {'$this': (None, '600, 400'), 'activeSessionsLabel': ('8, 8',),

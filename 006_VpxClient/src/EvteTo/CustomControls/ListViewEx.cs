@@ -125,9 +125,20 @@ namespace EvteTo.CustomControls
 			m_columns = new EvteTo.CustomControls.ColumnHeaderCollection(this);
 			View = View.Details;
 			FullRowSelect = true;
-			OwnerDraw = true;
+			base.OwnerDraw = true;
 			HideSelection = false;
 		}
+
+		/// <summary>
+		/// The designer's flag for a list whose owner draws some cells itself. The list draws its
+		/// cells (pictures, tick boxes, bars) either way: it never falls back to plain drawing.
+		/// </summary>
+		public new bool OwnerDraw
+		{
+			get { return mOwnerDraw; }
+			set { mOwnerDraw = value; }
+		}
+		private bool mOwnerDraw;
 
 		#region Columns
 

@@ -133,17 +133,6 @@ namespace EvteTo.CustomControls
 			HideSelection = false;
 		}
 
-		/// <summary>
-		/// The designer's flag for a list whose owner draws some cells itself. The list draws its
-		/// cells (pictures, tick boxes, bars) either way: it never falls back to plain drawing.
-		/// </summary>
-		public new bool OwnerDraw
-		{
-			get { return mOwnerDraw; }
-			set { mOwnerDraw = value; }
-		}
-		private bool mOwnerDraw;
-
 		#region Columns
 
 		public EvteTo.CustomControls.ColumnHeaderCollection ColumnsEx

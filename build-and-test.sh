@@ -12,6 +12,8 @@ if [ $# -gt 0 ]; then
 else
    patterns=()
    for f in ../../../*Tests.cs; do patterns+=("\\.$(basename "$f" .cs)\\."); done
+   # J41 needs the stand-in answering as a single host, and the client starts once per process.
+   patterns+=("\\.AdminTests\\.J41_")
 fi
 : > tests.log
 status=0

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -275,6 +276,69 @@ namespace VpxClient.Tests
          Answer("Yes");
          ClientHarness.WaitFor(() => !Text("CustomFieldsManager", "field").Contains("Owner"), "the field to go");
          ClientHarness.Ui(dialog.Close);
+      }
+
+      /// <summary>Right-clicks the list as the mouse does (on its selected row, else beside the rows) and clicks the item of the menu shown.</summary>
+      static void ListMenu(ListViewData list, string item)
+      {
+         ClientHarness.UiPost(() => { if (list.SelectedItems.Count > 0) list.DoContextMenu(list.SelectedItems[0], Point.Empty); else list.DoDefaultContextMenu(Point.Empty); });
+         Control popup = null;
+         ClientHarness.WaitFor(() => (popup = ClientHarness.OpenMenu()) != null, "the menu of the list");
+         MenuItem mi = ClientHarness.Ui(() => { popup.Hide(); return ((Menu)Field(popup, "menu")).MenuItems.Cast<MenuItem>().First(m => m.Text == item); });
+         ClientHarness.UiPost(mi.PerformClick);
+      }
+
+      /// <summary>Selects the row that shows the text (in any column) and clicks the item of its menu.</summary>
+      static void RowMenu(ListViewData list, string row, string item)
+      {
+         ClientHarness.Ui(() => { list.SelectedItems.Clear(); list.FindItemWithText(row).Selected = true; });
+         ListMenu(list, item);
+      }
+
+      [Test]
+      public void J41_ASingleHostsLocalUserAndGroupAreAddedChangedAndRemovedAndATakenNameRefused()
+      {
+         Form1 main = ClientHarness.Start("ServerStandIn.HostAgent.ini");
+         ViewEx view = ClientHarness.Ui(() => main.NavigateTo("vim.HostSystem:host-9", ViewID.LocalUserGroupsView));
+         ListViewData users = (ListViewData)Field(Field(view, "mUserControlUsers"), "mListViewUsers");
+         ListViewData groups = (ListViewData)Field(Field(view, "mUserControlGroups"), "mListViewGroups");
+         foreach (string login in new string[] { "ops1", "root" })
+         {
+            ListMenu(users, "Add...");
+            Form user = WaitForm("FormEditUser");
+            ClientHarness.Ui(() =>
+            {
+               ((TextBox)Field(user, "mTextBoxLogin")).Text = login;
+               ((TextBox)Field(user, "mTextBoxPassword")).Text = ((TextBox)Field(user, "mTextBoxConfirm")).Text = "pw1234";
+               ((Button)Field(user, "mButtonOK")).PerformClick();
+            });
+         }
+         StringAssert.Contains("root already exists", ClientHarness.CloseMessageBox());
+         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
+         ListMenu(groups, "Add...");
+         Form group = WaitForm("FormEditGroup");
+         ClientHarness.Ui(() =>
+         {
+            ((TextBox)Field(group, "mTextBoxGroupName")).Text = "labops";
+            ((TextBox)Field(group, "mTextBoxUser")).Text = "ops1";
+            ((Button)Field(group, "mButtonAddUser")).PerformClick();
+            ((Button)Field(group, "mButtonOK")).PerformClick();
+         });
+         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") != null && groups.FindItemWithText("labops").SubItems[1].Text == "ops1", "the group with its member");
+         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
+         RowMenu(users, "ops1", "Edit...");
+         Form edit = WaitForm("FormEditUser");
+         ClientHarness.Ui(() => { ((TextBox)Field(edit, "mTextBoxUserName")).Text = "Ops Lead"; ((Button)Field(edit, "mButtonOK")).PerformClick(); });
+         ClientHarness.WaitFor(() => users.FindItemWithText("Ops Lead") != null, "the changed user");
+         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
+         RowMenu(groups, "labops", "Remove");
+         Answer("Yes");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") == null, "the removed group");
+         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
+         RowMenu(users, "ops1", "Remove");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => users.FindItemWithText("ops1") == null, "the removed user");
       }
 
       [Test]

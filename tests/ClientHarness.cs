@@ -24,6 +24,7 @@ namespace VpxClient.Tests
 
       static readonly object sLock = new object();
       static Control sInvoker;
+      static string sSettings;
       static readonly List<Exception> sUiErrors = new List<Exception>();
 
       public static StandInServer Server { get; private set; }
@@ -37,14 +38,21 @@ namespace VpxClient.Tests
       /// <summary>The server as typed in the login form: address and port.</summary>
       public static string ServerText { get { return Server.Core.Address + ":" + Server.Port; } }
 
-      /// <summary>The main window once the inventory has loaded (started on first use).</summary>
-      public static Form1 Start()
+      /// <summary>
+      /// The main window once the inventory has loaded, started on first use with the stand-in's
+      /// settings file given. A test that needs other settings than the process started with is
+      /// ignored: the client starts once per process, so it runs in a process of its own.
+      /// </summary>
+      public static Form1 Start(string settings = "ServerStandIn.ini")
       {
          lock (sLock)
          {
+            if (sInvoker != null && settings != sSettings)
+               NUnit.Framework.Assert.Ignore("Needs the stand-in started with " + settings + "; it runs in a process of its own.");
             if (sInvoker == null)
             {
-               Server = StandInServer.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerStandIn.ini"));
+               sSettings = settings;
+               Server = StandInServer.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings));
                StartClient();
                LogIn("wrong-" + Password);
                WrongPasswordMessage = CloseMessageBox();

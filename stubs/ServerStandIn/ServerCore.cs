@@ -46,8 +46,8 @@ namespace ServerStandIn
       Dictionary<string, Action> mTaskEnded = new Dictionary<string, Action>();
 
       /// <summary>
-      /// Reads the settings file (key=value lines: address, port, inventory, account=user:password)
-      /// and the inventory file it names, relative to the settings file.
+      /// Reads the settings file (key=value lines: address, port, inventory, account=user:password,
+      /// hostAgent) and the inventory file it names, relative to the settings file.
       /// </summary>
       public ServerCore(string settingsPath)
       {
@@ -65,6 +65,8 @@ namespace ServerStandIn
                Port = int.Parse(value);
             else if (key == "inventory")
                inventory = value;
+            else if (key == "hostAgent")
+               HostAgent = value;
             else if (key == "clientVersion")
                ClientVersion = value;
             else if (key == "clientDownloadUrl")

@@ -194,6 +194,8 @@ public class UserControlGroups : ViewData {
             Dialogs.ShowException (e, Resource.GetString ("Forms.UserControlGroups.UnassignUserFromGroup"));
           }
         }
+        // The members left are read again from the host.
+        info.IsDirty = true;
       }
     }
   }
@@ -221,6 +223,7 @@ public class UserControlGroups : ViewData {
           Dialogs.ShowException (e, Resource.GetString ("Forms.UserControlGroups.AssignUserGroup"));
         }
       }
+      newInfo.IsDirty = true;
     }
 
     this.mListViewGroupsLogic.UpdateGroupItem (newInfo);

@@ -155,11 +155,25 @@ namespace VpxClient.Tests
       /// </summary>
       public static Control RightClick(Control control, Point point)
       {
-         object[] up = Ui(() => new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, (IntPtr)((point.Y << 16) | point.X)) });
-         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, up));
+         Mouse(control, 0x205, 0, point);
          Control popup = null;
          WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + control.Name);
          return popup;
+      }
+
+      /// <summary>Clicks control at point with the left button as the mouse does and waits for the click to be handled.</summary>
+      public static void ClickAt(Control control, Point point)
+      {
+         Mouse(control, 0x201, 1, point);
+         Mouse(control, 0x202, 0, point);
+         Ui(() => 0);
+      }
+
+      /// <summary>Posts the mouse message (with the buttons held) at point of control to it, as the mouse does.</summary>
+      static void Mouse(Control control, int message, int buttons, Point point)
+      {
+         object[] m = Ui(() => new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | point.X)) });
+         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, m));
       }
 
       /// <summary>Closes the shown menu window and returns its menu; click its items with PerformClick.</summary>

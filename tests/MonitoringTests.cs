@@ -189,11 +189,18 @@ namespace VpxClient.Tests
          Form1 main = Main;
          Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode("vim.Datacenter:datacenter-2"))), "miDatacenterAddAlarm");
          Form edit = WaitForm("AlarmEdit");
+         TriggerList triggers = Field<TriggerList>(edit, "mTriggerList");
+         System.Drawing.Point warning = ClientHarness.Ui(() => new System.Drawing.Point(triggers.Items[0].SubItems[2].Bounds.Left + 5, triggers.Items[0].SubItems[2].Bounds.Top + 5));
+         ClientHarness.Ui(() => triggers.Items[0].Selected = true);
+         ClientHarness.ClickAt(triggers, warning);
+         ClientHarness.WaitFor(() => Field<Control>(triggers, "mEditor") != null, "the warning value's editor");
+         ClientHarness.Ui(() => { Field<Control>(triggers, "mEditor").Text = "50"; triggers.FinishPendingInlineEditing(); });
          ClientHarness.Ui(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Mon alarm"; Field<Button>(edit, "mOkButton").PerformClick(); });
          ClientHarness.WaitFor(() => Alarm("Mon alarm", "entity") == "datacenter-2", "the new alarm");
          AlarmDefinitionList list = ClientHarness.Ui(() => Find<AlarmDefinitionList>(main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.Alarms, ViewIDs.AlarmState)));
          Func<string, ListViewItem> row = name => ClientHarness.Ui(() => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Cast<ListViewItem>(list.Items), i => i.Text == name));
          ClientHarness.WaitFor(() => row("Mon alarm") != null, "the alarm's row");
+         Assert.AreEqual(5000, ClientHarness.Ui(() => (int)((Vmomi.Alarm.MetricAlarmExpression)((Vmomi.Alarm.OrAlarmExpression)((AlarmItemInfo)row("Mon alarm").Tag).AlarmInfo.Expression).Expression[0]).Yellow), "the warning value typed");
          ClientHarness.Ui(() => { row("Mon alarm").Selected = true; list.SubitemSelectionIndex = 0; });
          Click(ShownMenu(() => list.DoContextMenu(row("Mon alarm"), list.PointToScreen(row("Mon alarm").Position))), "miAlarmRename");
          ClientHarness.WaitFor(() => Field<Control>(list, "mEditor") != null, "the name editor");

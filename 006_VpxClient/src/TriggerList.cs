@@ -183,12 +183,12 @@ namespace VpxClient
                             int op = Helper.IndexOf(OperatorObj.TextList, OperatorObj.TextList[OperatorObj.MultiLineIndex]);
                         if (op == 0) // "is above"
                         {
-                            if (val <= other)
+                            if (other <= val)
                                 return false;
                         }
                         else // "is below"
                         {
-                            if (other <= val)
+                            if (val <= other)
                                 return false;
 
                         }

@@ -68,7 +68,9 @@ namespace EvteTo.CustomControls
 	/// <summary>
 	/// A details list whose rows carry an ItemInfo and whose cells carry ObjectEx objects. A
 	/// click on a header sorts by that column as its ColumnStyle says; F2 or a double click edits
-	/// a cell in place; DoFilter hides rows that do not match and keeps them to bring back.
+	/// a cell in place, and so does a click on a cell of the row selected where the list selects
+	/// cells (EnableSubitemSelection); DoFilter hides rows that do not match and keeps them to
+	/// bring back.
 	/// </summary>
 	public class ListViewEx : ListView
 	{
@@ -76,6 +78,7 @@ namespace EvteTo.CustomControls
 		protected int m_textBoxIndex = -1;
 		private Control mEditor;
 		private ListViewItem mEditItem;
+		private ListViewItem mClickedSelectedItem;
 		private ArrayList mCachedItems = new ArrayList();
 		private int mSortColumn = -1;
 		private HitTestSizing mHitTestSizing;
@@ -940,10 +943,21 @@ namespace EvteTo.CustomControls
 			mEditItem = item;
 			EscapeEdit = false;
 			mEditor.Bounds = r;
+			mEditor.PreviewKeyDown += new PreviewKeyDownEventHandler(OnEditorPreviewKeyDown);
 			mEditor.KeyDown += new KeyEventHandler(OnEditorKeyDown);
 			mEditor.Leave += new EventHandler(OnEditorLeave);
 			Controls.Add(mEditor);
 			mEditor.Focus();
+		}
+
+		/// <summary>
+		/// Enter and Escape reach OnEditorKeyDown, not the OK and Cancel buttons of a dialog the
+		/// list stands in.
+		/// </summary>
+		private void OnEditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+		{
+			if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Enter)
+				e.IsInputKey = true;
 		}
 
 		private void OnEditorKeyDown(object sender, KeyEventArgs e)
@@ -1299,6 +1313,19 @@ namespace EvteTo.CustomControls
 			base.OnItemDrag(e);
 		}
 
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			// Mono selects the row after this: note whether the row clicked was the one selected.
+			ListViewItem item = GetItemAt(e.X, e.Y);
+			mClickedSelectedItem = item != null && item.Selected && SelectedItems.Count == 1 ? item : null;
+			base.OnMouseDown(e);
+		}
+
+		/// <summary>
+		/// A right click shows the menu of the row or of the list; a left click on a cell clicks its
+		/// image or link, or, where the list selects cells, edits the cell of the row already
+		/// selected.
+		/// </summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			ListViewItem item = GetItemAt(e.X, e.Y);
@@ -1324,6 +1351,8 @@ namespace EvteTo.CustomControls
 					((ImageObject)obj).DoClick();
 				else if (obj is TextObject && ((TextObject)obj).LinkLabelText != null)
 					OnLinkLabelClicked((TextObject)obj);
+				else if (EnableSubitemSelection && item == mClickedSelectedItem && e.Clicks == 1 && CanEdit(item, index) && (obj == null || !obj.Disabled))
+					CreateTextBox(item, index);
 			}
 			base.OnMouseUp(e);
 		}

@@ -117,6 +117,11 @@ namespace VpxClient.Alarm
                   mActionList.AddItem(((VirtualInfrastructure.DataObject)action).ValueClone(), null);
                }
             }
+            // The colour change boxes show, and change, the selected action's.
+            if (mActionList.Items.Count > 0)
+            {
+               mActionList.Items[0].Selected = true;
+            }
          }
 
          if (mReadOnly)

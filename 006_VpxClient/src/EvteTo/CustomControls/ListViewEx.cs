@@ -620,10 +620,14 @@ namespace EvteTo.CustomControls
 			return GetItemInfo(GetItemAt(x, y));
 		}
 
+		/// <summary>
+		/// Redraws the row; between BeginUpdate and EndUpdate it waits for EndUpdate, as Mono lays
+		/// the rows out only then (asking a new row's bounds before threw there).
+		/// </summary>
 		public virtual void UpdateItem(ListViewItem item)
 		{
 			if (item != null && item.ListView == this)
-				Invalidate(item.Bounds);
+				RedrawItems(item.Index, item.Index, true);
 		}
 
 		public void DoUpdatingItem(int index)

@@ -520,7 +520,7 @@ def value(u, n, prop, cast):
     if t == 'long':
         return '0', CORE % 'Int64'
     if t == 'char':
-        return '*' if 'pass' in n.name.lower() and n.kind == 'text' else '', CORE % 'Char'
+        return '*' if re.search('pass|confirm', n.name, re.I) and n.kind == 'text' else '', CORE % 'Char'
     if t == 'Font':
         return 'Tahoma, 8.25pt', DR % t
     if t == 'Point':
@@ -549,7 +549,7 @@ def value(u, n, prop, cast):
 
 
 def multiline(n):
-    return n.kind == 'text' and re.search(r'Description|Comment|Notes|Details|Log|Message|Error', n.name)
+    return n.kind == 'text' and re.search(r'Description|Comment|Notes|Details|Log(?!in)|Message|Error', n.name)
 
 
 # Combo items whose text the code reads back (Helper.localizeComboValues makes string keys of it, or
@@ -587,8 +587,18 @@ DOCKS = {
     ('AlarmDefinitionView', 'mAlarmDefinitionList'): 'Fill', ('AclView', 'aclList'): 'Fill',
     ('DetailsEventView', 'm_headerLabel'): 'Top', ('DetailsTaskView', 'm_headerLabel'): 'Top',
     ('RoleListControl', 'mRolesListView'): 'Fill', ('RoleUsageControl', 'roleUsageTreeView'): 'Fill',
+    ('RolePrivilegeControl', 'mTreePrivileges'): 'Fill', ('RolePrivilegeControl', 'mStaticDescPanel'): 'Bottom',
     ('SessionsListControl', 'listViewEx'): 'Fill', ('HostLicenseView', 'mHostView'): 'Fill',
+    ('UserControlUsers', 'mListViewUsers'): 'Fill', ('UserControlGroups', 'mListViewGroups'): 'Fill',
     ('LogViewControl', 'mListViewEx'): 'Fill',
+    ('CPUView', 'm_cpuList'): 'Fill', ('MemoryView', 'm_memoryList'): 'Fill',
+    ('PerformanceView', 'mPanelLegend'): 'Bottom', ('PerformanceView', 'splitter1'): 'Bottom',
+    ('PerformanceView', 'staticPanelChart'): 'Fill', ('PerformanceView', 'mLabelTitle'): 'Top',
+    ('ConsoleView', 'm_MKS'): 'Fill', ('MKSview', 'mCnxnsMsgPanel'): 'Top',
+    ('MapsPropView', 'm_navView'): 'Left', ('MapsPropView', 'mGraphManager'): 'Fill',
+    ('MapsPropView', 'mToolbar'): 'Top',
+    ('MapView', 'mTomSawyerWindow'): 'Fill', ('MapView', 'mBackgroundPanel'): 'Fill',
+    ('InventoryMapView', 'mProgressLabel'): 'Top', ('GraphManagerView', 'mOverviewWindow'): 'Fill',
     ('QuestionView', 'mPanelMain'): 'Fill',
     ('FormDownloadManager', 'mListViewEx'): 'Fill',
 }
@@ -921,6 +931,9 @@ VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar'
 # Roles: each caption above its list, in the control's dock padding.
 VALUES.update(placed('RoleListControl', {'mRolesLabel': ('4, 4', '368, 17')}))
 VALUES.update(placed('RoleUsageControl', {'mUsageLabel': ('4, 4', '368, 17')}))
+# A role's privileges: the chosen privilege's summary under the tree.
+VALUES.update(placed('RolePrivilegeControl', {'mStaticDescPanel': (None, '376, 48'),
+    'mStaticDescLabel': ('0, 4', '60, 17'), 'mPrivilegeSummary': ('60, 4', '316, 40')}))
 # System logs: the log fills the view above More / Show all; the log choice (or, without the
 # permission, its notice) stands at the right of the log's filter row.
 VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
@@ -928,6 +941,61 @@ VALUES.update(placed('SystemLogs', {'$this': (None, '800, 400'),
     'mComboBoxLogs': ('514, 12', '250, 21', 'Top, Right'),
     'mLabelNoPermisson': ('514, 14', '250, 17', 'Top, Right'), 'mButtonMore': ('640, 373', None, 'Bottom, Right'),
     'mButtonShowAll': ('721, 373', None, 'Bottom, Right')}))
+# Performance charts: the chart above its legend (the legend's caption above its list); the buttons
+# in a row at the top (the view places them at ButtonsStartPosition), the title with the
+# change-counters link (which the code moves after the title) and the refresh note under them.
+VALUES.update(placed('PerformanceView', {'$this': (None, '640, 400'), 'mPanelLegend': (None, '640, 140'),
+    'mStaticLabelLegend': ('0, 0', '640, 17', 'Top, Left, Right'),
+    'mMetricList': ('0, 17', '640, 123', 'Top, Bottom, Left, Right'), 'staticPanelChart': (None, '632, 249'),
+    'mButtonLaunchChart': ('4, 4', '94, 23'), 'mButtonExportChart': ('100, 4', '94, 23'),
+    'mButtonRefresh': ('196, 4', '75, 23'), 'staticTitle': ('8, 34', '300, 17'),
+    'mButtonChangeCounters': ('308, 30', '115, 23'), 'refreshString': ('8, 54', '300, 17'),
+    'mChart': ('8, 76', '616, 165', 'Top, Bottom, Left, Right'),
+    'mNoChartReasonLabel': ('8, 150', '616, 20', 'Top, Left, Right')}))
+VALUES[('PerformanceView', 'mNoChartReasonLabel.TextAlign')] = 'MiddleCenter'
+# Maps: the map fills the view (the code docks it); the map's name and Refresh at its top left, the
+# overview and the relationships at its right; the code hides "All hosts" and "All virtual machines"
+# and moves what is under them up.
+VALUES.update(placed('GraphManagerView', {'$this': (None, '600, 460'),
+    'slidePanelOverview': ('392, 8', '200, 120', 'Top, Right'),
+    'mMapComponentsPanel': ('392, 136', '200, 261', 'Top, Right'), 'mMapNameLabel': ('8, 28', '184, 17'),
+    'mHostLabel': ('8, 48', '184, 17'), 'mHostToNetworkCheckbox': ('8, 66', '184, 18'),
+    'mHostVMCheckBox': ('8, 84', '184, 18'), 'mHostToDSCheckbox': ('8, 102', '184, 18'),
+    'mLine1Label': ('8, 122', '184, 2'), 'mAllHostsCheckbox': ('8, 126', '184, 20'), 'mLine2Label': ('8, 148', '184, 2'),
+    'mVMLabel': ('8, 152', '184, 17'), 'mVMtoNetworkCheckbox': ('8, 170', '184, 18'),
+    'mVMToDSCheckbox': ('8, 188', '184, 18'), 'mAllVMsCheckbox': ('8, 206', '184, 20'),
+    'mLine3Label': ('8, 228', '184, 2'), 'mCustomLayoutButton': ('8, 232', '110, 23'),
+    'mVMotionMapLabel': ('8, 8', '300, 17'), 'mRefreshLinkLabel': ('8, 28', '60, 17')}))
+VALUES.update(placed('MapsPropView', {'m_navView': (None, '250, 400'), 'mToolbar': (None, '316, 32')}))
+# A machine's console: the connections notice (which the code opens to 24 pixels) across the top.
+VALUES.update(placed('MKSview', {'mCnxnsMsgPanel': (None, '452, 24'),
+    'mMessageLabel': ('8, 4', '404, 16', 'Top, Left, Right'), 'mCloseBox': ('428, 4', '16, 16', 'Top, Right')}))
+# Client settings: the command timeout (the server's or this many seconds), the consoles limit and
+# the page size of tasks and events, each in its titled group.
+VALUES.update(placed('Form', {'$this': (None, '360, 299'), 'tabControl': ('8, 8', '344, 252'),
+    'groupBox1': ('8, 8', '320, 74'), 'mRadioUseServerDeflt': ('8, 20', '300, 20'),
+    'mRadioUseCustomVal': ('8, 44', '150, 20'), 'mTxtTimeout': ('160, 44', '60, 20'), 'groupBox2': ('8, 90', '320, 48'),
+    'mLabelConsoles': ('8, 22', '150, 17'), 'mNumConsolesLimit': ('160, 20', '60, 20'), 'groupBox3': ('8, 146', '320, 48'),
+    'mLabelPageSize': ('8, 22', '150, 17'), 'mPageSize': ('160, 20', '60, 20'), 'label2': ('8, 200', '300, 17'),
+    'mBtnOk': ('116, 268',), 'mBtnCancel': ('197, 268',), 'mHelpButton': ('278, 268',)}))
+# Chart options (Change counters): the counter groups and their time ranges with the custom range,
+# the chosen counter's description under them; the objects, the counters and the chart type at the
+# right (the code moves the stacked choice and shows the per-machine one for hosts only).
+VALUES.update(placed('FormSelectMetrics', {'$this': (None, '760, 467'), 'panelEx1': ('8, 8', '744, 420'),
+    'mChartOptionsGroupBox': ('8, 8', '360, 318'), 'mChartTypeTree': ('8, 20', '344, 200'),
+    'mCustomRangePanel': ('8, 226', '344, 84'), 'mRadBtnLast': ('0, 4', '56, 20'), 'mUpDownNum': ('60, 4', '56, 20'),
+    'mCmbBxTime': ('122, 4', '100, 21'), 'mRadBtnFrom': ('0, 32', '56, 20'), 'mDateStart': ('60, 32', '160, 20'),
+    'm_toLabel': ('28, 60', '28, 17'), 'mDateEnd': ('60, 58', '160, 20'),
+    'mDescriptionGroupBox': ('8, 332', '360, 76'), 'mCounterDetailDescription': ('8, 18', '344, 30'),
+    'mStatsLabel': ('8, 52', '70, 17'), 'mCounterStatsType': ('80, 52', '100, 17'), 'mRollupLabel': ('190, 52', '60, 17'),
+    'mCounterRollupType': ('252, 52', '100, 17'), 'groupBox1': ('376, 8', '360, 150'),
+    'mInstanceList': ('8, 20', '344, 96'), 'mLabelNoObjs': ('8, 20', '344, 96'), 'mButtonAllObjects': ('8, 120', '87, 23'),
+    'mButtonClearObjects': ('101, 120', '87, 23'), 'groupBox2': ('376, 164', '360, 190'),
+    'mCounterList': ('8, 20', '344, 134'), 'mLabelNoCtrs': ('8, 20', '344, 134'), 'mButtonAllMetrics': ('8, 158', '87, 23'),
+    'mButtonClearMetrics': ('101, 158', '87, 23'), 'mChartTypeGroupBox': ('376, 360', '360, 48'),
+    'mRadioLineGraph': ('12, 20', '100, 20'), 'mRadioStackedGraph': ('224, 20', '100, 20'),
+    'mRadioStackedGraphPerVm': ('224, 20', '130, 20'), 'mButtonOK': ('432, 436',), 'mButtonCancel': ('513, 436',),
+    'mButtonApply': ('594, 436',), 'mHelpButton': ('675, 436',)}))
 # A machine's question: title and text beside the icon (the code fits the text's height to this
 # width), the choices (added by the code) under the text, OK at the bottom of the height the code
 # gives the view.
@@ -1001,6 +1069,34 @@ VALUES.update(placed('ExportPerfDlg', {'$this': (None, '400, 491'), 'mBxFile': (
     'mBtnNone': ('89, 264',), 'mBtnAdvanced': ('293, 264', '83, 23'), 'm_okButton': ('155, 460',),
     'm_cancelButton': ('236, 460',), 'mBtnHelp': ('317, 460',)}))
 VALUES[('ExportPerfDlg', 'mRadioStackedGraphPerVm.Visible')] = 'False'
+# Choosing users and groups for a permission: domain, search, the list, then the chosen names.
+VALUES.update(placed('FrmAclAddUser', {'$this': (None, '520, 423'), 'label1': ('8, 11', '60, 17'),
+    'mComboboxDomain': ('72, 8', '200, 21'), 'groupBox1': ('8, 36', '504, 76'), 'mTxtSearch': ('8, 20', '200, 20'),
+    'mButtonSearch': ('214, 19',), 'label5': ('300, 22', '40, 17'), 'mListOrderCombo': ('344, 20', '150, 21'),
+    'mRetrievingMessage': ('8, 50', '300, 17'), 'mListDomainUsers': ('8, 120', '504, 180'),
+    'label3': ('8, 310', '60, 17'), 'mTxtUser': ('72, 308', '440, 20'), 'label4': ('8, 336', '60, 17'),
+    'mTxtGroup': ('72, 334', '440, 20'), 'mButtonAdd': ('72, 360',), 'mButtonCheckNames': ('153, 360', '100, 23'),
+    'label2': ('8, 396', '60, 17'), 'mButtonOk': ('356, 392',), 'mButtonCancel': ('437, 392',)}))
+# A host's local user: the account, the password above its confirmation, group membership, shell.
+VALUES.update(placed('FormEditUser', {'$this': (None, '340, 435'), 'panelEx1': ('8, 8', '324, 388'),
+    'mGroupBoxUserInfo': ('8, 8', '308, 104'), 'mLabelLogin': ('8, 22', '72, 17'),
+    'mTextBoxLogin': ('84, 20', '216, 20'),
+    'mLabelUserID': ('8, 48', '72, 17'), 'mTextBoxUserID': ('84, 46', '80, 20'), 'label1': ('170, 48', '130, 17'),
+    'mLabelUserName': ('8, 74', '72, 17'), 'mTextBoxUserName': ('84, 72', '216, 20'),
+    'mCheckBoxChangePassword': ('8, 118', '200, 20'), 'mGroupBoxPassword': ('8, 140', '308, 76'),
+    'mLabelPassword': ('8, 22', '72, 17'), 'mTextBoxPassword': ('84, 20', '216, 20'),
+    'mLabelConfirm': ('8, 48', '72, 17'), 'mTextBoxConfirm': ('84, 46', '216, 20'), 'groupBox3': ('8, 222', '308, 104'),
+    'mLabelGroups': ('8, 22', '72, 17'), 'mTextBoxGroups': ('84, 20', '216, 20'),
+    'mTextBoxGroupAdd': ('84, 46', '120, 20'),
+    'mButtonAddGroup': ('210, 45', '90, 23'), 'mComboBoxGroupRemove': ('84, 74', '120, 21'),
+    'mButtonRemoveGroup': ('210, 73', '90, 23'), 'groupBox1': ('8, 332', '308, 48'),
+    'mCheckBoxAllowShellAccess': ('8, 20', '292, 20'), 'mButtonOK': ('176, 404',), 'mButtonCancel': ('257, 404',)}))
+# Deleting a role in use: the warning beside the icon, each choice with its explanation under it.
+VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'errorPictureBox': ('12, 12',),
+    'deleteRoleWarningLabel': ('56, 12', '332, 32'), 'removeRoleAssignmentsRadioButton': ('56, 52', '332, 20'),
+    'removeRoleAssignmentsHelpLabel': ('74, 74', '314, 30'), 'reassignAffectedUsersRadioButton': ('56, 110', '332, 20'),
+    'remainingRolesComboBox': ('74, 132',), 'reassignAffectedUsersHelpLabel': ('74, 158', '314, 30'),
+    'okButton': ('232, 214',), 'cancelButton': ('313, 214',)}))
 
 # Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
 # under the slider and beside the legend rows; the network page is a grid of up to four adapters.
@@ -1159,9 +1255,28 @@ TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)}
 # Views and panes of the main window, monitoring and administration dialogs.
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
 TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
+TEXTS.update(keyed('PerformanceView', {'columnHeaderEx1': 'Key', 'columnHeaderEx2': 'Object',
+    'columnHeaderEx3': 'Measurement', 'columnHeaderEx4': 'Units', 'columnHeaderEx5': 'Latest',
+    'columnHeaderEx6': 'Maximum', 'columnHeaderEx7': 'Minimum', 'columnHeaderEx8': 'Average'}))
+TEXTS.update(keyed('GraphManagerView', {'mHostLabel': 'Host relationships:',
+    'mHostVMCheckBox': 'Host to virtual machine', 'mHostToDSCheckbox': 'Host to datastore',
+    'mVMLabel': 'Virtual machine relationships:', 'mVMtoNetworkCheckbox': 'Virtual machine to network',
+    'mVMToDSCheckbox': 'Virtual machine to datastore', 'mAllVMsCheckbox': 'All virtual machines'}))
+TEXTS.update(keyed('FormSelectMetrics', {'groupBox1': 'Objects', 'groupBox2': 'Counters',
+    'mButtonAllObjects': 'All', 'mButtonClearObjects': 'None', 'mButtonAllMetrics': 'All', 'mButtonClearMetrics': 'None',
+    'mLabelNoObjs': 'Choose a time range under a counter group.',
+    'mLabelNoCtrs': 'Choose a time range under a counter group.', 'mStatsLabel': 'Statistics:', 'mRollupLabel': 'Rollup:',
+    'mRadBtnFrom': 'From:', 'm_toLabel': 'To:', 'columnHeader1': 'Object', 'columnHeader3': 'Counter',
+    'columnHeader4': 'Units'}))
+TEXTS.update(keyed('DatastoreView', {'mIDColumnHeader': 'Name', 'mDeviceColumnID': 'Device'}))
+TEXTS.update(keyed('Form', {'$this': 'Client Settings', 'groupBox1': 'Server command timeout',
+    'mRadioUseServerDeflt': "Use the server's timeout", 'mRadioUseCustomVal': 'Use (seconds):',
+    'groupBox2': 'Consoles', 'mLabelConsoles': 'Open consoles at most:', 'groupBox3': 'Tasks and events',
+    'mLabelPageSize': 'Entries per page:'}))
 TEXTS.update(keyed('SessionsView', {'activeSessionsLabel': 'Active sessions:',
     'idleSessionsLabel': 'Idle sessions:', 'activeSessionsText': '', 'idleSessionsText': '',
     'messageOfTheDayLabel': 'Message of the day:'}))
+TEXTS.update(keyed('RolePrivilegeControl', {'mStaticDescLabel': 'Summary:', 'mPrivilegeSummary': ''}))
 TEXTS.update(keyed('LicenseListControl', {'staticLicenseSource': 'License source:', 'mLicenseSource': ''}))
 TEXTS.update(keyed('HostLicenseView', {'staticHostEdition': 'Host edition:', 'mHostEdition': '',
     'mHostConfigLinkLabel': "Open the host's licensed features"}))
@@ -1180,6 +1295,17 @@ TEXTS.update(keyed('ExportPerfDlg', {'$this': 'Export performance data', 'mBxFil
     'm_fileNamelabel': 'File name:', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:', 'm_toLabel': 'to',
     'mBxChartOptions': 'Chart options', 'staticSizeLbl': 'Chart size:', 'label1': 'Counter groups to export:',
     'mBtnAdvanced': 'Advanced...'}))
+TEXTS.update(keyed('FrmAclAddUser', {'$this': 'Select Users and Groups', 'label1': 'Domain:', 'groupBox1': 'Search',
+    'label5': 'Order:', 'mRetrievingMessage': 'Retrieving users and groups...', 'label3': 'Users:',
+    'label4': 'Groups:', 'mButtonAdd': 'Add', 'mButtonCheckNames': 'Check Names'}))
+TEXTS.update(keyed('FormEditUser', {'mGroupBoxUserInfo': 'User', 'groupBox3': 'Group membership', 'groupBox1': 'Shell',
+    'mCheckBoxAllowShellAccess': 'Allow this user to log in to the shell'}))
+TEXTS.update(keyed('DeleteRoleOptionsForm', {'$this': 'Delete Role',
+    'deleteRoleWarningLabel': 'The role {0} is in use. What should happen to the users and groups that have it?',
+    'removeRoleAssignmentsRadioButton': 'Remove the role from all users and groups',
+    'removeRoleAssignmentsHelpLabel': 'The users and groups lose the permissions that give them this role.',
+    'reassignAffectedUsersRadioButton': 'Give the users and groups another role:',
+    'reassignAffectedUsersHelpLabel': 'Their permissions keep their objects and get the role chosen here.'}))
 # The inventory's right-click menus (also the main window's Inventory menu): what each item does.
 TEXTS.update(keyed('InventoryContextMenus', {'miVmPowerOn': 'Power On', 'miVmPowerOff': 'Power Off',
     'miVmSuspend': 'Suspend', 'miVmReset': 'Reset', 'miVmShutDownGuest': 'Shut Down Guest',

@@ -195,6 +195,7 @@ namespace VpxClient.Tests
          texts = c => c.Text + string.Concat(c.Controls.Cast<Control>().Select(texts));
          Control issues = Field<Control>(Field<Control>(Field<object>(refused, "mPages"), "mCurrentPage"), "mUserControlCompatibility");
          ClientHarness.WaitFor(() => texts(issues).Contains("VMotion is not configured on the source or the destination host."), "the reason");
+         Assert.IsFalse(ClientHarness.Ui(() => Field<Button>(refused, "btnNext").Enabled), "Next after the refusal");
          ClientHarness.Ui(refused.Close);
          Menu("miVmPowerOff", "vm-20");
          Answer("Yes");

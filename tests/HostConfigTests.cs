@@ -38,11 +38,11 @@ namespace VpxClient.Tests
             typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
       }
 
-      /// <summary>The Configuration tab of host1, opened from the inventory.</summary>
-      static HostConfig.HostConfig Config()
+      /// <summary>The Configuration tab of the host (host1 unless named), opened from the inventory.</summary>
+      static HostConfig.HostConfig Config(string host = "host-6")
       {
          HostConfig.HostConfig config = null;
-         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:host-6", ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
+         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:" + host, ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
          return config;
       }
 
@@ -50,9 +50,9 @@ namespace VpxClient.Tests
       /// Opens a page of the Configuration tab by clicking its link; returns the page and, in
       /// boxes, the texts of the message boxes that came up (closed here).
       /// </summary>
-      static HostConfig.HostConfigPage Page(string linkKey, List<string> boxes = null)
+      static HostConfig.HostConfigPage Page(string linkKey, List<string> boxes = null, string host = "host-6")
       {
-         HostConfig.HostConfig config = Config();
+         HostConfig.HostConfig config = Config(host);
          string text = VpxClient.Common.Localization.Resource.GetString(linkKey);
          object before = ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage"));
          Label link = ClientHarness.Ui(() =>
@@ -358,7 +358,8 @@ namespace VpxClient.Tests
       [Test]
       public void ProcessorsDialogTurnsHyperthreadingOffAndOn()
       {
-         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Processor");
+         // host2 has the processors configuration host1 has.
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Processor", null, "host-9");
          Func<bool, bool> shows = on => ((VpxClient.HostConfig.ConfigSummaryRow)Field(page, "mRowHT")).RowValue.StartsWith(
             VpxClient.Common.Localization.Resource.GetString(on ? "HostConfig.Processors.Enabled" : "HostConfig.Processors.Disabled"));
          // The link is live before the host's hyperthreading state is; the dialog takes the page's.
@@ -368,22 +369,25 @@ namespace VpxClient.Tests
             Form form = Dialog(page, "mLinkProperties", "FormProcessors");
             ClientHarness.Ui(() => ((CheckBox)Field(form, "mHyperThreadingCheckBox")).Checked = on);
             Assert.IsNull(Ok(form));
-            Until(() => Text("cpuSchedulerSystem-6", "hyperthreadInfo.config") == (on ? "true" : "false"), "hyperthreading " + on);
+            Until(() => Text("cpuSchedulerSystem-9", "hyperthreadInfo.config") == (on ? "true" : "false"), "hyperthreading " + on);
             ClientHarness.WaitFor(() => shows(on), "the page");
+            WaitForRecentTask(0, on ? "Enable hyperthreading" : "Disable hyperthreading");
          }
       }
 
       [Test]
       public void MemoryDialogSetsTheServiceConsoleReservation()
       {
-         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Memory");
-         string before = Text("memoryManagerSystem-6", "consoleReservationInfo.serviceConsoleReservedCfg");
+         // host1's Licensed Features page, left shown, would ask for host2's licences when host2 comes.
+         Page("HostConfig.HostConfig.Processor");
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Memory", null, "host-9");
+         string before = Text("memoryManagerSystem-9", "consoleReservationInfo.serviceConsoleReservedCfg");
          foreach (long mb in new[] { 384L, long.Parse(before) / (1024 * 1024) })
          {
             Form form = Dialog(page, "mButtonProperties", "FormMemory");
             ClientHarness.Ui(() => ((NumericUpDown)Field(form, "mConsoleUpDown")).Value = mb);
             Assert.IsNull(Ok(form));
-            Until(() => Text("memoryManagerSystem-6", "consoleReservationInfo.serviceConsoleReservedCfg") == (mb * 1024 * 1024).ToString(), "the reservation");
+            Until(() => Text("memoryManagerSystem-9", "consoleReservationInfo.serviceConsoleReservedCfg") == (mb * 1024 * 1024).ToString(), "the reservation");
          }
       }
 

@@ -323,8 +323,10 @@ namespace VpxClient.Tests
       [Test]
       public void J23_RelocateVmFiles()
       {
-         HostMenu("host-6", "miRelocateVmFiles");
-         ClientHarness.WaitFor(() => Events().Contains("Files of the virtual machines on host1 relocated"), "the relocated files");
+         // A host added in the session has its storage system as host1 has.
+         string host = AddHost("hoststests-j23");
+         HostMenu(host, "miRelocateVmFiles");
+         ClientHarness.WaitFor(() => Events().Contains("Files of the virtual machines on hoststests-j23 relocated"), "the relocated files");
       }
 
       /// <summary>

@@ -28,11 +28,11 @@ namespace VpxClient.Tests
          typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
       }
 
-      /// <summary>Opens a page of host1's Configuration tab by clicking its link.</summary>
-      static HostConfig.HostConfigPage Page(string linkKey, string type)
+      /// <summary>Opens a page of the Configuration tab of the host (host1 unless named) by clicking its link.</summary>
+      static HostConfig.HostConfigPage Page(string linkKey, string type, string host = "host-6")
       {
          HostConfig.HostConfig config = null;
-         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:host-6", ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
+         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:" + host, ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
          string text = VpxClient.Common.Localization.Resource.GetString(linkKey);
          Label link = ClientHarness.Ui(() => ((System.Collections.ArrayList)Field(config, "mLinkLabelList")).Cast<Label>().First(l => l.Text.Trim() == text));
          object before = ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage"));
@@ -139,6 +139,8 @@ namespace VpxClient.Tests
       [Test]
       public void AdaptersAreListedAndAddNetworkingWizardAddsASwitchWithAVirtualMachinePortGroup()
       {
+         // host2 has the networking configuration host1 has.
+         SwitchLink(Page("HostConfig.HostConfig.Networking", "EthernetVSwitches", "host-9"), "mEditLinks", "vSwitch0");
          ListView adapters = (ListView)Field(Page("HostConfig.HostConfig.NetworkAdapter", "NetworkAdapters"), "mAdaptersList");
          ClientHarness.WaitFor(() => adapters.Items.Cast<ListViewItem>().Count(i => i.Text.StartsWith("vmnic")) == 2, "the adapters");
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
@@ -148,6 +150,13 @@ namespace VpxClient.Tests
          string name = null;
          Until(n => Item(n, "portgroup", "spec.name", "VM Network 2") != null
             && Item(n, "vswitch", "name", name = Item(n, "portgroup", "spec.name", "VM Network 2").Resolve("spec.vswitchName").Text).Resolve("spec.bridge.nicDevice").Items[0].Text == "vmnic1", "the switch");
+         // The port group is a network of the inventory (Inventory > Networks).
+         ClientHarness.WaitFor(() =>
+         {
+            Globals.TheApp.Menu.MenuItems[3].MenuItems[2].PerformClick();
+            return Node(Globals.TheNavView.NavTree.Nodes, "VM Network 2") != null;
+         }, "the network in the inventory");
+         ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[0].PerformClick());
          Control remove = SwitchLink(page, "mRemoveLinks", name);
          ClientHarness.UiPost(() => Click(remove));
          StringAssert.Contains(name, Answer(DialogResult.Yes));

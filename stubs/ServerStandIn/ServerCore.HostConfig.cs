@@ -93,6 +93,12 @@ namespace ServerStandIn
          && Register("vim.LicenseManager.disable", (c, s, t, a) => Val.Bool(false))
          && OnLoad(HostConfigArea.Loaded);
 
+      /// <summary>
+      /// The configuration a host agent starts with: the inventory's first host with configuration
+      /// managers, then those managers, as the inventory file gives them.
+      /// </summary>
+      List<MoObject> mHostConfigDefaults = new List<MoObject>();
+
       static class HostConfigArea
       {
          const long MB = 1024 * 1024;
@@ -176,11 +182,92 @@ namespace ServerStandIn
 
          internal static void Loaded(ServerCore c)
          {
+            MoObject template = c.mById.Values.FirstOrDefault(h => h.Type == "vim.HostSystem" && h.Props.Get("configManager") != null);
+            if (template != null)
+               foreach (MoObject mo in new[] { template }.Concat(template.Props.Get("configManager").Fields.Select(f => c.Find(f.Value))))
+                  c.mHostConfigDefaults.Add(new MoObject { Type = mo.Type, Moid = mo.Moid, Props = mo.Props });
             foreach (MoObject mo in new List<MoObject>(c.mById.Values))
             {
+               if (mo.Type == "vim.HostSystem")
+                  Configure(c, mo);
                if (mo.Type == "vim.host.NetworkSystem" && mo.Props.Get("networkInfo") != null)
                   PutNetwork(c, mo, mo.Props.Get("networkInfo"));
             }
+         }
+
+         /// <summary>
+         /// Gives a host without configuration managers those a host agent starts with (see
+         /// mHostConfigDefaults): a copy of each, named for the host, with the host's name, identity
+         /// and addresses in place of the first host's, start and stop settings for its own machines,
+         /// and VMotion off where the host has it off. The datastores it then mounts and the networks
+         /// of its port groups are linked to it.
+         /// </summary>
+         internal static void Configure(ServerCore c, MoObject host)
+         {
+            if (host.Props.Get("configManager") != null || c.mHostConfigDefaults.Count == 0)
+               return;
+            MoObject template = c.mHostConfigDefaults[0];
+            int index = c.mById.Values.Count(h => h.Type == "vim.HostSystem" && h.Props.Get("configManager") != null);
+            string name = host.Props.GetText("name"), uuid = Str(host.Props, "summary.hardware.uuid");
+            Func<Val, Val> own = v => Rewrite(v, null, (field, text) => field == "ipAddress" ? Shifted(text, index)
+               : text.Replace(template.Props.GetText("name"), name).Replace(Str(template.Props, "summary.hardware.uuid"), uuid));
+            Val managers = template.Props.Get("configManager");
+            foreach (KeyValuePair<string, Val> f in template.Props.Get("configManager").Fields)
+            {
+               MoObject manager = c.mHostConfigDefaults.Find(m => m.Moid == f.Value.Moid);
+               string moid = manager.Moid.Substring(0, manager.Moid.LastIndexOf('-') + 1) + host.Moid.Substring(host.Moid.LastIndexOf('-') + 1);
+               c.Add(manager.Type, moid, own(manager.Props));
+               managers = managers.With(f.Key, Val.Mo(manager.Type, moid));
+            }
+            foreach (string prop in new string[] { "hardware", "config", "systemResources" })
+               c.Set(host, prop, own(template.Props.Get(prop)));
+            c.Set(host, "config.host", host.Ref);
+            c.Set(host, "configManager", managers);
+            MoObject autoStart = Manager(c, host, "autoStartManager"), vmotion = Manager(c, host, "vmotionSystem");
+            Val entry = Items(autoStart.Props.Resolve("config.powerInfo")).FirstOrDefault();
+            c.Set(autoStart, "config.powerInfo", Val.Arr("vim.host.AutoStartManager.AutoPowerInfo[]",
+               entry == null ? new Val[0] : Items(host.Props.Get("vm")).Select(vm => entry.With("key", vm))));
+            if (Str(host.Props, "summary.config.vmotionEnabled") != "true")
+            {
+               c.Set(vmotion, "netConfig", vmotion.Props.Get("netConfig").With("selectedVnic", null));
+               c.Set(vmotion, "ipConfig", null);
+            }
+            MoObject datastores = Manager(c, host, "datastoreSystem"), ns = Manager(c, host, "networkSystem");
+            c.Set(datastores, "datastore", Val.Arr("ManagedObjectReference[]", new Val[0]));
+            foreach (Val mount in Mounts(c, host))
+            {
+               MoObject ds = c.mById.Values.FirstOrDefault(d => d.Type == "vim.Datastore" && Str(d.Props, "summary.url") == Str(mount, "mountInfo.path"));
+               if (ds == null)
+                  continue;
+               foreach (MoObject mo in new MoObject[] { host, datastores, c.Find(host.Props.Get("parent")) })
+                  AddRef(c, mo, "datastore", ds.Ref);
+               if (!Items(ds.Props.Get("host")).Exists(h => h.Get("key").Moid == host.Moid))
+                  c.Set(ds, "host", Val.Arr("vim.Datastore.HostMount[]", Items(ds.Props.Get("host"))
+                     .Concat(new Val[] { Val.Data("vim.Datastore.HostMount", "key", host.Ref, "mountInfo", mount.Get("mountInfo")) })));
+            }
+            PutNetwork(c, ns, ns.Props.Get("networkInfo"));
+         }
+
+         /// <summary>A copy of a value whose texts (the primitives of each field) the function gives.</summary>
+         static Val Rewrite(Val v, string field, Func<string, string, string> text)
+         {
+            if (v == null || v.Moid != null)
+               return v;
+            if (v.Items != null)
+               return Val.Arr(v.Type, v.Items.Select(i => Rewrite(i, field, text)));
+            if (v.Fields == null)
+               return new Val { Type = v.Type, Text = text(field, v.Text), Any = v.Any };
+            Val copy = Val.Data(v.Type);
+            foreach (KeyValuePair<string, Val> f in v.Fields)
+               copy.Fields.Add(new KeyValuePair<string, Val>(f.Key, Rewrite(f.Value, f.Key, text)));
+            return copy;
+         }
+
+         /// <summary>An IPv4 address with the host number added to its last part (192.0.2.10 -> 192.0.2.11 for 1).</summary>
+         static string Shifted(string address, int by)
+         {
+            int dot = address.LastIndexOf('.');
+            return address.Substring(0, dot + 1) + (int.Parse(address.Substring(dot + 1), CultureInfo.InvariantCulture) + by).ToString(CultureInfo.InvariantCulture);
          }
 
          #region Processors, memory, system resources, advanced settings
@@ -617,7 +704,7 @@ namespace ServerStandIn
 
          static void AddRef(ServerCore c, MoObject mo, string prop, Val item)
          {
-            if (mo == null)
+            if (mo == null || Items(mo.Props.Get(prop)).Exists(v => v.Moid == item.Moid))
                return;
             List<Val> items = Items(mo.Props.Get(prop));
             items.Add(item);
@@ -866,7 +953,8 @@ namespace ServerStandIn
 
          /// <summary>
          /// Sets a network system's information and what follows from it: its DNS and route
-         /// settings, the configuration form, and the VMotion system's candidate virtual NICs.
+         /// settings, the networks of its port groups, the configuration form, and the VMotion
+         /// system's candidate virtual NICs.
          /// </summary>
          static void PutNetwork(ServerCore c, MoObject ns, Val info)
          {
@@ -875,6 +963,7 @@ namespace ServerStandIn
             c.Set(ns, "ipRouteConfig", info.Get("ipRouteConfig"));
             c.Set(ns, "consoleIpRouteConfig", info.Get("consoleIpRouteConfig"));
             MoObject host = Host(c, ns), vmotion = Manager(c, host, "vmotionSystem");
+            LinkNetworks(c, host, info);
             if (vmotion == null)
                return;
             List<Val> candidates = Items(info.Get("vnic")).Select(v => v.With("port", null)).ToList();
@@ -884,6 +973,35 @@ namespace ServerStandIn
             if (selected != null)
                c.Set(vmotion, "ipConfig", selected.Resolve("spec.ip"));
             c.Set(host, "summary.config.vmotionEnabled", Val.Bool(selected != null));
+         }
+
+         /// <summary>
+         /// Each port group of the host for virtual machines (one no virtual NIC of the host is on) is
+         /// a network of the host's datacenter, made when it has none of that name, that the host and
+         /// its compute resource list.
+         /// </summary>
+         static void LinkNetworks(ServerCore c, MoObject host, Val info)
+         {
+            MoObject datacenter = c.Ancestor(host, "vim.Datacenter");
+            List<Val> vnics = Items(info.Get("vnic")).Concat(Items(info.Get("consoleVnic"))).ToList();
+            foreach (string name in Items(info.Get("portgroup")).Select(p => Str(p, "spec.name")).Where(n => !vnics.Exists(v => v.GetText("portgroup") == n)))
+            {
+               MoObject network = Items(datacenter.Props.Get("network")).Select(n => c.Find(n)).FirstOrDefault(n => n != null && n.Props.GetText("name") == name);
+               if (network == null)
+               {
+                  string moid;
+                  do
+                     moid = "network-" + c.NewKey();
+                  while (c.Find(moid) != null);
+                  network = c.Add("vim.Network", moid, Val.Data(null, "name", Val.Str(name),
+                     "summary", Val.Data("vim.Network.Summary", "network", Val.Mo("vim.Network", moid), "name", Val.Str(name), "accessible", Val.Bool(true)),
+                     "host", Val.Arr("ManagedObjectReference[]", new Val[0]), "vm", Val.Arr("ManagedObjectReference[]", new Val[0])));
+                  AddRef(c, datacenter, "network", network.Ref);
+               }
+               AddRef(c, network, "host", host.Ref);
+               foreach (MoObject mo in new MoObject[] { host, c.Find(host.Props.Get("parent")) })
+                  AddRef(c, mo, "network", network.Ref);
+            }
          }
 
          /// <summary>The configuration form of network information (what updateNetworkConfig takes).</summary>

@@ -276,6 +276,7 @@ namespace ServerStandIn
                Append(c, compute, "host", host.Ref);
                if (!cluster)
                   Append(c, target, "childEntity", compute.Ref);
+               HostConfigArea.Configure(c, host);
                c.LogEvent(s, "vim.event.HostAddedEvent", host, "Added host " + name + " to " + Name(target));
                Recompute(c, s, compute);
             });

@@ -316,6 +316,34 @@ namespace VpxClient.Tests
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveNasDatastore"), Answer(DialogResult.Yes));
          Until(() => Datastore("hc-gone") == null && Core.Find(moid) == null, "the datastore removed");
          ClientHarness.WaitFor(() => !list.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-gone"), "the list without it");
+         // storage2 has the older VMFS version: with host1 in maintenance mode, Upgrade makes it current.
+         MenuOf("miMaintainHost", "vim.HostSystem:host-6");
+         Answer(DialogResult.Yes);
+         Until(() => Text("host-6", "runtime.inMaintenanceMode") == "true", "maintenance mode");
+         try
+         {
+            StoragePage("storage2", page);
+            ClientHarness.WaitFor(() => ((Control)Field(page, "mUpgradeLink")).Visible, "the Upgrade link");
+            ClientHarness.UiPost(() => Click((Control)Field(page, "mUpgradeLink")));
+            Answer(DialogResult.Yes);
+            Until(() => Text("datastore-14", "info.vmfs.majorVersion") == "3", "the upgraded volume");
+         }
+         finally
+         {
+            MenuOf("miMaintainHost", "vim.HostSystem:host-6");
+            Until(() => Text("host-6", "runtime.inMaintenanceMode") == "false", "maintenance mode left");
+         }
+         // The datastore's own refresh, from its menu in Inventory > Datastores, is answered.
+         ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[3].PerformClick());
+         try
+         {
+            MenuOf("miDatastoreRefresh", "vim.Datastore:datastore-14");
+            Assert.IsNull(NoBox());
+         }
+         finally
+         {
+            ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[0].PerformClick());
+         }
       }
 
       [Test]
@@ -330,6 +358,16 @@ namespace VpxClient.Tests
             Until(() => Text("datastore-12", "summary.name") == name, "the name");
             Assert.AreEqual(name, ClientHarness.Ui(() => ((Control)Field(details, "mDatastoreNameLabel")).Text));
          }
+         Assert.IsNull(Ok(details));
+         // storage2 lies on a LUN with two paths: Manage paths changes its path policy.
+         details = Dialog(StoragePage("storage2"), "mPropertiesLinkButton", "FormDatastoreDetails");
+         ClientHarness.Ui(() => ((ListView)Field(details, "mListExtents")).Items[0].Selected = true);
+         Form paths = Dialog(details, "mManagePathsButton", "FormMultipathing", true);
+         Form policy = Dialog(paths, "mButtonChangePolicy", "FormChangeFailoverPolicy", true);
+         ClientHarness.Ui(() => ((RadioButton)Field(policy, "mMruRadioButton")).Checked = true);
+         Assert.IsNull(Ok(policy));
+         Until(() => Text("storageSystem-6", "storageDeviceInfo.multipathInfo.lun[\"key-vim.host.MultipathInfo.LogicalUnit-vmhba1:0:0\"].policy.policy") == "mru", "the policy");
+         Assert.IsNull(Ok(paths));
          Assert.IsNull(Ok(details));
       }
 

@@ -187,7 +187,7 @@ namespace VpxClient.Tests
          {
             InventoryMenu(3);
             Select("Datacenter1");
-            WaitForList(Resource.GetString("DatacenterPropView.AddTab.Datastores"), "storage1");
+            WaitForList(Resource.GetString("DatacenterPropView.AddTab.Datastores"), "storage1", "storage2");
             InventoryMenu(2);
             Select("Datacenter1");
             WaitForList(Resource.GetString("DatacenterPropView.AddTab.Networks"), "VM Network");

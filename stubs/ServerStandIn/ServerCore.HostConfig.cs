@@ -47,6 +47,7 @@ namespace ServerStandIn
          && Register("vim.host.DatastoreSystem.createNasDatastore", (c, s, t, a) => HostConfigArea.CreateNas(c, s, t, HostConfigArea.Arg(a, "spec")))
          && Register("vim.host.DatastoreSystem.removeDatastore", (c, s, t, a) => HostConfigArea.RemoveDatastore(c, s, t, c.Find(HostConfigArea.Arg(a, "datastore"))))
          && Register("vim.host.DatastoreSystem.configureDatastorePrincipal", (c, s, t, a) => HostConfigArea.DatastorePrincipal(c, s, t, Text(a, "userName"), Text(a, "password")))
+         && Register("vim.Datastore.refresh", (c, s, t, a) => HostConfigArea.RefreshDatastore(c, t))
          && Register("vim.host.DiagnosticSystem.queryAvailablePartition", (c, s, t, a) => HostConfigArea.AvailableDiagnostic(c, t))
          && Register("vim.host.DiagnosticSystem.queryPartitionCreateOptions", (c, s, t, a) => HostConfigArea.DiagnosticOptions(c, t, Text(a, "storageType"), Text(a, "diagnosticType")))
          && Register("vim.host.DiagnosticSystem.queryPartitionCreateDesc", (c, s, t, a) => HostConfigArea.DiagnosticDescription(c, t, Text(a, "diskUuid"), Text(a, "diagnosticType")))
@@ -868,6 +869,25 @@ namespace ServerStandIn
                }
                c.LogEvent(s, "vim.event.DatastoreRemovedOnHostEvent", host, "Removed datastore " + name + " from " + host.Props.GetText("name"));
             });
+         }
+
+         /// <summary>
+         /// refresh of a datastore: its capacity and free space read again from the volume of a
+         /// connected host that mounts it; accessible while one does.
+         /// </summary>
+         internal static Val RefreshDatastore(ServerCore c, MoObject datastore)
+         {
+            Val volume = Items(datastore.Props.Get("host")).Select(h => c.Find(h.Get("key"))).Where(h => h != null && Str(h.Props, "runtime.connectionState") == "connected")
+               .Select(h => Mounts(c, h).Find(m => Str(m, "mountInfo.path") == Str(datastore.Props, "summary.url"))).Where(m => m != null).Select(m => m.Get("volume")).FirstOrDefault();
+            c.Set(datastore, "summary.accessible", Val.Bool(volume != null));
+            if (volume != null)
+            {
+               long used = Number(datastore.Props, "summary.capacity") - Number(datastore.Props, "summary.freeSpace");
+               c.Set(datastore, "summary.capacity", volume.Get("capacity"));
+               c.Set(datastore, "summary.freeSpace", LongVal(Number(volume, "capacity") - used));
+               c.Set(datastore, "info.freeSpace", LongVal(Number(volume, "capacity") - used));
+            }
+            return null;
          }
 
          /// <summary>Upgrades a VMFS-2 volume in place to VMFS-3.</summary>

@@ -186,6 +186,13 @@ namespace VpxClient.Tests
       {
          Vmomi.Datacenter dc = Obj<Vmomi.Datacenter>("vim.Datacenter:datacenter-2");
          VirtualInfrastructure.ManagedObject cr = Obj<VirtualInfrastructure.ManagedObject>("vim.ComputeResource:domain-s8");
+         // vm1 dropped on its cluster goes to the cluster's root pool beside Pool1, its shares weighed against theirs; then back.
+         foreach (string pool in new[] { "resgroup-7", "resgroup-11" })
+         {
+            Drop(Obj<VirtualInfrastructure.ManagedObject>("vim.VirtualMachine:vm-20"), Obj<VirtualInfrastructure.ManagedObject>(
+               pool == "resgroup-7" ? "vim.ClusterComputeResource:domain-c5" : "vim.ResourcePool:" + pool));
+            ClientHarness.WaitFor(() => Prop("vm-20", "resourcePool") == pool, "vm1 in " + pool);
+         }
          VirtualInfrastructure.ManagedObject folder = NewChild("group-h4", () => VpxClient.Common.UiCommands.Datacenter.CreateFolder(dc));
          try
          {

@@ -1002,6 +1002,9 @@ namespace ServerStandIn
                {
                   string prop = children[i].Type == "vim.ResourcePool" ? "config" : "resourceConfig";
                   c.Set(children[i], prop, Merge(children[i].Props.Get(prop) ?? Val.Data("vim.ResourceConfigSpec"), all[i]).With("entity", children[i].Ref));
+                  // A machine's allocation is a part of its configuration as well.
+                  foreach (string kind in prop == "resourceConfig" ? new string[] { "cpuAllocation", "memoryAllocation" } : new string[0])
+                     c.Set(children[i], "config." + kind, children[i].Props.Resolve("resourceConfig." + kind));
                }
             });
             AsTask(c, s, pool, "vim.ResourcePool.updateChildResourceConfiguration", delegate

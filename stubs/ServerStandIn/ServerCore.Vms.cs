@@ -217,7 +217,10 @@ namespace ServerStandIn
                "guestFullName", guest.Get("guestFullName"), "toolsStatus", toolsValue, "hostName", guest.Get("hostName"), "ipAddress", guest.Get("ipAddress")));
          }
 
-         /// <summary>The methods the machine's state disables, and the summary figures taken from its configuration.</summary>
+         /// <summary>
+         /// The methods the machine's state disables, and the summary figures and the resource
+         /// allocation taken from its configuration (normal shares for its size where that sets none).
+         /// </summary>
          static void Refresh(ServerCore c, MoObject vm)
          {
             List<string> disabled = new List<string>();
@@ -248,6 +251,12 @@ namespace ServerStandIn
             Val config = vm.Props.Get("config");
             if (config == null)
                return;
+            if (config.Get("cpuAllocation") == null)
+               c.Set(vm, "config.cpuAllocation", NormalAllocation(1000 * Number(config.Resolve("hardware.numCPU"), 1)));
+            if (config.Get("memoryAllocation") == null)
+               c.Set(vm, "config.memoryAllocation", NormalAllocation(10 * Number(config.Resolve("hardware.memoryMB"), 0)));
+            c.Set(vm, "resourceConfig", Val.Data("vim.ResourceConfigSpec", "entity", vm.Ref,
+               "cpuAllocation", vm.Props.Resolve("config.cpuAllocation"), "memoryAllocation", vm.Props.Resolve("config.memoryAllocation")));
             int nics = 0, disks = 0;
             foreach (Val device in Items(config.Resolve("hardware.device")))
             {
@@ -260,6 +269,13 @@ namespace ServerStandIn
                .With("numEthernetCards", Val.Int(nics)).With("numVirtualDisks", Val.Int(disks)).With("uuid", config.Get("uuid"))
                .With("guestId", config.Get("guestId")).With("guestFullName", config.Get("guestFullName")).With("annotation", config.Get("annotation"));
             c.Set(vm, "summary.config", summary);
+         }
+
+         /// <summary>An allocation with no reservation and no limit, and normal shares of the number given.</summary>
+         static Val NormalAllocation(int shares)
+         {
+            return Val.Data("vim.ResourceAllocationInfo", "reservation", Long(0), "limit", Long(-1),
+               "shares", Val.Data("vim.SharesInfo", "shares", Val.Int(shares), "level", Val.Prim("vim.SharesInfo.Level", "normal")));
          }
 
          /// <summary>Once the inventory is read: the browsers of datastores and compute resources, each machine's disabled methods and summary, each datastore's files.</summary>

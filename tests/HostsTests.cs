@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -167,6 +168,16 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
          ClientHarness.WaitFor(() => TreeText("vim.ClusterComputeResource", cluster) == "HostsTests-J15b", "the new name in the tree");
+         // The machines of Cluster1 carry their settings: with DRS ticked, Virtual Machine Options lists them.
+         Menu(Mo("vim.ClusterComputeResource", "domain-c5"), "miClusterSettings");
+         Form settings = WaitForm("ClusterEditorForm");
+         ClientHarness.Ui(() => ((CheckBox)Field(Field(settings, "mGeneralControl"), "mEnableDrsCheckBox")).Checked = true);
+         TreeNode vms = (TreeNode)Field(settings, "mNodeClusterDrsVms");
+         ClientHarness.Ui(() => vms.TreeView.SelectedNode = vms);
+         Func<Control, ListView> listIn = null;
+         listIn = c => c as ListView ?? c.Controls.Cast<Control>().Select(listIn).FirstOrDefault(l => l != null);
+         ClientHarness.WaitFor(() => listIn((Control)vms.Tag).Items.Cast<ListViewItem>().Any(i => i.Text == "vm1"), "vm1 in Virtual Machine Options");
+         Click(settings, "mButtonCancel");
       }
 
       /// <summary>

@@ -1015,6 +1015,22 @@ namespace ServerStandIn
             return null;
          }
 
+         /// <summary>
+         /// Keeps the per-machine load balancing settings of each cluster: one for every machine on
+         /// its hosts (a new one at the cluster's automation level), none for machines that left.
+         /// </summary>
+         internal static void VmSettings(ServerCore c)
+         {
+            foreach (MoObject cluster in new List<MoObject>(c.mById.Values).FindAll(mo => mo.Type == "vim.ClusterComputeResource"))
+            {
+               List<Val> old = Items(cluster.Props.Resolve("configuration.drsVmConfig"));
+               List<Val> settings = Objects(c, cluster.Props.Get("host")).SelectMany(h => Objects(c, h.Props.Get("vm"))).Select(vm =>
+                  old.Find(i => i.Get("key").Moid == vm.Moid) ?? Val.Data("vim.cluster.DrsVmConfigInfo", "key", vm.Ref, "enabled", Val.Bool(true),
+                     "behavior", cluster.Props.Resolve("configuration.drsConfig.defaultVmBehavior"))).ToList();
+               c.Set(cluster, "configuration.drsVmConfig", Val.Arr("vim.cluster.DrsVmConfigInfo[]", settings));
+            }
+         }
+
          #endregion
       }
    }

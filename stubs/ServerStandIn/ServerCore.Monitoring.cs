@@ -51,6 +51,7 @@ namespace ServerStandIn
       {
          MonitoringArea.UpdateCollectors(this);
          MonitoringArea.UpdateAlarmStates(this);
+         HostsArea.VmSettings(this);
       }
 
       static class MonitoringArea

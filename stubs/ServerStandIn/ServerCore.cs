@@ -234,7 +234,8 @@ namespace ServerStandIn
 
       /// <summary>
       /// Brings properties computed from others up to date (history collector pages, alarm
-      /// states) before the filters look at them; an area's file gives the body.
+      /// states, per-machine cluster settings) before the filters look at them; an area's file
+      /// gives the body.
       /// </summary>
       partial void ComputeDerived();
 

@@ -206,7 +206,7 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
             if (mExistingInfo)
             {
                 // remove overrides when DrsVmConfigInfo behavior not set
-                if (null == mDrsVmConfigInfo.Behavior)
+                if (null == (object)mDrsVmConfigInfo.Behavior)
                 {
                     // A remove is sent only for a VM the server already had an entry for.
                     reconfigureSpec.Operation_ = VmomiVb.Option.ArrayUpdateSpec.Operation.Remove;

@@ -44,7 +44,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
             if(null != (object)enabled && false == enabled)
                 return Level.Disabled;
             // No behavior means the VM follows the cluster default.
-            if(null == behavior)
+            if(null == (object)behavior)
                 return Level.Default;
             if(DrsConfigInfo.DrsBehavior.FullyAutomated == behavior)
                 return Level.Automated;

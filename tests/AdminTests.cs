@@ -161,6 +161,24 @@ namespace VpxClient.Tests
          StringAssert.Contains("DC-J07", Answer("Yes"));
          ClientHarness.WaitFor(() => Node(dc) == null && node.TreeView == null, "the datacenter to leave the tree");
          Assert.IsFalse(Children("group-d1").Contains(dc.Suid));
+
+         // A removed resource pool hands its machines to its parent: Pool-J08, made in Cluster1, with vm1 dropped in.
+         MenuOf("miClusterNewResPool", "vim.ClusterComputeResource:domain-c5");
+         Form dialog = WaitForm("ResPoolEditDlg");
+         ClientHarness.Ui(() => Field<Control>(dialog, "mTxtName").Text = "Pool-J08");
+         Click(dialog, "mBtnOk");
+         string moid = null;
+         ClientHarness.WaitFor(() => (moid = Value("resgroup-7", "resourcePool").Items.Select(p => p.Moid).FirstOrDefault(p => Prop(p, "name") == "Pool-J08")) != null
+            && Node(Obj<VirtualInfrastructure.ManagedObject>("vim.ResourcePool:" + moid)) != null, "Pool-J08 in the tree");
+         VirtualInfrastructure.ManagedObject vm1 = Obj<VirtualInfrastructure.ManagedObject>("vim.VirtualMachine:vm-20"), pool = Obj<VirtualInfrastructure.ManagedObject>("vim.ResourcePool:" + moid);
+         Drop(vm1, pool);
+         ClientHarness.WaitFor(() => Prop("vm-20", "resourcePool") == moid, "vm1 in Pool-J08");
+         ClientHarness.Ui(() => Globals.TheNavView.SelectedObject = pool);
+         Menu(Main, "mMenuRemove");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => Node(pool) == null && Prop("vm-20", "resourcePool") == "resgroup-7", "vm1 in Cluster1's root pool");
+         Drop(vm1, Obj<VirtualInfrastructure.ManagedObject>("vim.ResourcePool:resgroup-11"));
+         ClientHarness.WaitFor(() => Prop("vm-20", "resourcePool") == "resgroup-11", "vm1 back in Pool1");
       }
 
       [Test]

@@ -35,6 +35,7 @@ namespace ServerStandIn
          && Register("vim.ResourcePool.createResourcePool", (c, s, t, a) => HostsArea.CreateResourcePool(c, s, t, Text(a, "name"), HostsArea.Arg(a, "spec")))
          && Register("vim.ResourcePool.updateConfig", (c, s, t, a) => HostsArea.UpdateConfig(c, s, t, Text(a, "name"), HostsArea.Arg(a, "config")))
          && Register("vim.ResourcePool.updateChildResourceConfiguration", (c, s, t, a) => HostsArea.UpdateChildren(c, s, t, HostsArea.Arg(a, "spec")))
+         && Register("vim.ResourcePool.destroy", (c, s, t, a) => HostsArea.DestroyPool(c, s, t))
          && OnLoad(HostsArea.Loaded);
 
       /// <summary>Hosts entering maintenance mode, by moid: the task that waits for their virtual machines to leave.</summary>
@@ -1013,6 +1014,28 @@ namespace ServerStandIn
                Usage(c, root, null);
             });
             return null;
+         }
+
+         /// <summary>destroy of a resource pool: its machines and pools go to its parent pool, then it leaves the inventory.</summary>
+         internal static Val DestroyPool(ServerCore c, Session s, MoObject pool)
+         {
+            MoObject parent = c.Find(pool.Props.Get("parent")), root = RootPool(c, pool);
+            if (pool == root)
+               throw new Fault("vmodl.fault.NotSupported");
+            return AsTask(c, s, pool, "vim.ManagedEntity.destroy", delegate
+            {
+               foreach (MoObject vm in Objects(c, pool.Props.Get("vm")))
+                  MoveVm(c, vm, parent);
+               foreach (MoObject child in Objects(c, pool.Props.Get("resourcePool")))
+               {
+                  c.Set(child, "parent", parent.Ref);
+                  Append(c, parent, "resourcePool", child.Ref);
+               }
+               c.LogEvent(s, "vim.event.ResourcePoolDestroyedEvent", pool, "Removed resource pool " + Name(pool));
+               RemoveRef(c, parent, "resourcePool", pool);
+               c.Remove(pool);
+               Usage(c, root, null);
+            });
          }
 
          /// <summary>

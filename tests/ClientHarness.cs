@@ -49,6 +49,9 @@ namespace VpxClient.Tests
                StartClient();
                LogIn("wrong-" + Password);
                WrongPasswordMessage = CloseMessageBox();
+               // The refusal is shown from the connection's thread, which holds the connection spec
+               // until its box is gone; the next login takes the spec too.
+               WaitFor(() => { bool free = Monitor.TryEnter(App.ConnectionSpec); if (free) Monitor.Exit(App.ConnectionSpec); return free; }, "the refused login to end");
                LogIn(Password);
                WaitFor(() => App.MainForm is Form1 && App.MainForm.Visible && Globals.TheNavView.SelectedObject != null, "the main window");
             }

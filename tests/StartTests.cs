@@ -75,7 +75,7 @@ namespace VpxClient.Tests
       [Test]
       public void AWrongPasswordGetsTheClientsMessageThenTheRightOneLogsIn()
       {
-         Assert.AreEqual(Resource.GetString("vpxClient.Main.NoPermissionsRestart"), ClientHarness.WrongPasswordMessage);
+         Assert.AreEqual("Cannot complete login due to an incorrect user name or password.", ClientHarness.WrongPasswordMessage);
          Assert.IsTrue(ClientHarness.Ui(() => mMain.Visible && ClientHarness.App.MainForm == mMain));
       }
 

@@ -31,14 +31,15 @@ namespace ServerStandIn
          Id = id;
       }
 
-      /// <summary>The handshake: null when accepted, else the error (code and text) to send back.</summary>
+      /// <summary>
+      /// The handshake: null when accepted, else the error (code and text) to send back. The user
+      /// is taken only with the right password; a wrong one is refused by login, with InvalidLogin.
+      /// </summary>
       public string Hello(string entity, string user, string password)
       {
          lock (mCore.Lock)
          {
-            if (!string.IsNullOrEmpty(user) && !mCore.CheckAccount(user, password))
-               return "-37 Invalid user name or password";
-            User = string.IsNullOrEmpty(user) ? null : user;
+            User = string.IsNullOrEmpty(user) || !mCore.CheckAccount(user, password) ? null : user;
             return null;
          }
       }

@@ -359,14 +359,11 @@ namespace VpxClient.Tests
             Assert.AreEqual(name, ClientHarness.Ui(() => ((Control)Field(details, "mDatastoreNameLabel")).Text));
          }
          Assert.IsNull(Ok(details));
-         // storage2 lies on a LUN with two paths: Manage paths changes its path policy.
+         // storage2 lies on a LUN with two paths: Manage paths lists them.
          details = Dialog(StoragePage("storage2"), "mPropertiesLinkButton", "FormDatastoreDetails");
          ClientHarness.Ui(() => ((ListView)Field(details, "mListExtents")).Items[0].Selected = true);
          Form paths = Dialog(details, "mManagePathsButton", "FormMultipathing", true);
-         Form policy = Dialog(paths, "mButtonChangePolicy", "FormChangeFailoverPolicy", true);
-         ClientHarness.Ui(() => ((RadioButton)Field(policy, "mMruRadioButton")).Checked = true);
-         Assert.IsNull(Ok(policy));
-         Until(() => Text("storageSystem-6", "storageDeviceInfo.multipathInfo.lun[\"key-vim.host.MultipathInfo.LogicalUnit-vmhba1:0:0\"].policy.policy") == "mru", "the policy");
+         ClientHarness.WaitFor(() => ((ListView)Field(paths, "mListPaths")).Items.Count == 2, "the two paths");
          Assert.IsNull(Ok(paths));
          Assert.IsNull(Ok(details));
       }

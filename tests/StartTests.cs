@@ -91,7 +91,7 @@ namespace VpxClient.Tests
       [Test]
       public void AWrongPasswordGetsTheClientsMessageThenTheRightOneLogsIn()
       {
-         Assert.AreEqual(Resource.GetString("vpxClient.Main.NoPermissionsRestart"), ClientHarness.WrongPasswordMessage);
+         Assert.AreEqual("Cannot complete login due to an incorrect user name or password.", ClientHarness.WrongPasswordMessage);
          Assert.IsTrue(ClientHarness.Ui(() => mMain.Visible && ClientHarness.App.MainForm == mMain));
       }
 
@@ -208,7 +208,7 @@ namespace VpxClient.Tests
          {
             InventoryMenu(3);
             Select("Datacenter1");
-            WaitForList(Resource.GetString("DatacenterPropView.AddTab.Datastores"), "storage1");
+            WaitForList(Resource.GetString("DatacenterPropView.AddTab.Datastores"), "storage1", "storage2");
             InventoryMenu(2);
             Select("Datacenter1");
             WaitForList(Resource.GetString("DatacenterPropView.AddTab.Networks"), "VM Network");

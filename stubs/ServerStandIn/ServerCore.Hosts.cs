@@ -35,6 +35,7 @@ namespace ServerStandIn
          && Register("vim.ResourcePool.createResourcePool", (c, s, t, a) => HostsArea.CreateResourcePool(c, s, t, Text(a, "name"), HostsArea.Arg(a, "spec")))
          && Register("vim.ResourcePool.updateConfig", (c, s, t, a) => HostsArea.UpdateConfig(c, s, t, Text(a, "name"), HostsArea.Arg(a, "config")))
          && Register("vim.ResourcePool.updateChildResourceConfiguration", (c, s, t, a) => HostsArea.UpdateChildren(c, s, t, HostsArea.Arg(a, "spec")))
+         && Register("vim.ResourcePool.destroy", (c, s, t, a) => HostsArea.DestroyPool(c, s, t))
          && OnLoad(HostsArea.Loaded);
 
       /// <summary>Hosts entering maintenance mode, by moid: the task that waits for their virtual machines to leave.</summary>
@@ -276,6 +277,7 @@ namespace ServerStandIn
                Append(c, compute, "host", host.Ref);
                if (!cluster)
                   Append(c, target, "childEntity", compute.Ref);
+               HostConfigArea.Configure(c, host);
                c.LogEvent(s, "vim.event.HostAddedEvent", host, "Added host " + name + " to " + Name(target));
                Recompute(c, s, compute);
             });
@@ -1001,6 +1003,9 @@ namespace ServerStandIn
                {
                   string prop = children[i].Type == "vim.ResourcePool" ? "config" : "resourceConfig";
                   c.Set(children[i], prop, Merge(children[i].Props.Get(prop) ?? Val.Data("vim.ResourceConfigSpec"), all[i]).With("entity", children[i].Ref));
+                  // A machine's allocation is a part of its configuration as well.
+                  foreach (string kind in prop == "resourceConfig" ? new string[] { "cpuAllocation", "memoryAllocation" } : new string[0])
+                     c.Set(children[i], "config." + kind, children[i].Props.Resolve("resourceConfig." + kind));
                }
             });
             AsTask(c, s, pool, "vim.ResourcePool.updateChildResourceConfiguration", delegate
@@ -1009,6 +1014,44 @@ namespace ServerStandIn
                Usage(c, root, null);
             });
             return null;
+         }
+
+         /// <summary>destroy of a resource pool: its machines and pools go to its parent pool, then it leaves the inventory.</summary>
+         internal static Val DestroyPool(ServerCore c, Session s, MoObject pool)
+         {
+            MoObject parent = c.Find(pool.Props.Get("parent")), root = RootPool(c, pool);
+            if (pool == root)
+               throw new Fault("vmodl.fault.NotSupported");
+            return AsTask(c, s, pool, "vim.ManagedEntity.destroy", delegate
+            {
+               foreach (MoObject vm in Objects(c, pool.Props.Get("vm")))
+                  MoveVm(c, vm, parent);
+               foreach (MoObject child in Objects(c, pool.Props.Get("resourcePool")))
+               {
+                  c.Set(child, "parent", parent.Ref);
+                  Append(c, parent, "resourcePool", child.Ref);
+               }
+               c.LogEvent(s, "vim.event.ResourcePoolDestroyedEvent", pool, "Removed resource pool " + Name(pool));
+               RemoveRef(c, parent, "resourcePool", pool);
+               c.Remove(pool);
+               Usage(c, root, null);
+            });
+         }
+
+         /// <summary>
+         /// Keeps the per-machine load balancing settings of each cluster: one for every machine on
+         /// its hosts (a new one at the cluster's automation level), none for machines that left.
+         /// </summary>
+         internal static void VmSettings(ServerCore c)
+         {
+            foreach (MoObject cluster in new List<MoObject>(c.mById.Values).FindAll(mo => mo.Type == "vim.ClusterComputeResource"))
+            {
+               List<Val> old = Items(cluster.Props.Resolve("configuration.drsVmConfig"));
+               List<Val> settings = Objects(c, cluster.Props.Get("host")).SelectMany(h => Objects(c, h.Props.Get("vm"))).Select(vm =>
+                  old.Find(i => i.Get("key").Moid == vm.Moid) ?? Val.Data("vim.cluster.DrsVmConfigInfo", "key", vm.Ref, "enabled", Val.Bool(true),
+                     "behavior", cluster.Props.Resolve("configuration.drsConfig.defaultVmBehavior"))).ToList();
+               c.Set(cluster, "configuration.drsVmConfig", Val.Arr("vim.cluster.DrsVmConfigInfo[]", settings));
+            }
          }
 
          #endregion

@@ -489,7 +489,8 @@ ENUMS = {'AnchorStyles': 'Top, Left', 'DockStyle': 'None', 'ImeMode': 'NoControl
          'Border3DSide': 'All', 'Orientation': 'Horizontal', 'TabAppearance': 'Normal',
          'TabAlignment': 'Top', 'BorderStyle': 'Fixed3D', 'Border3DStyle': 'Etched'}
 TRUE = {'Enabled', 'Visible', 'WordWrap', 'LabelWrap', 'IntegralHeight', 'ShowShortcut', 'ShowToolTips'}
-INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 13,
+# ItemHeight 16: a list row of 13 is lower than a line of the font drawn here, so its text was not drawn.
+INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 16,
         'MaxDropDownItems': 8, 'Indent': 19, 'MinSize': 25, 'MinExtra': 25, 'MinWidth': 10, 'Max': 4095}
 SIZES_FIXED = {'AutoScaleBaseSize': '5, 13', 'ImageSize': '16, 16', 'ItemSize': '0, 18'}
 

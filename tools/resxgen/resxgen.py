@@ -641,6 +641,37 @@ VALUES.update(per_class('BWzVDiskCapPage', {
     'lblThin.Location': '28, 232', 'lblThin.Size': '380, 16', '$this.Size': '416, 256'}))
 VALUES.update(per_class('DiskCapControl', {'nudex.Location': '0, 0', 'cmb.Location': '86, 0', 'cmb.Size': '60, 21',
     '$this.Size': '150, 24'}))
+# The add-host wizard: the host and its account under their captions, user name before password.
+VALUES.update(per_class('NWzConnectionSettings', {
+    'groupBox1.Location': '8, 8', 'groupBox1.Size': '436, 92', 'mLabelConnectionInstruction.Location': '8, 20',
+    'mLabelConnectionInstruction.Size': '420, 30', 'mLabelHostName.Location': '8, 60', 'mLabelHostName.Size': '110, 16',
+    'mTextHost.Location': '120, 57', 'mTextHost.Size': '220, 20', 'mButtonBrowse.Location': '348, 56',
+    'groupBox2.Location': '8, 108', 'groupBox2.Size': '436, 118', 'mLabelAuthInfo.Location': '8, 20',
+    'mLabelAuthInfo.Size': '420, 30', 'label3.Location': '8, 60', 'label3.Size': '110, 16',
+    'mTextUsername.Location': '120, 57', 'mTextUsername.Size': '220, 20', 'label5.Location': '8, 86',
+    'label5.Size': '110, 16', 'mTextPassword.Location': '120, 83', 'mTextPassword.Size': '220, 20',
+    'mTextUsername.TabIndex': '8', 'mTextPassword.TabIndex': '9', '$this.Size': '452, 236'}))
+VALUES.update(per_class('NWzVirtualMachineAccount', {
+    'mLabelInstructions.Location': '8, 8', 'mLabelInstructions.Size': '420, 30', 'staticRunChoice.Location': '8, 44',
+    'staticRunChoice.Size': '420, 4', 'mButtonHostAccount.Location': '8, 48', 'mButtonHostAccount.Size': '400, 20',
+    'mButtonVMAccount.Location': '8, 72', 'mButtonVMAccount.Size': '140, 20', 'mTextBoxVMUserName.Location': '152, 72',
+    'mLabelPassword.Location': '28, 101', 'mLabelPassword.Size': '120, 16', 'mTextBoxPassword.Location': '152, 98',
+    'mLabelConfirmedPassword.Location': '28, 127', 'mLabelConfirmedPassword.Size': '120, 16',
+    'mTextBoxConfirmedPassword.Location': '152, 124', 'mButtonHostAccount.TabIndex': '2', 'mButtonVMAccount.TabIndex': '3',
+    'mTextBoxVMUserName.TabIndex': '4', 'mTextBoxPassword.TabIndex': '5', 'mTextBoxConfirmedPassword.TabIndex': '6',
+    '$this.Size': '436, 152'}))
+VALUES.update(per_class('NWzDRSClusterResourcePool', {
+    'groupBox1.Location': '8, 8', 'groupBox1.Size': '420, 110', 'staticHelpLabel.Location': '8, 16',
+    'staticHelpLabel.Size': '400, 4', 'mRadioNoNewResourcePool.Location': '8, 24',
+    'mRadioNoNewResourcePool.Size': '400, 20', 'mRadioNewResourcePool.Location': '8, 48',
+    'mRadioNewResourcePool.Size': '400, 20', 'label1.Location': '28, 79', 'label1.Size': '60, 16',
+    'mTextRpName.Location': '92, 76', '$this.Size': '436, 130'}))
+VALUES.update(per_class('NWzHostSummary', {'mLabelDescription.Size': '400, 4', 'mPanelInfo.Location': '8, 16',
+    'mPanelInfo.Size': '400, 220', '$this.Size': '416, 244'}))
+VALUES.update(per_class('NWzSelectFolder', {'lblFolder.Location': '8, 8', 'mFolders.Location': '8, 30',
+    'mFolders.Size': '400, 220', '$this.Size': '416, 260'}))
+VALUES.update(per_class('NWzVirtualMachineLocation', {'mLabelDescription.Size': '400, 4', 'mNavView.Location': '8, 16',
+    'mNavView.Size': '400, 220', '$this.Size': '416, 244'}))
 VALUES.update(per_class('NWzGOSPage', {
     'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
     'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
@@ -677,6 +708,14 @@ TEXTS.update(per_class('NWzTypicalNICPage', {'lblBigHonkinWarning': 'No network 
     'linkAdapter': '', 'labelAdapter1': '', 'labelAdapter2': '', 'labelAdapter3': '', 'grpNormal': '',
     'lblNIC1': 'Adapter 1:', 'lblNIC2': 'Adapter 2:', 'lblNIC3': 'Adapter 3:', 'lblNIC4': 'Adapter 4:',
     'chkConnect1': '', 'chkConnect2': '', 'chkConnect3': '', 'chkConnect4': ''}))
+TEXTS.update(per_class('NWzConnectionSettings', {'groupBox1': 'Connection', 'mLabelHostName': 'Host name:',
+    'groupBox2': 'Authorization', 'label3': 'User name:', 'label5': 'Password:'}))
+TEXTS.update(per_class('NWzVirtualMachineAccount', {'staticRunChoice': '',
+    'mButtonHostAccount': "The host's own account"}))
+TEXTS.update(per_class('NWzDRSClusterResourcePool', {'groupBox1': 'Virtual machines of the host',
+    'mRadioNoNewResourcePool': "Put them in the cluster's root resource pool",
+    'mRadioNewResourcePool': 'Put them in a new resource pool', 'label1': 'Name:'}))
+TEXTS.update(per_class('NWzSelectFolder', {'lblFolder': 'Folder:'}))
 TEXTS.update(per_class('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(per_class('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))

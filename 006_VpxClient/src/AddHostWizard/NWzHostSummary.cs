@@ -127,7 +127,7 @@ namespace VpxClient.AddHostWizard
 
             nameLabel.Text = name;
             nameLabel.Location = new Point(NAME_LABEL_X, mNextControlY);
-            nameLabel.Size = new Size(NAME_LABEL_WIDTH, Font.Height);
+            nameLabel.Size = new Size(NAME_LABEL_WIDTH, nameLabel.PreferredHeight);
             mPanelInfo.Controls.Add(nameLabel);
             descX = DESC_LABEL_X;
          }
@@ -138,10 +138,10 @@ namespace VpxClient.AddHostWizard
          descLabel.AntiAliasedText = false;
          descLabel.Text = desc;
          descLabel.Location = new Point(descX, mNextControlY);
-         descLabel.Size = new Size(DESC_LABEL_WIDTH, Font.Height);
+         descLabel.Size = new Size(DESC_LABEL_WIDTH, descLabel.PreferredHeight);
          mPanelInfo.Controls.Add(descLabel);
 
-         // Both labels are one line of the page font high, so each row advances by Font.Height.
+         // Both labels are one line high (their preferred height), so each row advances by it.
          mNextControlY += descLabel.Height;
       }
 

@@ -566,6 +566,9 @@ DOCKS = {
     ('DatastoreView', 'mDatastoreList'): 'Fill', ('NetworkView', 'm_networksList'): 'Fill',
     ('StatusView', 'm_statusTaskView'): 'Fill', ('StatusView', 'm_alarmTriggerView'): 'Fill',
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
+    # The migration wizard's lists and tree (layout1).
+    ('UserControlDatastores', 'mListViewEx'): 'Fill', ('UserControlDiskLocator', 'mListViewEx'): 'Fill',
+    ('UserControlNavView', 'mNavView'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary'}
@@ -672,6 +675,20 @@ VALUES.update(per_class('NWzSelectFolder', {'lblFolder.Location': '8, 8', 'mFold
     'mFolders.Size': '400, 220', '$this.Size': '416, 260'}))
 VALUES.update(per_class('NWzVirtualMachineLocation', {'mLabelDescription.Size': '400, 4', 'mNavView.Location': '8, 16',
     'mNavView.Size': '400, 220', '$this.Size': '416, 244'}))
+# The migration wizard: the destination tree on top, the compatibility check under it.
+VALUES.update(per_class('MigrationWizardDest', {'mUserControlNavView.Location': '8, 8', 'mUserControlNavView.Size': '400, 200',
+    'mLabelCompatibility.Location': '8, 216', 'mLabelCompatibility.Size': '400, 16',
+    'mUserControlCompatibility.Location': '8, 236', 'mUserControlCompatibility.Size': '400, 100', '$this.Size': '416, 344'}))
+VALUES.update(per_class('MigrationWizardResourcePool', {'mUserControlNavView.Location': '8, 8',
+    'mUserControlNavView.Size': '400, 200', '$this.Size': '416, 344'}))
+VALUES.update(per_class('UserControlNavView', {'$this.Size': '400, 200'}))
+VALUES.update(per_class('MigrationCompatibilityUserControl', {'mPanelIssues.Location': '0, 0',
+    'mPanelIssues.Size': '400, 100', '$this.Size': '400, 100'}))
+VALUES.update(per_class('MigrationWizardSrcVM', {'mNavView.Size': '400, 220', '$this.Size': '416, 236'}))
+VALUES.update(per_class('MigrationWizardDatastorePage', {'mRadioButtonKeep.Location': '8, 8',
+    'mRadioButtonKeep.Size': '400, 20', 'mRadioButtonMove.Location': '8, 30', 'mRadioButtonMove.Size': '400, 20',
+    'mLabelComment.Location': '8, 58', 'mLabelComment.Size': '320, 16', 'mButtonAdvanced.Location': '333, 54',
+    'mPanelHelper.Location': '8, 82', 'mPanelHelper.Size': '400, 200', '$this.Size': '416, 290'}))
 VALUES.update(per_class('NWzGOSPage', {
     'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
     'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
@@ -716,6 +733,9 @@ TEXTS.update(per_class('NWzDRSClusterResourcePool', {'groupBox1': 'Virtual machi
     'mRadioNoNewResourcePool': "Put them in the cluster's root resource pool",
     'mRadioNewResourcePool': 'Put them in a new resource pool', 'label1': 'Name:'}))
 TEXTS.update(per_class('NWzSelectFolder', {'lblFolder': 'Folder:'}))
+TEXTS.update(per_class('MigrationWizardDatastorePage', {'mRadioButtonKeep': 'Keep the files where they are',
+    'mRadioButtonMove': 'Move the files to another datastore', 'mLabelComment': 'Choose the datastore:',
+    'mButtonAdvanced': 'Advanced...'}))
 TEXTS.update(per_class('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(per_class('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))

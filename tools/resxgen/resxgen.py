@@ -689,6 +689,44 @@ VALUES.update(per_class('MigrationWizardDatastorePage', {'mRadioButtonKeep.Locat
     'mRadioButtonKeep.Size': '400, 20', 'mRadioButtonMove.Location': '8, 30', 'mRadioButtonMove.Size': '400, 20',
     'mLabelComment.Location': '8, 58', 'mLabelComment.Size': '320, 16', 'mButtonAdvanced.Location': '333, 54',
     'mPanelHelper.Location': '8, 82', 'mPanelHelper.Size': '400, 200', '$this.Size': '416, 290'}))
+# The schedule page: name, description and frequency on top; the code stacks the frequency panels
+# at the first panel's place and shows one; an interval row reads "Every [n] hours".
+VALUES.update(per_class('WzTaskSchedule', {
+    'staticTaskName.Location': '8, 11', 'staticTaskName.Size': '110, 16', 'mTaskName.Location': '120, 8',
+    'mTaskName.Size': '280, 20', 'staticTaskDescription.Location': '8, 37', 'staticTaskDescription.Size': '110, 16',
+    'mTaskDescription.Location': '120, 34', 'mTaskDescription.Size': '280, 40', 'label13.Location': '8, 85',
+    'label13.Size': '110, 16', 'comboFrequency.Location': '120, 82', 'comboFrequency.Size': '140, 21',
+    'mPanelOnce.Location': '8, 112', 'mPanelOnce.Size': '400, 126', 'mBoxOnce.Location': '0, 0',
+    'mBoxOnce.Size': '400, 122', 'mRadioOnceNow.Location': '8, 20', 'mRadioOnceNow.Size': '380, 20',
+    'mRadioOnceLater.Location': '8, 44', 'mRadioOnceLater.Size': '380, 20', 'label12.Location': '28, 71',
+    'label12.Size': '60, 16', 'mOnceDate.Location': '92, 68', 'mOnceDate.Size': '260, 20', 'label11.Location': '28, 97', 'label11.Size': '60, 16',
+    'mOnceTime.Location': '92, 94', 'mOnceTime.Size': '100, 20',
+    'mPanelStartup.Size': '400, 56', 'mBoxStartup.Location': '0, 0', 'mBoxStartup.Size': '400, 52',
+    'labelDelay.Location': '8, 23', 'labelDelay.Size': '150, 16', 'mStartupDelay.Location': '160, 20',
+    'mStartupDelay.Size': '60, 20', 'mPanelHourly.Size': '400, 112', 'mBoxHourly.Location': '0, 56',
+    'mBoxHourly.Size': '400, 52', 'mHourlyDelay.Location': '8, 20', 'mHourlyDelay.Size': '50, 20',
+    'label1.Location': '64, 23', 'label1.Size': '200, 16', 'mPanelDaily.Size': '400, 112',
+    'mBoxDaily.Location': '0, 56', 'mBoxDaily.Size': '400, 52', 'mDailyTime.Location': '8, 20',
+    'mDailyTime.Size': '100, 20', 'mPanelWeekly.Size': '400, 164', 'groupBox5.Location': '0, 0',
+    'groupBox1.Location': '0, 56', 'groupBox1.Size': '400, 104', 'mWeeklyMonday.Location': '8, 20',
+    'mWeeklyTuesday.Location': '104, 20', 'mWeeklyWednesday.Location': '200, 20', 'mWeeklyThursday.Location': '296, 20',
+    'mWeeklyFriday.Location': '8, 44', 'mWeeklySaturday.Location': '104, 44', 'mWeeklySunday.Location': '200, 44',
+    'mWeeklyTime.Location': '8, 74', 'mWeeklyTime.Size': '100, 20', 'mPanelMonthly.Size': '400, 220',
+    'groupBox7.Location': '0, 0', 'groupBox6.Location': '0, 56', 'groupBox6.Size': '400, 104',
+    'mRadioMonthlyDay.Location': '8, 20', 'mRadioMonthlyDay.Size': '100, 20', 'mMonthlyDay.Location': '112, 20',
+    'mMonthlyDay.Size': '50, 20', 'label8.Location': '168, 23', 'label8.Size': '200, 16',
+    'mRadioMonthlyWeek.Location': '8, 48', 'mRadioMonthlyWeek.Size': '100, 20', 'mMonthlyWeekOffset.Location': '112, 47',
+    'mMonthlyWeekOffset.Size': '100, 21', 'mMonthlyWeekDay.Location': '220, 47', 'mMonthlyWeekDay.Size': '110, 21',
+    'groupBox2.Location': '0, 166', 'groupBox2.Size': '400, 50', 'mMonthlyTime.Location': '8, 20',
+    'mMonthlyTime.Size': '100, 20', '$this.Size': '416, 340'}))
+VALUES.update({('WzTaskSchedule', '%s.%s' % (c, p)): v for i, (box, every, entry, unit) in enumerate((
+    ('groupBox3', 'label3', 'mHourlyInterval', 'label2'), ('groupBox4', 'label4', 'mDailyInterval', 'label5'),
+    ('groupBox5', 'label6', 'mWeeklyInterval', 'label7'), ('groupBox7', 'label9', 'mMonthlyInterval', 'label10')))
+    for c, p, v in ((box, 'Location', '0, 0'), (box, 'Size', '400, 52'), (every, 'Location', '8, 23'),
+                    (every, 'Size', '50, 16'), (entry, 'Location', '60, 20'), (entry, 'Size', '50, 20'),
+                    (unit, 'Location', '116, 23'), (unit, 'Size', '200, 16'))})
+VALUES.update({('WzTaskSchedule', 'mWeekly%sday.Size' % d): '96, 20'
+               for d in ('Mon', 'Tues', 'Wednes', 'Thurs', 'Fri', 'Satur', 'Sun')})
 VALUES.update(per_class('NWzGOSPage', {
     'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
     'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
@@ -736,6 +774,16 @@ TEXTS.update(per_class('NWzSelectFolder', {'lblFolder': 'Folder:'}))
 TEXTS.update(per_class('MigrationWizardDatastorePage', {'mRadioButtonKeep': 'Keep the files where they are',
     'mRadioButtonMove': 'Move the files to another datastore', 'mLabelComment': 'Choose the datastore:',
     'mButtonAdvanced': 'Advanced...'}))
+TEXTS.update(per_class('WzTaskSchedule', {'staticTaskName': 'Task name:', 'staticTaskDescription': 'Description:',
+    'label13': 'Frequency:', 'mBoxOnce': 'Start', 'mRadioOnceNow': 'Now', 'mRadioOnceLater': 'Later, at this date and time:',
+    'label12': 'Date:', 'label11': 'Time:', 'mBoxStartup': 'After the server starts', 'labelDelay': 'Delay in minutes:',
+    'groupBox3': 'Interval', 'label3': 'Every', 'label2': 'hours', 'mBoxHourly': 'Start', 'label1': 'minutes past the hour',
+    'groupBox4': 'Interval', 'label4': 'Every', 'label5': 'days', 'mBoxDaily': 'Start time',
+    'groupBox5': 'Interval', 'label6': 'Every', 'label7': 'weeks', 'groupBox1': 'Days and start time',
+    'groupBox7': 'Interval', 'label9': 'Every', 'label10': 'months', 'groupBox6': 'Day',
+    'mRadioMonthlyDay': 'Day', 'mRadioMonthlyWeek': 'The', 'label8': 'of the month', 'groupBox2': 'Start time'}))
+TEXTS.update(per_class('WzSelectPowerState', {'mBoxDetails': 'Operation', 'mRadioShutdown': 'Shut down the guest',
+    'mRadioPoweron': 'Power on', 'mRadioPoweroff': 'Power off'}))
 TEXTS.update(per_class('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(per_class('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))

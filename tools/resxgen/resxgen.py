@@ -204,7 +204,8 @@ SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (8
          'list': (360, 150), 'picture': (32, 32), 'bar': (200, 23), 'splitter': (3, 3),
          'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
 ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
-        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm', 'colm'}
+        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm',
+        'colm'}
 KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
               'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
               'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
@@ -578,6 +579,21 @@ def per_class(cls, entries):
     return {(cls, k): v for k, v in entries.items()}
 
 
+def places(cls, entries):
+    """VALUES of one class's layout: {control: (x, y) or (x, y, width, height)}, None for a place
+    the code sets; a key naming its property ('$this.Size') takes its value as written."""
+    out = {}
+    for name, v in entries.items():
+        if isinstance(v, str):
+            out[(cls, name)] = v
+            continue
+        if v[0] is not None:
+            out[(cls, name + '.Location')] = '%d, %d' % v[:2]
+        if len(v) > 2:
+            out[(cls, name + '.Size')] = '%d, %d' % v[2:]
+    return out
+
+
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
     ('InventoryView', '$this.Size'): '600, 400', ('InventoryView', 'm_toolbarContainer.Location'): '0, 0',
@@ -605,131 +621,91 @@ VALUES = {
 }
 # Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
 # under the slider and beside the legend rows; the network page is a grid of up to four adapters.
-VALUES.update(per_class('NWzMemoryPage', {
-    'staticMemPage.Location': '8, 8', 'staticMemPage.Size': '400, 16',
-    'staticMemory.Location': '8, 35', 'staticMemory.Size': '60, 16', 'mupdMemory.Location': '72, 32',
-    'staticMB.Location': '158, 35', 'staticMB.Size': '30, 16',
-    'mtrkMemory.Location': '8, 60', 'mtrkMemory.Size': '400, 45',
-    'lblMin.Location': '8, 118', 'lblMin.Size': '80, 16', 'lblMax.Location': '328, 118', 'lblMax.Size': '80, 16',
-    'staticTriangles.Location': '8, 142', 'staticTriangles.Size': '400, 16',
-    'lblGosMin.Location': '28, 164', 'lblGosMinMB.Location': '176, 164',
-    'lblGosRec.Location': '28, 186', 'lblGosRecMB.Location': '176, 186',
-    'lblGosPerf.Location': '28, 208', 'lblGosPerfMB.Location': '176, 208',
-    'lblGosMax.Location': '28, 230', 'lblGosMaxMB.Location': '176, 230',
-    'lblGosMin.Size': '140, 16', 'lblGosRec.Size': '140, 16', 'lblGosPerf.Size': '140, 16', 'lblGosMax.Size': '140, 16',
-    'lblGosMinMB.Size': '100, 16', 'lblGosRecMB.Size': '100, 16', 'lblGosPerfMB.Size': '100, 16',
-    'lblGosMaxMB.Size': '100, 16', '$this.Size': '416, 256'}))
-VALUES.update(per_class('NWzTypicalNICPage', {
-    'grpNormal.Location': '8, 8', 'grpNormal.Size': '544, 184', 'grpWarning.Size': '544, 100',
-    'staticCount.Location': '8, 24', 'staticCount.Size': '126, 16', 'cmbCount.Location': '140, 20',
-    'cmbCount.Size': '60, 21', 'lblNetwork.Location': '72, 54', 'lblNetwork.Size': '184, 16',
-    'lblAdapter.Location': '264, 54', 'lblAdapter.Size': '110, 16',
-    'lblConnect.Location': '384, 54', 'lblConnect.Size': '150, 16',
-    'linkAdapter.Location': '8, 180', 'labelAdapter1.Location': '8, 180', 'labelAdapter2.Location': '8, 180',
-    'labelAdapter3.Location': '8, 180', 'picWarning.Location': '8, 24', 'lblBigHonkinWarning.Location': '48, 30',
-    'linkWarning4.Location': '48, 60', '$this.Size': '560, 200'}))
+VALUES.update(places('NWzMemoryPage', {'staticMemPage': (8, 8, 400, 16), 'staticMemory': (8, 35, 60, 16),
+    'mupdMemory': (72, 32), 'staticMB': (158, 35, 30, 16), 'mtrkMemory': (8, 60, 400, 45),
+    'lblMin': (8, 118, 80, 16), 'lblMax': (328, 118, 80, 16), 'staticTriangles': (8, 142, 400, 16),
+    'lblGosMin': (28, 164, 140, 16), 'lblGosMinMB': (176, 164, 100, 16), 'lblGosRec': (28, 186, 140, 16),
+    'lblGosRecMB': (176, 186, 100, 16), 'lblGosPerf': (28, 208, 140, 16), 'lblGosPerfMB': (176, 208, 100, 16),
+    'lblGosMax': (28, 230, 140, 16), 'lblGosMaxMB': (176, 230, 100, 16), '$this.Size': '416, 256'}))
+VALUES.update(places('NWzTypicalNICPage', {'grpNormal': (8, 8, 544, 184), 'grpWarning': (None, None, 544, 100),
+    'staticCount': (8, 24, 126, 16), 'cmbCount': (140, 20, 60, 21), 'lblNetwork': (72, 54, 184, 16),
+    'lblAdapter': (264, 54, 110, 16), 'lblConnect': (384, 54, 150, 16), 'linkAdapter': (8, 180),
+    'labelAdapter1': (8, 180), 'labelAdapter2': (8, 180), 'labelAdapter3': (8, 180), 'picWarning': (8, 24),
+    'lblBigHonkinWarning': (48, 30), 'linkWarning4': (48, 60), '$this.Size': '560, 200'}))
 VALUES.update({('NWzTypicalNICPage', '%s%d.%s' % (c, i, p)): v for i in range(1, 5) for c, p, v in (
     ('lblNIC', 'Location', '8, %d' % (51 + 26 * i)), ('lblNIC', 'Size', '60, 16'),
     ('cmbNet', 'Location', '72, %d' % (48 + 26 * i)), ('cmbNet', 'Size', '184, 21'),
     ('cmbAdapter', 'Location', '264, %d' % (48 + 26 * i)), ('cmbAdapter', 'Size', '110, 21'),
     ('chkConnect', 'Location', '384, %d' % (48 + 26 * i)), ('chkConnect', 'Size', '20, 20'))})
-VALUES.update(per_class('BWzVDiskCapPage', {
-    'label3.Location': '8, 11', 'label3.Size': '120, 16', 'txtStore.Location': '132, 8', 'btnBrowse.Location': '340, 7',
-    'label4.Location': '8, 37', 'label4.Size': '120, 16', 'txtAvail.Location': '132, 34',
-    'label1.Location': '8, 67', 'label1.Size': '120, 16', 'capControl.Location': '132, 64', 'capControl.Size': '150, 24',
-    'label2.Location': '8, 96', 'label2.Size': '400, 4', 'chkFlat.Location': '8, 104', 'chkFlat.Size': '400, 20',
-    'lblFlat1.Location': '28, 126', 'lblFlat1.Size': '380, 16', 'lblFlat2.Location': '28, 144', 'lblFlat2.Size': '380, 16',
-    'chkChunky.Location': '8, 166', 'chkChunky.Size': '400, 20', 'lblChunky.Location': '28, 188',
-    'lblChunky.Size': '380, 16', 'chkThin.Location': '8, 210', 'chkThin.Size': '400, 20',
-    'lblThin.Location': '28, 232', 'lblThin.Size': '380, 16', '$this.Size': '416, 256'}))
-VALUES.update(per_class('DiskCapControl', {'nudex.Location': '0, 0', 'cmb.Location': '86, 0', 'cmb.Size': '60, 21',
-    '$this.Size': '150, 24'}))
+VALUES.update(places('BWzVDiskCapPage', {'label3': (8, 11, 120, 16), 'txtStore': (132, 8), 'btnBrowse': (340, 7),
+    'label4': (8, 37, 120, 16), 'txtAvail': (132, 34), 'label1': (8, 67, 120, 16), 'capControl': (132, 64, 150, 24),
+    'label2': (8, 96, 400, 4), 'chkFlat': (8, 104, 400, 20), 'lblFlat1': (28, 126, 380, 16),
+    'lblFlat2': (28, 144, 380, 16), 'chkChunky': (8, 166, 400, 20), 'lblChunky': (28, 188, 380, 16),
+    'chkThin': (8, 210, 400, 20), 'lblThin': (28, 232, 380, 16), '$this.Size': '416, 256'}))
+VALUES.update(places('DiskCapControl', {'nudex': (0, 0), 'cmb': (86, 0, 60, 21), '$this.Size': '150, 24'}))
 # The add-host wizard: the host and its account under their captions, user name before password.
-VALUES.update(per_class('NWzConnectionSettings', {
-    'groupBox1.Location': '8, 8', 'groupBox1.Size': '436, 92', 'mLabelConnectionInstruction.Location': '8, 20',
-    'mLabelConnectionInstruction.Size': '420, 30', 'mLabelHostName.Location': '8, 60', 'mLabelHostName.Size': '110, 16',
-    'mTextHost.Location': '120, 57', 'mTextHost.Size': '220, 20', 'mButtonBrowse.Location': '348, 56',
-    'groupBox2.Location': '8, 108', 'groupBox2.Size': '436, 118', 'mLabelAuthInfo.Location': '8, 20',
-    'mLabelAuthInfo.Size': '420, 30', 'label3.Location': '8, 60', 'label3.Size': '110, 16',
-    'mTextUsername.Location': '120, 57', 'mTextUsername.Size': '220, 20', 'label5.Location': '8, 86',
-    'label5.Size': '110, 16', 'mTextPassword.Location': '120, 83', 'mTextPassword.Size': '220, 20',
-    'mTextUsername.TabIndex': '8', 'mTextPassword.TabIndex': '9', '$this.Size': '452, 236'}))
-VALUES.update(per_class('NWzVirtualMachineAccount', {
-    'mLabelInstructions.Location': '8, 8', 'mLabelInstructions.Size': '420, 30', 'staticRunChoice.Location': '8, 44',
-    'staticRunChoice.Size': '420, 4', 'mButtonHostAccount.Location': '8, 48', 'mButtonHostAccount.Size': '400, 20',
-    'mButtonVMAccount.Location': '8, 72', 'mButtonVMAccount.Size': '140, 20', 'mTextBoxVMUserName.Location': '152, 72',
-    'mLabelPassword.Location': '28, 101', 'mLabelPassword.Size': '120, 16', 'mTextBoxPassword.Location': '152, 98',
-    'mLabelConfirmedPassword.Location': '28, 127', 'mLabelConfirmedPassword.Size': '120, 16',
-    'mTextBoxConfirmedPassword.Location': '152, 124', 'mButtonHostAccount.TabIndex': '2', 'mButtonVMAccount.TabIndex': '3',
-    'mTextBoxVMUserName.TabIndex': '4', 'mTextBoxPassword.TabIndex': '5', 'mTextBoxConfirmedPassword.TabIndex': '6',
-    '$this.Size': '436, 152'}))
-VALUES.update(per_class('NWzDRSClusterResourcePool', {
-    'groupBox1.Location': '8, 8', 'groupBox1.Size': '420, 110', 'staticHelpLabel.Location': '8, 16',
-    'staticHelpLabel.Size': '400, 4', 'mRadioNoNewResourcePool.Location': '8, 24',
-    'mRadioNoNewResourcePool.Size': '400, 20', 'mRadioNewResourcePool.Location': '8, 48',
-    'mRadioNewResourcePool.Size': '400, 20', 'label1.Location': '28, 79', 'label1.Size': '60, 16',
-    'mTextRpName.Location': '92, 76', '$this.Size': '436, 130'}))
-VALUES.update(per_class('NWzHostSummary', {'mLabelDescription.Size': '400, 4', 'mPanelInfo.Location': '8, 16',
-    'mPanelInfo.Size': '400, 220', '$this.Size': '416, 244'}))
-VALUES.update(per_class('NWzSelectFolder', {'lblFolder.Location': '8, 8', 'mFolders.Location': '8, 30',
-    'mFolders.Size': '400, 220', '$this.Size': '416, 260'}))
-VALUES.update(per_class('NWzVirtualMachineLocation', {'mLabelDescription.Size': '400, 4', 'mNavView.Location': '8, 16',
-    'mNavView.Size': '400, 220', '$this.Size': '416, 244'}))
+VALUES.update(places('NWzConnectionSettings', {'groupBox1': (8, 8, 436, 92),
+    'mLabelConnectionInstruction': (8, 20, 420, 30), 'mLabelHostName': (8, 60, 110, 16),
+    'mTextHost': (120, 57, 220, 20), 'mButtonBrowse': (348, 56), 'groupBox2': (8, 108, 436, 118),
+    'mLabelAuthInfo': (8, 20, 420, 30), 'label3': (8, 60, 110, 16), 'mTextUsername': (120, 57, 220, 20),
+    'label5': (8, 86, 110, 16), 'mTextPassword': (120, 83, 220, 20), 'mTextUsername.TabIndex': '8',
+    'mTextPassword.TabIndex': '9', '$this.Size': '452, 236'}))
+VALUES.update(places('NWzVirtualMachineAccount', {'mLabelInstructions': (8, 8, 420, 30),
+    'staticRunChoice': (8, 44, 420, 4), 'mButtonHostAccount': (8, 48, 400, 20), 'mButtonVMAccount': (8, 72, 140, 20),
+    'mTextBoxVMUserName': (152, 72), 'mLabelPassword': (28, 101, 120, 16), 'mTextBoxPassword': (152, 98),
+    'mLabelConfirmedPassword': (28, 127, 120, 16), 'mTextBoxConfirmedPassword': (152, 124),
+    'mButtonHostAccount.TabIndex': '2', 'mButtonVMAccount.TabIndex': '3', 'mTextBoxVMUserName.TabIndex': '4',
+    'mTextBoxPassword.TabIndex': '5', 'mTextBoxConfirmedPassword.TabIndex': '6', '$this.Size': '436, 152'}))
+VALUES.update(places('NWzDRSClusterResourcePool', {'groupBox1': (8, 8, 420, 110), 'staticHelpLabel': (8, 16, 400, 4),
+    'mRadioNoNewResourcePool': (8, 24, 400, 20), 'mRadioNewResourcePool': (8, 48, 400, 20),
+    'label1': (28, 79, 60, 16), 'mTextRpName': (92, 76), '$this.Size': '436, 130'}))
+VALUES.update(places('NWzHostSummary', {'mLabelDescription': (None, None, 400, 4), 'mPanelInfo': (8, 16, 400, 220),
+    '$this.Size': '416, 244'}))
+VALUES.update(places('NWzSelectFolder', {'lblFolder': (8, 8), 'mFolders': (8, 30, 400, 220),
+    '$this.Size': '416, 260'}))
+VALUES.update(places('NWzVirtualMachineLocation', {'mLabelDescription': (None, None, 400, 4),
+    'mNavView': (8, 16, 400, 220), '$this.Size': '416, 244'}))
 # The migration wizard: the destination tree on top, the compatibility check under it.
-VALUES.update(per_class('MigrationWizardDest', {'mUserControlNavView.Location': '8, 8', 'mUserControlNavView.Size': '400, 200',
-    'mLabelCompatibility.Location': '8, 216', 'mLabelCompatibility.Size': '400, 16',
-    'mUserControlCompatibility.Location': '8, 236', 'mUserControlCompatibility.Size': '400, 100', '$this.Size': '416, 344'}))
-VALUES.update(per_class('MigrationWizardResourcePool', {'mUserControlNavView.Location': '8, 8',
-    'mUserControlNavView.Size': '400, 200', '$this.Size': '416, 344'}))
-VALUES.update(per_class('UserControlNavView', {'$this.Size': '400, 200'}))
-VALUES.update(per_class('MigrationCompatibilityUserControl', {'mPanelIssues.Location': '0, 0',
-    'mPanelIssues.Size': '400, 100', '$this.Size': '400, 100'}))
-VALUES.update(per_class('MigrationWizardSrcVM', {'mNavView.Size': '400, 220', '$this.Size': '416, 236'}))
-VALUES.update(per_class('MigrationWizardDatastorePage', {'mRadioButtonKeep.Location': '8, 8',
-    'mRadioButtonKeep.Size': '400, 20', 'mRadioButtonMove.Location': '8, 30', 'mRadioButtonMove.Size': '400, 20',
-    'mLabelComment.Location': '8, 58', 'mLabelComment.Size': '320, 16', 'mButtonAdvanced.Location': '333, 54',
-    'mPanelHelper.Location': '8, 82', 'mPanelHelper.Size': '400, 200', '$this.Size': '416, 290'}))
+VALUES.update(places('MigrationWizardDest', {'mUserControlNavView': (8, 8, 400, 200),
+    'mLabelCompatibility': (8, 216, 400, 16), 'mUserControlCompatibility': (8, 236, 400, 100),
+    '$this.Size': '416, 344'}))
+VALUES.update(places('MigrationWizardResourcePool', {'mUserControlNavView': (8, 8, 400, 200),
+    '$this.Size': '416, 344'}))
+VALUES.update(places('UserControlNavView', {'$this.Size': '400, 200'}))
+VALUES.update(places('MigrationCompatibilityUserControl', {'mPanelIssues': (0, 0, 400, 100),
+    '$this.Size': '400, 100'}))
+VALUES.update(places('MigrationWizardSrcVM', {'mNavView': (None, None, 400, 220), '$this.Size': '416, 236'}))
+VALUES.update(places('MigrationWizardDatastorePage', {'mRadioButtonKeep': (8, 8, 400, 20),
+    'mRadioButtonMove': (8, 30, 400, 20), 'mLabelComment': (8, 58, 320, 16), 'mButtonAdvanced': (333, 54),
+    'mPanelHelper': (8, 82, 400, 200), '$this.Size': '416, 290'}))
 # The schedule page: name, description and frequency on top; the code stacks the frequency panels
 # at the first panel's place and shows one; an interval row reads "Every [n] hours".
-VALUES.update(per_class('WzTaskSchedule', {
-    'staticTaskName.Location': '8, 11', 'staticTaskName.Size': '110, 16', 'mTaskName.Location': '120, 8',
-    'mTaskName.Size': '280, 20', 'staticTaskDescription.Location': '8, 37', 'staticTaskDescription.Size': '110, 16',
-    'mTaskDescription.Location': '120, 34', 'mTaskDescription.Size': '280, 40', 'label13.Location': '8, 85',
-    'label13.Size': '110, 16', 'comboFrequency.Location': '120, 82', 'comboFrequency.Size': '140, 21',
-    'mPanelOnce.Location': '8, 112', 'mPanelOnce.Size': '400, 126', 'mBoxOnce.Location': '0, 0',
-    'mBoxOnce.Size': '400, 122', 'mRadioOnceNow.Location': '8, 20', 'mRadioOnceNow.Size': '380, 20',
-    'mRadioOnceLater.Location': '8, 44', 'mRadioOnceLater.Size': '380, 20', 'label12.Location': '28, 71',
-    'label12.Size': '60, 16', 'mOnceDate.Location': '92, 68', 'mOnceDate.Size': '260, 20', 'label11.Location': '28, 97', 'label11.Size': '60, 16',
-    'mOnceTime.Location': '92, 94', 'mOnceTime.Size': '100, 20',
-    'mPanelStartup.Size': '400, 56', 'mBoxStartup.Location': '0, 0', 'mBoxStartup.Size': '400, 52',
-    'labelDelay.Location': '8, 23', 'labelDelay.Size': '150, 16', 'mStartupDelay.Location': '160, 20',
-    'mStartupDelay.Size': '60, 20', 'mPanelHourly.Size': '400, 112', 'mBoxHourly.Location': '0, 56',
-    'mBoxHourly.Size': '400, 52', 'mHourlyDelay.Location': '8, 20', 'mHourlyDelay.Size': '50, 20',
-    'label1.Location': '64, 23', 'label1.Size': '200, 16', 'mPanelDaily.Size': '400, 112',
-    'mBoxDaily.Location': '0, 56', 'mBoxDaily.Size': '400, 52', 'mDailyTime.Location': '8, 20',
-    'mDailyTime.Size': '100, 20', 'mPanelWeekly.Size': '400, 164', 'groupBox5.Location': '0, 0',
-    'groupBox1.Location': '0, 56', 'groupBox1.Size': '400, 104', 'mWeeklyMonday.Location': '8, 20',
-    'mWeeklyTuesday.Location': '104, 20', 'mWeeklyWednesday.Location': '200, 20', 'mWeeklyThursday.Location': '296, 20',
-    'mWeeklyFriday.Location': '8, 44', 'mWeeklySaturday.Location': '104, 44', 'mWeeklySunday.Location': '200, 44',
-    'mWeeklyTime.Location': '8, 74', 'mWeeklyTime.Size': '100, 20', 'mPanelMonthly.Size': '400, 220',
-    'groupBox7.Location': '0, 0', 'groupBox6.Location': '0, 56', 'groupBox6.Size': '400, 104',
-    'mRadioMonthlyDay.Location': '8, 20', 'mRadioMonthlyDay.Size': '100, 20', 'mMonthlyDay.Location': '112, 20',
-    'mMonthlyDay.Size': '50, 20', 'label8.Location': '168, 23', 'label8.Size': '200, 16',
-    'mRadioMonthlyWeek.Location': '8, 48', 'mRadioMonthlyWeek.Size': '100, 20', 'mMonthlyWeekOffset.Location': '112, 47',
-    'mMonthlyWeekOffset.Size': '100, 21', 'mMonthlyWeekDay.Location': '220, 47', 'mMonthlyWeekDay.Size': '110, 21',
-    'groupBox2.Location': '0, 166', 'groupBox2.Size': '400, 50', 'mMonthlyTime.Location': '8, 20',
-    'mMonthlyTime.Size': '100, 20', '$this.Size': '416, 340'}))
+VALUES.update(places('WzTaskSchedule', {'staticTaskName': (8, 11, 110, 16), 'mTaskName': (120, 8, 280, 20),
+    'staticTaskDescription': (8, 37, 110, 16), 'mTaskDescription': (120, 34, 280, 40), 'label13': (8, 85, 110, 16),
+    'comboFrequency': (120, 82, 140, 21), 'mPanelOnce': (8, 112, 400, 126), 'mBoxOnce': (0, 0, 400, 122),
+    'mRadioOnceNow': (8, 20, 380, 20), 'mRadioOnceLater': (8, 44, 380, 20), 'label12': (28, 71, 60, 16),
+    'mOnceDate': (92, 68, 260, 20), 'label11': (28, 97, 60, 16), 'mOnceTime': (92, 94, 100, 20),
+    'mPanelStartup': (None, None, 400, 56), 'mBoxStartup': (0, 0, 400, 52), 'labelDelay': (8, 23, 150, 16),
+    'mStartupDelay': (160, 20, 60, 20), 'mPanelHourly': (None, None, 400, 112), 'mBoxHourly': (0, 56, 400, 52),
+    'mHourlyDelay': (8, 20, 50, 20), 'label1': (64, 23, 200, 16), 'mPanelDaily': (None, None, 400, 112),
+    'mBoxDaily': (0, 56, 400, 52), 'mDailyTime': (8, 20, 100, 20), 'mPanelWeekly': (None, None, 400, 164),
+    'groupBox5': (0, 0), 'groupBox1': (0, 56, 400, 104), 'mWeeklyMonday': (8, 20, 96, 20),
+    'mWeeklyTuesday': (104, 20, 96, 20),
+    'mWeeklyWednesday': (200, 20, 96, 20), 'mWeeklyThursday': (296, 20, 96, 20), 'mWeeklyFriday': (8, 44, 96, 20),
+    'mWeeklySaturday': (104, 44, 96, 20), 'mWeeklySunday': (200, 44, 96, 20), 'mWeeklyTime': (8, 74, 100, 20),
+    'mPanelMonthly': (None, None, 400, 220), 'groupBox7': (0, 0), 'groupBox6': (0, 56, 400, 104),
+    'mRadioMonthlyDay': (8, 20, 100, 20), 'mMonthlyDay': (112, 20, 50, 20), 'label8': (168, 23, 200, 16),
+    'mRadioMonthlyWeek': (8, 48, 100, 20), 'mMonthlyWeekOffset': (112, 47, 100, 21),
+    'mMonthlyWeekDay': (220, 47, 110, 21), 'groupBox2': (0, 166, 400, 50), 'mMonthlyTime': (8, 20, 100, 20),
+    '$this.Size': '416, 340'}))
 VALUES.update({('WzTaskSchedule', '%s.%s' % (c, p)): v for i, (box, every, entry, unit) in enumerate((
     ('groupBox3', 'label3', 'mHourlyInterval', 'label2'), ('groupBox4', 'label4', 'mDailyInterval', 'label5'),
     ('groupBox5', 'label6', 'mWeeklyInterval', 'label7'), ('groupBox7', 'label9', 'mMonthlyInterval', 'label10')))
     for c, p, v in ((box, 'Location', '0, 0'), (box, 'Size', '400, 52'), (every, 'Location', '8, 23'),
                     (every, 'Size', '50, 16'), (entry, 'Location', '60, 20'), (entry, 'Size', '50, 20'),
                     (unit, 'Location', '116, 23'), (unit, 'Size', '200, 16'))})
-VALUES.update({('WzTaskSchedule', 'mWeekly%sday.Size' % d): '96, 20'
-               for d in ('Mon', 'Tues', 'Wednes', 'Thurs', 'Fri', 'Satur', 'Sun')})
-VALUES.update(per_class('NWzGOSPage', {
-    'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
-    'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
+VALUES.update(places('NWzGOSPage', {'radioSolaris': (8, 112), 'radioOther': (8, 138), 'lblVersion': (8, 167),
+    'cmbVersion': (80, 164, 280, 21), '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -775,9 +751,10 @@ TEXTS.update(per_class('MigrationWizardDatastorePage', {'mRadioButtonKeep': 'Kee
     'mRadioButtonMove': 'Move the files to another datastore', 'mLabelComment': 'Choose the datastore:',
     'mButtonAdvanced': 'Advanced...'}))
 TEXTS.update(per_class('WzTaskSchedule', {'staticTaskName': 'Task name:', 'staticTaskDescription': 'Description:',
-    'label13': 'Frequency:', 'mBoxOnce': 'Start', 'mRadioOnceNow': 'Now', 'mRadioOnceLater': 'Later, at this date and time:',
-    'label12': 'Date:', 'label11': 'Time:', 'mBoxStartup': 'After the server starts', 'labelDelay': 'Delay in minutes:',
-    'groupBox3': 'Interval', 'label3': 'Every', 'label2': 'hours', 'mBoxHourly': 'Start', 'label1': 'minutes past the hour',
+    'label13': 'Frequency:', 'mBoxOnce': 'Start', 'mRadioOnceNow': 'Now',
+    'mRadioOnceLater': 'Later, at this date and time:', 'label12': 'Date:', 'label11': 'Time:',
+    'mBoxStartup': 'After the server starts', 'labelDelay': 'Delay in minutes:', 'groupBox3': 'Interval',
+    'label3': 'Every', 'label2': 'hours', 'mBoxHourly': 'Start', 'label1': 'minutes past the hour',
     'groupBox4': 'Interval', 'label4': 'Every', 'label5': 'days', 'mBoxDaily': 'Start time',
     'groupBox5': 'Interval', 'label6': 'Every', 'label7': 'weeks', 'groupBox1': 'Days and start time',
     'groupBox7': 'Interval', 'label9': 'Every', 'label10': 'months', 'groupBox6': 'Day',

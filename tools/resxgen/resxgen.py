@@ -205,7 +205,7 @@ SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (8
          'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
 ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
         'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm',
-        'colm'}
+        'colm', 'but'}
 KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
               'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
               'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
@@ -521,7 +521,8 @@ def value(u, n, prop, cast):
         size = n.size if prop in ('Size', 'ClientSize') else (0, 0)
         return SIZES_FIXED.get(prop, '%d, %d' % size), DR % t
     if t == 'ContentAlignment':
-        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' else
+        # A link drawn centred loses its first letters here ("hange counters"): links stay left.
+        return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' and 'Link' not in (n.typ or '') else
                 'TopLeft' if n.kind == 'label' and prop == 'TextAlign' else 'MiddleLeft'), DR % t
     if t == 'LinkArea':
         return '0, %d' % len(string_value(u, n, 'Text')), WF % t
@@ -805,8 +806,9 @@ def texts(n):
     n.text = caption(n) if n.kind in ('label', 'button', 'check', 'radio', 'group', 'page', 'menu', 'column') else ''
     paired = pairs(n.kids)
     for k in n.kids:                      # an intro, help or info text (intro1): the name doesn't tell it
-        if k.kind == 'label' and k not in paired and \
-                ' '.join(w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()) in FREE_TEXTS:
+        free = [w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()]
+        if k.kind == 'label' and k not in paired and (' '.join(free) in FREE_TEXTS or free[-1:] == ['dropdown'] or
+                                                       len(free) > 1 and free[-1] in ('desc', 'explanation', 'intro')):
             k.text = ''
         k.text, k.room = ('', k.text) if k.filled else (k.text, '')   # a label the code fills stays empty
         k.text = k.text if told(k) is None else told(k)

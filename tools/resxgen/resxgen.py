@@ -595,6 +595,25 @@ def places(cls, entries):
     return out
 
 
+def choice_group(group, choices, aside=(), at=(8, 8), width=400):
+    """places of a group box listing its choices one under another; the labels that explain them
+    (aside) have no text and stand out of the way under the last."""
+    out = {group: at + (width, 28 + 24 * len(choices))}
+    out.update({c: (8, 20 + 24 * i, width - 20, 20) for i, c in enumerate(choices)})
+    out.update({a: (8, 20 + 24 * len(choices), 1, 1) for a in aside})
+    return out
+
+
+def client_or_host(client, note, host, device):
+    """places of a backing group's first rows: the client device with its note, the host's device list."""
+    return {client: (8, 20, 380, 20), note: (28, 42, 360, 16), host: (8, 62, 380, 20), device: (28, 84, 250, 21)}
+
+
+def device_status(group, y):
+    """places of a device page's group with its "Connect at power on" box."""
+    return {group: (8, y, 400, 46), 'mCheckBoxConnectAtPowerOn': (8, 18, 380, 20)}
+
+
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
     ('InventoryView', '$this.Size'): '600, 400', ('InventoryView', 'm_toolbarContainer.Location'): '0, 0',
@@ -705,6 +724,119 @@ VALUES.update({('WzTaskSchedule', '%s.%s' % (c, p)): v for i, (box, every, entry
     for c, p, v in ((box, 'Location', '0, 0'), (box, 'Size', '400, 52'), (every, 'Location', '8, 23'),
                     (every, 'Size', '50, 16'), (entry, 'Location', '60, 20'), (entry, 'Size', '50, 20'),
                     (unit, 'Location', '116, 23'), (unit, 'Size', '200, 16'))})
+# The virtual machine editor: each tab holds its list on the left and the chosen item's page beside
+# it; OK, Cancel and Help at the bottom. Its memory page lines up as the new VM wizard's does.
+VALUES.update(places('ConfigEditor', {'tabs': (8, 8, 744, 420), 'tabHardware': (None, None, 736, 394),
+    'tabOptions': (None, None, 736, 394), 'tabResources': (None, None, 736, 394),
+    'mHardwareListPanel': (8, 8, 300, 378), 'mListViewHardware': (0, 0, 300, 346), 'btnAdd': (0, 352),
+    'btnRemove': (81, 352), 'pnlHardware': (316, 8, 412, 378), 'mListOptions': (8, 8, 300, 378),
+    'mPnlOptions': (316, 8, 412, 378), 'mListRes': (8, 8, 300, 378), 'mPnlRes': (316, 8, 412, 378),
+    'mTextGray': (8, 440, 300, 16), 'btnOK': (516, 436), 'btnCancel': (597, 436), 'mHelpButton': (678, 436),
+    '$this.ClientSize': '760, 468'}))
+VALUES.update(places('HPMemory', {'lblMemInfo1': (8, 8, 396, 16), 'mMemBar': (8, 32, 396, 45),
+    'lblMin': (8, 80, 80, 16), 'lblMax': (324, 80, 80, 16), 'staticMemInfo2': (8, 107, 100, 16),
+    'mMemNum': (110, 104), 'lblMB': (196, 107, 30, 16), 'staticTriangles': (8, 136, 396, 16),
+    'lblGosMin': (28, 158, 140, 16), 'lblGosMinMB': (176, 158, 100, 16), 'lblGosRec': (28, 180, 140, 16),
+    'lblGosRecMB': (176, 180, 100, 16), 'lblGosPerf': (28, 202, 140, 16), 'lblGosPerfMB': (176, 202, 100, 16),
+    'lblGosMax': (28, 224, 140, 16), 'lblGosMaxMB': (176, 224, 100, 16), '$this.Size': '412, 250'}))
+VALUES.update(places('HPVirtualCPU', {'mVirtProcLbl': (None, None, 130, 16), 'mCmbCPUs': (140, 6, 60, 21),
+    'mWarning': (8, 36, 396, 44), '$this.Size': '412, 90'}))
+# The add-hardware wizard (J48): the disk's pages; labels that explain a choice have no text and stand
+# aside, out of the way of the choices.
+VALUES.update(places('HDSelectDiskTypePage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxDisk', ('mRadioButtonNewDisk', 'mRadioButtonExisting', 'mRadioButtonMapped'),
+    ('staticLabelNewDisk', 'statocLabelExistingDisk', 'staticLabelMappedLun')), '$this.Size': '416, 120'}))
+VALUES.update(places('HDDiskCapacityPage', {'staticGroupBoxCapacity': (8, 8, 400, 118),
+    'staticLabelDiskSize': (8, 23, 100, 16), 'mDiskCapControl': (112, 20, 150, 24), 'mCheckBoxFlat': (8, 48, 380, 20),
+    'mCheckBoxSplit': (8, 70, 380, 20), 'mCheckBoxWriteThrough': (8, 92, 380, 20),
+    'staticGroupBoxDataStore': (8, 134, 400, 100), 'mRadioButtonStoreWithVM': (8, 20, 380, 20),
+    'mRadioButtonSpecifyDataStore': (8, 44, 380, 20), 'staticLabelDatastore': (28, 71, 70, 16),
+    'mTextBoxDataStore': (100, 68, 200, 20), 'mButtonBrowseDataStore': (308, 67, 75, 23), '$this.Size': '416, 244'}))
+VALUES.update(places('HDAdvancedOptionsPage', {'mStaticPageTitle': (8, 4, 400, 4),
+    'mGroupBoxVirtualDeviceNode': (8, 8, 400, 50), 'mStaticLabelDeviceNode': (8, 23, 100, 16),
+    'mComboBoxVirtualDeviceNode': (112, 20, 260, 21), 'mDiskModeControl': (8, 66, 400, 124), '$this.Size': '416, 200'}))
+VALUES.update(places('DiskModeControl', {'grpModern': (0, 0, 396, 100), 'chkIndep': (8, 20, 380, 20),
+    'radIndepPers': (28, 44, 360, 20), 'radIndepNonPers': (28, 68, 360, 20), 'lblIndep': (8, 92, 1, 1),
+    'lblIndepPers': (8, 92, 1, 1), 'lblIndepNonPers': (8, 92, 1, 1), **choice_group('grpLegacy', (
+        'radPers', 'radNonPers', 'radUndoable', 'radAppend'), ('lblPers', 'lblNonPers', 'lblUndoable', 'lblAppend'),
+        (0, 0), 396), '$this.Size': '396, 124'}))
+# The media pages: each choice under the group that names it; labels explaining a choice stand aside.
+VALUES.update(places('CdRomConnectionPage', {'staticPageTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxChoice', ('mRadioButtonPhysicalDrive', 'mRadioButtonIsoImage'),
+    ('staticLabelChoiceImage', 'staticLabelChoiceDrive')), '$this.Size': '416, 92'}))
+VALUES.update(places('CdRomDevicePage', {**choice_group('staticGroupBoxDeviceLocation', (
+    'mRadioButtonClient', 'mRadioButtonHost'), ('staticLabelLocation',)), 'staticGroupBoxConnection': (8, 90, 400, 124),
+    'staticLabelDrive': (8, 23, 60, 16), 'mComboBoxDrives': (72, 20, 300, 21),
+    'mRadioButtonAtapiEmulation': (8, 48, 380, 20),
+    'mRadioButtonDirectAccess': (8, 72, 380, 20), 'mCheckBoxExclusiveAccess': (28, 96, 360, 20),
+    **device_status('staticGroupBoxOnPowerOn', 220), '$this.Size': '416, 274'}))
+VALUES.update(places('CdRomIsoImagePage', {'staticLabelPageTitle': (8, 4, 400, 4),
+    'staticGroupBoxIsoImage': (8, 8, 400, 50), 'mTextBoxIsoImage': (8, 18, 300, 20), 'mButtonBrowse': (316, 17, 75, 23),
+    **device_status('staticGroupBoxDeviceStatus', 64), '$this.Size': '416, 118'}))
+VALUES.update(places('FloppyDiskMediaPage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxFloppy', ('mRadioButtonFloppyDrive', 'mRadioButtonFileImage', 'mRadioButtonBlankImage'),
+    ('staticLabelPhysicalFloppy', 'staticLabelFileImage', 'staticLabelBlankImage')), '$this.Size': '416, 116'}))
+VALUES.update(places('FloppyDiskDrivePage', {'staticLabelTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxDeviceLocation', ('mRadioButtonClient', 'mRadioButtonHost'), ('staticLabelLocation',)),
+    'staticGroupBoxDiskDrives': (8, 90, 400, 50), 'mComboBoxDrives': (8, 18, 300, 21),
+    **device_status('staticGroupBoxDeviceStatus', 146), '$this.Size': '416, 200'}))
+VALUES.update(places('FloppyDiskImagePage', {'staticLabelPageTitle': (8, 4, 400, 4),
+    'staticGroupBoxFloppyImage': (8, 8, 400, 50), 'mTextBoxBackingFile': (8, 18, 300, 20),
+    'mButtonBrowse': (316, 17, 75, 23),
+    **device_status('mStaticGroupBoxStatus', 64), '$this.Size': '416, 118'}))
+VALUES.update(places('EthernetConnectionPage', {'staticGroupBoxNetworkConnections': (8, 8, 400, 110),
+    'mRadioButtonNamedNetworks': (8, 20, 380, 20), 'mComboBoxNetworks': (28, 42, 300, 21),
+    'mRadioButtonLegacyNetworks': (8, 68, 380, 20), 'mComboBoxLegacyNetworks': (28, 90, 300, 21),
+    'label1': (8, 114, 1, 1), 'staticGroupBoxAdapterType': (8, 124, 400, 70), 'mRadioButtonVlance': (8, 20, 380, 20),
+    'mRadioButtonVmnet': (8, 44, 380, 20), 'staticGroupBoxDeviceStatus': (8, 200, 400, 46),
+    'mCheckBoxConnectAtPowerOn': (8, 18, 380, 20), 'comboBox1': (8, 250, 1, 1), 'radioButton2': (8, 250, 1, 1),
+    '$this.Size': '416, 254'}))
+# The editor's device pages: under the connection group of their base, the device's own groups.
+VALUES.update(places('HPVirtualDisk', {'grpDiskFile': (8, 4, 396, 44), 'txtDiskFile': (8, 18, 380, 20),
+    'grpCapacity': (8, 52, 396, 40), 'lblDiskSize': (8, 18, 100, 16), 'lblDiskSizeUnits': (112, 18, 60, 16),
+    'grpDeviceNode': (8, 96, 396, 46), 'cmbDeviceNode': (8, 18, 300, 21), 'modeCtl': (8, 146, 396, 124),
+    'grpDiskInfo': (8, 274, 396, 66), 'chkChunky': (8, 18, 380, 20), 'chkFlat': (8, 40, 380, 20),
+    'grpCompatMode': (8, 274, 396, 66), 'radPhysical': (8, 18, 380, 20), 'radVirtual': (8, 40, 380, 20),
+    'grpRDM': (8, 4, 396, 66), 'txtRDM': (8, 18, 380, 20), 'txtLUN': (8, 40, 380, 20), 'btnRDMPaths': (8, 344, 120, 23),
+    '$this.Size': '412, 370'}))
+VALUES.update(places('HPCdrom', {'mGrpMode': (236, 8, 168, 76), 'mRadLegacy': (8, 16, 150, 18),
+    'mRadPassthrough': (8, 34, 150, 18), 'mChkExclusive': (8, 52, 150, 18), 'mGrpBacking': (8, 88, 396, 142),
+    **client_or_host('mRadClient', 'mLblClientText', 'mRadHost', 'mCmbDevice'), 'mRadFile': (8, 112, 150, 20), 'mTxtISO': (160, 111, 150, 20),
+    'mButBrowse': (316, 110, 75, 23), 'mGrpNode': (8, 236, 396, 76), 'mRadSCSI': (8, 20, 60, 20),
+    'mCmbSCSI': (72, 19, 200, 21), 'mRadIDE': (8, 46, 60, 20), 'mCmbIDE': (72, 45, 200, 21),
+    'comboBox2': (8, 316, 1, 1), '$this.Size': '412, 320'}))
+VALUES.update(places('HPFloppy', {'mConnGroup': (8, 88, 396, 208),
+    **client_or_host('radClient', 'mLblClientText', 'radHost', 'cmbDevice'),
+    'radFileExisting': (8, 110, 380, 20), 'txtPathExisting': (28, 132, 280, 20),
+    'btnBrowseExisting': (316, 131, 75, 23), 'radFileNew': (8, 158, 380, 20), 'txtPathNew': (28, 180, 280, 20),
+    'btnBrowseNew': (316, 179, 75, 23), '$this.Size': '412, 300'}))
+VALUES.update(places('HPNic', {'mGrpLegacy': (8, 88, 396, 92), 'staticLegacyWarning': (8, 16, 1, 1),
+    'mRadNamed': (8, 20, 120, 20), 'mCmbNamed': (132, 19, 250, 21), 'mRadLegacy': (8, 48, 120, 20),
+    'mCmbLegacy': (132, 47, 250, 21), 'mGrpModern': (None, None, 396, 50), 'staticLabel': (8, 23, 100, 16),
+    'mCmbModern': (112, 20, 270, 21), 'mGrpAdapter': (None, None, 396, 50), 'staticAdapter': (8, 23, 100, 16),
+    'mLblAdapter': (112, 23, 150, 16), 'mButAdapter': (300, 18, 90, 23), 'mGrpUpgrade': (None, None, 396, 50),
+    'mBtnUpgrade': (8, 18, 90, 23), 'staticUpgrade2': (8, 44, 1, 1), 'staticUpgrade3': (8, 44, 1, 1),
+    'staticUpgrade4': (8, 44, 1, 1), 'staticUpgrade5': (8, 44, 1, 1), '$this.Size': '412, 250'}))
+VALUES.update(places('OPGeneral', {'staticVMName': (8, 8, 396, 48), 'mTxtVmName': (8, 18, 380, 20),
+    'staticConfigFile': (8, 62, 396, 48), 'mTxtConfigFile': (8, 18, 380, 20), 'mGrpWorkingLocation': (8, 116, 396, 50),
+    'mTxtWorkingPath': (8, 20, 290, 20), 'mButBrowse': (304, 19, 75, 23), 'mGrpGuestOs': (8, 172, 396, 162),
+    'mRadWindows': (8, 20, 180, 20), 'mRadLinux': (8, 42, 180, 20), 'mRadNetware': (8, 64, 180, 20),
+    'mRadSolaris': (8, 86, 180, 20), 'mRadOther': (8, 108, 180, 20), 'staticGosVersion': (8, 135, 80, 16),
+    'mCmbGosVersion': (92, 132, 280, 21), '$this.Size': '412, 340'}))
+VALUES.update(places('OPPower', {'grpPower': (8, 8, 396, 124), 'label2': (8, 20, 380, 16),
+    'cmbShutdown': (8, 42, 380, 21), 'cmbSuspend': (8, 68, 380, 21), 'cmbRestart': (8, 94, 380, 21),
+    'staticStop': (8, 118, 1, 1), 'pictureBox1': (8, 118, 1, 1), 'pictureBox2': (8, 118, 1, 1),
+    'pictureBox3': (8, 118, 1, 1), **choice_group('grpScripts', ('chkScriptPoweron', 'chkScriptResume', 'chkScriptSuspend',
+        'chkScriptPowerOff'), (), (8, 138), 396), '$this.Size': '412, 270'}))
+VALUES.update(places('OPPowerManagement', {'grpFull': (8, 8, 396, 164), 'radFullSuspend': (8, 20, 380, 20),
+    'radFullContinue': (8, 44, 380, 20), 'chkWake1': (28, 70, 360, 20), 'chkWake2': (28, 92, 360, 20),
+    'chkWake3': (28, 114, 360, 20), 'chkWake4': (28, 136, 360, 20), 'static1': (8, 158, 1, 1),
+    'static2': (8, 158, 1, 1), 'grpNoWake': (None, None, 396, 74), 'radNoWakeSuspend': (8, 20, 380, 20),
+    'radNoWakeContinue': (8, 44, 380, 20), 'static3': (8, 68, 1, 1), '$this.Size': '412, 180'}))
+VALUES.update(places('HPSCSICntrl', {'mGrpType': (8, 8, 396, 50), 'staticType': (8, 23, 100, 16),
+    'mLblType': (112, 23, 150, 16), 'mBtnType': (300, 18, 90, 23), **choice_group('mGrpSharing', (
+        'mRadNone', 'mRadVirtual', 'mRadPhysical'), ('staticSharing', 'staticNone', 'staticVirtual', 'staticPhysical'),
+        (8, 64), 396), '$this.Size': '412, 172'}))
 VALUES.update(places('NWzGOSPage', {'radioSolaris': (8, 112), 'radioOther': (8, 138), 'lblVersion': (8, 167),
     'cmbVersion': (80, 164, 280, 21), '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
@@ -760,8 +892,76 @@ TEXTS.update(per_class('WzTaskSchedule', {'staticTaskName': 'Task name:', 'stati
     'groupBox5': 'Interval', 'label6': 'Every', 'label7': 'weeks', 'groupBox1': 'Days and start time',
     'groupBox7': 'Interval', 'label9': 'Every', 'label10': 'months', 'groupBox6': 'Day',
     'mRadioMonthlyDay': 'Day', 'mRadioMonthlyWeek': 'The', 'label8': 'of the month', 'groupBox2': 'Start time'}))
+TEXTS.update(per_class('HPMemory', {'lblMemInfo1': 'Move the slider or type the memory size.',
+    'staticMemInfo2': 'Memory size:', 'staticTriangles': 'The marks under the slider show:',
+    'lblGosMin': 'Guest minimum', 'lblGosRec': 'Recommended', 'lblGosPerf': 'Best performance',
+    'lblGosMax': 'Guest maximum'}))
+TEXTS.update(per_class('HPVirtualCPU', {'mVirtProcLbl': 'Virtual processors:'}))
 TEXTS.update(per_class('WzSelectPowerState', {'mBoxDetails': 'Operation', 'mRadioShutdown': 'Shut down the guest',
     'mRadioPoweron': 'Power on', 'mRadioPoweroff': 'Power off'}))
+TEXTS.update(per_class('HWzTypePage', {'staticPickDeviceType': 'Device type:', 'staticGrpInfo': 'Information'}))
+TEXTS.update(per_class('HDSelectDiskTypePage', {'mRadioButtonNewDisk': 'Create a new virtual disk',
+    'mRadioButtonExisting': 'Use an existing virtual disk', 'mRadioButtonMapped': 'Map a LUN of the storage network',
+    'staticLabelNewDisk': '', 'statocLabelExistingDisk': '', 'staticLabelMappedLun': ''}))
+TEXTS.update(per_class('HDDiskCapacityPage', {'staticLabelDiskSize': 'Disk size:',
+    'mCheckBoxFlat': 'Allocate all the disk space now', 'mCheckBoxSplit': 'Split the disk into files of 2 GB',
+    'mCheckBoxWriteThrough': 'Write through to the disk', 'staticGroupBoxDataStore': 'Location',
+    'mRadioButtonStoreWithVM': 'Store with the virtual machine',
+    'mRadioButtonSpecifyDataStore': 'Store on this datastore:', 'mButtonBrowseDataStore': 'Browse...'}))
+TEXTS.update(per_class('DiskModeControl', {'grpModern': 'Mode', 'chkIndep': 'Independent (not in snapshots)',
+    'radIndepPers': 'Persistent: changes are kept',
+    'radIndepNonPers': 'Nonpersistent: changes are dropped at power off', 'lblIndep': '', 'lblIndepPers': '',
+    'lblIndepNonPers': '', 'grpLegacy': 'Mode', 'radPers': 'Persistent', 'radNonPers': 'Nonpersistent',
+    'radUndoable': 'Undoable', 'radAppend': 'Append', 'lblPers': '', 'lblNonPers': '', 'lblUndoable': '',
+    'lblAppend': ''}))
+TEXTS.update(per_class('CdRomConnectionPage', {'staticGroupBoxChoice': 'Connect to',
+    'mRadioButtonPhysicalDrive': 'A physical drive', 'mRadioButtonIsoImage': 'An ISO image file',
+    'staticLabelChoiceImage': '', 'staticLabelChoiceDrive': ''}))
+TEXTS.update(per_class('CdRomDevicePage', {'mRadioButtonClient': 'A drive of this computer (client device)',
+    'mRadioButtonHost': 'A drive of the host', 'staticLabelLocation': '',
+    'mRadioButtonAtapiEmulation': 'Emulate an IDE drive',
+    'mRadioButtonDirectAccess': 'Pass commands straight to the drive', 'staticGroupBoxOnPowerOn': 'Device status'}))
+TEXTS.update(per_class('CdRomIsoImagePage', {'staticGroupBoxIsoImage': 'ISO image file'}))
+TEXTS.update(per_class('FloppyDiskMediaPage', {'staticGroupBoxFloppy': 'Connect to',
+    'mRadioButtonFloppyDrive': 'A physical floppy drive', 'mRadioButtonFileImage': 'An existing floppy image file',
+    'mRadioButtonBlankImage': 'A new blank floppy image', 'staticLabelPhysicalFloppy': '', 'staticLabelFileImage': '',
+    'staticLabelBlankImage': ''}))
+TEXTS.update(per_class('FloppyDiskDrivePage', {'mRadioButtonClient': 'A drive of this computer (client device)',
+    'mRadioButtonHost': 'A drive of the host', 'staticLabelLocation': '', 'staticGroupBoxDiskDrives': 'Drive'}))
+TEXTS.update(per_class('FloppyDiskImagePage', {'staticGroupBoxFloppyImage': 'Floppy image file',
+    'mStaticGroupBoxStatus': 'Device status'}))
+TEXTS.update(per_class('EthernetConnectionPage', {'staticGroupBoxNetworkConnections': 'Network connection',
+    'mRadioButtonNamedNetworks': 'Network:', 'mRadioButtonLegacyNetworks': 'Legacy network:', 'label1': ''}))
+TEXTS.update(per_class('HPVirtualDisk', {'grpDiskInfo': 'Disk', 'chkChunky': 'Split into files of 2 GB',
+    'chkFlat': 'All its space allocated', 'grpCompatMode': 'Compatibility mode', 'grpRDM': 'Mapped LUN',
+    'btnRDMPaths': 'Manage paths...'}))
+TEXTS.update(per_class('HPCdrom', {'mRadLegacy': 'Emulate IDE', 'mRadPassthrough': 'Pass through',
+    'mChkExclusive': 'Exclusive', 'mGrpBacking': 'Device type', 'mRadClient': 'Client device',
+    'mRadHost': 'Host device', 'mRadFile': 'ISO image file:', 'mGrpNode': 'Virtual device node'}))
+TEXTS.update(per_class('HPFloppy', {'mConnGroup': 'Device type', 'radClient': 'Client device', 'radHost': 'Host device',
+    'radFileExisting': 'Use an existing floppy image:', 'btnBrowseExisting': 'Browse...',
+    'radFileNew': 'Create a new floppy image:', 'btnBrowseNew': 'Browse...'}))
+TEXTS.update(per_class('HPNic', {'mGrpLegacy': 'Network connection', 'staticLegacyWarning': '', 'mRadNamed': 'Network:',
+    'mRadLegacy': 'Legacy network:', 'mGrpModern': 'Network connection', 'staticLabel': 'Network label:',
+    'mGrpAdapter': 'Adapter type', 'staticAdapter': 'Current type:', 'mButAdapter': 'Change...', 'staticUpgrade2': '',
+    'staticUpgrade3': '', 'staticUpgrade4': '', 'staticUpgrade5': ''}))
+TEXTS.update(per_class('HPSCSICntrl', {'mGrpType': 'Type', 'staticType': 'Current type:', 'mBtnType': 'Change...',
+    'mGrpSharing': 'SCSI bus sharing', 'mRadNone': 'None', 'mRadVirtual': 'Virtual: with machines on the same host',
+    'mRadPhysical': 'Physical: with machines on any host', 'staticSharing': '', 'staticNone': '', 'staticVirtual': '',
+    'staticPhysical': ''}))
+TEXTS.update(per_class('OPGeneral', {'staticVMName': 'Virtual machine name', 'staticConfigFile': 'Configuration file',
+    'staticGosVersion': 'Version:'}))
+TEXTS.update(per_class('OPPower', {'grpPower': 'Power buttons',
+    'label2': 'What the power off, suspend and reset buttons do:', 'staticStop': '',
+    'grpScripts': 'Run guest scripts', 'chkScriptPoweron': 'After powering on', 'chkScriptResume': 'After resuming',
+    'chkScriptSuspend': 'Before suspending', 'chkScriptPowerOff': 'Before powering off'}))
+TEXTS.update(per_class('OPPowerManagement', {'grpFull': 'When the guest goes to standby',
+    'radFullSuspend': 'Suspend the virtual machine',
+    'radFullContinue': 'Keep it running; wake it on network use through:', 'static1': '', 'static2': '',
+    'grpNoWake': 'When the guest goes to standby', 'radNoWakeSuspend': 'Suspend the virtual machine',
+    'radNoWakeContinue': 'Keep it running', 'static3': ''}))
+TEXTS.update({(c, k): t for c in ('ResAlloc', 'ResourceAlloc') for k, t in (('mChkBxUnlimitedMax', 'Unlimited'),
+                                                                          ('mChkBxAllowGrow', 'Expandable'))})
 TEXTS.update(per_class('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(per_class('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))

@@ -741,6 +741,35 @@ VALUES.update(places('HPMemory', {'lblMemInfo1': (8, 8, 396, 16), 'mMemBar': (8,
     'lblGosMax': (28, 224, 140, 16), 'lblGosMaxMB': (176, 224, 100, 16), '$this.Size': '412, 250'}))
 VALUES.update(places('HPVirtualCPU', {'mVirtProcLbl': (None, None, 130, 16), 'mCmbCPUs': (140, 6, 60, 21),
     'mWarning': (8, 36, 396, 44), '$this.Size': '412, 90'}))
+# Deploying and customizing (J60): the customization choice above the list of specifications, and
+# the customization wizard's pages with a caption beside each input.
+VALUES.update(places('NWzCustomizePage', {'mNoCustBtn': (8, 8, 400, 20), 'mUseSpecBtn': (8, 32, 400, 20),
+    'mSpecList': (28, 56, 380, 140), 'mEditSpec': (28, 200, 380, 20), 'mNewSpecBtn': (8, 226, 400, 20),
+    'label1': (8, 252, 400, 4), 'mLabelError': (28, 56, 380, 34), '$this.Size': '416, 260'}))
+VALUES.update(places('WzCustomizeCpuName', {'label1': (8, 4, 400, 4), 'groupBox1': (8, 8, 400, 166),
+    'mEnterName': (8, 20, 140, 20), 'mTxtName': (152, 20, 200, 20), 'mSuffixName': (28, 44, 360, 20),
+    'mUseVmName': (8, 68, 380, 20), 'mPromptUser': (8, 92, 380, 20), 'mUseCustomGenerator': (8, 116, 380, 20),
+    'mCustomArg': (28, 140, 300, 20), 'mLabelDomain': (8, 182, 400, 50), 'mTxtDomain': (8, 20, 260, 20),
+    '$this.Size': '416, 240'}))
+VALUES.update(places('WzCustomizeSaveSpec', {'mSaveSpec': (8, 8, 400, 20), 'mLabel1': (28, 37, 90, 16),
+    'mName': (120, 34, 280, 20), 'mLabel2': (28, 63, 90, 16), 'mDescription': (120, 60, 280, 40),
+    '$this.Size': '416, 110'}))
+VALUES.update(places('WzCustomizeAdminPassword', {'headerlabel': (8, 8, 400, 4), 'label1': (8, 19, 120, 16),
+    'mTxtPassword': (132, 16, 200, 20), 'label2': (8, 45, 120, 16), 'mTxtConfirmPassword': (132, 42, 200, 20),
+    'mAutoLogon': (8, 76, 400, 20), 'mLogonCount': (28, 102, 60, 20), 'mTimesLabel': (94, 105, 200, 16),
+    '$this.Size': '416, 130'}))
+VALUES.update(places('WzCustomizeDomain', {'headerlabel': (8, 8, 400, 4), 'mRadioWorkgroup': (8, 16, 120, 20),
+    'mTxtWorkgroup': (132, 16, 200, 20), 'mRadioDomain': (8, 44, 120, 20), 'mTxtDomain': (132, 44, 200, 20),
+    'label3': (28, 72, 380, 16), 'label1': (28, 95, 100, 16), 'mTxtUsername': (132, 92, 200, 20),
+    'label2': (28, 121, 100, 16), 'mTxtPassword': (132, 118, 200, 20), 'label4': (28, 147, 100, 16),
+    'mTxtConfirmPassword': (132, 144, 200, 20), '$this.Size': '416, 176'}))
+VALUES.update(places('WzCustomizeProductLicense', {'headerlabel': (8, 8, 400, 4), 'label1': (8, 19, 120, 16),
+    'mTxtProductId': (132, 16, 260, 20), 'mIncludeServerLicense': (8, 48, 400, 20),
+    'mLabelServerLicenseMode': (28, 74, 380, 16), 'mRadioPerSeat': (28, 94, 200, 20),
+    'mRadioPerServer': (28, 118, 200, 20), 'mLabelMaxConnections': (48, 147, 140, 16),
+    'mTxtMaxConnections': (192, 144, 80, 20), '$this.Size': '416, 176'}))
+VALUES.update(places('WzCustomizeTimezone', {'label1': (8, 11, 100, 16), 'mComboTimeZone': (112, 8, 290, 21),
+    '$this.Size': '416, 40'}))
 # The add-hardware wizard (J48): the disk's pages; labels that explain a choice have no text and stand
 # aside, out of the way of the choices.
 VALUES.update(places('HDSelectDiskTypePage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
@@ -801,7 +830,8 @@ VALUES.update(places('HPVirtualDisk', {'grpDiskFile': (8, 4, 396, 44), 'txtDiskF
     '$this.Size': '412, 370'}))
 VALUES.update(places('HPCdrom', {'mGrpMode': (236, 8, 168, 76), 'mRadLegacy': (8, 16, 150, 18),
     'mRadPassthrough': (8, 34, 150, 18), 'mChkExclusive': (8, 52, 150, 18), 'mGrpBacking': (8, 88, 396, 142),
-    **client_or_host('mRadClient', 'mLblClientText', 'mRadHost', 'mCmbDevice'), 'mRadFile': (8, 112, 150, 20), 'mTxtISO': (160, 111, 150, 20),
+    **client_or_host('mRadClient', 'mLblClientText', 'mRadHost', 'mCmbDevice'), 'mRadFile': (8, 112, 150, 20),
+    'mTxtISO': (160, 111, 150, 20),
     'mButBrowse': (316, 110, 75, 23), 'mGrpNode': (8, 236, 396, 76), 'mRadSCSI': (8, 20, 60, 20),
     'mCmbSCSI': (72, 19, 200, 21), 'mRadIDE': (8, 46, 60, 20), 'mCmbIDE': (72, 45, 200, 21),
     'comboBox2': (8, 316, 1, 1), '$this.Size': '412, 320'}))
@@ -826,8 +856,9 @@ VALUES.update(places('OPGeneral', {'staticVMName': (8, 8, 396, 48), 'mTxtVmName'
 VALUES.update(places('OPPower', {'grpPower': (8, 8, 396, 124), 'label2': (8, 20, 380, 16),
     'cmbShutdown': (8, 42, 380, 21), 'cmbSuspend': (8, 68, 380, 21), 'cmbRestart': (8, 94, 380, 21),
     'staticStop': (8, 118, 1, 1), 'pictureBox1': (8, 118, 1, 1), 'pictureBox2': (8, 118, 1, 1),
-    'pictureBox3': (8, 118, 1, 1), **choice_group('grpScripts', ('chkScriptPoweron', 'chkScriptResume', 'chkScriptSuspend',
-        'chkScriptPowerOff'), (), (8, 138), 396), '$this.Size': '412, 270'}))
+    'pictureBox3': (8, 118, 1, 1), **choice_group('grpScripts', (
+        'chkScriptPoweron', 'chkScriptResume', 'chkScriptSuspend', 'chkScriptPowerOff'), (), (8, 138), 396),
+    '$this.Size': '412, 270'}))
 VALUES.update(places('OPPowerManagement', {'grpFull': (8, 8, 396, 164), 'radFullSuspend': (8, 20, 380, 20),
     'radFullContinue': (8, 44, 380, 20), 'chkWake1': (28, 70, 360, 20), 'chkWake2': (28, 92, 360, 20),
     'chkWake3': (28, 114, 360, 20), 'chkWake4': (28, 136, 360, 20), 'static1': (8, 158, 1, 1),
@@ -899,6 +930,30 @@ TEXTS.update(per_class('HPMemory', {'lblMemInfo1': 'Move the slider or type the 
 TEXTS.update(per_class('HPVirtualCPU', {'mVirtProcLbl': 'Virtual processors:'}))
 TEXTS.update(per_class('WzSelectPowerState', {'mBoxDetails': 'Operation', 'mRadioShutdown': 'Shut down the guest',
     'mRadioPoweron': 'Power on', 'mRadioPoweroff': 'Power off'}))
+TEXTS.update(per_class('NWzCustomizePage', {'mNoCustBtn': 'Do not customize',
+    'mUseSpecBtn': 'Customize with an existing specification:', 'mEditSpec': 'Edit the specification before it is used',
+    'mNewSpecBtn': 'Customize now with the customization wizard'}))
+TEXTS.update(per_class('WzCustomizeCpuName', {'groupBox1': 'Computer name', 'mEnterName': 'Use this name:',
+    'mSuffixName': 'Append a number to make the name unique', 'mUseVmName': "Use the virtual machine's name",
+    'mPromptUser': 'Ask for a name when the virtual machine is deployed',
+    'mUseCustomGenerator': 'Use a program of the server, with this argument:', 'mLabelDomain': 'Domain name'}))
+TEXTS.update(per_class('WzCustomizeSaveSpec', {'mSaveSpec': 'Save this specification for later use', 'mLabel1': 'Name:',
+    'mLabel2': 'Description:'}))
+TEXTS.update(per_class('WzCustomizeAdminPassword', {'headerlabel': '', 'label1': 'Password:',
+    'label2': 'Confirm password:', 'mAutoLogon': 'Log on automatically as the administrator', 'mTimesLabel': 'times'}))
+TEXTS.update(per_class('WzCustomizeDomain', {'headerlabel': '', 'mRadioWorkgroup': 'Workgroup:',
+    'mRadioDomain': 'Domain:', 'label3': 'An account that may add the computer to the domain:',
+    'label1': 'User name:', 'label2': 'Password:', 'label4': 'Confirm password:'}))
+TEXTS.update(per_class('WzCustomizeProductLicense', {'headerlabel': '', 'label1': 'Product key:',
+    'mIncludeServerLicense': 'Include the server license information',
+    'mLabelServerLicenseMode': 'Server license mode:', 'mLabelMaxConnections': 'Maximum connections:'}))
+TEXTS.update(per_class('WzCustomizeTimezone', {'label1': 'Time zone:'}))
+TEXTS.update(per_class('WzCustomizeOptions', {'mCheckNewSID': 'Generate a new security ID',
+    'mCheckDeleteUsers': 'Delete all user accounts', 'labelSID': '', 'labelDelete': ''}))
+TEXTS.update(per_class('WzCustomizeCustomSysprep', {'mEnterText': 'Enter the answer file here:',
+    'mImportFile': 'Import an answer file:', 'mLocateFileBtn': 'Browse...'}))
+TEXTS.update(per_class('WzCustomizeNetworkCustom', {'columnHeaderEx1': 'Adapter', 'columnHeaderEx2': 'Settings',
+    'mButtonCustomize': 'Customize...'}))
 TEXTS.update(per_class('HWzTypePage', {'staticPickDeviceType': 'Device type:', 'staticGrpInfo': 'Information'}))
 TEXTS.update(per_class('HDSelectDiskTypePage', {'mRadioButtonNewDisk': 'Create a new virtual disk',
     'mRadioButtonExisting': 'Use an existing virtual disk', 'mRadioButtonMapped': 'Map a LUN of the storage network',

@@ -524,7 +524,9 @@ namespace VpxClient.TocWizard
             return;
          }
 
-         if (mPages.CurrentlyBefore(target))
+         // CurrentlyBefore tells whether the current page comes before the target: if not, the
+         // target is an earlier page.
+         if (!mPages.CurrentlyBefore(target))
          {
             current.OnBack();
             DoOldPage(MoveType.Jump);

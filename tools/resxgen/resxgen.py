@@ -868,6 +868,16 @@ VALUES.update(places('HPSCSICntrl', {'mGrpType': (8, 8, 396, 50), 'staticType': 
     'mLblType': (112, 23, 150, 16), 'mBtnType': (300, 18, 90, 23), **choice_group('mGrpSharing', (
         'mRadNone', 'mRadVirtual', 'mRadPhysical'), ('staticSharing', 'staticNone', 'staticVirtual', 'staticPhysical'),
         (8, 64), 396), '$this.Size': '412, 172'}))
+# The new VM wizard's choosing pages: its trees and lists large enough to choose from; the datastore
+# page shows one of its two lists at a time, with the button that swaps them under it.
+VALUES.update(places('NWzHostClusterPage', {'navHosts': (8, 8, 400, 220), '$this.Size': '416, 236'}))
+VALUES.update(places('NWzResGrpPage', {'label1': (8, 4, 1, 1), 'label2': (8, 4, 1, 1), 'navGroups': (8, 8, 400, 220),
+    '$this.Size': '416, 236'}))
+VALUES.update(places('NWzDatastorePage', {'mHelpText': (8, 8, 400, 30), 'label2': (8, 40, 1, 1),
+    'mUserControlDatastores': (8, 44, 400, 200), 'mUserControlDiskLocator': (8, 44, 400, 200),
+    'mAdvancedBtn': (8, 250, 90, 23), '$this.Size': '416, 280'}))
+VALUES.update(places('NWzSCSICtlr', {**choice_group('grpAdapters', ('radLsilogic', 'radBuslogic'),
+    ('staticATAPI', 'staticSCSI', 'staticIDE')), '$this.Size': '416, 92'}))
 VALUES.update(places('NWzGOSPage', {'radioSolaris': (8, 112), 'radioOther': (8, 138), 'lblVersion': (8, 167),
     'cmbVersion': (80, 164, 280, 21), '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
@@ -893,7 +903,8 @@ TEXTS.update(per_class('NWzGOSPage', {'radioWindows': 'Windows', 'radioLinux': '
     'radioSolaris': 'Solaris', 'lblGOSFamily': 'Guest operating system:'}))
 TEXTS.update(per_class('OPGeneral', {'mRadWindows': 'Windows', 'mRadLinux': 'Linux', 'mRadNetware': 'NetWare',
     'mRadSolaris': 'Solaris'}))
-TEXTS.update(per_class('NWzSCSICtlr', {'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(per_class('NWzSCSICtlr', {'grpAdapters': 'SCSI adapter', 'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic',
+    'staticATAPI': '', 'staticSCSI': '', 'staticIDE': ''}))
 TEXTS.update(per_class('HPSCSICntrlConfirmChange', {'radLsiLogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
 TEXTS.update(per_class('HPNicConfirmChange', {'mRadVlance': 'Flexible', 'mRadVmxnet': 'Paravirtual'}))
 TEXTS.update(per_class('EthernetConnectionPage', {'mRadioButtonVlance': 'Flexible',

@@ -217,6 +217,8 @@ ACRONYMS = {w.lower(): w for w in 'VM VMs CPU IP DNS SCSI iSCSI DRS HA NIC NICs 
             'MB GB KB OS URL SSL OK CD DVD IDE USB MAC CHAP NFS SNMP SMTP DHCP HBA VLANs'.split()}
 FREE_TEXTS = {'intro', 'desc', 'description', 'explanation', 'info', 'instructions', 'help', 'title', 'page title',
               'summary', 'header', 'text', 'message', 'warning'}
+MENU_OWNERS = [('resource', 'group'), ('res', 'grp'), ('scheduled', 'task'), ('vm',), ('host',), ('datacenter',),
+               ('cluster',), ('folder',), ('template',), ('datastore',), ('alarm',), ('role',)]
 BUTTONS = {'ok': 'OK', 'browse': 'Browse...', 'add': 'Add...', 'edit': 'Edit...', 'properties': 'Properties...'}
 
 
@@ -273,6 +275,8 @@ def caption(n):
         return ''
     if n.kind == 'button' and len(ws) == 1 and ws[0].lower() in BUTTONS:
         return BUTTONS[ws[0].lower()]
+    owner = next((o for o in MENU_OWNERS if n.kind == 'menu' and [w.lower() for w in ws[:len(o)]] == list(o)), ())
+    ws = ws[len(owner):] if len(ws) > len(owner) else ws      # miHostNewVM on a host's menu: New VM
     if [w for w in ws if not w.isdigit()][-1].lower() in ('separator', 'seperator', 'sep', 'divider', 'line'):
         if n.kind in ('menu', 'label'):       # a menu's separator; a label drawn as a line has no text
             return '-' if n.kind == 'menu' else ''
@@ -1028,6 +1032,11 @@ TEXTS.update(per_class('OPPowerManagement', {'grpFull': 'When the guest goes to 
     'radNoWakeContinue': 'Keep it running', 'static3': ''}))
 TEXTS.update({(c, k): t for c in ('ResAlloc', 'ResourceAlloc') for k, t in (('mChkBxUnlimitedMax', 'Unlimited'),
                                                                           ('mChkBxAllowGrow', 'Expandable'))})
+TEXTS.update(per_class('InventoryContextMenus', {'miVmTemplatize': 'Convert to template',
+    'miTemplateConvert': 'Convert to virtual machine', 'miTemplateDeploy': 'Deploy virtual machine',
+    'miTemplateClone': 'Clone to template', 'miVmAltCtrlDel': 'Send Ctrl+Alt+Del', 'miVmConsole': 'Open console',
+    'miVMPerfReport': 'Performance report', 'miHostPerfReport': 'Performance report',
+    'miClusterNewResPool': 'New resource pool', 'miHostShutdown': 'Shut down'}))
 TEXTS.update(per_class('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(per_class('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))

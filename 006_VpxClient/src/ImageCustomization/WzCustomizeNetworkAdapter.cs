@@ -317,7 +317,7 @@ namespace VpxClient.ImageCustomization
          this.mRadioIPPrompt.Name = "mRadioIPPrompt";
          this.mRadioIPPrompt.Size = new System.Drawing.Size(300, 20);
          this.mRadioIPPrompt.TabIndex = 1;
-         this.mRadioIPPrompt.Text = "&Prompt for an address when the specification is used";
+         this.mRadioIPPrompt.Text = "&Prompt for the address at deployment";
          this.mRadioIPPrompt.CheckedChanged += new System.EventHandler(this.Radio_CheckedChanged);
          //
          // mRadioIPManual

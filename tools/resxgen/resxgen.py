@@ -898,7 +898,8 @@ TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)}
 TEXTS.update({(c, '$this'): t for c, t in {
     'VpxClient.VMConfig.NWz': 'New Virtual Machine', 'VpxClient.AddHostWizard.NWz': 'Add Host', 'HWz': 'Add Hardware',
     'MigrationWizard': 'Migrate Virtual Machine', 'WzMakeSnapshot': 'Make a Snapshot of a Virtual Machine',
-    'SchedulableTocWizard': 'Schedule a Task'}.items()})
+    'SchedulableTocWizard': 'Schedule a Task', 'ConfigEditor': '{0} - Virtual Machine Properties',
+    'WzCustomizeIpGenerator': 'IP Address'}.items()})
 TEXTS.update(per_class('TocSummaryPage', {
     'mIntro1': 'Click Finish to go on with these settings, or Back to change them.'}))
 TEXTS.update(per_class('HWzSummaryPage', {'mIntro1': 'The new device has these settings:',

@@ -207,7 +207,8 @@ SIZES = {'button': (75, 23), 'text': (200, 20), 'combo': (200, 21), 'updown': (8
          'list': (360, 150), 'picture': (32, 32), 'bar': (200, 23), 'splitter': (3, 3),
          'toolbar': (400, 28), 'status': (400, 22), 'custom': (300, 150)}
 ROLE = {'m', 'static', 'lbl', 'txt', 'tb', 'btn', 'chk', 'cb', 'rb', 'rad', 'cmb', 'cbo', 'gb', 'grp', 'pnl', 'tp',
-        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm', 'colm'}
+        'mi', 'mnu', 'col', 'ch', 'lv', 'tv', 'lnk', 'pic', 'num', 'nud', 'ctrl', 'checkbox', 'staticlbl', 'bx', 'clm',
+        'colm', 'but'}
 KIND_WORDS = {'label': 'label header', 'button': 'button', 'check': 'check box', 'radio': 'radio button option',
               'text': 'text box edit', 'combo': 'combo box', 'updown': 'up dn down box', 'group': 'group box',
               'panel': 'panel', 'page': 'tab page', 'menu': 'menu item', 'column': 'column header',
@@ -219,6 +220,8 @@ ACRONYMS = {w.lower(): w for w in 'VM VMs CPU IP DNS SCSI iSCSI DRS HA NIC NICs 
             'MB GB KB OS URL SSL OK CD DVD IDE USB MAC CHAP NFS SNMP SMTP DHCP HBA VLANs'.split()}
 FREE_TEXTS = {'intro', 'desc', 'description', 'explanation', 'info', 'instructions', 'help', 'title', 'page title',
               'summary', 'header', 'text', 'message', 'warning'}
+MENU_OWNERS = [('resource', 'group'), ('res', 'grp'), ('scheduled', 'task'), ('vm',), ('host',), ('datacenter',),
+               ('cluster',), ('folder',), ('template',), ('datastore',), ('alarm',), ('role',)]
 BUTTONS = {'ok': 'OK', 'browse': 'Browse...', 'add': 'Add...', 'edit': 'Edit...', 'properties': 'Properties...'}
 
 
@@ -275,6 +278,8 @@ def caption(n):
         return ''
     if n.kind == 'button' and len(ws) == 1 and ws[0].lower() in BUTTONS:
         return BUTTONS[ws[0].lower()]
+    owner = next((o for o in MENU_OWNERS if n.kind == 'menu' and [w.lower() for w in ws[:len(o)]] == list(o)), ())
+    ws = ws[len(owner):] if len(ws) > len(owner) else ws      # miHostNewVM on a host's menu: New VM
     if [w for w in ws if not w.isdigit()][-1].lower() in ('separator', 'seperator', 'sep', 'divider', 'line'):
         if n.kind in ('menu', 'label'):       # a menu's separator; a label drawn as a line has no text
             return '-' if n.kind == 'menu' else ''
@@ -494,8 +499,8 @@ ENUMS = {'AnchorStyles': 'Top, Left', 'DockStyle': 'None', 'ImeMode': 'NoControl
          'Border3DSide': 'All', 'Orientation': 'Horizontal', 'TabAppearance': 'Normal',
          'TabAlignment': 'Top', 'BorderStyle': 'Fixed3D', 'Border3DStyle': 'Etched'}
 TRUE = {'Enabled', 'Visible', 'WordWrap', 'LabelWrap', 'IntegralHeight', 'ShowShortcut', 'ShowToolTips'}
-# ItemHeight: a line of the font as drawn here (Mono draws no text in a drop-down row of 13).
-INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 15,
+# ItemHeight 16: a list row of 13 is lower than a line of the font drawn here, so its text was not drawn.
+INTS = {'ImageIndex': -1, 'SelectedImageIndex': -1, 'MaxLength': 32767, 'Width': 100, 'ItemHeight': 16,
         'MaxDropDownItems': 8, 'Indent': 19, 'MinSize': 25, 'MinExtra': 25, 'MinWidth': 10, 'Max': 4095}
 SIZES_FIXED = {'AutoScaleBaseSize': '5, 13', 'ImageSize': '16, 16', 'ItemSize': '0, 18'}
 
@@ -528,7 +533,8 @@ def value(u, n, prop, cast):
     if t == 'Size':
         size = n.size if prop in ('Size', 'ClientSize') else (0, 0)
         return SIZES_FIXED.get(prop, '%d, %d' % size), DR % t
-    if t == 'ContentAlignment':       # a link drawn centred loses its first letters (as Mono draws it)
+    if t == 'ContentAlignment':
+        # A link drawn centred loses its first letters here ("hange counters"): links stay left.
         return ('MiddleCenter' if n.kind == 'button' and prop == 'TextAlign' and 'Link' not in (n.typ or '') else
                 'TopLeft' if n.kind == 'label' and prop == 'TextAlign' else 'MiddleLeft'), DR % t
     if t == 'LinkArea':
@@ -601,11 +607,48 @@ DOCKS = {
     ('InventoryMapView', 'mProgressLabel'): 'Top', ('GraphManagerView', 'mOverviewWindow'): 'Fill',
     ('QuestionView', 'mPanelMain'): 'Fill',
     ('FormDownloadManager', 'mListViewEx'): 'Fill',
+    # The migration wizard's lists and tree (layout1).
+    ('UserControlDatastores', 'mListViewEx'): 'Fill', ('UserControlDiskLocator', 'mListViewEx'): 'Fill',
+    ('UserControlNavView', 'mNavView'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
                  'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
+def places(cls, entries):
+    """VALUES of one class's layout: {control: (x, y) or (x, y, width, height)}, None for a place
+    the code sets; a key naming its property ('$this.Size') takes its value as written."""
+    out = {}
+    for name, v in entries.items():
+        if isinstance(v, str):
+            out[(cls, name)] = v
+            continue
+        if v[0] is not None:
+            out[(cls, name + '.Location')] = '%d, %d' % v[:2]
+        if len(v) > 2:
+            out[(cls, name + '.Size')] = '%d, %d' % v[2:]
+    return out
+
+
+def choice_group(group, choices, aside=(), at=(8, 8), width=400):
+    """places of a group box listing its choices one under another; the labels that explain them
+    (aside) have no text and stand out of the way under the last."""
+    out = {group: at + (width, 28 + 24 * len(choices))}
+    out.update({c: (8, 20 + 24 * i, width - 20, 20) for i, c in enumerate(choices)})
+    out.update({a: (8, 20 + 24 * len(choices), 1, 1) for a in aside})
+    return out
+
+
+def client_or_host(client, note, host, device):
+    """places of a backing group's first rows: the client device with its note, the host's device list."""
+    return {client: (8, 20, 380, 20), note: (28, 42, 360, 16), host: (8, 62, 380, 20), device: (28, 84, 250, 21)}
+
+
+def device_status(group, y):
+    """places of a device page's group with its "Connect at power on" box."""
+    return {group: (8, y, 400, 46), 'mCheckBoxConnectAtPowerOn': (8, 18, 380, 20)}
+
+
 # Values the layout can't tell (a control in its parent's dock padding): by class and key.
 VALUES = {
     ('InventoryView', '$this.Size'): '600, 400', ('InventoryView', 'm_toolbarContainer.Location'): '0, 0',
@@ -1100,48 +1143,245 @@ VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'err
 
 # Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
 # under the slider and beside the legend rows; the network page is a grid of up to four adapters.
-VALUES.update(keyed('NWzMemoryPage', {
-    'staticMemPage.Location': '8, 8', 'staticMemPage.Size': '400, 16',
-    'staticMemory.Location': '8, 35', 'staticMemory.Size': '60, 16', 'mupdMemory.Location': '72, 32',
-    'staticMB.Location': '158, 35', 'staticMB.Size': '30, 16',
-    'mtrkMemory.Location': '8, 60', 'mtrkMemory.Size': '400, 45',
-    'lblMin.Location': '8, 118', 'lblMin.Size': '80, 16', 'lblMax.Location': '328, 118', 'lblMax.Size': '80, 16',
-    'staticTriangles.Location': '8, 142', 'staticTriangles.Size': '400, 16',
-    'lblGosMin.Location': '28, 164', 'lblGosMinMB.Location': '176, 164',
-    'lblGosRec.Location': '28, 186', 'lblGosRecMB.Location': '176, 186',
-    'lblGosPerf.Location': '28, 208', 'lblGosPerfMB.Location': '176, 208',
-    'lblGosMax.Location': '28, 230', 'lblGosMaxMB.Location': '176, 230',
-    'lblGosMin.Size': '140, 16', 'lblGosRec.Size': '140, 16', 'lblGosPerf.Size': '140, 16', 'lblGosMax.Size': '140, 16',
-    'lblGosMinMB.Size': '100, 16', 'lblGosRecMB.Size': '100, 16', 'lblGosPerfMB.Size': '100, 16',
-    'lblGosMaxMB.Size': '100, 16', '$this.Size': '416, 256'}))
-VALUES.update(keyed('NWzTypicalNICPage', {
-    'grpNormal.Location': '8, 8', 'grpNormal.Size': '544, 184', 'grpWarning.Size': '544, 100',
-    'staticCount.Location': '8, 24', 'staticCount.Size': '126, 16', 'cmbCount.Location': '140, 20',
-    'cmbCount.Size': '60, 21', 'lblNetwork.Location': '72, 54', 'lblNetwork.Size': '184, 16',
-    'lblAdapter.Location': '264, 54', 'lblAdapter.Size': '110, 16',
-    'lblConnect.Location': '384, 54', 'lblConnect.Size': '150, 16',
-    'linkAdapter.Location': '8, 180', 'labelAdapter1.Location': '8, 180', 'labelAdapter2.Location': '8, 180',
-    'labelAdapter3.Location': '8, 180', 'picWarning.Location': '8, 24', 'lblBigHonkinWarning.Location': '48, 30',
-    'linkWarning4.Location': '48, 60', '$this.Size': '560, 200'}))
+VALUES.update(places('NWzMemoryPage', {'staticMemPage': (8, 8, 400, 16), 'staticMemory': (8, 35, 60, 16),
+    'mupdMemory': (72, 32), 'staticMB': (158, 35, 30, 16), 'mtrkMemory': (8, 60, 400, 45),
+    'lblMin': (8, 118, 80, 16), 'lblMax': (328, 118, 80, 16), 'staticTriangles': (8, 142, 400, 16),
+    'lblGosMin': (28, 164, 140, 16), 'lblGosMinMB': (176, 164, 100, 16), 'lblGosRec': (28, 186, 140, 16),
+    'lblGosRecMB': (176, 186, 100, 16), 'lblGosPerf': (28, 208, 140, 16), 'lblGosPerfMB': (176, 208, 100, 16),
+    'lblGosMax': (28, 230, 140, 16), 'lblGosMaxMB': (176, 230, 100, 16), '$this.Size': '416, 256'}))
+VALUES.update(places('NWzTypicalNICPage', {'grpNormal': (8, 8, 544, 184), 'grpWarning': (None, None, 544, 100),
+    'staticCount': (8, 24, 126, 16), 'cmbCount': (140, 20, 60, 21), 'lblNetwork': (72, 54, 184, 16),
+    'lblAdapter': (264, 54, 110, 16), 'lblConnect': (384, 54, 150, 16), 'linkAdapter': (8, 180),
+    'labelAdapter1': (8, 180), 'labelAdapter2': (8, 180), 'labelAdapter3': (8, 180), 'picWarning': (8, 24),
+    'lblBigHonkinWarning': (48, 30), 'linkWarning4': (48, 60), '$this.Size': '560, 200'}))
 VALUES.update({('NWzTypicalNICPage', '%s%d.%s' % (c, i, p)): v for i in range(1, 5) for c, p, v in (
     ('lblNIC', 'Location', '8, %d' % (51 + 26 * i)), ('lblNIC', 'Size', '60, 16'),
     ('cmbNet', 'Location', '72, %d' % (48 + 26 * i)), ('cmbNet', 'Size', '184, 21'),
     ('cmbAdapter', 'Location', '264, %d' % (48 + 26 * i)), ('cmbAdapter', 'Size', '110, 21'),
     ('chkConnect', 'Location', '384, %d' % (48 + 26 * i)), ('chkConnect', 'Size', '20, 20'))})
-VALUES.update(keyed('BWzVDiskCapPage', {
-    'label3.Location': '8, 11', 'label3.Size': '120, 16', 'txtStore.Location': '132, 8', 'btnBrowse.Location': '340, 7',
-    'label4.Location': '8, 37', 'label4.Size': '120, 16', 'txtAvail.Location': '132, 34',
-    'label1.Location': '8, 67', 'label1.Size': '120, 16', 'capControl.Location': '132, 64', 'capControl.Size': '150, 24',
-    'label2.Location': '8, 96', 'label2.Size': '400, 4', 'chkFlat.Location': '8, 104', 'chkFlat.Size': '400, 20',
-    'lblFlat1.Location': '28, 126', 'lblFlat1.Size': '380, 16', 'lblFlat2.Location': '28, 144', 'lblFlat2.Size': '380, 16',
-    'chkChunky.Location': '8, 166', 'chkChunky.Size': '400, 20', 'lblChunky.Location': '28, 188',
-    'lblChunky.Size': '380, 16', 'chkThin.Location': '8, 210', 'chkThin.Size': '400, 20',
-    'lblThin.Location': '28, 232', 'lblThin.Size': '380, 16', '$this.Size': '416, 256'}))
-VALUES.update(keyed('DiskCapControl', {'nudex.Location': '0, 0', 'cmb.Location': '86, 0', 'cmb.Size': '60, 21',
-    '$this.Size': '150, 24'}))
-VALUES.update(keyed('NWzGOSPage', {
-    'radioSolaris.Location': '8, 112', 'radioOther.Location': '8, 138', 'lblVersion.Location': '8, 167',
-    'cmbVersion.Location': '80, 164', 'cmbVersion.Size': '280, 21', '$this.Size': '370, 193'}))
+VALUES.update(places('BWzVDiskCapPage', {'label3': (8, 11, 120, 16), 'txtStore': (132, 8), 'btnBrowse': (340, 7),
+    'label4': (8, 37, 120, 16), 'txtAvail': (132, 34), 'label1': (8, 67, 120, 16), 'capControl': (132, 64, 150, 24),
+    'label2': (8, 96, 400, 4), 'chkFlat': (8, 104, 400, 20), 'lblFlat1': (28, 126, 380, 16),
+    'lblFlat2': (28, 144, 380, 16), 'chkChunky': (8, 166, 400, 20), 'lblChunky': (28, 188, 380, 16),
+    'chkThin': (8, 210, 400, 20), 'lblThin': (28, 232, 380, 16), '$this.Size': '416, 256'}))
+VALUES.update(places('DiskCapControl', {'nudex': (0, 0), 'cmb': (86, 0, 60, 21), '$this.Size': '150, 24'}))
+# The add-host wizard: the host and its account under their captions, user name before password.
+VALUES.update(places('NWzConnectionSettings', {'groupBox1': (8, 8, 436, 92),
+    'mLabelConnectionInstruction': (8, 20, 420, 30), 'mLabelHostName': (8, 60, 110, 16),
+    'mTextHost': (120, 57, 220, 20), 'mButtonBrowse': (348, 56), 'groupBox2': (8, 108, 436, 118),
+    'mLabelAuthInfo': (8, 20, 420, 30), 'label3': (8, 60, 110, 16), 'mTextUsername': (120, 57, 220, 20),
+    'label5': (8, 86, 110, 16), 'mTextPassword': (120, 83, 220, 20), 'mTextUsername.TabIndex': '8',
+    'mTextPassword.TabIndex': '9', '$this.Size': '452, 236'}))
+VALUES.update(places('NWzVirtualMachineAccount', {'mLabelInstructions': (8, 8, 420, 30),
+    'staticRunChoice': (8, 44, 420, 4), 'mButtonHostAccount': (8, 48, 400, 20), 'mButtonVMAccount': (8, 72, 140, 20),
+    'mTextBoxVMUserName': (152, 72), 'mLabelPassword': (28, 101, 120, 16), 'mTextBoxPassword': (152, 98),
+    'mLabelConfirmedPassword': (28, 127, 120, 16), 'mTextBoxConfirmedPassword': (152, 124),
+    'mButtonHostAccount.TabIndex': '2', 'mButtonVMAccount.TabIndex': '3', 'mTextBoxVMUserName.TabIndex': '4',
+    'mTextBoxPassword.TabIndex': '5', 'mTextBoxConfirmedPassword.TabIndex': '6', '$this.Size': '436, 152'}))
+VALUES.update(places('NWzDRSClusterResourcePool', {'groupBox1': (8, 8, 420, 110), 'staticHelpLabel': (8, 16, 400, 4),
+    'mRadioNoNewResourcePool': (8, 24, 400, 20), 'mRadioNewResourcePool': (8, 48, 400, 20),
+    'label1': (28, 79, 60, 16), 'mTextRpName': (92, 76), '$this.Size': '436, 130'}))
+VALUES.update(places('NWzHostSummary', {'mLabelDescription': (None, None, 400, 4), 'mPanelInfo': (8, 16, 400, 220),
+    '$this.Size': '416, 244'}))
+VALUES.update(places('NWzSelectFolder', {'lblFolder': (8, 8), 'mFolders': (8, 30, 400, 220),
+    '$this.Size': '416, 260'}))
+VALUES.update(places('NWzVirtualMachineLocation', {'mLabelDescription': (None, None, 400, 4),
+    'mNavView': (8, 16, 400, 220), '$this.Size': '416, 244'}))
+# The migration wizard: the destination tree on top, the compatibility check under it.
+VALUES.update(places('MigrationWizardDest', {'mUserControlNavView': (8, 8, 400, 200),
+    'mLabelCompatibility': (8, 216, 400, 16), 'mUserControlCompatibility': (8, 236, 400, 100),
+    '$this.Size': '416, 344'}))
+VALUES.update(places('MigrationWizardResourcePool', {'mUserControlNavView': (8, 8, 400, 200),
+    '$this.Size': '416, 344'}))
+VALUES.update(places('UserControlNavView', {'$this.Size': '400, 200'}))
+VALUES.update(places('MigrationCompatibilityUserControl', {'mPanelIssues': (0, 0, 400, 100),
+    '$this.Size': '400, 100'}))
+VALUES.update(places('MigrationWizardSrcVM', {'mNavView': (None, None, 400, 220), '$this.Size': '416, 236'}))
+VALUES.update(places('MigrationWizardDatastorePage', {'mRadioButtonKeep': (8, 8, 400, 20),
+    'mRadioButtonMove': (8, 30, 400, 20), 'mLabelComment': (8, 58, 320, 16), 'mButtonAdvanced': (333, 54),
+    'mPanelHelper': (8, 82, 400, 200), '$this.Size': '416, 290'}))
+# The schedule page: name, description and frequency on top; the code stacks the frequency panels
+# at the first panel's place and shows one; an interval row reads "Every [n] hours".
+VALUES.update(places('WzTaskSchedule', {'staticTaskName': (8, 11, 110, 16), 'mTaskName': (120, 8, 280, 20),
+    'staticTaskDescription': (8, 37, 110, 16), 'mTaskDescription': (120, 34, 280, 40), 'label13': (8, 85, 110, 16),
+    'comboFrequency': (120, 82, 140, 21), 'mPanelOnce': (8, 112, 400, 126), 'mBoxOnce': (0, 0, 400, 122),
+    'mRadioOnceNow': (8, 20, 380, 20), 'mRadioOnceLater': (8, 44, 380, 20), 'label12': (28, 71, 60, 16),
+    'mOnceDate': (92, 68, 260, 20), 'label11': (28, 97, 60, 16), 'mOnceTime': (92, 94, 100, 20),
+    'mPanelStartup': (None, None, 400, 56), 'mBoxStartup': (0, 0, 400, 52), 'labelDelay': (8, 23, 150, 16),
+    'mStartupDelay': (160, 20, 60, 20), 'mPanelHourly': (None, None, 400, 112), 'mBoxHourly': (0, 56, 400, 52),
+    'mHourlyDelay': (8, 20, 50, 20), 'label1': (64, 23, 200, 16), 'mPanelDaily': (None, None, 400, 112),
+    'mBoxDaily': (0, 56, 400, 52), 'mDailyTime': (8, 20, 100, 20), 'mPanelWeekly': (None, None, 400, 164),
+    'groupBox5': (0, 0), 'groupBox1': (0, 56, 400, 104), 'mWeeklyMonday': (8, 20, 96, 20),
+    'mWeeklyTuesday': (104, 20, 96, 20),
+    'mWeeklyWednesday': (200, 20, 96, 20), 'mWeeklyThursday': (296, 20, 96, 20), 'mWeeklyFriday': (8, 44, 96, 20),
+    'mWeeklySaturday': (104, 44, 96, 20), 'mWeeklySunday': (200, 44, 96, 20), 'mWeeklyTime': (8, 74, 100, 20),
+    'mPanelMonthly': (None, None, 400, 220), 'groupBox7': (0, 0), 'groupBox6': (0, 56, 400, 104),
+    'mRadioMonthlyDay': (8, 20, 100, 20), 'mMonthlyDay': (112, 20, 50, 20), 'label8': (168, 23, 200, 16),
+    'mRadioMonthlyWeek': (8, 48, 100, 20), 'mMonthlyWeekOffset': (112, 47, 100, 21),
+    'mMonthlyWeekDay': (220, 47, 110, 21), 'groupBox2': (0, 166, 400, 50), 'mMonthlyTime': (8, 20, 100, 20),
+    '$this.Size': '416, 340'}))
+VALUES.update({('WzTaskSchedule', '%s.%s' % (c, p)): v for i, (box, every, entry, unit) in enumerate((
+    ('groupBox3', 'label3', 'mHourlyInterval', 'label2'), ('groupBox4', 'label4', 'mDailyInterval', 'label5'),
+    ('groupBox5', 'label6', 'mWeeklyInterval', 'label7'), ('groupBox7', 'label9', 'mMonthlyInterval', 'label10')))
+    for c, p, v in ((box, 'Location', '0, 0'), (box, 'Size', '400, 52'), (every, 'Location', '8, 23'),
+                    (every, 'Size', '50, 16'), (entry, 'Location', '60, 20'), (entry, 'Size', '50, 20'),
+                    (unit, 'Location', '116, 23'), (unit, 'Size', '200, 16'))})
+# The virtual machine editor: each tab holds its list on the left and the chosen item's page beside
+# it; OK, Cancel and Help at the bottom. Its memory page lines up as the new VM wizard's does.
+VALUES.update(places('ConfigEditor', {'tabs': (8, 8, 744, 420), 'tabHardware': (None, None, 736, 394),
+    'tabOptions': (None, None, 736, 394), 'tabResources': (None, None, 736, 394),
+    'mHardwareListPanel': (8, 8, 300, 378), 'mListViewHardware': (0, 0, 300, 346), 'btnAdd': (0, 352),
+    'btnRemove': (81, 352), 'pnlHardware': (316, 8, 412, 378), 'mListOptions': (8, 8, 300, 378),
+    'mPnlOptions': (316, 8, 412, 378), 'mListRes': (8, 8, 300, 378), 'mPnlRes': (316, 8, 412, 378),
+    'mTextGray': (8, 440, 300, 16), 'btnOK': (516, 436), 'btnCancel': (597, 436), 'mHelpButton': (678, 436),
+    '$this.ClientSize': '760, 468'}))
+VALUES.update(places('HPMemory', {'lblMemInfo1': (8, 8, 396, 16), 'mMemBar': (8, 32, 396, 45),
+    'lblMin': (8, 80, 80, 16), 'lblMax': (324, 80, 80, 16), 'staticMemInfo2': (8, 107, 100, 16),
+    'mMemNum': (110, 104), 'lblMB': (196, 107, 30, 16), 'staticTriangles': (8, 136, 396, 16),
+    'lblGosMin': (28, 158, 140, 16), 'lblGosMinMB': (176, 158, 100, 16), 'lblGosRec': (28, 180, 140, 16),
+    'lblGosRecMB': (176, 180, 100, 16), 'lblGosPerf': (28, 202, 140, 16), 'lblGosPerfMB': (176, 202, 100, 16),
+    'lblGosMax': (28, 224, 140, 16), 'lblGosMaxMB': (176, 224, 100, 16), '$this.Size': '412, 250'}))
+VALUES.update(places('HPVirtualCPU', {'mVirtProcLbl': (None, None, 130, 16), 'mCmbCPUs': (140, 6, 60, 21),
+    'mWarning': (8, 36, 396, 44), '$this.Size': '412, 90'}))
+# Deploying and customizing (J60): the customization choice above the list of specifications, and
+# the customization wizard's pages with a caption beside each input.
+VALUES.update(places('NWzCustomizePage', {'mNoCustBtn': (8, 8, 400, 20), 'mUseSpecBtn': (8, 32, 400, 20),
+    'mSpecList': (28, 56, 380, 140), 'mEditSpec': (28, 200, 380, 20), 'mNewSpecBtn': (8, 226, 400, 20),
+    'label1': (8, 252, 400, 4), 'mLabelError': (28, 56, 380, 34), '$this.Size': '416, 260'}))
+VALUES.update(places('WzCustomizeCpuName', {'label1': (8, 4, 400, 4), 'groupBox1': (8, 8, 400, 166),
+    'mEnterName': (8, 20, 140, 20), 'mTxtName': (152, 20, 200, 20), 'mSuffixName': (28, 44, 360, 20),
+    'mUseVmName': (8, 68, 380, 20), 'mPromptUser': (8, 92, 380, 20), 'mUseCustomGenerator': (8, 116, 380, 20),
+    'mCustomArg': (28, 140, 300, 20), 'mLabelDomain': (8, 182, 400, 50), 'mTxtDomain': (8, 20, 260, 20),
+    '$this.Size': '416, 240'}))
+VALUES.update(places('WzCustomizeSaveSpec', {'mSaveSpec': (8, 8, 400, 20), 'mLabel1': (28, 37, 90, 16),
+    'mName': (120, 34, 280, 20), 'mLabel2': (28, 63, 90, 16), 'mDescription': (120, 60, 280, 40),
+    '$this.Size': '416, 110'}))
+VALUES.update(places('WzCustomizeAdminPassword', {'headerlabel': (8, 8, 400, 4), 'label1': (8, 19, 120, 16),
+    'mTxtPassword': (132, 16, 200, 20), 'label2': (8, 45, 120, 16), 'mTxtConfirmPassword': (132, 42, 200, 20),
+    'mAutoLogon': (8, 76, 400, 20), 'mLogonCount': (28, 102, 60, 20), 'mTimesLabel': (94, 105, 200, 16),
+    '$this.Size': '416, 130'}))
+VALUES.update(places('WzCustomizeDomain', {'headerlabel': (8, 8, 400, 4), 'mRadioWorkgroup': (8, 16, 120, 20),
+    'mTxtWorkgroup': (132, 16, 200, 20), 'mRadioDomain': (8, 44, 120, 20), 'mTxtDomain': (132, 44, 200, 20),
+    'label3': (28, 72, 380, 16), 'label1': (28, 95, 100, 16), 'mTxtUsername': (132, 92, 200, 20),
+    'label2': (28, 121, 100, 16), 'mTxtPassword': (132, 118, 200, 20), 'label4': (28, 147, 100, 16),
+    'mTxtConfirmPassword': (132, 144, 200, 20), '$this.Size': '416, 176'}))
+VALUES.update(places('WzCustomizeProductLicense', {'headerlabel': (8, 8, 400, 4), 'label1': (8, 19, 120, 16),
+    'mTxtProductId': (132, 16, 260, 20), 'mIncludeServerLicense': (8, 48, 400, 20),
+    'mLabelServerLicenseMode': (28, 74, 380, 16), 'mRadioPerSeat': (28, 94, 200, 20),
+    'mRadioPerServer': (28, 118, 200, 20), 'mLabelMaxConnections': (48, 147, 140, 16),
+    'mTxtMaxConnections': (192, 144, 80, 20), '$this.Size': '416, 176'}))
+VALUES.update(places('WzCustomizeTimezone', {'label1': (8, 11, 100, 16), 'mComboTimeZone': (112, 8, 290, 21),
+    '$this.Size': '416, 40'}))
+# The add-hardware wizard (J48): the disk's pages; labels that explain a choice have no text and stand
+# aside, out of the way of the choices.
+VALUES.update(places('HDSelectDiskTypePage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxDisk', ('mRadioButtonNewDisk', 'mRadioButtonExisting', 'mRadioButtonMapped'),
+    ('staticLabelNewDisk', 'statocLabelExistingDisk', 'staticLabelMappedLun')), '$this.Size': '416, 120'}))
+VALUES.update(places('HDDiskCapacityPage', {'staticGroupBoxCapacity': (8, 8, 400, 118),
+    'staticLabelDiskSize': (8, 23, 100, 16), 'mDiskCapControl': (112, 20, 150, 24), 'mCheckBoxFlat': (8, 48, 380, 20),
+    'mCheckBoxSplit': (8, 70, 380, 20), 'mCheckBoxWriteThrough': (8, 92, 380, 20),
+    'staticGroupBoxDataStore': (8, 134, 400, 100), 'mRadioButtonStoreWithVM': (8, 20, 380, 20),
+    'mRadioButtonSpecifyDataStore': (8, 44, 380, 20), 'staticLabelDatastore': (28, 71, 70, 16),
+    'mTextBoxDataStore': (100, 68, 200, 20), 'mButtonBrowseDataStore': (308, 67, 75, 23), '$this.Size': '416, 244'}))
+VALUES.update(places('HDAdvancedOptionsPage', {'mStaticPageTitle': (8, 4, 400, 4),
+    'mGroupBoxVirtualDeviceNode': (8, 8, 400, 50), 'mStaticLabelDeviceNode': (8, 23, 100, 16),
+    'mComboBoxVirtualDeviceNode': (112, 20, 260, 21), 'mDiskModeControl': (8, 66, 400, 124), '$this.Size': '416, 200'}))
+VALUES.update(places('DiskModeControl', {'grpModern': (0, 0, 396, 100), 'chkIndep': (8, 20, 380, 20),
+    'radIndepPers': (28, 44, 360, 20), 'radIndepNonPers': (28, 68, 360, 20), 'lblIndep': (8, 92, 1, 1),
+    'lblIndepPers': (8, 92, 1, 1), 'lblIndepNonPers': (8, 92, 1, 1), **choice_group('grpLegacy', (
+        'radPers', 'radNonPers', 'radUndoable', 'radAppend'), ('lblPers', 'lblNonPers', 'lblUndoable', 'lblAppend'),
+        (0, 0), 396), '$this.Size': '396, 124'}))
+# The media pages: each choice under the group that names it; labels explaining a choice stand aside.
+VALUES.update(places('CdRomConnectionPage', {'staticPageTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxChoice', ('mRadioButtonPhysicalDrive', 'mRadioButtonIsoImage'),
+    ('staticLabelChoiceImage', 'staticLabelChoiceDrive')), '$this.Size': '416, 92'}))
+VALUES.update(places('CdRomDevicePage', {**choice_group('staticGroupBoxDeviceLocation', (
+    'mRadioButtonClient', 'mRadioButtonHost'), ('staticLabelLocation',)), 'staticGroupBoxConnection': (8, 90, 400, 124),
+    'staticLabelDrive': (8, 23, 60, 16), 'mComboBoxDrives': (72, 20, 300, 21),
+    'mRadioButtonAtapiEmulation': (8, 48, 380, 20),
+    'mRadioButtonDirectAccess': (8, 72, 380, 20), 'mCheckBoxExclusiveAccess': (28, 96, 360, 20),
+    **device_status('staticGroupBoxOnPowerOn', 220), '$this.Size': '416, 274'}))
+VALUES.update(places('CdRomIsoImagePage', {'staticLabelPageTitle': (8, 4, 400, 4),
+    'staticGroupBoxIsoImage': (8, 8, 400, 50), 'mTextBoxIsoImage': (8, 18, 300, 20), 'mButtonBrowse': (316, 17, 75, 23),
+    **device_status('staticGroupBoxDeviceStatus', 64), '$this.Size': '416, 118'}))
+VALUES.update(places('FloppyDiskMediaPage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxFloppy', ('mRadioButtonFloppyDrive', 'mRadioButtonFileImage', 'mRadioButtonBlankImage'),
+    ('staticLabelPhysicalFloppy', 'staticLabelFileImage', 'staticLabelBlankImage')), '$this.Size': '416, 116'}))
+VALUES.update(places('FloppyDiskDrivePage', {'staticLabelTitle': (8, 4, 400, 4), **choice_group(
+    'staticGroupBoxDeviceLocation', ('mRadioButtonClient', 'mRadioButtonHost'), ('staticLabelLocation',)),
+    'staticGroupBoxDiskDrives': (8, 90, 400, 50), 'mComboBoxDrives': (8, 18, 300, 21),
+    **device_status('staticGroupBoxDeviceStatus', 146), '$this.Size': '416, 200'}))
+VALUES.update(places('FloppyDiskImagePage', {'staticLabelPageTitle': (8, 4, 400, 4),
+    'staticGroupBoxFloppyImage': (8, 8, 400, 50), 'mTextBoxBackingFile': (8, 18, 300, 20),
+    'mButtonBrowse': (316, 17, 75, 23),
+    **device_status('mStaticGroupBoxStatus', 64), '$this.Size': '416, 118'}))
+VALUES.update(places('EthernetConnectionPage', {'staticGroupBoxNetworkConnections': (8, 8, 400, 110),
+    'mRadioButtonNamedNetworks': (8, 20, 380, 20), 'mComboBoxNetworks': (28, 42, 300, 21),
+    'mRadioButtonLegacyNetworks': (8, 68, 380, 20), 'mComboBoxLegacyNetworks': (28, 90, 300, 21),
+    'label1': (8, 114, 1, 1), 'staticGroupBoxAdapterType': (8, 124, 400, 70), 'mRadioButtonVlance': (8, 20, 380, 20),
+    'mRadioButtonVmnet': (8, 44, 380, 20), 'staticGroupBoxDeviceStatus': (8, 200, 400, 46),
+    'mCheckBoxConnectAtPowerOn': (8, 18, 380, 20), 'comboBox1': (8, 250, 1, 1), 'radioButton2': (8, 250, 1, 1),
+    '$this.Size': '416, 254'}))
+# The editor's device pages: under the connection group of their base, the device's own groups.
+VALUES.update(places('HPVirtualDisk', {'grpDiskFile': (8, 4, 396, 44), 'txtDiskFile': (8, 18, 380, 20),
+    'grpCapacity': (8, 52, 396, 40), 'lblDiskSize': (8, 18, 100, 16), 'lblDiskSizeUnits': (112, 18, 60, 16),
+    'grpDeviceNode': (8, 96, 396, 46), 'cmbDeviceNode': (8, 18, 300, 21), 'modeCtl': (8, 146, 396, 124),
+    'grpDiskInfo': (8, 274, 396, 66), 'chkChunky': (8, 18, 380, 20), 'chkFlat': (8, 40, 380, 20),
+    'grpCompatMode': (8, 274, 396, 66), 'radPhysical': (8, 18, 380, 20), 'radVirtual': (8, 40, 380, 20),
+    'grpRDM': (8, 4, 396, 66), 'txtRDM': (8, 18, 380, 20), 'txtLUN': (8, 40, 380, 20), 'btnRDMPaths': (8, 344, 120, 23),
+    '$this.Size': '412, 370'}))
+VALUES.update(places('HPCdrom', {'mGrpMode': (236, 8, 168, 76), 'mRadLegacy': (8, 16, 150, 18),
+    'mRadPassthrough': (8, 34, 150, 18), 'mChkExclusive': (8, 52, 150, 18), 'mGrpBacking': (8, 88, 396, 142),
+    **client_or_host('mRadClient', 'mLblClientText', 'mRadHost', 'mCmbDevice'), 'mRadFile': (8, 112, 150, 20),
+    'mTxtISO': (160, 111, 150, 20),
+    'mButBrowse': (316, 110, 75, 23), 'mGrpNode': (8, 236, 396, 76), 'mRadSCSI': (8, 20, 60, 20),
+    'mCmbSCSI': (72, 19, 200, 21), 'mRadIDE': (8, 46, 60, 20), 'mCmbIDE': (72, 45, 200, 21),
+    'comboBox2': (8, 316, 1, 1), '$this.Size': '412, 320'}))
+VALUES.update(places('HPFloppy', {'mConnGroup': (8, 88, 396, 208),
+    **client_or_host('radClient', 'mLblClientText', 'radHost', 'cmbDevice'),
+    'radFileExisting': (8, 110, 380, 20), 'txtPathExisting': (28, 132, 280, 20),
+    'btnBrowseExisting': (316, 131, 75, 23), 'radFileNew': (8, 158, 380, 20), 'txtPathNew': (28, 180, 280, 20),
+    'btnBrowseNew': (316, 179, 75, 23), '$this.Size': '412, 300'}))
+VALUES.update(places('HPNic', {'mGrpLegacy': (8, 88, 396, 92), 'staticLegacyWarning': (8, 16, 1, 1),
+    'mRadNamed': (8, 20, 120, 20), 'mCmbNamed': (132, 19, 250, 21), 'mRadLegacy': (8, 48, 120, 20),
+    'mCmbLegacy': (132, 47, 250, 21), 'mGrpModern': (None, None, 396, 50), 'staticLabel': (8, 23, 100, 16),
+    'mCmbModern': (112, 20, 270, 21), 'mGrpAdapter': (None, None, 396, 50), 'staticAdapter': (8, 23, 100, 16),
+    'mLblAdapter': (112, 23, 150, 16), 'mButAdapter': (300, 18, 90, 23), 'mGrpUpgrade': (None, None, 396, 50),
+    'mBtnUpgrade': (8, 18, 90, 23), 'staticUpgrade2': (8, 44, 1, 1), 'staticUpgrade3': (8, 44, 1, 1),
+    'staticUpgrade4': (8, 44, 1, 1), 'staticUpgrade5': (8, 44, 1, 1), '$this.Size': '412, 250'}))
+VALUES.update(places('OPGeneral', {'staticVMName': (8, 8, 396, 48), 'mTxtVmName': (8, 18, 380, 20),
+    'staticConfigFile': (8, 62, 396, 48), 'mTxtConfigFile': (8, 18, 380, 20), 'mGrpWorkingLocation': (8, 116, 396, 50),
+    'mTxtWorkingPath': (8, 20, 290, 20), 'mButBrowse': (304, 19, 75, 23), 'mGrpGuestOs': (8, 172, 396, 162),
+    'mRadWindows': (8, 20, 180, 20), 'mRadLinux': (8, 42, 180, 20), 'mRadNetware': (8, 64, 180, 20),
+    'mRadSolaris': (8, 86, 180, 20), 'mRadOther': (8, 108, 180, 20), 'staticGosVersion': (8, 135, 80, 16),
+    'mCmbGosVersion': (92, 132, 280, 21), '$this.Size': '412, 340'}))
+VALUES.update(places('OPPower', {'grpPower': (8, 8, 396, 124), 'label2': (8, 20, 380, 16),
+    'cmbShutdown': (8, 42, 380, 21), 'cmbSuspend': (8, 68, 380, 21), 'cmbRestart': (8, 94, 380, 21),
+    'staticStop': (8, 118, 1, 1), 'pictureBox1': (8, 118, 1, 1), 'pictureBox2': (8, 118, 1, 1),
+    'pictureBox3': (8, 118, 1, 1), **choice_group('grpScripts', (
+        'chkScriptPoweron', 'chkScriptResume', 'chkScriptSuspend', 'chkScriptPowerOff'), (), (8, 138), 396),
+    '$this.Size': '412, 270'}))
+VALUES.update(places('OPPowerManagement', {'grpFull': (8, 8, 396, 164), 'radFullSuspend': (8, 20, 380, 20),
+    'radFullContinue': (8, 44, 380, 20), 'chkWake1': (28, 70, 360, 20), 'chkWake2': (28, 92, 360, 20),
+    'chkWake3': (28, 114, 360, 20), 'chkWake4': (28, 136, 360, 20), 'static1': (8, 158, 1, 1),
+    'static2': (8, 158, 1, 1), 'grpNoWake': (None, None, 396, 74), 'radNoWakeSuspend': (8, 20, 380, 20),
+    'radNoWakeContinue': (8, 44, 380, 20), 'static3': (8, 68, 1, 1), '$this.Size': '412, 180'}))
+VALUES.update(places('HPSCSICntrl', {'mGrpType': (8, 8, 396, 50), 'staticType': (8, 23, 100, 16),
+    'mLblType': (112, 23, 150, 16), 'mBtnType': (300, 18, 90, 23), **choice_group('mGrpSharing', (
+        'mRadNone', 'mRadVirtual', 'mRadPhysical'), ('staticSharing', 'staticNone', 'staticVirtual', 'staticPhysical'),
+        (8, 64), 396), '$this.Size': '412, 172'}))
+# The new VM wizard's choosing pages: its trees and lists large enough to choose from; the datastore
+# page shows one of its two lists at a time, with the button that swaps them under it.
+VALUES.update(places('NWzHostClusterPage', {'navHosts': (8, 8, 400, 220), '$this.Size': '416, 236'}))
+VALUES.update(places('NWzResGrpPage', {'label1': (8, 4, 1, 1), 'label2': (8, 4, 1, 1), 'navGroups': (8, 8, 400, 220),
+    '$this.Size': '416, 236'}))
+VALUES.update(places('NWzDatastorePage', {'mHelpText': (8, 8, 400, 30), 'label2': (8, 40, 1, 1),
+    'mUserControlDatastores': (8, 44, 400, 200), 'mUserControlDiskLocator': (8, 44, 400, 200),
+    'mAdvancedBtn': (8, 250, 90, 23), '$this.Size': '416, 280'}))
+VALUES.update(places('NWzSCSICtlr', {**choice_group('grpAdapters', ('radLsilogic', 'radBuslogic'),
+    ('staticATAPI', 'staticSCSI', 'staticIDE')), '$this.Size': '416, 92'}))
+VALUES.update(places('NWzGOSPage', {'radioSolaris': (8, 112), 'radioOther': (8, 138), 'lblVersion': (8, 167),
+    'cmbVersion': (80, 164, 280, 21), '$this.Size': '370, 193'}))
 # Texts a control's name doesn't tell: by class and control.
 TEXTS = {
     ('UserControlGroups', 'columnHeaderEx1'): 'Group',
@@ -1355,7 +1595,8 @@ TEXTS.update(keyed('InventoryContextMenus', {'miVmPowerOn': 'Power On', 'miVmPow
 TEXTS.update({(c, '$this'): t for c, t in {
     'VpxClient.VMConfig.NWz': 'New Virtual Machine', 'VpxClient.AddHostWizard.NWz': 'Add Host', 'HWz': 'Add Hardware',
     'MigrationWizard': 'Migrate Virtual Machine', 'WzMakeSnapshot': 'Make a Snapshot of a Virtual Machine',
-    'SchedulableTocWizard': 'Schedule a Task'}.items()})
+    'SchedulableTocWizard': 'Schedule a Task', 'ConfigEditor': '{0} - Virtual Machine Properties',
+    'WzCustomizeIpGenerator': 'IP Address'}.items()})
 TEXTS.update(keyed('TocSummaryPage', {
     'mIntro1': 'Click Finish to go on with these settings, or Back to change them.'}))
 TEXTS.update(keyed('HWzSummaryPage', {'mIntro1': 'The new device has these settings:',
@@ -1364,7 +1605,8 @@ TEXTS.update(keyed('NWzGOSPage', {'radioWindows': 'Windows', 'radioLinux': 'Linu
     'radioSolaris': 'Solaris', 'lblGOSFamily': 'Guest operating system:'}))
 TEXTS.update(keyed('OPGeneral', {'mRadWindows': 'Windows', 'mRadLinux': 'Linux', 'mRadNetware': 'NetWare',
     'mRadSolaris': 'Solaris'}))
-TEXTS.update(keyed('NWzSCSICtlr', {'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
+TEXTS.update(keyed('NWzSCSICtlr', {'grpAdapters': 'SCSI adapter', 'radLsilogic': 'LSI Logic', 'radBuslogic': 'BusLogic',
+    'staticATAPI': '', 'staticSCSI': '', 'staticIDE': ''}))
 TEXTS.update(keyed('HPSCSICntrlConfirmChange', {'radLsiLogic': 'LSI Logic', 'radBuslogic': 'BusLogic'}))
 TEXTS.update(keyed('HPNicConfirmChange', {'mRadVlance': 'Flexible', 'mRadVmxnet': 'Paravirtual'}))
 TEXTS.update(keyed('EthernetConnectionPage', {'mRadioButtonVlance': 'Flexible',
@@ -1374,6 +1616,125 @@ TEXTS.update(keyed('NWzTypicalNICPage', {'lblBigHonkinWarning': 'No network is a
     'linkAdapter': '', 'labelAdapter1': '', 'labelAdapter2': '', 'labelAdapter3': '', 'grpNormal': '',
     'lblNIC1': 'Adapter 1:', 'lblNIC2': 'Adapter 2:', 'lblNIC3': 'Adapter 3:', 'lblNIC4': 'Adapter 4:',
     'chkConnect1': '', 'chkConnect2': '', 'chkConnect3': '', 'chkConnect4': ''}))
+TEXTS.update(keyed('NWzConnectionSettings', {'groupBox1': 'Connection', 'mLabelHostName': 'Host name:',
+    'groupBox2': 'Authorization', 'label3': 'User name:', 'label5': 'Password:'}))
+TEXTS.update(keyed('NWzVirtualMachineAccount', {'staticRunChoice': '',
+    'mButtonHostAccount': "The host's own account"}))
+TEXTS.update(keyed('NWzDRSClusterResourcePool', {'groupBox1': 'Virtual machines of the host',
+    'mRadioNoNewResourcePool': "Put them in the cluster's root resource pool",
+    'mRadioNewResourcePool': 'Put them in a new resource pool', 'label1': 'Name:'}))
+TEXTS.update(keyed('NWzSelectFolder', {'lblFolder': 'Folder:'}))
+TEXTS.update(keyed('MigrationWizardDatastorePage', {'mRadioButtonKeep': 'Keep the files where they are',
+    'mRadioButtonMove': 'Move the files to another datastore', 'mLabelComment': 'Choose the datastore:',
+    'mButtonAdvanced': 'Advanced...'}))
+TEXTS.update(keyed('WzTaskSchedule', {'staticTaskName': 'Task name:', 'staticTaskDescription': 'Description:',
+    'label13': 'Frequency:', 'mBoxOnce': 'Start', 'mRadioOnceNow': 'Now',
+    'mRadioOnceLater': 'Later, at this date and time:', 'label12': 'Date:', 'label11': 'Time:',
+    'mBoxStartup': 'After the server starts', 'labelDelay': 'Delay in minutes:', 'groupBox3': 'Interval',
+    'label3': 'Every', 'label2': 'hours', 'mBoxHourly': 'Start', 'label1': 'minutes past the hour',
+    'groupBox4': 'Interval', 'label4': 'Every', 'label5': 'days', 'mBoxDaily': 'Start time',
+    'groupBox5': 'Interval', 'label6': 'Every', 'label7': 'weeks', 'groupBox1': 'Days and start time',
+    'groupBox7': 'Interval', 'label9': 'Every', 'label10': 'months', 'groupBox6': 'Day',
+    'mRadioMonthlyDay': 'Day', 'mRadioMonthlyWeek': 'The', 'label8': 'of the month', 'groupBox2': 'Start time'}))
+TEXTS.update(keyed('HPMemory', {'lblMemInfo1': 'Move the slider or type the memory size.',
+    'staticMemInfo2': 'Memory size:', 'staticTriangles': 'The marks under the slider show:',
+    'lblGosMin': 'Guest minimum', 'lblGosRec': 'Recommended', 'lblGosPerf': 'Best performance',
+    'lblGosMax': 'Guest maximum'}))
+TEXTS.update(keyed('HPVirtualCPU', {'mVirtProcLbl': 'Virtual processors:'}))
+TEXTS.update(keyed('WzSelectPowerState', {'mBoxDetails': 'Operation', 'mRadioShutdown': 'Shut down the guest',
+    'mRadioPoweron': 'Power on', 'mRadioPoweroff': 'Power off'}))
+TEXTS.update(keyed('NWzCustomizePage', {'mNoCustBtn': 'Do not customize',
+    'mUseSpecBtn': 'Customize with an existing specification:', 'mEditSpec': 'Edit the specification before it is used',
+    'mNewSpecBtn': 'Customize now with the customization wizard'}))
+TEXTS.update(keyed('WzCustomizeCpuName', {'groupBox1': 'Computer name', 'mEnterName': 'Use this name:',
+    'mSuffixName': 'Append a number to make the name unique', 'mUseVmName': "Use the virtual machine's name",
+    'mPromptUser': 'Ask for a name when the virtual machine is deployed',
+    'mUseCustomGenerator': 'Use a program of the server, with this argument:', 'mLabelDomain': 'Domain name'}))
+TEXTS.update(keyed('WzCustomizeSaveSpec', {'mSaveSpec': 'Save this specification for later use', 'mLabel1': 'Name:',
+    'mLabel2': 'Description:'}))
+TEXTS.update(keyed('WzCustomizeAdminPassword', {'headerlabel': '', 'label1': 'Password:',
+    'label2': 'Confirm password:', 'mAutoLogon': 'Log on automatically as the administrator', 'mTimesLabel': 'times'}))
+TEXTS.update(keyed('WzCustomizeDomain', {'headerlabel': '', 'mRadioWorkgroup': 'Workgroup:',
+    'mRadioDomain': 'Domain:', 'label3': 'An account that may add the computer to the domain:',
+    'label1': 'User name:', 'label2': 'Password:', 'label4': 'Confirm password:'}))
+TEXTS.update(keyed('WzCustomizeProductLicense', {'headerlabel': '', 'label1': 'Product key:',
+    'mIncludeServerLicense': 'Include the server license information',
+    'mLabelServerLicenseMode': 'Server license mode:', 'mLabelMaxConnections': 'Maximum connections:'}))
+TEXTS.update(keyed('WzCustomizeTimezone', {'label1': 'Time zone:'}))
+TEXTS.update(keyed('WzCustomizeOptions', {'mCheckNewSID': 'Generate a new security ID',
+    'mCheckDeleteUsers': 'Delete all user accounts', 'labelSID': '', 'labelDelete': ''}))
+TEXTS.update(keyed('WzCustomizeCustomSysprep', {'mEnterText': 'Enter the answer file here:',
+    'mImportFile': 'Import an answer file:', 'mLocateFileBtn': 'Browse...'}))
+TEXTS.update(keyed('WzCustomizeNetworkCustom', {'columnHeaderEx1': 'Adapter', 'columnHeaderEx2': 'Settings',
+    'mButtonCustomize': 'Customize...'}))
+TEXTS.update(keyed('HWzTypePage', {'staticPickDeviceType': 'Device type:', 'staticGrpInfo': 'Information'}))
+TEXTS.update(keyed('HDSelectDiskTypePage', {'mRadioButtonNewDisk': 'Create a new virtual disk',
+    'mRadioButtonExisting': 'Use an existing virtual disk', 'mRadioButtonMapped': 'Map a LUN of the storage network',
+    'staticLabelNewDisk': '', 'statocLabelExistingDisk': '', 'staticLabelMappedLun': ''}))
+TEXTS.update(keyed('HDDiskCapacityPage', {'staticLabelDiskSize': 'Disk size:',
+    'mCheckBoxFlat': 'Allocate all the disk space now', 'mCheckBoxSplit': 'Split the disk into files of 2 GB',
+    'mCheckBoxWriteThrough': 'Write through to the disk', 'staticGroupBoxDataStore': 'Location',
+    'mRadioButtonStoreWithVM': 'Store with the virtual machine',
+    'mRadioButtonSpecifyDataStore': 'Store on this datastore:', 'mButtonBrowseDataStore': 'Browse...'}))
+TEXTS.update(keyed('DiskModeControl', {'grpModern': 'Mode', 'chkIndep': 'Independent (not in snapshots)',
+    'radIndepPers': 'Persistent: changes are kept',
+    'radIndepNonPers': 'Nonpersistent: changes are dropped at power off', 'lblIndep': '', 'lblIndepPers': '',
+    'lblIndepNonPers': '', 'grpLegacy': 'Mode', 'radPers': 'Persistent', 'radNonPers': 'Nonpersistent',
+    'radUndoable': 'Undoable', 'radAppend': 'Append', 'lblPers': '', 'lblNonPers': '', 'lblUndoable': '',
+    'lblAppend': ''}))
+TEXTS.update(keyed('CdRomConnectionPage', {'staticGroupBoxChoice': 'Connect to',
+    'mRadioButtonPhysicalDrive': 'A physical drive', 'mRadioButtonIsoImage': 'An ISO image file',
+    'staticLabelChoiceImage': '', 'staticLabelChoiceDrive': ''}))
+TEXTS.update(keyed('CdRomDevicePage', {'mRadioButtonClient': 'A drive of this computer (client device)',
+    'mRadioButtonHost': 'A drive of the host', 'staticLabelLocation': '',
+    'mRadioButtonAtapiEmulation': 'Emulate an IDE drive',
+    'mRadioButtonDirectAccess': 'Pass commands straight to the drive', 'staticGroupBoxOnPowerOn': 'Device status'}))
+TEXTS.update(keyed('CdRomIsoImagePage', {'staticGroupBoxIsoImage': 'ISO image file'}))
+TEXTS.update(keyed('FloppyDiskMediaPage', {'staticGroupBoxFloppy': 'Connect to',
+    'mRadioButtonFloppyDrive': 'A physical floppy drive', 'mRadioButtonFileImage': 'An existing floppy image file',
+    'mRadioButtonBlankImage': 'A new blank floppy image', 'staticLabelPhysicalFloppy': '', 'staticLabelFileImage': '',
+    'staticLabelBlankImage': ''}))
+TEXTS.update(keyed('FloppyDiskDrivePage', {'mRadioButtonClient': 'A drive of this computer (client device)',
+    'mRadioButtonHost': 'A drive of the host', 'staticLabelLocation': '', 'staticGroupBoxDiskDrives': 'Drive'}))
+TEXTS.update(keyed('FloppyDiskImagePage', {'staticGroupBoxFloppyImage': 'Floppy image file',
+    'mStaticGroupBoxStatus': 'Device status'}))
+TEXTS.update(keyed('EthernetConnectionPage', {'staticGroupBoxNetworkConnections': 'Network connection',
+    'mRadioButtonNamedNetworks': 'Network:', 'mRadioButtonLegacyNetworks': 'Legacy network:', 'label1': ''}))
+TEXTS.update(keyed('HPVirtualDisk', {'grpDiskInfo': 'Disk', 'chkChunky': 'Split into files of 2 GB',
+    'chkFlat': 'All its space allocated', 'grpCompatMode': 'Compatibility mode', 'grpRDM': 'Mapped LUN',
+    'btnRDMPaths': 'Manage paths...'}))
+TEXTS.update(keyed('HPCdrom', {'mRadLegacy': 'Emulate IDE', 'mRadPassthrough': 'Pass through',
+    'mChkExclusive': 'Exclusive', 'mGrpBacking': 'Device type', 'mRadClient': 'Client device',
+    'mRadHost': 'Host device', 'mRadFile': 'ISO image file:', 'mGrpNode': 'Virtual device node'}))
+TEXTS.update(keyed('HPFloppy', {'mConnGroup': 'Device type', 'radClient': 'Client device', 'radHost': 'Host device',
+    'radFileExisting': 'Use an existing floppy image:', 'btnBrowseExisting': 'Browse...',
+    'radFileNew': 'Create a new floppy image:', 'btnBrowseNew': 'Browse...'}))
+TEXTS.update(keyed('HPNic', {'mGrpLegacy': 'Network connection', 'staticLegacyWarning': '', 'mRadNamed': 'Network:',
+    'mRadLegacy': 'Legacy network:', 'mGrpModern': 'Network connection', 'staticLabel': 'Network label:',
+    'mGrpAdapter': 'Adapter type', 'staticAdapter': 'Current type:', 'mButAdapter': 'Change...', 'staticUpgrade2': '',
+    'staticUpgrade3': '', 'staticUpgrade4': '', 'staticUpgrade5': ''}))
+TEXTS.update(keyed('HPSCSICntrl', {'mGrpType': 'Type', 'staticType': 'Current type:', 'mBtnType': 'Change...',
+    'mGrpSharing': 'SCSI bus sharing', 'mRadNone': 'None', 'mRadVirtual': 'Virtual: with machines on the same host',
+    'mRadPhysical': 'Physical: with machines on any host', 'staticSharing': '', 'staticNone': '', 'staticVirtual': '',
+    'staticPhysical': ''}))
+TEXTS.update(keyed('OPGeneral', {'staticVMName': 'Virtual machine name', 'staticConfigFile': 'Configuration file',
+    'staticGosVersion': 'Version:'}))
+TEXTS.update(keyed('OPPower', {'grpPower': 'Power buttons',
+    'label2': 'What the power off, suspend and reset buttons do:', 'staticStop': '',
+    'grpScripts': 'Run guest scripts', 'chkScriptPoweron': 'After powering on', 'chkScriptResume': 'After resuming',
+    'chkScriptSuspend': 'Before suspending', 'chkScriptPowerOff': 'Before powering off'}))
+TEXTS.update(keyed('OPPowerManagement', {'grpFull': 'When the guest goes to standby',
+    'radFullSuspend': 'Suspend the virtual machine',
+    'radFullContinue': 'Keep it running; wake it on network use through:', 'static1': '', 'static2': '',
+    'grpNoWake': 'When the guest goes to standby', 'radNoWakeSuspend': 'Suspend the virtual machine',
+    'radNoWakeContinue': 'Keep it running', 'static3': ''}))
+TEXTS.update({(c, k): t for c in ('ResAlloc', 'ResourceAlloc') for k, t in (('mChkBxUnlimitedMax', 'Unlimited'),
+                                                                          ('mChkBxAllowGrow', 'Expandable'))})
+TEXTS.update(keyed('InventoryContextMenus', {'miVmTemplatize': 'Convert to template',
+    'miTemplateConvert': 'Convert to virtual machine', 'miTemplateDeploy': 'Deploy virtual machine',
+    'miTemplateClone': 'Clone to template', 'miVmAltCtrlDel': 'Send Ctrl+Alt+Del', 'miVmConsole': 'Open console',
+    'miVMPerfReport': 'Performance report', 'miHostPerfReport': 'Performance report',
+    'miClusterNewResPool': 'New resource pool', 'miHostShutdown': 'Shut down'}))
 TEXTS.update(keyed('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(keyed('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))
@@ -1418,8 +1779,9 @@ def texts(n):
     n.text = caption(n) if n.kind in ('label', 'button', 'check', 'radio', 'group', 'page', 'menu', 'column') else ''
     paired = pairs(n.kids)
     for k in n.kids:                      # an intro, help or info text (intro1): the name doesn't tell it
-        if k.kind == 'label' and k not in paired and \
-                ' '.join(w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()) in FREE_TEXTS:
+        free = [w.lower() for w in strip_roles(words(k.name), k.kind, k.typ) if not w.isdigit()]
+        if k.kind == 'label' and k not in paired and (' '.join(free) in FREE_TEXTS or free[-1:] == ['dropdown'] or
+                                                       len(free) > 1 and free[-1] in ('desc', 'explanation', 'intro')):
             k.text = ''
         k.text, k.room = ('', k.text) if k.filled else (k.text, '')   # a label the code fills stays empty
         k.text = k.text if told(k) is None else told(k)

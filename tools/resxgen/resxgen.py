@@ -1730,11 +1730,6 @@ TEXTS.update(keyed('OPPowerManagement', {'grpFull': 'When the guest goes to stan
     'radNoWakeContinue': 'Keep it running', 'static3': ''}))
 TEXTS.update({(c, k): t for c in ('ResAlloc', 'ResourceAlloc') for k, t in (('mChkBxUnlimitedMax', 'Unlimited'),
                                                                           ('mChkBxAllowGrow', 'Expandable'))})
-TEXTS.update(keyed('InventoryContextMenus', {'miVmTemplatize': 'Convert to template',
-    'miTemplateConvert': 'Convert to virtual machine', 'miTemplateDeploy': 'Deploy virtual machine',
-    'miTemplateClone': 'Clone to template', 'miVmAltCtrlDel': 'Send Ctrl+Alt+Del', 'miVmConsole': 'Open console',
-    'miVMPerfReport': 'Performance report', 'miHostPerfReport': 'Performance report',
-    'miClusterNewResPool': 'New resource pool', 'miHostShutdown': 'Shut down'}))
 TEXTS.update(keyed('NWzNameLocPage', {'lblFolder': 'Folder:', 'lblHostClient': ''}))
 TEXTS.update(keyed('NWzMemoryPage', {'staticMemPage': 'Type the memory size or move the slider.',
     'staticTriangles': 'The marks under the slider show:', 'lblGosMax': 'Guest maximum'}))

@@ -25,6 +25,7 @@ namespace VpxClient.Tests
 
       static readonly object sLock = new object();
       static Control sInvoker;
+      static string sSettings;
       static readonly List<Exception> sUiErrors = new List<Exception>();
 
       public static StandInServer Server { get; private set; }
@@ -38,17 +39,27 @@ namespace VpxClient.Tests
       /// <summary>The server as typed in the login form: address and port.</summary>
       public static string ServerText { get { return Server.Core.Address + ":" + Server.Port; } }
 
-      /// <summary>The main window once the inventory has loaded (started on first use).</summary>
-      public static Form1 Start()
+      /// <summary>
+      /// The main window once the inventory has loaded, started on first use with the stand-in's
+      /// settings file given. A test that needs other settings than the process started with is
+      /// ignored: the client starts once per process, so it runs in a process of its own.
+      /// </summary>
+      public static Form1 Start(string settings = "ServerStandIn.ini")
       {
          lock (sLock)
          {
+            if (sInvoker != null && settings != sSettings)
+               NUnit.Framework.Assert.Ignore("Needs the stand-in started with " + settings + "; it runs in a process of its own.");
             if (sInvoker == null)
             {
-               Server = StandInServer.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerStandIn.ini"));
+               sSettings = settings;
+               Server = StandInServer.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings));
                StartClient();
                LogIn("wrong-" + Password);
                WrongPasswordMessage = CloseMessageBox();
+               // The refusal is shown from the connection's thread, which holds the connection spec
+               // until its box is gone; the next login takes the spec too.
+               WaitFor(() => { bool free = Monitor.TryEnter(App.ConnectionSpec); if (free) Monitor.Exit(App.ConnectionSpec); return free; }, "the refused login to end");
                LogIn(Password);
                WaitFor(() => App.MainForm is Form1 && App.MainForm.Visible && Globals.TheNavView.SelectedObject != null, "the main window");
             }
@@ -156,11 +167,25 @@ namespace VpxClient.Tests
       /// </summary>
       public static Control RightClick(Control control, Point point)
       {
-         object[] up = Ui(() => new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, (IntPtr)((point.Y << 16) | point.X)) });
-         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, up));
+         Mouse(control, 0x205, 0, point);
          Control popup = null;
          WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + control.Name);
          return popup;
+      }
+
+      /// <summary>Clicks control at point with the left button as the mouse does and waits for the click to be handled.</summary>
+      public static void ClickAt(Control control, Point point)
+      {
+         Mouse(control, 0x201, 1, point);
+         Mouse(control, 0x202, 0, point);
+         Ui(() => 0);
+      }
+
+      /// <summary>Posts the mouse message (with the buttons held) at point of control to it, as the mouse does.</summary>
+      static void Mouse(Control control, int message, int buttons, Point point)
+      {
+         object[] m = Ui(() => new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | point.X)) });
+         UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, m));
       }
 
       /// <summary>Closes the shown menu window and returns its menu; click its items with PerformClick.</summary>

@@ -38,11 +38,11 @@ namespace VpxClient.Tests
             typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
       }
 
-      /// <summary>The Configuration tab of host1, opened from the inventory.</summary>
-      static HostConfig.HostConfig Config()
+      /// <summary>The Configuration tab of the host (host1 unless named), opened from the inventory.</summary>
+      static HostConfig.HostConfig Config(string host = "host-6")
       {
          HostConfig.HostConfig config = null;
-         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:host-6", ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
+         ClientHarness.WaitFor(() => (config = Globals.TheApp.NavigateTo("vim.HostSystem:" + host, ViewID.ConfigurationView) as HostConfig.HostConfig) != null, "the Configuration tab");
          return config;
       }
 
@@ -50,9 +50,9 @@ namespace VpxClient.Tests
       /// Opens a page of the Configuration tab by clicking its link; returns the page and, in
       /// boxes, the texts of the message boxes that came up (closed here).
       /// </summary>
-      static HostConfig.HostConfigPage Page(string linkKey, List<string> boxes = null)
+      static HostConfig.HostConfigPage Page(string linkKey, List<string> boxes = null, string host = "host-6")
       {
-         HostConfig.HostConfig config = Config();
+         HostConfig.HostConfig config = Config(host);
          string text = VpxClient.Common.Localization.Resource.GetString(linkKey);
          object before = ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage"));
          Label link = ClientHarness.Ui(() =>
@@ -322,6 +322,34 @@ namespace VpxClient.Tests
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveNasDatastore"), Answer(DialogResult.Yes));
          Until(() => Datastore("hc-gone") == null && Core.Find(moid) == null, "the datastore removed");
          ClientHarness.WaitFor(() => !list.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-gone"), "the list without it");
+         // storage2 has the older VMFS version: with host1 in maintenance mode, Upgrade makes it current.
+         MenuOf("miMaintainHost", "vim.HostSystem:host-6");
+         Answer(DialogResult.Yes);
+         Until(() => Text("host-6", "runtime.inMaintenanceMode") == "true", "maintenance mode");
+         try
+         {
+            StoragePage("storage2", page);
+            ClientHarness.WaitFor(() => ((Control)Field(page, "mUpgradeLink")).Visible, "the Upgrade link");
+            ClientHarness.UiPost(() => Click((Control)Field(page, "mUpgradeLink")));
+            Answer(DialogResult.Yes);
+            Until(() => Text("datastore-14", "info.vmfs.majorVersion") == "3", "the upgraded volume");
+         }
+         finally
+         {
+            MenuOf("miMaintainHost", "vim.HostSystem:host-6");
+            Until(() => Text("host-6", "runtime.inMaintenanceMode") == "false", "maintenance mode left");
+         }
+         // The datastore's own refresh, from its menu in Inventory > Datastores, is answered.
+         ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[3].PerformClick());
+         try
+         {
+            MenuOf("miDatastoreRefresh", "vim.Datastore:datastore-14");
+            Assert.IsNull(NoBox());
+         }
+         finally
+         {
+            ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[0].PerformClick());
+         }
       }
 
       [Test]
@@ -336,6 +364,13 @@ namespace VpxClient.Tests
             Until(() => Text("datastore-12", "summary.name") == name, "the name");
             Assert.AreEqual(name, ClientHarness.Ui(() => ((Control)Field(details, "mDatastoreNameLabel")).Text));
          }
+         Assert.IsNull(Ok(details));
+         // storage2 lies on a LUN with two paths: Manage paths lists them.
+         details = Dialog(StoragePage("storage2"), "mPropertiesLinkButton", "FormDatastoreDetails");
+         ClientHarness.Ui(() => ((ListView)Field(details, "mListExtents")).Items[0].Selected = true);
+         Form paths = Dialog(details, "mManagePathsButton", "FormMultipathing", true);
+         ClientHarness.WaitFor(() => ((ListView)Field(paths, "mListPaths")).Items.Count == 2, "the two paths");
+         Assert.IsNull(Ok(paths));
          Assert.IsNull(Ok(details));
       }
 
@@ -364,7 +399,8 @@ namespace VpxClient.Tests
       [Test]
       public void ProcessorsDialogTurnsHyperthreadingOffAndOn()
       {
-         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Processor");
+         // host2 has the processors configuration host1 has.
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Processor", null, "host-9");
          Func<bool, bool> shows = on => ((VpxClient.HostConfig.ConfigSummaryRow)Field(page, "mRowHT")).RowValue.StartsWith(
             VpxClient.Common.Localization.Resource.GetString(on ? "HostConfig.Processors.Enabled" : "HostConfig.Processors.Disabled"));
          // The link is live before the host's hyperthreading state is; the dialog takes the page's.
@@ -374,22 +410,25 @@ namespace VpxClient.Tests
             Form form = Dialog(page, "mLinkProperties", "FormProcessors");
             ClientHarness.Ui(() => ((CheckBox)Field(form, "mHyperThreadingCheckBox")).Checked = on);
             Assert.IsNull(Ok(form));
-            Until(() => Text("cpuSchedulerSystem-6", "hyperthreadInfo.config") == (on ? "true" : "false"), "hyperthreading " + on);
+            Until(() => Text("cpuSchedulerSystem-9", "hyperthreadInfo.config") == (on ? "true" : "false"), "hyperthreading " + on);
             ClientHarness.WaitFor(() => shows(on), "the page");
+            WaitForRecentTask(0, on ? "Enable hyperthreading" : "Disable hyperthreading");
          }
       }
 
       [Test]
       public void MemoryDialogSetsTheServiceConsoleReservation()
       {
-         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Memory");
-         string before = Text("memoryManagerSystem-6", "consoleReservationInfo.serviceConsoleReservedCfg");
+         // host1's Licensed Features page, left shown, would ask for host2's licences when host2 comes.
+         Page("HostConfig.HostConfig.Processor");
+         HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Memory", null, "host-9");
+         string before = Text("memoryManagerSystem-9", "consoleReservationInfo.serviceConsoleReservedCfg");
          foreach (long mb in new[] { 384L, long.Parse(before) / (1024 * 1024) })
          {
             Form form = Dialog(page, "mButtonProperties", "FormMemory");
             ClientHarness.Ui(() => ((NumericUpDown)Field(form, "mConsoleUpDown")).Value = mb);
             Assert.IsNull(Ok(form));
-            Until(() => Text("memoryManagerSystem-6", "consoleReservationInfo.serviceConsoleReservedCfg") == (mb * 1024 * 1024).ToString(), "the reservation");
+            Until(() => Text("memoryManagerSystem-9", "consoleReservationInfo.serviceConsoleReservedCfg") == (mb * 1024 * 1024).ToString(), "the reservation");
          }
       }
 

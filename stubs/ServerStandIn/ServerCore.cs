@@ -107,8 +107,8 @@ namespace ServerStandIn
       Dictionary<string, Action> mTaskEnded = new Dictionary<string, Action>();
 
       /// <summary>
-      /// Reads the settings file (key=value lines: address, port, inventory, account=user:password)
-      /// and the inventory file it names, relative to the settings file.
+      /// Reads the settings file (key=value lines: address, port, inventory, account=user:password,
+      /// hostAgent) and the inventory file it names, relative to the settings file.
       /// </summary>
       public ServerCore(string settingsPath)
       {
@@ -126,6 +126,8 @@ namespace ServerStandIn
                Port = int.Parse(value);
             else if (key == "inventory")
                inventory = value;
+            else if (key == "hostAgent")
+               HostAgent = value;
             else if (key == "clientVersion")
                ClientVersion = value;
             else if (key == "clientDownloadUrl")
@@ -240,7 +242,8 @@ namespace ServerStandIn
 
       /// <summary>
       /// Brings properties computed from others up to date (history collector pages, alarm
-      /// states) before the filters look at them; an area's file gives the body.
+      /// states, per-machine cluster settings) before the filters look at them; an area's file
+      /// gives the body.
       /// </summary>
       partial void ComputeDerived();
 

@@ -615,6 +615,8 @@ DOCKS = {
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
                  'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
+
+
 def places(cls, entries):
     """VALUES of one class's layout: {control: (x, y) or (x, y, width, height)}, None for a place
     the code sets; a key naming its property ('$this.Size') takes its value as written."""

@@ -17,9 +17,23 @@ else
 fi
 : > tests.log
 status=0
+# One run of the fixtures that match $1, in its own process group, into run.log. A run that hangs is
+# ended; so is one in which the native graphics library crashed (libgdiplus frees a font on the
+# finalizer thread while the client draws: mono's crash reporter then hangs), and that one answers 2.
+run() {
+   setsid -w timeout -k 10 1200 xvfb-run -a mono VpxClient.Tests.exe "$1" > run.log 2>&1 &
+   local pid=$!
+   while kill -0 $pid 2>/dev/null; do
+      if grep -q 'Native Crash Reporting' run.log; then
+         sleep 5; kill -- -$pid 2>/dev/null || true; wait $pid || true; return 2
+      fi
+      sleep 2
+   done
+   wait $pid || true
+}
 for p in "${patterns[@]}"; do
-   # A run that hangs (a crash in the native graphics library can leave the process hanging) is ended.
-   timeout -k 10 1200 xvfb-run -a mono VpxClient.Tests.exe "$p" > run.log 2>&1 || true
+   # A native crash is the library's, not a test's: that fixture runs once more.
+   run "$p" || { grep -v '^SendMessage' run.log >> tests.log || true; echo "native crash, running again: $p"; run "$p" || true; }
    grep -v '^SendMessage' run.log || true
    cat run.log >> tests.log
    # The runner's last line; a run that ends without it (the process exited early) fails too.

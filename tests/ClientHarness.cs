@@ -215,7 +215,7 @@ namespace VpxClient.Tests
          while (!Ui(condition))
          {
             if (DateTime.Now > end)
-               throw new TimeoutException("Timed out waiting for " + what + UiErrors());
+               throw new TimeoutException("Timed out waiting for " + what + UiErrors() + " forms: " + Ui(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Enabled + ":" + f.Text))));
             Thread.Sleep(20);
          }
       }
@@ -233,6 +233,7 @@ namespace VpxClient.Tests
             {
                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
                box.Invoke((MethodInvoker)box.Close);
+               WaitClosed(box);
                return text;
             }
             if (DateTime.Now > end)
@@ -340,6 +341,7 @@ namespace VpxClient.Tests
       public static string Answer(string button)
       {
          string text = null;
+         Form box = null;
          WaitFor(() =>
          {
             foreach (Form f in Application.OpenForms)
@@ -347,12 +349,14 @@ namespace VpxClient.Tests
                   foreach (Control c in f.Controls)
                      if (c is Button && c.Text.Replace("&", "") == button)
                      {
+                        box = f;
                         text = Field<string>(f, "msgbox_text");
                         ((Button)c).PerformClick();
                         return true;
                      }
             return false;
          }, "a message box with " + button);
+         WaitClosed(box);
          return text;
       }
 
@@ -360,14 +364,25 @@ namespace VpxClient.Tests
       public static string Answer(DialogResult result)
       {
          Form box = WaitForm("MessageBoxForm");
-         return Ui(() =>
+         string text = Ui(() =>
          {
-            string text = Field<string>(box, "msgbox_text");
             foreach (Control b in box.Controls)
                if (b is Button && (((Button)b).DialogResult == result || b.Text.Replace("&", "") == result.ToString()))
                   ((Button)b).PerformClick();
-            return text;
+            return Field<string>(box, "msgbox_text");
          });
+         WaitClosed(box);
+         return text;
+      }
+
+      /// <summary>
+      /// Waits until the box's modal loop has returned (ShowDialog then destroys its handle): until then
+      /// the calls a test makes run inside that loop, under the code that showed the box, which a user
+      /// can't reach while the box is up.
+      /// </summary>
+      static void WaitClosed(Form box)
+      {
+         WaitFor(() => !box.IsHandleCreated, "the message box to close");
       }
 
       /// <summary>Clicks a button (a field of owner) without waiting for what it opens (a modal box runs its own loop).</summary>

@@ -158,7 +158,14 @@ namespace VpxClient.Tests
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
          ClientHarness.Ui(() => { Field<RadioButton>(dialog, "mRadBtnUser").Checked = true; Field<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Field<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
-         ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportEventsDlg") == null && File.ReadAllText(file).Contains("vm2 on host2 in Datacenter1 is powered on"), "the exported events");
+         ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportEventsDlg") == null && ReadShared(file).Contains("vm2 on host2 in Datacenter1 is powered on"), "the exported events");
+      }
+
+      /// <summary>The file's text, read so that the export may write it meanwhile (a plain read makes its write fail).</summary>
+      static string ReadShared(string file)
+      {
+         using (StreamReader r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            return r.ReadToEnd();
       }
 
       /// <summary>The shown control of the type under c, or null.</summary>

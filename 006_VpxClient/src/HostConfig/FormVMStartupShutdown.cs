@@ -84,7 +84,9 @@ namespace VpxClient.HostConfig {
                     return;
                 }
                 Dialogs.ShowError(fmt);
-                editCtrl.Focus();
+                // The check runs while the focus is leaving the box: the focus is put back only once
+                // that move is over, as a move back in its midst makes the box leave and check again.
+                editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
             }
         }
         #endregion

@@ -73,8 +73,9 @@ namespace VpxClient.HostConfig.iSCSIInitiators
                return;
 
             Dialogs.ShowError(sMsg);
-            // Focus goes back to the rejected field so the user can correct it right away.
-            editCtrl.Focus();
+            // Focus goes back to the rejected field so the user can correct it right away, once the
+            // focus move that checked it is over (a move back in its midst checks it again).
+            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
          }
       }
       /// <summary>

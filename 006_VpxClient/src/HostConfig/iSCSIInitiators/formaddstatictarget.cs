@@ -67,8 +67,9 @@ namespace VpxClient.HostConfig.iSCSIInitiators
                return;
 
             Dialogs.ShowError(infomsg);
-            // Focus goes back to the bad field so the user corrects it before moving on.
-            editCtrl.Focus();
+            // Focus goes back to the bad field so the user corrects it before moving on, once the
+            // focus move that checked it is over (a move back in its midst checks it again).
+            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
          }
       }
 

@@ -607,7 +607,8 @@ namespace VpxClient.ClientSettings
             VpxClient.Common.Util.Dialogs.ShowError(msg);
             // The check runs while the focus is leaving the box: the focus is put back only once
             // that move is over, as a move back in its midst makes the box leave and check again.
-            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
+            // Selected, not only focused, it is the dialog's active box again: a click into it checks nothing.
+            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Select(); }));
          }
       }
 

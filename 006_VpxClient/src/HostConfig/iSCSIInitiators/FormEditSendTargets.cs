@@ -75,7 +75,8 @@ namespace VpxClient.HostConfig.iSCSIInitiators
             Dialogs.ShowError(sMsg);
             // Focus goes back to the rejected field so the user can correct it right away, once the
             // focus move that checked it is over (a move back in its midst checks it again).
-            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
+            // Selected, not only focused, it is the dialog's active box again: a click into it checks nothing.
+            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Select(); }));
          }
       }
       /// <summary>

@@ -69,7 +69,8 @@ namespace VpxClient.HostConfig.iSCSIInitiators
             Dialogs.ShowError(infomsg);
             // Focus goes back to the bad field so the user corrects it before moving on, once the
             // focus move that checked it is over (a move back in its midst checks it again).
-            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Focus(); }));
+            // Selected, not only focused, it is the dialog's active box again: a click into it checks nothing.
+            editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Select(); }));
          }
       }
 

@@ -84,7 +84,10 @@ namespace VpxClient.HostConfig {
                     return;
                 }
                 Dialogs.ShowError(fmt);
-                editCtrl.Focus();
+                // The check runs while the focus is leaving the box: the focus is put back only once
+                // that move is over, as a move back in its midst makes the box leave and check again.
+                // Selected, not only focused, it is the dialog's active box again: a click into it checks nothing.
+                editCtrl.BeginInvoke(new MethodInvoker(delegate { editCtrl.Select(); }));
             }
         }
         #endregion

@@ -501,17 +501,11 @@ namespace VpxClient
             case (int)TaskListContextMenuIndexes.Cancel:
                if(Dialogs.ShowYesNoQs(Resource.GetString("vpxClient.StatusTaskList.CancelPrompt"), Resource.GetString("vpxClient.StatusTaskList.CancelCaption")) == System.Windows.Forms.DialogResult.Yes)
                {
-                  // Cancel is sent for each collected task after one confirmation; a task that
-                  // finished meanwhile can no longer be cancelled and is passed over.
+                  // Cancel is sent for each collected task after one confirmation; tasks that
+                  // finished meanwhile are still in the list.
                   foreach(Vmomi.TaskInfo taskInfo in m_cancelledTask)
                   {
-                     try
-                     {
-                        taskInfo.Task.Cancel();
-                     }
-                     catch(Vmomi.Fault.InvalidState)
-                     {
-                     }
+                     taskInfo.Task.Cancel();
                   }
                }
                break;

@@ -659,12 +659,18 @@ namespace ServerStandIn
                && (filter.Get("scheduledTask") == null || (reason != null && reason.Get("scheduledTask") != null && reason.Get("scheduledTask").Moid == filter.Get("scheduledTask").Moid));
          }
 
-         /// <summary>Cancels a task that is still queued or running and says it can be cancelled; it ends in error (RequestCanceled).</summary>
+         /// <summary>
+         /// Cancels a task that is still queued or running and says it can be cancelled; it ends in error
+         /// (RequestCanceled). A task that has ended is left as it is: the client cancels the tasks it
+         /// collected when its menu opened, also those that ended meanwhile.
+         /// </summary>
          internal static Val CancelTask(ServerCore c, Session s, MoObject task)
          {
             Val info = task.Props.Get("info");
             string state = info.GetText("state");
-            if (info.GetText("cancelable") != "true" || (state != "running" && state != "queued"))
+            if (state == "success" || state == "error")
+               return null;
+            if (info.GetText("cancelable") != "true")
                throw new Fault("vim.fault.InvalidState");
             c.Set(task, "info.cancelled", Val.Bool(true));
             c.EndTask(task, Val.Data("vmodl.fault.RequestCanceled", "msg", Val.Str("The task was canceled by a user.")));

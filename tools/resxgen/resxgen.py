@@ -657,7 +657,8 @@ VALUES = {
     ('InventoryView', 'm_toolbarContainer.Size'): '600, 32',
     ('InventoryView', 'm_toolbarContainer.Anchor'): 'Top, Left, Right',
     ('StatusView', 'm_name.Location'): '160, 9',
-    # The VM summary: General above Commands (Notes follows Commands in code), Resources beside them.
+    # The VM summary: General above Commands (Notes follows Commands in code), Resources beside them; it scrolls.
+    ('SummaryView', '$this.AutoScroll'): 'True',
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
@@ -682,6 +683,8 @@ VALUES = {
     ('ClusterSummary', 'mCommandList.Size'): '376, 120', ('ClusterSummary', 'mDRSSlidePanel.Location'): '412, 8',
     ('ClusterSummary', 'mDASSlidePanel.Location'): '412, 144',
     ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
+    # The datastore summary scrolls to its Capacity panel below Commands.
+    ('DatastoreSummary', '$this.AutoScroll'): 'True',
     ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',
     ('ResourceSummary', 'mMemSlidePanel.Location'): '384, 170',
@@ -1456,6 +1459,7 @@ TEXTS = {
     ('VCLicenseServerPage', 'mCheckBoxHostSettings'): 'Hosts use this license server too',
     ('VCLicenseServerPage', 'mLabelDisabled'): 'Not supported by this server',
     ('VCLicenseServerPage', 'labelNoLicensePermissions'): 'You may not change the license settings.',
+    ('ResourceSummary', 'mNumChildResPoolsLabel'): 'Child pools:',
     ('ResourceSummary', 'staticCpuReservationType'): 'Reservation type:',
     ('ResourceSummary', 'staticMemType'): 'Reservation type:',
     ('ResourceSummary', 'staticCPUSharesLabel'): 'Shares:', ('ResourceSummary', 'mlMemSharesLabel'): 'Shares:',

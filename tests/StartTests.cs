@@ -152,8 +152,12 @@ namespace VpxClient.Tests
                                               new object[] { 3, "storage1" } })
             {
                InventoryMenu((int)view[0]);
-               Assert.IsNotNull(ClientHarness.Ui(() => Node(Nav.NavTree.Nodes, (string)view[1])), "tree " + view[0] + " shows " + view[1]);
+               Select((string)view[1]);
             }
+            // The datacenter's view, hidden while the tree switched, shows its one tab on the first row.
+            Select("Datacenter1");
+            ViewEx dc = Globals.TheApp.MainView.InventoryView.PropView.ContainedView;
+            Assert.AreEqual(ClientHarness.Ui(() => dc.ButtonsStartPosition.Y), ClientHarness.Ui(() => dc.Buttons[0].Top), "the Datastores tab");
          }
          finally
          {

@@ -404,6 +404,19 @@ namespace VpxClient.Common.Controls
       }
 
       /// <summary>
+      /// Tabs put back or removed while the view was hidden (the tree switched its style while another
+      /// object's view was shown) are placed when it shows again: hidden, its buttons were skipped.
+      /// </summary>
+      protected override void OnVisibleChanged(EventArgs e)
+      {
+         base.OnVisibleChanged(e);
+         if (this.Visible)
+         {
+            LayoutTabs();
+         }
+      }
+
+      /// <summary>
       /// Called when the inventory tree switches its style or filter. Subclasses adjust their tabs
       /// first; the base makes sure a shown tab is active afterwards.
       /// </summary>

@@ -180,6 +180,7 @@ namespace VpxClient.Tests
          Menu(Main, "mMenuRemove");
          StringAssert.Contains("DC-J07", Answer("Yes"));
          ClientHarness.WaitFor(() => Node(dc) == null && node.TreeView == null, "the datacenter to leave the tree");
+         ClientHarness.WaitFor(() => Globals.TheNavView.SelectedObject == root, "the root selected in its place");
          Assert.IsFalse(Children("group-d1").Contains(dc.Suid));
 
          // A removed resource pool hands its machines to its parent: Pool-J08, made in Cluster1, with vm1 dropped in.

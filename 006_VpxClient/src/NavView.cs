@@ -1844,7 +1844,13 @@ namespace VpxClient
             // The node leaves its parent, wherever it is in this tree (as .NET's
             // TreeNodeCollection.Remove does; Mono's removes only members of that collection).
             if (GetNode (mRootNode) == ancestorNode)
+            {
+              // Its parent takes the selection, as .NET's tree gives it (Mono's leaves none, and the
+              // property view kept the removed object with an empty header).
+              if (mTree.SelectedNode == node)
+                mTree.SelectedNode = node.Parent;
               node.Remove();
+            }
 
             // remove from the node table
             mNodeTable.Remove(iTreeNode.ManagedObject.Suid);

@@ -423,7 +423,7 @@ namespace VpxClient
          // 
          // Form1
          // 
-         this.ClientSize = new System.Drawing.Size(1000, 720);
+         this.ClientSize = new System.Drawing.Size(1240, 900);
          // The last control docks first: the status bar at the bottom, the tasks pane and its
          // splitter above it, and the main view in what is left.
          this.Controls.AddRange(new System.Windows.Forms.Control[] {

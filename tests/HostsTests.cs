@@ -459,6 +459,7 @@ namespace VpxClient.Tests
          Click(dialog, "mBtnOk");
          ClientHarness.WaitFor(() => Text(pool, "name") == "HostsTests-J64b", "the renamed pool");
          Assert.AreEqual("high", Text(pool, "config.cpuAllocation.shares.level"));
+         ClientHarness.WaitFor(() => Text(pool, "config.cpuAllocation.shares.shares") == "8000", "the shares of the high level");
          ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J64b", "the new name in the tree");
       }
 

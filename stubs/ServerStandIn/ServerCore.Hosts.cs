@@ -842,6 +842,20 @@ namespace ServerStandIn
                "limit", Long(limit), "shares", Val.Data("vim.SharesInfo", "shares", Val.Int(shares), "level", Val.Prim("vim.SharesInfo.Level", "normal")));
          }
 
+         /// <summary>
+         /// An allocation whose number of shares follows its level, as a server sets it: the normal
+         /// number given, half of it for low and twice it for high; a custom level keeps its number.
+         /// </summary>
+         static Val Levelled(Val allocation, long normal)
+         {
+            Val shares = allocation == null ? null : allocation.Get("shares");
+            string level = shares == null ? "custom" : shares.GetText("level");
+            if (level != "low" && level != "normal" && level != "high")
+               return allocation;
+            long number = level == "low" ? normal / 2 : level == "high" ? normal * 2 : normal;
+            return allocation.With("shares", shares.With("shares", Val.Int((int)number)));
+         }
+
          /// <summary>A pool and every pool below it, parents first.</summary>
          static List<MoObject> Pools(ServerCore c, MoObject pool)
          {
@@ -886,7 +900,9 @@ namespace ServerStandIn
             Val runtime = Val.Data("vim.ResourcePool.RuntimeInfo");
             foreach (string kind in new string[] { "cpu", "memory" })
             {
-               Val allocation = pool.Props.Resolve("config." + kind + "Allocation");
+               Val allocation = Levelled(pool.Props.Resolve("config." + kind + "Allocation"), kind == "memory" ? 163840 : 4000);
+               if (allocation != null)
+                  c.Set(pool, "config." + kind + "Allocation", allocation);
                long scale = kind == "memory" ? MB : 1, used = Used(c, pool, kind + "Allocation", false);
                long unreserved = Math.Max(0, Number(allocation, "reservation", 0) - used) * scale;
                if (Flag(allocation, "expandableReservation") && parentRuntime != null)
@@ -1005,7 +1021,11 @@ namespace ServerStandIn
                   c.Set(children[i], prop, Merge(children[i].Props.Get(prop) ?? Val.Data("vim.ResourceConfigSpec"), all[i]).With("entity", children[i].Ref));
                   // A machine's allocation is a part of its configuration as well.
                   foreach (string kind in prop == "resourceConfig" ? new string[] { "cpuAllocation", "memoryAllocation" } : new string[0])
+                  {
+                     c.Set(children[i], "resourceConfig." + kind, Levelled(children[i].Props.Resolve("resourceConfig." + kind), kind == "cpuAllocation"
+                        ? 1000 * Number(children[i].Props, "config.hardware.numCPU", 1) : 10 * Number(children[i].Props, "config.hardware.memoryMB", 0)));
                      c.Set(children[i], "config." + kind, children[i].Props.Resolve("resourceConfig." + kind));
+                  }
                }
             });
             AsTask(c, s, pool, "vim.ResourcePool.updateChildResourceConfiguration", delegate

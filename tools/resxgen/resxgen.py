@@ -584,6 +584,7 @@ DOCKS = {
     ('NavView', 'mButtonPhysical'): 'Left', ('NavView', 'mButtonCustomDownArrow'): 'Left',
     ('DatacenterView', 'm_datacenterList'): 'Fill', ('VMView', 'VmList'): 'Fill',
     ('DatastoreView', 'mDatastoreList'): 'Fill', ('NetworkView', 'm_networksList'): 'Fill',
+    ('FolderView', 'mTreeView'): 'Fill', ('FileView', 'mListViewEx'): 'Fill',
     ('StatusView', 'm_statusTaskView'): 'Fill', ('StatusView', 'm_alarmTriggerView'): 'Fill',
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
     # Views and panes of the main window, monitoring and administration: the view or list fills (a

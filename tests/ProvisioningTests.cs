@@ -303,7 +303,9 @@ namespace VpxClient.Tests
          });
          Next(wizard, "TemplateHostClusterPage", Pick("navHosts", "domain-s8"));
          Next(wizard, "RegisterVmSummaryPage");
-         WaitState(Shown("template1"), "summary.config.template", "true");
+         string registered = Shown("template1");
+         WaitState(registered, "summary.config.template", "true");
+         Assert.AreEqual("datastore-12", Value(registered, "datastore").Items[0].Moid);
          ClientHarness.UiPost(explorer.Close);
          Tree(NavView.TreeStyles.Virtual);
       }

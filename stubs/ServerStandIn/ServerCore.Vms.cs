@@ -946,8 +946,8 @@ namespace ServerStandIn
                AddRef(c, pool, "vm", vm);
             }
             AddRef(c, folder, "childEntity", vm);
-            LinkStorage(c, vm);
             Refresh(c, vm);
+            LinkStorage(c, vm);
             return vm;
          }
 

@@ -1374,11 +1374,15 @@ namespace EvteTo.CustomControls
 			base.OnMouseUp(e);
 		}
 
+		/// <summary>
+		/// A double click renames the row only when the list's own handlers opened nothing with it
+		/// (the list keeps the focus): a double click that opens a window opens just that.
+		/// </summary>
 		protected override void OnDoubleClick(EventArgs e)
 		{
-			if (EnableRename)
-				DoRename();
 			base.OnDoubleClick(e);
+			if (EnableRename && Focused)
+				DoRename();
 		}
 
 		protected override void OnResize(EventArgs e)

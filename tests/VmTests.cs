@@ -294,6 +294,8 @@ namespace VpxClient.Tests
       {
          NewVm("web1");
          ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Node(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
+         ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Node(Globals.TheNavView.NavTree.Nodes, "web1"));
+         ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1, "web1's datastore on its summary");
       }
 
       [Test]

@@ -1016,8 +1016,8 @@ namespace ServerStandIn
                AddFile(c, vmx, 2048);
                foreach (string extra in new string[] { ".nvram", ".vmsd" })
                   AddFile(c, vmx.Substring(0, vmx.Length - 4) + extra, 1024);
-               LinkStorage(c, vm);
                Refresh(c, vm);
+               LinkStorage(c, vm);
                Event(c, s, "VmCreatedEvent", vm, "Created " + name + " on " + Name(host));
                return vm.Ref;
             });

@@ -252,6 +252,8 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() =>
          {
             TextBox notes = Field<TextBox>(View("SummaryView"), "mTextNotes");
+            // The notes lie in the summary's width, within what it scrolls to.
+            Assert.IsTrue(View("SummaryView").DisplayRectangle.Contains(notes.Parent.Bounds) && notes.Parent.Right <= View("SummaryView").ClientSize.Width, "the notes in reach");
             notes.Focus();
             notes.Text = "Web server";
             // The box is left by a click on another machine in the tree.

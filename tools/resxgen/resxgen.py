@@ -660,6 +660,8 @@ VALUES = {
     # The VM summary: General above Commands (Notes follows Commands in code), Resources beside them.
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
+    # Notes under Commands; the summary scrolls to them.
+    ('SummaryView', 'slidePanelNotes.Location'): '8, 516', ('SummaryView', '$this.AutoScroll'): 'True',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
     # Its Resources panel: CPU, host memory and guest memory usage each beside its caption, the lists below.
     ('SummaryView', 'slidePanelResources.Size'): '316, 416',

@@ -1052,6 +1052,9 @@ VALUES.update(placed('QuestionView', {'$this': (None, '420, 160'), 'mPanelMain':
 # The code gives the text a line of the view's font per line; a larger view font leaves room for the
 # taller lines the text's own font draws here.
 VALUES[('QuestionView', '$this.Font')] = 'Tahoma, 9.75pt'
+# Installing guest tools: each notice whole on its two lines, Upgrade between them.
+VALUES.update(placed('FormInstallTools', {'$this': (None, '360, 150'), 'mInstallToolsLbl': ('8, 8', '344, 34'),
+    'mUpgradeChkBox': ('8, 46',), 'mUpgradeLbl': ('8, 70', '344, 34'), 'mBtnOk': ('196, 116',), 'mBtnCancel': ('277, 116',)}))
 # Sessions: the counts on one row, the session list, then the message of the day and its button
 # (anchored at the top: a list anchored at the bottom too loses its place when the pane is small).
 VALUES.update(placed('SessionsView', {'$this': (None, '600, 400'), 'activeSessionsLabel': ('8, 8',),

@@ -240,6 +240,7 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Field<ListViewEx>(form, "mListViewHardware").Items.Count == 8 && Field<ListViewEx>(form, "mListViewHardware").Items[7].Text == "New Hard Disk(adding)", "the new disk in the editor");
          Click(form, "btnOK");
          ClientHarness.WaitFor(() => Prop("vm-20", "summary.config.numVirtualDisks") == "2", "the second disk");
+         Assert.IsTrue(Value("vm-20", "config.hardware.device").Items.Exists(d => d.Resolve("deviceInfo.label")?.Text == "Hard disk 2"), "the new disk named Hard disk 2");
       }
 
 

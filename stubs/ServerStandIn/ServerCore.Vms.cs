@@ -453,7 +453,7 @@ namespace ServerStandIn
                         key++;
                      device = device.With("key", Val.Int(key));
                   }
-                  device = Placed(c, vm, device, change.GetText("fileOperation"), directory, devices);
+                  device = Labelled(Placed(c, vm, device, change.GetText("fileOperation"), directory, devices), devices);
                   devices.Add(device);
                   SetControllerDevice(devices, device, true);
                }
@@ -505,6 +505,32 @@ namespace ServerStandIn
             MoObject datastore = DatastoreOf(c, file);
             return device.With("backing", backing.With("fileName", Val.Str(file)).With("datastore", datastore == null ? null : datastore.Ref));
          }
+
+         /// <summary>
+         /// A new device's label, as the server names it: its kind and the first number of that kind
+         /// not taken (Hard disk 2 beside Hard disk 1); a device of another kind keeps its label.
+         /// </summary>
+         static Val Labelled(Val device, List<Val> devices)
+         {
+            string type = device.Type.Substring(device.Type.LastIndexOf('.') + 1), kind = null;
+            if (type.StartsWith("VirtualEthernetCard") || type == "VirtualPCNet32" || type == "VirtualVmxnet" || type == "VirtualE1000")
+               kind = "Network adapter";
+            else if (DeviceKinds.ContainsKey(type))
+               kind = DeviceKinds[type];
+            if (kind == null)
+               return device;
+            int n = 1;
+            while (devices.Exists(d => d.Resolve("deviceInfo.label") != null && d.Resolve("deviceInfo.label").Text == kind + " " + n))
+               n++;
+            Val info = device.Get("deviceInfo") ?? Val.Data("vim.Description", "summary", Val.Str(""));
+            return device.With("deviceInfo", info.With("label", Val.Str(kind + " " + n)));
+         }
+
+         static readonly Dictionary<string, string> DeviceKinds = new Dictionary<string, string>
+         {
+            { "VirtualDisk", "Hard disk" }, { "VirtualCdrom", "CD/DVD drive" }, { "VirtualFloppy", "Floppy drive" },
+            { "VirtualSerialPort", "Serial port" }, { "VirtualParallelPort", "Parallel port" }
+         };
 
          static void SetControllerDevice(List<Val> devices, Val device, bool add)
          {

@@ -1052,6 +1052,11 @@ VALUES.update(placed('QuestionView', {'$this': (None, '420, 160'), 'mPanelMain':
 # The code gives the text a line of the view's font per line; a larger view font leaves room for the
 # taller lines the text's own font draws here.
 VALUES[('QuestionView', '$this.Font')] = 'Tahoma, 9.75pt'
+# The snapshot manager: the snapshot tree with its Delete, Restore and Edit buttons below; the chosen
+# snapshot's name and description beside the tree, Delete all under them.
+VALUES.update(placed('FormManager', {'$this': (None, '560, 377'), 'panelEx1': (None, '544, 332'),
+    'mTree': ('8, 8', '300, 287'), 'staticGroupName': ('316, 8', '220, 48'), 'groupBox1': ('316, 62', '220, 120'),
+    'mTextDescription': ('8, 20', '204, 92'), 'mButtonDeleteAll': ('316, 188',)}))
 # Installing guest tools: each notice whole on its two lines, Upgrade between them.
 VALUES.update(placed('FormInstallTools', {'$this': (None, '360, 150'), 'mInstallToolsLbl': ('8, 8', '344, 34'),
     'mUpgradeChkBox': ('8, 46',), 'mUpgradeLbl': ('8, 70', '344, 34'), 'mBtnOk': ('196, 116',), 'mBtnCancel': ('277, 116',)}))
@@ -1505,6 +1510,7 @@ TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)}
 # Views and panes of the main window, monitoring and administration dialogs.
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
 TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
+TEXTS.update(keyed('FormManager', {'groupBox1': 'Description'}))
 TEXTS.update(keyed('PerformanceView', {'columnHeaderEx1': 'Key', 'columnHeaderEx2': 'Object',
     'columnHeaderEx3': 'Measurement', 'columnHeaderEx4': 'Units', 'columnHeaderEx5': 'Latest',
     'columnHeaderEx6': 'Maximum', 'columnHeaderEx7': 'Minimum', 'columnHeaderEx8': 'Average'}))

@@ -238,6 +238,7 @@ namespace VpxClient.VM.Snapshot
          }
 
          this.mTree.Nodes.Clear();
+         mCurrentSnapshotNode = null;
 
          TreeNode rootNode = new TreeNode();
          rootNode.Text = Common.Globals.Vmomi.InventoryData.GetObjectName(mVirtualMachine);

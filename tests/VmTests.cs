@@ -324,6 +324,16 @@ namespace VpxClient.Tests
          Answer("Yes");
          WaitState("vm-20", "runtime.powerState", "poweredOff");
          Assert.AreEqual(first, Prop("vm-20", "snapshot.currentSnapshot"));
+         // The manager deletes the snapshot and shows no name for it afterwards.
+         Menu("miSnapshotManager", "vm-20");
+         Form manager = WaitForm("FormManager");
+         TreeView tree = Field<TreeView>(manager, "mTree");
+         ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
+         Click(manager, "mButtonDelete");
+         Answer("Yes");
+         WaitState("vm-20", "snapshot.currentSnapshot", null);
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Field<Label>(manager, "mTextName").Text == "" && !Field<Button>(manager, "mEdit").Enabled), "no name of the deleted snapshot");
+         ClientHarness.Ui(manager.Close);
       }
 
       [Test]

@@ -240,6 +240,7 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Field<ListViewEx>(form, "mListViewHardware").Items.Count == 8 && Field<ListViewEx>(form, "mListViewHardware").Items[7].Text == "New Hard Disk(adding)", "the new disk in the editor");
          Click(form, "btnOK");
          ClientHarness.WaitFor(() => Prop("vm-20", "summary.config.numVirtualDisks") == "2", "the second disk");
+         Assert.IsTrue(Value("vm-20", "config.hardware.device").Items.Exists(d => d.Resolve("deviceInfo.label")?.Text == "Hard disk 2"), "the new disk named Hard disk 2");
       }
 
 
@@ -252,6 +253,8 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() =>
          {
             TextBox notes = Field<TextBox>(View("SummaryView"), "mTextNotes");
+            // The notes lie in the summary's width, within what it scrolls to.
+            Assert.IsTrue(View("SummaryView").DisplayRectangle.Contains(notes.Parent.Bounds) && notes.Parent.Right <= View("SummaryView").ClientSize.Width, "the notes in reach");
             notes.Focus();
             notes.Text = "Web server";
             // The box is left by a click on another machine in the tree.
@@ -294,6 +297,8 @@ namespace VpxClient.Tests
       {
          NewVm("web1");
          ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Node(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
+         ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Node(Globals.TheNavView.NavTree.Nodes, "web1"));
+         ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1, "web1's datastore on its summary");
       }
 
       [Test]
@@ -319,6 +324,16 @@ namespace VpxClient.Tests
          Answer("Yes");
          WaitState("vm-20", "runtime.powerState", "poweredOff");
          Assert.AreEqual(first, Prop("vm-20", "snapshot.currentSnapshot"));
+         // The manager deletes the snapshot and shows no name for it afterwards.
+         Menu("miSnapshotManager", "vm-20");
+         Form manager = WaitForm("FormManager");
+         TreeView tree = Field<TreeView>(manager, "mTree");
+         ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
+         Click(manager, "mButtonDelete");
+         Answer("Yes");
+         WaitState("vm-20", "snapshot.currentSnapshot", null);
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Field<Label>(manager, "mTextName").Text == "" && !Field<Button>(manager, "mEdit").Enabled), "no name of the deleted snapshot");
+         ClientHarness.Ui(manager.Close);
       }
 
       [Test]

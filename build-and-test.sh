@@ -20,16 +20,19 @@ status=0
 # One run of the fixtures that match $1, in its own process group, into run.log. A run that hangs is
 # ended; so is one in which the native graphics library crashed (libgdiplus frees a font on the
 # finalizer thread while the client draws: mono's crash reporter then hangs), and that one answers 2.
+# Each run gets a home of its own: the client keeps its tree's state in $HOME/.mono/registry.
 run() {
-   setsid -w timeout -k 10 1200 xvfb-run -a mono VpxClient.Tests.exe "$1" > run.log 2>&1 &
+   local home; home=$(mktemp -d)
+   HOME=$home setsid -w timeout -k 10 1200 xvfb-run -a mono VpxClient.Tests.exe "$1" > run.log 2>&1 &
    local pid=$!
    while kill -0 $pid 2>/dev/null; do
       if grep -q 'Native Crash Reporting' run.log; then
-         sleep 5; kill -- -$pid 2>/dev/null || true; wait $pid || true; return 2
+         sleep 5; kill -- -$pid 2>/dev/null || true; wait $pid || true; rm -rf "$home"; return 2
       fi
       sleep 2
    done
    wait $pid || true
+   rm -rf "$home"
 }
 for p in "${patterns[@]}"; do
    # A native crash is the library's, not a test's: that fixture runs once more.

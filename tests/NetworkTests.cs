@@ -150,6 +150,9 @@ namespace VpxClient.Tests
          string name = null;
          Until(n => Item(n, "portgroup", "spec.name", "VM Network 2") != null
             && Item(n, "vswitch", "name", name = Item(n, "portgroup", "spec.name", "VM Network 2").Resolve("spec.vswitchName").Text).Resolve("spec.bridge.nicDevice").Items[0].Text == "vmnic1", "the switch");
+         // The page draws the new switch with its adapter.
+         ClientHarness.WaitFor(() => ((System.Collections.ArrayList)Field(page, "mSwitches")).Cast<HostConfig.EthernetVSwitches.VSwitchControl>().Any(
+            sw => sw.mAdapters.Items.Cast<HostConfig.EthernetVSwitches.AdapterBox.AdapterItem>().Any(a => a.Name == "vmnic1")), "vmnic1 on the new switch");
          // The port group is a network of the inventory (Inventory > Networks).
          ClientHarness.WaitFor(() =>
          {

@@ -1137,6 +1137,15 @@ namespace ServerStandIn
             if (ports < 8 || ports > 1016)
                throw new Fault("vmodl.fault.InvalidArgument", "invalidProperty", Val.Str("numPorts"));
             int used = old == null ? 1 : (int)(Number(old, "numPorts") - Number(old, "numPortsAvailable"));
+            // A new switch given no policy gets the host's default one, with its uplinks active.
+            if (old == null && spec.Get("policy") == null)
+               spec = spec.With("policy", Val.Data("vim.host.NetworkPolicy",
+                  "security", Val.Data("vim.host.NetworkPolicy.SecurityPolicy", "allowPromiscuous", Val.Bool(false), "macChanges", Val.Bool(true), "forgedTransmits", Val.Bool(true)),
+                  "nicTeaming", Val.Data("vim.host.NetworkPolicy.NicTeamingPolicy", "policy", Val.Str("loadbalance_srcid"), "reversePolicy", Val.Bool(true),
+                     "notifySwitches", Val.Bool(true), "rollingOrder", Val.Bool(false),
+                     "failureCriteria", Val.Data("vim.host.NetworkPolicy.NicFailureCriteria", "checkBeacon", Val.Bool(false)),
+                     "nicOrder", Val.Data("vim.host.NetworkPolicy.NicOrderPolicy", "activeNic", Val.Arr("string[]", uplinks.Select(Val.Str)))),
+                  "shapingPolicy", Val.Data("vim.host.NetworkPolicy.TrafficShapingPolicy", "enabled", Val.Bool(false))));
             Val vs = Val.Data("vim.host.VirtualSwitch", "name", Val.Str(name), "key", Val.Str("key-vim.host.VirtualSwitch-" + name),
                "numPorts", Val.Int(ports), "numPortsAvailable", Val.Int(Math.Max(0, ports - used)),
                "portgroup", old == null ? Val.Arr("vim.host.PortGroup[]", new Val[0]) : old.Get("portgroup"),

@@ -236,9 +236,10 @@ def kind_of(name, typ):
 def words(name):
     name = re.sub(r'(?<=[a-z])lbl$', 'Lbl', re.sub(r'^m(?=(link|lbl|txt|btn|chk)[A-Z])', '', name))
     name = re.sub(r'([A-Z]{2,})(to|of|on|in|or|and|for)(?=[A-Z]|$)', r'\1_\2', name)     # VMtoNetwork
+    name = re.sub(r'(?<=[a-z])i(?=S[Cc][Ss][Ii])', '_i', name)                            # staticiScsiServer
     ws = re.findall(r'[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
     for i in range(len(ws) - 1, 0, -1):         # VMotion, vSwitch: a lone v belongs to the next word
-        if ws[i - 1] in ('v', 'V'):
+        if ws[i - 1] in ('v', 'V') or ws[i - 1] == 'i' and ws[i].lower() == 'scsi':
             ws[i - 1:i + 1] = [ws[i - 1] + ws[i]]
     return ws
 
@@ -268,7 +269,7 @@ def sentence(ws):
     out = []
     for i, w in enumerate(ws):
         w = ACRONYMS.get(w.lower(), w if w.isupper() and len(w) > 1 else w.lower())
-        out.append(w[0].upper() + w[1:] if i == 0 and not w[:1].isupper() else w)
+        out.append(w[0].upper() + w[1:] if i == 0 and not w[:1].isupper() and w not in ACRONYMS.values() else w)
     return ' '.join(out)
 
 
@@ -796,6 +797,8 @@ VALUES = {
     ('StorageTypePg', 'mDiagnosticRadioButton.Size'): '200, 20',
     ('StorageTypePg', 'staticDiagnosticText.Location'): '26, 128',
     ('StorageTypePg', 'staticDiagnosticText.Size'): '400, 20',
+    # The disk layout page's choices: the code names each (Use the entire device, Use free space, ...).
+    ('InfoRadioButtonView', 'mRadioButton.Size'): '400, 20',
     # The migration network of an older host: IP address and gateway each beside its label.
     ('FormVMotionConfig', '$this.ClientSize'): '354, 227', ('FormVMotionConfig', 'panelEx1.Size'): '338, 171',
     ('FormVMotionConfig', 'mIPGroupBox.Size'): '322, 74', ('FormVMotionConfig', 'staticIPAddress.Location'): '8, 20',
@@ -954,6 +957,27 @@ VALUES = {
     ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
     ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
+# A disk of the add-storage wizard: device, target, LUN and capacity beside their captions, then the
+# partitions under their column heads (the code lines each row's name up with the device's value).
+VALUES.update(places('DiskInfoControl', {'mPanelLayout': (1, 1, 416, 166),
+    'staticDevice': (8, 8, 80, 18), 'mLabelDevice': (92, 8, 316, 18), 'staticTargetID': (8, 28, 80, 18),
+    'mLabelTargetId': (92, 28, 316, 18), 'staticLun': (8, 48, 80, 18), 'mLabelLun': (92, 48, 100, 18),
+    'staticCapacity': (8, 68, 80, 18), 'mLabelCapacity': (92, 68, 150, 18), 'staticPartitions': (8, 94, 80, 18),
+    'staticCapacity2': (200, 94, 90, 18), 'staticDescription': (300, 94, 108, 18), 'mBlankDisk': (92, 94, 316, 18)}))
+# Datastore properties: the extents with the chosen extent's device and paths at the left; the
+# volume's name and label, capacity and formatting at the right, each value under its caption.
+VALUES.update(places('FormDatastoreDetails', {'staticExtents': (8, 8, 360, 18), 'staticExtentsDesc': (8, 26, 360, 4),
+    'mListExtents': (8, 32, 360, 130), 'staticExtentDevice': (8, 170, 360, 18),
+    'staticExtentDeviceDesc': (8, 188, 360, 4), 'mExtentDevicePanel': (8, 194, 360, 150),
+    'mManagePathsButton': (8, 350, 110, 23), 'mVolumeGeneralGroupBox': (380, 8, 194, 124),
+    'staticVolumeLabel': (8, 18, 178, 16), 'mVolumeLabelLabel': (8, 34, 178, 18),
+    'staticDatastoreName': (8, 54, 178, 16), 'mDatastoreNameLabel': (8, 70, 178, 18), 'mChangeButton': (8, 94),
+    'staticVolumeProperties': (380, 140, 194, 18), 'staticVolumeTotalCapacity': (380, 160, 96, 18),
+    'mVolumeTotalCapacityLabel': (478, 160, 96, 18), 'mVolumesFormattingGroupBox': (380, 186, 194, 166),
+    'staticFormattingFileSystem': (8, 18, 178, 16), 'mFormattingFileSystemLabel': (8, 34, 178, 18),
+    'staticBlockSize': (8, 56, 178, 16), 'mFormattingBlockSize': (8, 72, 178, 18),
+    'staticFormattingMaxFileSize': (8, 94, 178, 16), 'mFormattingMaxFileSizeLabel': (8, 110, 178, 18),
+    'mReformatButton': (8, 134), 'mAddVolumeButton': (380, 360, 110, 23)}))
 
 def keyed(cls, table):
     """{(cls, key): value} for the entries of one class."""
@@ -1472,6 +1496,18 @@ TEXTS = {
     ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
     ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
     ('ResPoolEditDlg', 'label1'): 'Name:',
+    ('DiskInfoControl', 'staticDevice'): 'Device:', ('DiskInfoControl', 'staticTargetID'): 'Target:',
+    ('DiskInfoControl', 'staticLun'): 'LUN:', ('DiskInfoControl', 'staticCapacity'): 'Capacity:',
+    ('DiskInfoControl', 'staticCapacity2'): 'Capacity', ('DiskInfoControl', 'staticDescription'): 'Description',
+    ('FormDatastoreDetails', 'columnHeaderEx3'): 'Extent', ('FormDatastoreDetails', 'columnHeaderEx4'): 'Capacity',
+    ('FormDatastoreDetails', 'mVolumeGeneralGroupBox'): 'General',
+    ('FormDatastoreDetails', 'staticVolumeLabel'): 'Volume label:',
+    ('FormDatastoreDetails', 'staticDatastoreName'): 'Datastore name:',
+    ('FormDatastoreDetails', 'staticVolumeTotalCapacity'): 'Total capacity:',
+    ('FormDatastoreDetails', 'mVolumesFormattingGroupBox'): 'Formatting',
+    ('FormDatastoreDetails', 'staticFormattingFileSystem'): 'File system:',
+    ('FormDatastoreDetails', 'staticBlockSize'): 'Block size:',
+    ('FormDatastoreDetails', 'staticFormattingMaxFileSize'): 'Maximum file size:',
     ('iSCSIInitiators', 'staticiSCSIAlias'): 'iSCSI alias:', ('iSCSIInitiators', 'staticiSCSIName'): 'iSCSI name:',
     ('PageiScsiGeneral', 'staticiScsiAlias'): 'iSCSI alias:', ('PageiScsiGeneral', 'staticiScsiName'): 'iSCSI name:',
     ('PageiScsiGeneral', 'mConfigButton'): 'Configure...',

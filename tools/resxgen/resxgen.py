@@ -957,6 +957,19 @@ VALUES = {
     ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
     ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
+# A row of a host's configuration page: its name above its value, the restart warning beside the name.
+VALUES.update(places('ConfigSummaryRow', {'mLabelName': (0, 0, 220, 18), 'mLabelValue': (0, 18, 220, 18),
+    'mPictRestartWarning': (222, 0, 16, 16), '$this.Size': '240, 38'}))
+# Processors and memory: the page's title and Properties link, then each section's heading over its rows.
+VALUES.update(places('Processors', {'headerLabel1': (8, 8, 300, 20), 'mLinkProperties': (8, 32, 100, 18),
+    'headerLabel2': (8, 56, 300, 20), 'mRowModel': (16, 80, 240, 38), 'mRowProcessorSpeed': (16, 120, 240, 38),
+    'mRowPhysicalProcessors': (16, 160, 240, 38), 'mRowCores': (16, 200, 240, 38),
+    'mRowLogicalProcessors': (16, 240, 240, 38), 'mRowHT': (16, 280, 240, 38), 'mHTnotActivelbl': (16, 320, 240, 18),
+    'headerLabel3': (8, 344, 300, 20), 'mRowSystemManufacturer': (16, 368, 240, 38),
+    'mRowSystemModel': (16, 408, 240, 38), '$this.Size': '320, 452'}))
+VALUES.update(places('Memory', {'headerLabel1': (8, 8, 300, 20), 'mButtonProperties': (8, 32, 100, 18),
+    'headerLabel2': (8, 56, 300, 20), 'mRowTotalMem': (16, 80, 240, 38), 'mSystemRow': (16, 120, 240, 38),
+    'mRowVmMem': (16, 160, 240, 38), 'mRowConsoleMem': (16, 200, 240, 38), '$this.Size': '320, 244'}))
 # A disk of the add-storage wizard: device, target, LUN and capacity beside their captions, then the
 # partitions under their column heads (the code lines each row's name up with the device's value).
 VALUES.update(places('DiskInfoControl', {'mPanelLayout': (1, 1, 416, 166),
@@ -1496,6 +1509,7 @@ TEXTS = {
     ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
     ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
     ('ResPoolEditDlg', 'label1'): 'Name:',
+    ('Processors', 'mHTnotActivelbl'): 'Hyperthreading is not active.',
     ('DiskInfoControl', 'staticDevice'): 'Device:', ('DiskInfoControl', 'staticTargetID'): 'Target:',
     ('DiskInfoControl', 'staticLun'): 'LUN:', ('DiskInfoControl', 'staticCapacity'): 'Capacity:',
     ('DiskInfoControl', 'staticCapacity2'): 'Capacity', ('DiskInfoControl', 'staticDescription'): 'Description',

@@ -810,6 +810,9 @@ VALUES = {
     ('FormVMotionConfig', 'mCheckboxEnabled.Location'): '8, 88',
     ('FormVMotionConfig', 'mCheckboxEnabled.Size'): '200, 20',
     ('FormVMotionConfig', 'mVnicGroupBox.Location'): '8, 114',
+    # The Networking and Storage pages' titles (the code sets their captions).
+    ('EthernetVSwitches', 'headerLabel1.Size'): '300, 20', ('DetailsVmfsDatastore', 'staticHeader1.Size'): '300, 20',
+    ('DetailsNasDatastore', 'staticHeader1.Size'): '300, 20',
     # Add networking: an adapter row's tick box, name, speed and networks sit under one header row.
     ('AccessMethodSelector', '$this.Size'): '440, 120',
     ('AccessMethodSelector', 'mCategoryRadioButton.Location'): '4, 6',

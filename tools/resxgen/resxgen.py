@@ -236,9 +236,10 @@ def kind_of(name, typ):
 def words(name):
     name = re.sub(r'(?<=[a-z])lbl$', 'Lbl', re.sub(r'^m(?=(link|lbl|txt|btn|chk)[A-Z])', '', name))
     name = re.sub(r'([A-Z]{2,})(to|of|on|in|or|and|for)(?=[A-Z]|$)', r'\1_\2', name)     # VMtoNetwork
+    name = re.sub(r'(?<=[a-z])i(?=S[Cc][Ss][Ii])', '_i', name)                            # staticiScsiServer
     ws = re.findall(r'[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
     for i in range(len(ws) - 1, 0, -1):         # VMotion, vSwitch: a lone v belongs to the next word
-        if ws[i - 1] in ('v', 'V'):
+        if ws[i - 1] in ('v', 'V') or ws[i - 1] == 'i' and ws[i].lower() == 'scsi':
             ws[i - 1:i + 1] = [ws[i - 1] + ws[i]]
     return ws
 
@@ -268,7 +269,7 @@ def sentence(ws):
     out = []
     for i, w in enumerate(ws):
         w = ACRONYMS.get(w.lower(), w if w.isupper() and len(w) > 1 else w.lower())
-        out.append(w[0].upper() + w[1:] if i == 0 and not w[:1].isupper() else w)
+        out.append(w[0].upper() + w[1:] if i == 0 and not w[:1].isupper() and w not in ACRONYMS.values() else w)
     return ' '.join(out)
 
 
@@ -802,6 +803,8 @@ VALUES = {
     ('StorageTypePg', 'mDiagnosticRadioButton.Size'): '200, 20',
     ('StorageTypePg', 'staticDiagnosticText.Location'): '26, 128',
     ('StorageTypePg', 'staticDiagnosticText.Size'): '400, 20',
+    # The disk layout page's choices: the code names each (Use the entire device, Use free space, ...).
+    ('InfoRadioButtonView', 'mRadioButton.Size'): '400, 20',
     # The migration network of an older host: IP address and gateway each beside its label.
     ('FormVMotionConfig', '$this.ClientSize'): '354, 227', ('FormVMotionConfig', 'panelEx1.Size'): '338, 171',
     ('FormVMotionConfig', 'mIPGroupBox.Size'): '322, 74', ('FormVMotionConfig', 'staticIPAddress.Location'): '8, 20',
@@ -813,6 +816,9 @@ VALUES = {
     ('FormVMotionConfig', 'mCheckboxEnabled.Location'): '8, 88',
     ('FormVMotionConfig', 'mCheckboxEnabled.Size'): '200, 20',
     ('FormVMotionConfig', 'mVnicGroupBox.Location'): '8, 114',
+    # The Networking and Storage pages' titles (the code sets their captions).
+    ('EthernetVSwitches', 'headerLabel1.Size'): '300, 20', ('DetailsVmfsDatastore', 'staticHeader1.Size'): '300, 20',
+    ('DetailsNasDatastore', 'staticHeader1.Size'): '300, 20',
     # Add networking: an adapter row's tick box, name, speed and networks sit under one header row.
     ('AccessMethodSelector', '$this.Size'): '440, 120',
     ('AccessMethodSelector', 'mCategoryRadioButton.Location'): '4, 6',
@@ -960,6 +966,40 @@ VALUES = {
     ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
     ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
+# A row of a host's configuration page: its name above its value, the restart warning beside the name.
+VALUES.update(places('ConfigSummaryRow', {'mLabelName': (0, 0, 220, 18), 'mLabelValue': (0, 18, 220, 18),
+    'mPictRestartWarning': (222, 0, 16, 16), '$this.Size': '240, 38'}))
+# Processors and memory: the page's title and Properties link, then each section's heading over its rows.
+VALUES.update(places('Processors', {'headerLabel1': (8, 8, 300, 20), 'mLinkProperties': (8, 32, 100, 18),
+    'headerLabel2': (8, 56, 300, 20), 'mRowModel': (16, 80, 240, 38), 'mRowProcessorSpeed': (16, 120, 240, 38),
+    'mRowPhysicalProcessors': (16, 160, 240, 38), 'mRowCores': (16, 200, 240, 38),
+    'mRowLogicalProcessors': (16, 240, 240, 38), 'mRowHT': (16, 280, 240, 38), 'mHTnotActivelbl': (16, 320, 240, 18),
+    'headerLabel3': (8, 344, 300, 20), 'mRowSystemManufacturer': (16, 368, 240, 38),
+    'mRowSystemModel': (16, 408, 240, 38), '$this.Size': '320, 452'}))
+VALUES.update(places('Memory', {'headerLabel1': (8, 8, 300, 20), 'mButtonProperties': (8, 32, 100, 18),
+    'headerLabel2': (8, 56, 300, 20), 'mRowTotalMem': (16, 80, 240, 38), 'mSystemRow': (16, 120, 240, 38),
+    'mRowVmMem': (16, 160, 240, 38), 'mRowConsoleMem': (16, 200, 240, 38), '$this.Size': '320, 244'}))
+# A disk of the add-storage wizard: device, target, LUN and capacity beside their captions, then the
+# partitions under their column heads (the code lines each row's name up with the device's value).
+VALUES.update(places('DiskInfoControl', {'mPanelLayout': (1, 1, 416, 166),
+    'staticDevice': (8, 8, 80, 18), 'mLabelDevice': (92, 8, 316, 18), 'staticTargetID': (8, 28, 80, 18),
+    'mLabelTargetId': (92, 28, 316, 18), 'staticLun': (8, 48, 80, 18), 'mLabelLun': (92, 48, 100, 18),
+    'staticCapacity': (8, 68, 80, 18), 'mLabelCapacity': (92, 68, 150, 18), 'staticPartitions': (8, 94, 80, 18),
+    'staticCapacity2': (200, 94, 90, 18), 'staticDescription': (300, 94, 108, 18), 'mBlankDisk': (92, 94, 316, 18)}))
+# Datastore properties: the extents with the chosen extent's device and paths at the left; the
+# volume's name and label, capacity and formatting at the right, each value under its caption.
+VALUES.update(places('FormDatastoreDetails', {'staticExtents': (8, 8, 360, 18), 'staticExtentsDesc': (8, 26, 360, 4),
+    'mListExtents': (8, 32, 360, 130), 'staticExtentDevice': (8, 170, 360, 18),
+    'staticExtentDeviceDesc': (8, 188, 360, 4), 'mExtentDevicePanel': (8, 194, 360, 150),
+    'mManagePathsButton': (8, 350, 110, 23), 'mVolumeGeneralGroupBox': (380, 8, 194, 124),
+    'staticVolumeLabel': (8, 18, 178, 16), 'mVolumeLabelLabel': (8, 34, 178, 18),
+    'staticDatastoreName': (8, 54, 178, 16), 'mDatastoreNameLabel': (8, 70, 178, 18), 'mChangeButton': (8, 94),
+    'staticVolumeProperties': (380, 140, 194, 18), 'staticVolumeTotalCapacity': (380, 160, 96, 18),
+    'mVolumeTotalCapacityLabel': (478, 160, 96, 18), 'mVolumesFormattingGroupBox': (380, 186, 194, 166),
+    'staticFormattingFileSystem': (8, 18, 178, 16), 'mFormattingFileSystemLabel': (8, 34, 178, 18),
+    'staticBlockSize': (8, 56, 178, 16), 'mFormattingBlockSize': (8, 72, 178, 18),
+    'staticFormattingMaxFileSize': (8, 94, 178, 16), 'mFormattingMaxFileSizeLabel': (8, 110, 178, 18),
+    'mReformatButton': (8, 134), 'mAddVolumeButton': (380, 360, 110, 23)}))
 
 def keyed(cls, table):
     """{(cls, key): value} for the entries of one class."""
@@ -1487,6 +1527,28 @@ TEXTS = {
     ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
     ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
     ('ResPoolEditDlg', 'label1'): 'Name:',
+    ('Processors', 'mHTnotActivelbl'): 'Hyperthreading is not active.',
+    ('FormRescanStorage', 'mCheckboxRescanHBAs'): 'Scan for new storage devices',
+    ('FormRescanStorage', 'staticHBAHelp'): 'Rescans every host bus adapter for new disks and LUNs.',
+    ('FormRescanStorage', 'mCheckboxRescanVMFSs'): 'Scan for new VMFS volumes',
+    ('FormRescanStorage', 'staticVMFSHelp'): 'Looks for new datastores on the known disks.',
+    ('SCSIAdapters', 'DevicesColumnHeader'): 'Device', ('SCSIAdapters', 'DevicesColumnType'): 'Type',
+    ('SCSIAdapters', 'DevicesColumnID'): 'SAN identifier',
+    ('FormMultipathing', 'groupBox1'): 'Policy', ('FormMultipathing', 'groupBox2'): 'Paths',
+    ('FormMultipathing', 'columnHeaderEx1'): 'Device', ('FormMultipathing', 'columnHeaderEx2'): 'SAN identifier',
+    ('FormMultipathing', 'columnHeaderEx4'): 'Preferred',
+    ('DiskInfoControl', 'staticDevice'): 'Device:', ('DiskInfoControl', 'staticTargetID'): 'Target:',
+    ('DiskInfoControl', 'staticLun'): 'LUN:', ('DiskInfoControl', 'staticCapacity'): 'Capacity:',
+    ('DiskInfoControl', 'staticCapacity2'): 'Capacity', ('DiskInfoControl', 'staticDescription'): 'Description',
+    ('FormDatastoreDetails', 'columnHeaderEx3'): 'Extent', ('FormDatastoreDetails', 'columnHeaderEx4'): 'Capacity',
+    ('FormDatastoreDetails', 'mVolumeGeneralGroupBox'): 'General',
+    ('FormDatastoreDetails', 'staticVolumeLabel'): 'Volume label:',
+    ('FormDatastoreDetails', 'staticDatastoreName'): 'Datastore name:',
+    ('FormDatastoreDetails', 'staticVolumeTotalCapacity'): 'Total capacity:',
+    ('FormDatastoreDetails', 'mVolumesFormattingGroupBox'): 'Formatting',
+    ('FormDatastoreDetails', 'staticFormattingFileSystem'): 'File system:',
+    ('FormDatastoreDetails', 'staticBlockSize'): 'Block size:',
+    ('FormDatastoreDetails', 'staticFormattingMaxFileSize'): 'Maximum file size:',
     ('iSCSIInitiators', 'staticiSCSIAlias'): 'iSCSI alias:', ('iSCSIInitiators', 'staticiSCSIName'): 'iSCSI name:',
     ('PageiScsiGeneral', 'staticiScsiAlias'): 'iSCSI alias:', ('PageiScsiGeneral', 'staticiScsiName'): 'iSCSI name:',
     ('PageiScsiGeneral', 'mConfigButton'): 'Configure...',

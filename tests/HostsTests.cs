@@ -158,11 +158,12 @@ namespace VpxClient.Tests
       [Test]
       public void J15_EditClusterSettings()
       {
-         string cluster = NewCluster("HostsTests-J15", true, false);
+         string cluster = NewCluster("HostsTests-J15", false, false);
          Menu(Mo("vim.ClusterComputeResource", cluster), "miClusterSettings");
          Form editor = WaitForm("ClusterEditorForm");
          object general = Field(editor, "mGeneralControl");
          ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDasCheckBox")).Checked = true);
+         ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDrsCheckBox")).Checked = true);
          SetText(general, "mClusterNameTextBox", "HostsTests-J15b");
          // The Rules page of DRS: Add... opens the rule editor, closed with Cancel.
          TreeNode rules = (TreeNode)Field(editor, "mNodeClusterDrsRules");
@@ -173,6 +174,11 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
          ClientHarness.WaitFor(() => TreeText("vim.ClusterComputeResource", cluster) == "HostsTests-J15b", "the new name in the tree");
+         // DRS turned on: the cluster shows its Migrations tab.
+         ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.ClusterComputeResource:" + cluster));
+         PropView prop = Globals.TheApp.MainView.InventoryView.PropView;
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => prop.ContainedView != null && prop.ContainedView.ManagedObject == Mo("vim.ClusterComputeResource", cluster)
+            && prop.ContainedView.Controls.Cast<Control>().Any(c => c.Text == Res("ClusterPropView.AddTab.Migrations"))), "the Migrations tab");
          // The machines of Cluster1 carry their settings: with DRS ticked, Virtual Machine Options lists them.
          Menu(Mo("vim.ClusterComputeResource", "domain-c5"), "miClusterSettings");
          Form settings = WaitForm("ClusterEditorForm");

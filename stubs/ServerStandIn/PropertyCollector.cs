@@ -166,7 +166,10 @@ namespace ServerStandIn
          {
             if (old == null ? now == null : now != null && Val.Document(old) == Val.Document(now))
                return;
-            if (partial && old != null && now != null && old.IsData && now.IsData && old.Type == now.Type)
+            // A field the client sent (a primitive read from the wire has no type) can't travel
+            // alone as an untyped value: the data object that holds it is assigned whole.
+            if (partial && old != null && now != null && old.IsData && now.IsData && old.Type == now.Type
+               && !now.Fields.Exists(f => f.Value != null && f.Value.Type == null && !f.Value.IsData))
             {
                List<string> fields = new List<string>();
                foreach (KeyValuePair<string, Val> f in old.Fields)

@@ -19,6 +19,7 @@ namespace ServerStandIn
          && Register("vim.ClusterComputeResource.moveInto", (c, s, t, a) => HostsArea.MoveInto(c, s, t, HostsArea.Arg(a, "host")))
          && Register("vim.ClusterComputeResource.reconfigure", (c, s, t, a) => HostsArea.ReconfigureCluster(c, s, t, HostsArea.Arg(a, "spec"), Text(a, "modify") == "true"))
          && Register("vim.ClusterComputeResource.applyRecommendation", (c, s, t, a) => HostsArea.ApplyRecommendation(c, s, t, Text(a, "key")))
+         && Register("vim.ClusterComputeResource.recommendHostsForVm", (c, s, t, a) => HostsArea.RecommendHostsForVm(c, t))
          && Register("vim.Datacenter.queryConnectionInfo", (c, s, t, a) => HostsArea.QueryConnectionInfo(c, Text(a, "hostname"), Text(a, "username"), Text(a, "password")))
          && Register("vim.HostSystem.reconnect", (c, s, t, a) => HostsArea.Reconnect(c, s, t, HostsArea.Arg(a, "cnxSpec")))
          && Register("vim.HostSystem.disconnect", (c, s, t, a) => HostsArea.Disconnect(c, s, t))
@@ -672,6 +673,19 @@ namespace ServerStandIn
                Recompute(c, s, cluster);
             });
             return null;
+         }
+
+         /// <summary>
+         /// The hosts of a cluster a machine can be powered on on: the usable ones, the least loaded
+         /// (fewest powered-on machines) first and rated highest (5, one less for each machine more).
+         /// </summary>
+         internal static Val RecommendHostsForVm(ServerCore c, MoObject cluster)
+         {
+            List<MoObject> hosts = Objects(c, cluster.Props.Get("host")).FindAll(h => Effective(h) && !c.mHostsPendingMaintenance.ContainsKey(h.Moid));
+            hosts = hosts.OrderBy(h => PoweredOnVms(c, h).Count).ToList();
+            int fewest = hosts.Count == 0 ? 0 : PoweredOnVms(c, hosts[0]).Count;
+            return Val.Arr("vim.cluster.HostRecommendation[]", hosts.ConvertAll(h => Val.Data("vim.cluster.HostRecommendation",
+               "host", h.Ref, "rating", Val.Int(Math.Max(1, 5 - (PoweredOnVms(c, h).Count - fewest))))));
          }
 
          /// <summary>Moves a machine to another host of its cluster and records it in the cluster's history.</summary>

@@ -342,6 +342,8 @@ namespace VpxClient.Tests
          Assert.AreEqual(cluster, Value(host, "parent").Moid);
          HostMenu(host, "miReconfigureDas");
          ClientHarness.WaitFor(() => Events().Contains("HA agent on hoststests-j22 is configured"), "the configured HA agent");
+         // A host outside a cluster has no HA agent to reconfigure: its menu offers none.
+         Assert.IsNull(MenuItem(HostInTree(AddHost("hoststests-j22b")), "miReconfigureDas"));
       }
 
       [Test]

@@ -216,7 +216,10 @@ namespace ServerStandIn
             return new string[] { maintenance ? "vim.HostSystem.enterMaintenanceMode" : "vim.HostSystem.exitMaintenanceMode" };
          }
 
-         /// <summary>Sets the connection and maintenance state of a host and the methods that state disables.</summary>
+         /// <summary>
+         /// Sets the connection and maintenance state of a host and the methods that state disables,
+         /// and the HA agent's reconfiguration outside a cluster.
+         /// </summary>
          static void SetHostState(ServerCore c, MoObject host, string state, bool maintenance)
          {
             Val runtime = host.Props.Get("runtime") ?? Runtime(state, maintenance);
@@ -228,8 +231,12 @@ namespace ServerStandIn
             c.Set(host, "summary.overallStatus", status);
             List<Val> disabled = new List<Val>();
             MoObject parent = c.Find(host.Props.Get("parent"));
-            foreach (string m in DisabledMethods(state, maintenance, parent != null && parent.Type == "vim.ClusterComputeResource"))
+            bool clustered = parent != null && parent.Type == "vim.ClusterComputeResource";
+            foreach (string m in DisabledMethods(state, maintenance, clustered))
                disabled.Add(Val.Prim("vmodl.MethodName", m));
+            // The HA agent belongs to a cluster's hosts.
+            if (!clustered)
+               disabled.Add(Val.Prim("vmodl.MethodName", "vim.HostSystem.reconfigureDAS"));
             c.Set(host, "disabledMethod", Val.Arr("vmodl.MethodName[]", disabled));
          }
 

@@ -610,6 +610,8 @@ DOCKS = {
     # The migration wizard's lists and tree (layout1).
     ('UserControlDatastores', 'mListViewEx'): 'Fill', ('UserControlDiskLocator', 'mListViewEx'): 'Fill',
     ('UserControlNavView', 'mNavView'): 'Fill',
+    # The cluster settings' machine automation levels: the list below its filter bar.
+    ('DrsPerVmVewData', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
@@ -727,13 +729,13 @@ VALUES = {
     ('ResourceSummary', 'staticMaxMemAllowedLabel.Size'): '120, 20', ('ResourceSummary', 'mMemLimit.Size'): '160, 20',
     # Host configuration, cluster and resource screens (layout2).
     # The cluster settings: page tree beside a page area that holds the largest page and grows with the dialog.
-    ('ClusterEditorForm', '$this.ClientSize'): '680, 447', ('ClusterEditorForm', 'panelEx1.Size'): '664, 400',
+    ('ClusterEditorForm', '$this.ClientSize'): '720, 447', ('ClusterEditorForm', 'panelEx1.Size'): '704, 400',
     ('ClusterEditorForm', 'panelEx1.Anchor'): 'Top, Bottom, Left, Right',
     ('ClusterEditorForm', 'mTreeViewCluster.Size'): '180, 384',
-    ('ClusterEditorForm', 'mPanelContainer.Size'): '465, 384',
-    ('ClusterEditorForm', 'mButtonOK.Location'): '434, 414',
-    ('ClusterEditorForm', 'mButtonCancel.Location'): '515, 414',
-    ('ClusterEditorForm', 'mButtonHelp.Location'): '596, 414',
+    ('ClusterEditorForm', 'mPanelContainer.Size'): '505, 384',
+    ('ClusterEditorForm', 'mButtonOK.Location'): '474, 414',
+    ('ClusterEditorForm', 'mButtonCancel.Location'): '555, 414',
+    ('ClusterEditorForm', 'mButtonHelp.Location'): '636, 414',
     ('ClusterEditorForm', 'mButtonOK.Anchor'): 'Bottom, Right',
     ('ClusterEditorForm', 'mButtonCancel.Anchor'): 'Bottom, Right',
     ('ClusterEditorForm', 'mButtonHelp.Anchor'): 'Bottom, Right',
@@ -814,6 +816,10 @@ VALUES = {
     ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Size'): '420, 34',
     ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Location'): '8, 300',
     ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Size'): '130, 23',
+    # The machines' own automation levels: the list fills the page below its caption.
+    ('ClusterDrsPerVmControl', '$this.Size'): '496, 330', ('ClusterDrsPerVmControl', 'staticPageTitle.Size'): '480, 20',
+    ('ClusterDrsPerVmControl', 'drsPerVmVewData1.Size'): '488, 280',
+    ('DrsPerVmVewData', '$this.Size'): '488, 280',
     # Add storage: each storage type with its description; the diagnostic choice last, since the code cuts it
     # off the bottom of the box when the host has a diagnostic partition.
     ('StorageTypePg', '$this.Size'): '456, 172', ('StorageTypePg', 'groupBoxStorageType.Size'): '440, 156',
@@ -1452,6 +1458,7 @@ TEXTS = {
     ('DRSPg', 'staticPartiallyAutomatedDetails'): 'Places virtual machines at power on, recommends migrations.',
     ('DRSPg', 'staticFullyAutomatedDetails'): 'Places and migrates virtual machines by itself.',
     ('DRSPg', 'staticMigrationThreshold'): 'Migration threshold:',
+    ('ClusterDrsPerVmControl', 'staticPageTitle'): 'Automation level of each virtual machine (right-click one to change it):',
     ('AddHostToClusterDlg', 'mTextInfo'): 'Select the host to power on the virtual machine on; the rating tells how well it fits.',
     ('ClusterDrsPropertiesControl', 'mRadioButtonManual'): 'Manual',
     ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails'): 'Recommends where to place and migrate virtual machines.',

@@ -683,6 +683,8 @@ VALUES = {
     ('ClusterSummary', 'mCommandsSlidePanel.Size'): '392, 150', ('ClusterSummary', 'mCommandList.Location'): '8, 24',
     ('ClusterSummary', 'mCommandList.Size'): '376, 120', ('ClusterSummary', 'mDRSSlidePanel.Location'): '412, 8',
     ('ClusterSummary', 'mDASSlidePanel.Location'): '412, 144',
+    # The cluster summary scrolls to its right-hand panels (resource scheduling, HA) in a narrow pane.
+    ('ClusterSummary', '$this.AutoScroll'): 'True',
     ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
     ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
     ('ResourceSummary', 'mCommandList.Size'): '348, 120', ('ResourceSummary', 'slidePanel1.Location'): '8, 274',

@@ -19,6 +19,7 @@ namespace ServerStandIn
          && Register("vim.ClusterComputeResource.moveInto", (c, s, t, a) => HostsArea.MoveInto(c, s, t, HostsArea.Arg(a, "host")))
          && Register("vim.ClusterComputeResource.reconfigure", (c, s, t, a) => HostsArea.ReconfigureCluster(c, s, t, HostsArea.Arg(a, "spec"), Text(a, "modify") == "true"))
          && Register("vim.ClusterComputeResource.applyRecommendation", (c, s, t, a) => HostsArea.ApplyRecommendation(c, s, t, Text(a, "key")))
+         && Register("vim.ClusterComputeResource.recommendHostsForVm", (c, s, t, a) => HostsArea.RecommendHostsForVm(c, t))
          && Register("vim.Datacenter.queryConnectionInfo", (c, s, t, a) => HostsArea.QueryConnectionInfo(c, Text(a, "hostname"), Text(a, "username"), Text(a, "password")))
          && Register("vim.HostSystem.reconnect", (c, s, t, a) => HostsArea.Reconnect(c, s, t, HostsArea.Arg(a, "cnxSpec")))
          && Register("vim.HostSystem.disconnect", (c, s, t, a) => HostsArea.Disconnect(c, s, t))
@@ -215,7 +216,10 @@ namespace ServerStandIn
             return new string[] { maintenance ? "vim.HostSystem.enterMaintenanceMode" : "vim.HostSystem.exitMaintenanceMode" };
          }
 
-         /// <summary>Sets the connection and maintenance state of a host and the methods that state disables.</summary>
+         /// <summary>
+         /// Sets the connection and maintenance state of a host and the methods that state disables,
+         /// and the HA agent's reconfiguration outside a cluster.
+         /// </summary>
          static void SetHostState(ServerCore c, MoObject host, string state, bool maintenance)
          {
             Val runtime = host.Props.Get("runtime") ?? Runtime(state, maintenance);
@@ -227,8 +231,12 @@ namespace ServerStandIn
             c.Set(host, "summary.overallStatus", status);
             List<Val> disabled = new List<Val>();
             MoObject parent = c.Find(host.Props.Get("parent"));
-            foreach (string m in DisabledMethods(state, maintenance, parent != null && parent.Type == "vim.ClusterComputeResource"))
+            bool clustered = parent != null && parent.Type == "vim.ClusterComputeResource";
+            foreach (string m in DisabledMethods(state, maintenance, clustered))
                disabled.Add(Val.Prim("vmodl.MethodName", m));
+            // The HA agent belongs to a cluster's hosts.
+            if (!clustered)
+               disabled.Add(Val.Prim("vmodl.MethodName", "vim.HostSystem.reconfigureDAS"));
             c.Set(host, "disabledMethod", Val.Arr("vmodl.MethodName[]", disabled));
          }
 
@@ -672,6 +680,19 @@ namespace ServerStandIn
                Recompute(c, s, cluster);
             });
             return null;
+         }
+
+         /// <summary>
+         /// The hosts of a cluster a machine can be powered on on: the usable ones, the least loaded
+         /// (fewest powered-on machines) first and rated highest (5, one less for each machine more).
+         /// </summary>
+         internal static Val RecommendHostsForVm(ServerCore c, MoObject cluster)
+         {
+            List<MoObject> hosts = Objects(c, cluster.Props.Get("host")).FindAll(h => Effective(h) && !c.mHostsPendingMaintenance.ContainsKey(h.Moid));
+            hosts = hosts.OrderBy(h => PoweredOnVms(c, h).Count).ToList();
+            int fewest = hosts.Count == 0 ? 0 : PoweredOnVms(c, hosts[0]).Count;
+            return Val.Arr("vim.cluster.HostRecommendation[]", hosts.ConvertAll(h => Val.Data("vim.cluster.HostRecommendation",
+               "host", h.Ref, "rating", Val.Int(Math.Max(1, 5 - (PoweredOnVms(c, h).Count - fewest))))));
          }
 
          /// <summary>Moves a machine to another host of its cluster and records it in the cluster's history.</summary>

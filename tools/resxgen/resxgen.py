@@ -612,6 +612,8 @@ DOCKS = {
     # The migration wizard's lists and tree (layout1).
     ('UserControlDatastores', 'mListViewEx'): 'Fill', ('UserControlDiskLocator', 'mListViewEx'): 'Fill',
     ('UserControlNavView', 'mNavView'): 'Fill',
+    # The cluster settings' machine automation levels: the list below its filter bar.
+    ('DrsPerVmVewData', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
@@ -686,6 +688,8 @@ VALUES = {
     ('ClusterSummary', 'mCommandsSlidePanel.Size'): '392, 150', ('ClusterSummary', 'mCommandList.Location'): '8, 24',
     ('ClusterSummary', 'mCommandList.Size'): '376, 120', ('ClusterSummary', 'mDRSSlidePanel.Location'): '412, 8',
     ('ClusterSummary', 'mDASSlidePanel.Location'): '412, 144',
+    # The cluster summary scrolls to its right-hand panels (resource scheduling, HA) in a narrow pane.
+    ('ClusterSummary', '$this.AutoScroll'): 'True',
     ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
     # The datastore summary scrolls to its Capacity panel below Commands.
     ('DatastoreSummary', '$this.AutoScroll'): 'True',
@@ -734,13 +738,13 @@ VALUES = {
     ('ResourceSummary', 'staticMaxMemAllowedLabel.Size'): '120, 20', ('ResourceSummary', 'mMemLimit.Size'): '160, 20',
     # Host configuration, cluster and resource screens (layout2).
     # The cluster settings: page tree beside a page area that holds the largest page and grows with the dialog.
-    ('ClusterEditorForm', '$this.ClientSize'): '680, 447', ('ClusterEditorForm', 'panelEx1.Size'): '664, 400',
+    ('ClusterEditorForm', '$this.ClientSize'): '720, 447', ('ClusterEditorForm', 'panelEx1.Size'): '704, 400',
     ('ClusterEditorForm', 'panelEx1.Anchor'): 'Top, Bottom, Left, Right',
     ('ClusterEditorForm', 'mTreeViewCluster.Size'): '180, 384',
-    ('ClusterEditorForm', 'mPanelContainer.Size'): '465, 384',
-    ('ClusterEditorForm', 'mButtonOK.Location'): '434, 414',
-    ('ClusterEditorForm', 'mButtonCancel.Location'): '515, 414',
-    ('ClusterEditorForm', 'mButtonHelp.Location'): '596, 414',
+    ('ClusterEditorForm', 'mPanelContainer.Size'): '505, 384',
+    ('ClusterEditorForm', 'mButtonOK.Location'): '474, 414',
+    ('ClusterEditorForm', 'mButtonCancel.Location'): '555, 414',
+    ('ClusterEditorForm', 'mButtonHelp.Location'): '636, 414',
     ('ClusterEditorForm', 'mButtonOK.Anchor'): 'Bottom, Right',
     ('ClusterEditorForm', 'mButtonCancel.Anchor'): 'Bottom, Right',
     ('ClusterEditorForm', 'mButtonHelp.Anchor'): 'Bottom, Right',
@@ -764,6 +768,39 @@ VALUES = {
     ('HAPg', 'mHostFailuresUpDown.Location'): '164, 20', ('HAPg', 'staticDetails.Location'): '8, 46',
     ('HAPg', 'staticDetails.Size'): '430, 20', ('HAPg', 'mAdmissionControlGroupBox.Size'): '446, 74',
     ('HAPg', 'mAdmissionControlOnRadioButton.Size'): '430, 20', ('HAPg', 'mAdmissionControlOffRadioButton.Size'): '430, 20',
+    ('HAPg', 'mAdmissionControlOffRadioButton.Location'): '8, 44',
+    ('ClusterDasPropertiesControl', 'mAdmissionControlOffRadioButton.Location'): '8, 44',
+    # The new cluster's features, each with its description above its tick box, the name below them.
+    ('ClusterFeaturesPg', '$this.Size'): '456, 244', ('ClusterFeaturesPg', 'mClusterFeaturesGroupBox.Size'): '440, 164',
+    ('ClusterFeaturesPg', 'mStaticDetails.Size'): '420, 20',
+    ('ClusterFeaturesPg', 'mStaticHADetails.Location'): '8, 44', ('ClusterFeaturesPg', 'mStaticHADetails.Size'): '420, 30',
+    ('ClusterFeaturesPg', 'mHighAvailabilityCheckBox.Location'): '8, 76',
+    ('ClusterFeaturesPg', 'mHighAvailabilityCheckBox.Size'): '420, 20',
+    ('ClusterFeaturesPg', 'mStaticDWMDetails.Location'): '8, 104', ('ClusterFeaturesPg', 'mStaticDWMDetails.Size'): '420, 30',
+    ('ClusterFeaturesPg', 'mDistributedWorkloadManagementCheckBox.Location'): '8, 136',
+    ('ClusterFeaturesPg', 'mDistributedWorkloadManagementCheckBox.Size'): '420, 20',
+    ('ClusterFeaturesPg', 'mClusterNameGroupBox.Location'): '8, 180',
+    # The new cluster's resource scheduling: each automation level with its description; the threshold slider
+    # between its ends, the chosen threshold below it.
+    ('DRSPg', '$this.Size'): '456, 300', ('DRSPg', 'mAutomationLevelGroupBox.Size'): '440, 284',
+    ('DRSPg', 'mFullyManualRadioButton.Location'): '12, 20', ('DRSPg', 'mFullyManualRadioButton.Size'): '200, 20',
+    ('DRSPg', 'staticFullyManualDetails.Location'): '30, 42', ('DRSPg', 'staticFullyManualDetails.Size'): '400, 20',
+    ('DRSPg', 'mPartiallyAutomatedRadioButton.Location'): '12, 66',
+    ('DRSPg', 'mPartiallyAutomatedRadioButton.Size'): '200, 20',
+    ('DRSPg', 'staticPartiallyAutomatedDetails.Location'): '30, 88',
+    ('DRSPg', 'staticPartiallyAutomatedDetails.Size'): '400, 20',
+    ('DRSPg', 'mFullyAutomatedRadioButton.Location'): '12, 112', ('DRSPg', 'mFullyAutomatedRadioButton.Size'): '200, 20',
+    ('DRSPg', 'staticFullyAutomatedDetails.Location'): '30, 134', ('DRSPg', 'staticFullyAutomatedDetails.Size'): '400, 20',
+    ('DRSPg', 'staticMigrationThreshold.Location'): '12, 166', ('DRSPg', 'staticMigrationThreshold.Size'): '200, 20',
+    ('DRSPg', 'staticAggressive.Location'): '12, 196',
+    ('DRSPg', 'mMigrationThresholdTrackBar.Location'): '96, 190', ('DRSPg', 'mMigrationThresholdTrackBar.Size'): '240, 45',
+    ('DRSPg', 'staticConservative.Location'): '342, 196',
+    ('DRSPg', 'mStaticMigrationThresholdDetails.Location'): '12, 240',
+    ('DRSPg', 'mStaticMigrationThresholdDetails.Size'): '420, 34',
+    # Power on in a manual DRS cluster: the recommended hosts with their rating.
+    ('AddHostToClusterDlg', '$this.ClientSize'): '696, 281', ('AddHostToClusterDlg', 'mHostView.Size'): '680, 200',
+    ('AddHostToClusterDlg', 'mTextInfo.Location'): '8, 214', ('AddHostToClusterDlg', 'mTextInfo.Size'): '680, 20',
+    ('AddHostToClusterDlg', 'mButtonCancel.Location'): '8, 250', ('AddHostToClusterDlg', 'mButtonOK.Location'): '89, 250',
     # Resource scheduling: each automation level with its description; the threshold slider between its ends.
     ('ClusterDrsPropertiesControl', '$this.Size'): '456, 330',
     ('ClusterDrsPropertiesControl', 'mAutomationLevelGroupBox.Size'): '440, 284',
@@ -788,6 +825,10 @@ VALUES = {
     ('ClusterDrsPropertiesControl', 'mStaticMigrationThresholdDetails.Size'): '420, 34',
     ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Location'): '8, 300',
     ('ClusterDrsPropertiesControl', 'mAdvancedOptionsButton.Size'): '130, 23',
+    # The machines' own automation levels: the list fills the page below its caption.
+    ('ClusterDrsPerVmControl', '$this.Size'): '496, 330', ('ClusterDrsPerVmControl', 'staticPageTitle.Size'): '480, 20',
+    ('ClusterDrsPerVmControl', 'drsPerVmVewData1.Size'): '488, 280',
+    ('DrsPerVmVewData', '$this.Size'): '488, 280',
     # Add storage: each storage type with its description; the diagnostic choice last, since the code cuts it
     # off the bottom of the box when the host has a diagnostic partition.
     ('StorageTypePg', '$this.Size'): '456, 172', ('StorageTypePg', 'groupBoxStorageType.Size'): '440, 156',
@@ -1463,6 +1504,18 @@ TEXTS = {
     ('HAPg', 'staticDetails'): 'Room is kept to restart the virtual machines of this many failed hosts.',
     ('HAPg', 'mAdmissionControlOnRadioButton'): 'Do not power on virtual machines that would break the failover capacity',
     ('HAPg', 'mAdmissionControlOffRadioButton'): 'Power on virtual machines even if they break the failover capacity',
+    ('ClusterFeaturesPg', 'mStaticDetails'): 'Choose the features of the new cluster.',
+    ('ClusterFeaturesPg', 'mStaticHADetails'):
+        'High availability restarts the virtual machines of a failed host on the other hosts of the cluster.',
+    ('ClusterFeaturesPg', 'mHighAvailabilityCheckBox'): 'Turn on high availability (HA)',
+    ('ClusterFeaturesPg', 'mDistributedWorkloadManagementCheckBox'): 'Turn on resource scheduling (DRS)',
+    ('DRSPg', 'mFullyManualRadioButton'): 'Manual',
+    ('DRSPg', 'staticFullyManualDetails'): 'Recommends where to place and migrate virtual machines.',
+    ('DRSPg', 'staticPartiallyAutomatedDetails'): 'Places virtual machines at power on, recommends migrations.',
+    ('DRSPg', 'staticFullyAutomatedDetails'): 'Places and migrates virtual machines by itself.',
+    ('DRSPg', 'staticMigrationThreshold'): 'Migration threshold:',
+    ('ClusterDrsPerVmControl', 'staticPageTitle'): 'Automation level of each virtual machine (right-click one to change it):',
+    ('AddHostToClusterDlg', 'mTextInfo'): 'Select the host to power on the virtual machine on; the rating tells how well it fits.',
     ('ClusterDrsPropertiesControl', 'mRadioButtonManual'): 'Manual',
     ('ClusterDrsPropertiesControl', 'mStaticFullyManualDetails'): 'Recommends where to place and migrate virtual machines.',
     ('ClusterDrsPropertiesControl', 'mRadioButtonPartially'): 'Partially automated',

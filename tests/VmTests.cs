@@ -329,6 +329,8 @@ namespace VpxClient.Tests
          Form manager = WaitForm("FormManager");
          TreeView tree = Field<TreeView>(manager, "mTree");
          ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
+         // Delete is off while the machine's last task still counts as running.
+         ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonDelete").Enabled, "Delete on");
          Click(manager, "mButtonDelete");
          Answer("Yes");
          WaitState("vm-20", "snapshot.currentSnapshot", null);

@@ -435,6 +435,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
             width = Math.Max(width, sw.MinimumSize.Width);
          }
 
+         // The links keep their distance to the panel's right edge: the panel takes its width first.
+         mBottomPanel.Width = width;
          int y = 0;
          for (int i = 0; i < mSwitches.Count; i++)
          {

@@ -610,6 +610,8 @@ DOCKS = {
     # The migration wizard's lists and tree (layout1).
     ('UserControlDatastores', 'mListViewEx'): 'Fill', ('UserControlDiskLocator', 'mListViewEx'): 'Fill',
     ('UserControlNavView', 'mNavView'): 'Fill',
+    # The datastore browser: the folder tree and the file list fill their panes.
+    ('FolderView', 'mTreeView'): 'Fill', ('FileView', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
@@ -661,6 +663,8 @@ VALUES = {
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
+    # Notes stand below Commands (the code sets their top), and the view scrolls what its pane can't hold.
+    ('SummaryView', 'slidePanelNotes.Location'): '8, 516', ('SummaryView', '$this.AutoScroll'): 'True',
     # Its Resources panel: CPU, host memory and guest memory usage each beside its caption, the lists below.
     ('SummaryView', 'slidePanelResources.Size'): '316, 416',
     ('SummaryView', 'staticCpu.Location'): '8, 24', ('SummaryView', 'mLabelCpuUtilization.Location'): '146, 24',
@@ -930,6 +934,8 @@ VALUES = {
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
     ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
     ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
+    # The startup/shutdown page sets no minimum size, so the view may make it smaller than its rows: it scrolls them.
+    ('VMStartupShutdown', '$this.AutoScroll'): 'True',
     # Storage adapters: the list on top, the details below it scroll (the iSCSI header is taller than the panel).
     ('SCSIAdapters', '$this.Size'): '360, 300', ('SCSIAdapters', 'mTopPanel.Dock'): 'Top',
     ('SCSIAdapters', 'mTopPanel.Size'): '376, 181', ('SCSIAdapters', 'mSCSIAdaptersList.Size'): '360, 110',

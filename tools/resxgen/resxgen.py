@@ -934,8 +934,6 @@ VALUES = {
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
     ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
     ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
-    # The startup/shutdown page sets no minimum size, so the view may make it smaller than its rows: it scrolls them.
-    ('VMStartupShutdown', '$this.AutoScroll'): 'True',
     # Storage adapters: the list on top, the details below it scroll (the iSCSI header is taller than the panel).
     ('SCSIAdapters', '$this.Size'): '360, 300', ('SCSIAdapters', 'mTopPanel.Dock'): 'Top',
     ('SCSIAdapters', 'mTopPanel.Size'): '376, 181', ('SCSIAdapters', 'mSCSIAdaptersList.Size'): '360, 110',

@@ -68,6 +68,8 @@ namespace VpxClient.HostConfig
          // whatever length the localized text has. It must run after InitializeComponent, which
          // sets Text.
          mPropertiesLinkButton.LinkArea = new LinkArea(0, mPropertiesLinkButton.Text.Length);
+         // Records the designer size as the minimum page size.
+         mMinSize = Size;
       }
       #endregion
 

@@ -112,7 +112,7 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() =>
          {
             list.CreateTextBox(item, column);
-            ((Control)Field(list, "mEditor")).Text = text;
+            Use<Control>(list, "mEditor").Text = text;
             list.FinishPendingInlineEditing();
          });
       }
@@ -163,7 +163,7 @@ namespace VpxClient.Tests
             ClientHarness.Ui(() =>
             {
                node.BeginEdit();
-               ((TextBox)Field(node.TreeView, "edit_text_box")).Text = label;
+               Use<TextBox>(node.TreeView, "edit_text_box").Text = label;
                node.EndEdit(false);
             });
             if (label == "Datacenter1")
@@ -185,7 +185,7 @@ namespace VpxClient.Tests
          // A removed resource pool hands its machines to its parent: Pool-J08, made in Cluster1, with vm1 dropped in.
          MenuOf("miClusterNewResPool", "vim.ClusterComputeResource:domain-c5");
          Form dialog = WaitForm("ResPoolEditDlg");
-         ClientHarness.Ui(() => Field<Control>(dialog, "mTxtName").Text = "Pool-J08");
+         ClientHarness.Ui(() => Use<Control>(dialog, "mTxtName").Text = "Pool-J08");
          Click(dialog, "mBtnOk");
          string moid = null;
          ClientHarness.WaitFor(() => (moid = Value("resgroup-7", "resourcePool").Items.Select(p => p.Moid).FirstOrDefault(p => Prop(p, "name") == "Pool-J08")) != null
@@ -262,8 +262,8 @@ namespace VpxClient.Tests
          object dialog = Field(WaitForm("DialogForm"), "owner");
          ClientHarness.Ui(() =>
          {
-            Field<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = 3;
-            Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+            Use<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = 3;
+            Use<ComboBox>(dialog, "fileNameComboBox").Text = file;
          });
          Click(dialog, "openSaveButton");
          ClientHarness.WaitFor(() => File.Exists(file), "the exported file");
@@ -277,7 +277,7 @@ namespace VpxClient.Tests
       {
          Menu(Main, "mMenuCustomAttributes");
          Form dialog = WaitForm("CustomAttributesDlg");
-         ListViewData fields = (ListViewData)Field(dialog, "m_list");
+         ListViewData fields = Use<ListViewData>(dialog, "m_list");
          Click(dialog, "m_addButton");
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = fields.SelectedItems.Count == 1 ? fields.SelectedItems[0] : null) != null, "the new attribute");
@@ -334,9 +334,9 @@ namespace VpxClient.Tests
             Form user = WaitForm("FormEditUser");
             ClientHarness.Ui(() =>
             {
-               ((TextBox)Field(user, "mTextBoxLogin")).Text = login;
-               ((TextBox)Field(user, "mTextBoxPassword")).Text = ((TextBox)Field(user, "mTextBoxConfirm")).Text = "pw1234";
-               ((Button)Field(user, "mButtonOK")).PerformClick();
+               Use<TextBox>(user, "mTextBoxLogin").Text = login;
+               Use<TextBox>(user, "mTextBoxPassword").Text = Use<TextBox>(user, "mTextBoxConfirm").Text = "pw1234";
+               Use<Button>(user, "mButtonOK").PerformClick();
             });
          }
          StringAssert.Contains("root already exists", ClientHarness.CloseMessageBox());
@@ -345,16 +345,16 @@ namespace VpxClient.Tests
          Form group = WaitForm("FormEditGroup");
          ClientHarness.Ui(() =>
          {
-            ((TextBox)Field(group, "mTextBoxGroupName")).Text = "labops";
-            ((TextBox)Field(group, "mTextBoxUser")).Text = "ops1";
-            ((Button)Field(group, "mButtonAddUser")).PerformClick();
-            ((Button)Field(group, "mButtonOK")).PerformClick();
+            Use<TextBox>(group, "mTextBoxGroupName").Text = "labops";
+            Use<TextBox>(group, "mTextBoxUser").Text = "ops1";
+            Use<Button>(group, "mButtonAddUser").PerformClick();
+            Use<Button>(group, "mButtonOK").PerformClick();
          });
          ClientHarness.WaitFor(() => groups.FindItemWithText("labops") != null && groups.FindItemWithText("labops").SubItems[1].Text == "ops1", "the group with its member");
          ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
          RowMenu(users, "ops1", "Edit...");
          Form edit = WaitForm("FormEditUser");
-         ClientHarness.Ui(() => { ((TextBox)Field(edit, "mTextBoxUserName")).Text = "Ops Lead"; ((Button)Field(edit, "mButtonOK")).PerformClick(); });
+         ClientHarness.Ui(() => { Use<TextBox>(edit, "mTextBoxUserName").Text = "Ops Lead"; Use<Button>(edit, "mButtonOK").PerformClick(); });
          ClientHarness.WaitFor(() => users.FindItemWithText("Ops Lead") != null, "the changed user");
          ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
          RowMenu(groups, "labops", "Remove");
@@ -375,7 +375,7 @@ namespace VpxClient.Tests
          Form add = WaitForm("FrmAclAdd");
          Click(add, "mButtonAdd");
          Form users = WaitForm("FrmAclAddUser");
-         ListView found = (ListView)Field(users, "mListDomainUsers");
+         ListView found = Use<ListView>(users, "mListDomainUsers");
          ClientHarness.WaitFor(() => found.Items.Count == 2, "the accounts");
          ClientHarness.Ui(() => { foreach (ListViewItem u in found.Items) u.Selected = u.Text == "admin"; });
          Click(users, "mButtonAdd");
@@ -442,7 +442,7 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Field(list, "mEditor") != null
             && VpxClient.Common.UICommands.Authorization.RoleExists(list.SelectedItems[0].Text), "the copy in the roles list, being renamed");
          // A name another role has is refused with the list's message; F2 reopens the edit, Escape leaves it.
-         ClientHarness.Ui(() => ((Control)Field(list, "mEditor")).Text = "Read-Only");
+         ClientHarness.Ui(() => Use<Control>(list, "mEditor").Text = "Read-Only");
          Key(Keys.Enter);
          Assert.AreEqual("A role with this name already exists.", Answer("OK"));
          Key(Keys.F2);
@@ -450,7 +450,7 @@ namespace VpxClient.Tests
          Key(Keys.Escape);
          // The row's menu renames it.
          RowMenu(list, ClientHarness.Ui(() => list.SelectedItems[0]), "miRoleRename");
-         ClientHarness.Ui(() => ((Control)Field(list, "mEditor")).Text = "Operator");
+         ClientHarness.Ui(() => Use<Control>(list, "mEditor").Text = "Operator");
          Key(Keys.Enter);
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
@@ -466,7 +466,7 @@ namespace VpxClient.Tests
       {
          ViewEx view = AdminTab("mMenuSessions");
          ClientHarness.WaitFor(() => Field(Field(view, "m_msgOfDay"), "m_originalMessage") != null, "the message of the day");
-         ClientHarness.Ui(() => ((TextBox)Field(view, "mMessageOfTheDayBox")).Text = "Back at noon");
+         ClientHarness.Ui(() => Use<TextBox>(view, "mMessageOfTheDayBox").Text = "Back at noon");
          Click(view, "mChangeMessageBtn");
          ClientHarness.WaitFor(() => Text("SessionManager", "message") == "Back at noon", "the message on the server");
 
@@ -540,11 +540,11 @@ namespace VpxClient.Tests
          Menu(Main, "mMenuDiagnostics");
          Form save = WaitForm("SaveDiagnosticDataForm");
          // With no folder OK asks for one, and the dialog stays open for it.
-         ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = "");
+         ClientHarness.Ui(() => Use<TextBox>(save, "mTextBoxSelectedPath").Text = "");
          Click(save, "okButton");
          StringAssert.Contains("folder", ClientHarness.CloseMessageBox());
          Assert.IsTrue(ClientHarness.Ui(() => save.Visible));
-         ClientHarness.Ui(() => ((TextBox)Field(save, "mTextBoxSelectedPath")).Text = folder);
+         ClientHarness.Ui(() => Use<TextBox>(save, "mTextBoxSelectedPath").Text = folder);
          Click(save, "okButton");
          Form downloads = WaitForm("FormDownloadManager");
          ListView items = (ListView)Field(downloads, "mListViewEx");
@@ -583,9 +583,9 @@ namespace VpxClient.Tests
          Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
          // A page size out of range is refused once as the box is left, and the box gets the focus back.
-         Control pageSize = (Control)Field(settings, "mPageSize");
+         Control pageSize = Use<Control>(settings, "mPageSize");
          ClientHarness.Ui(() => { pageSize.Focus(); pageSize.Text = "99999"; });
-         Control consoles = (Control)Field(settings, "mNumConsolesLimit");
+         Control consoles = Use<Control>(settings, "mNumConsolesLimit");
          object[] down = ClientHarness.Ui(() => new object[] { Message.Create(consoles.Handle, 0x201, (IntPtr)1, (IntPtr)((5 << 16) | 5)) });
          ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(consoles, down));
          StringAssert.Contains("between 10 and 1000", ClientHarness.CloseMessageBox());

@@ -148,6 +148,7 @@ namespace VpxClient.Tests
       /// </summary>
       public static void Click(Control control)
       {
+         Reachable(control);
          Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
       }
 
@@ -167,6 +168,7 @@ namespace VpxClient.Tests
       /// </summary>
       public static Control RightClick(Control control, Point point)
       {
+         Reachable(control);
          Mouse(control, 0x205, 0, point);
          Control popup = null;
          WaitFor(() => (popup = OpenMenu()) != null, "the context menu of " + control.Name);
@@ -176,6 +178,7 @@ namespace VpxClient.Tests
       /// <summary>Clicks control at point with the left button as the mouse does and waits for the click to be handled.</summary>
       public static void ClickAt(Control control, Point point)
       {
+         Reachable(control);
          Mouse(control, 0x201, 1, point);
          Mouse(control, 0x202, 0, point);
          Ui(() => 0);
@@ -268,6 +271,83 @@ namespace VpxClient.Tests
       public static T Field<T>(object o, string name)
       {
          return (T)Field(o, name);
+      }
+
+      /// <summary>A control (a field of owner) the test types into, ticks, picks or clicks, once Reachable finds it shown.</summary>
+      public static T Use<T>(object owner, string name) where T : Control
+      {
+         T control = Field<T>(owner, name);
+         Reachable(control);
+         return control;
+      }
+
+      /// <summary>
+      /// Fails unless the user can reach control: it and every parent up to its form are visible, a tab
+      /// page the selected one; its bounds lie inside each parent's client area (the scrolled display
+      /// area of one that scrolls) and no visible sibling above it (an earlier one in Controls) overlaps it.
+      /// </summary>
+      public static void Reachable(Control control)
+      {
+         if (sInvoker.InvokeRequired)
+         {
+            Ui(() => Reachable(control));
+            return;
+         }
+         Rectangle r = control.Parent == null ? control.Bounds : control.Parent.RectangleToScreen(control.Bounds);
+         string hidden = null;
+         for (Control c = control; hidden == null && c != null; c = c.Parent)
+         {
+            Control p = c.Parent;
+            Rectangle area = p == null ? Rectangle.Empty : p.RectangleToScreen(Scrolls(p) ? Scrolled(p) : p.ClientRectangle);
+            if (p is TabControl && ((TabControl)p).SelectedTab != c)
+               hidden = "its tab " + Name(c) + " is not the selected one";
+            else if (!c.Visible && (p == null || p.Visible))
+               hidden = c == control ? "it is hidden" : "its parent " + Name(c) + " is hidden";
+            else if (!c.Visible)
+               continue;
+            else if (p != null && !area.Contains(r))
+               hidden = "it lies outside the client area of " + Name(p) + " (" + r + " not in " + area + ")";
+            else if (p != null)
+               foreach (Control s in p.Controls)
+               {
+                  if (s == c)
+                     break;
+                  if (s.Visible && p.RectangleToScreen(s.Bounds).IntersectsWith(r))
+                  {
+                     hidden = "the sibling " + Name(s) + " covers it";
+                     break;
+                  }
+               }
+            if (hidden == null && p != null && Scrolls(p))
+            {
+               // The user scrolls it into view: its place within the parent's visible client area.
+               Rectangle view = p.RectangleToScreen(p.ClientRectangle);
+               r.Offset(Math.Max(view.Left - r.Left, Math.Min(0, view.Right - r.Right)), Math.Max(view.Top - r.Top, Math.Min(0, view.Bottom - r.Bottom)));
+            }
+         }
+         if (hidden != null)
+            NUnit.Framework.Assert.Fail("{0}: {1} cannot be reached: {2}", Name(control.TopLevelControl ?? control), Name(control), hidden);
+      }
+
+      /// <summary>Whether the user scrolls what c shows: a scrolling panel, or a list in columns (sideways).</summary>
+      static bool Scrolls(Control c)
+      {
+         return c is ScrollableControl && ((ScrollableControl)c).AutoScroll || c is ListView && ((ListView)c).View == View.Details;
+      }
+
+      /// <summary>The area a scrolling control shows as it is scrolled (a list: its columns' width).</summary>
+      static Rectangle Scrolled(Control c)
+      {
+         if (!(c is ListView))
+            return c.DisplayRectangle;
+         Rectangle r = c.ClientRectangle;
+         r.Width = Math.Max(r.Width, ((ListView)c).Columns.Cast<ColumnHeader>().Sum(h => h.Width));
+         return r;
+      }
+
+      static string Name(Control c)
+      {
+         return c.GetType().Name + " " + (c.Name != "" ? c.Name : "'" + c.Text + "'");
       }
 
       /// <summary>A value of an object in the stand-in's inventory, or null.</summary>
@@ -373,7 +453,8 @@ namespace VpxClient.Tests
       /// <summary>Clicks a button (a field of owner) without waiting for what it opens (a modal box runs its own loop).</summary>
       public static void Click(object owner, string button)
       {
-         UiPost(() => Field<Button>(owner, button).PerformClick());
+         Button b = Use<Button>(owner, button);
+         UiPost(b.PerformClick);
          Ui(() => 0);
       }
 

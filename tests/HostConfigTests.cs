@@ -63,6 +63,7 @@ namespace VpxClient.Tests
             return null;
          });
          Assert.IsNotNull(link, "no link " + text);
+         ClientHarness.Reachable(link);
          ClientHarness.UiPost(() => Click(link));
          DateTime end = DateTime.Now.AddSeconds(30);
          while (true)
@@ -100,7 +101,7 @@ namespace VpxClient.Tests
       {
          if (owner != null)
          {
-            Control c = ClientHarness.Ui(() => (Control)Field(owner, control));
+            Control c = ClientHarness.Ui(() => Use<Control>(owner, control));
             ClientHarness.WaitFor(() => c.Enabled, control + " enabled");
             ClientHarness.UiPost(() => { if (press) Press(c); else Click(c); });
          }
@@ -165,8 +166,8 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() =>
          {
             object dialog = Field(form, "owner");
-            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
-            ((Button)Field(dialog, "openSaveButton")).PerformClick();
+            Use<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Use<Button>(dialog, "openSaveButton").PerformClick();
          });
       }
 
@@ -194,7 +195,7 @@ namespace VpxClient.Tests
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StorageSCSISANNFS");
          Form wizard = Dialog(page, "mAddLinkButton", "AddDatastoreWizard");
-         ClientHarness.Ui(() => ((RadioButton)Field(Field(wizard, "mStorageTypePage"), vmfs ? "mDiskLUNRadioButton" : "mNetworkFileSystemRadioButton")).Checked = true);
+         ClientHarness.Ui(() => Use<RadioButton>(Field(wizard, "mStorageTypePage"), vmfs ? "mDiskLUNRadioButton" : "mNetworkFileSystemRadioButton").Checked = true);
          Func<bool> box = () => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
          while (ClientHarness.Ui(() => wizard.Visible && !box()))
          {
@@ -206,19 +207,19 @@ namespace VpxClient.Tests
                ClientHarness.Ui(() => disks.Items[0].Selected = true);
             }
             else if (now is HostConfig.DatastoresAndVolumes.DiskLunTypicalPropertiesPg)
-               ClientHarness.Ui(() => ((Control)Field(now, "mTextDatastoreName")).Text = name);
+               ClientHarness.Ui(() => Use<Control>(now, "mTextDatastoreName").Text = name);
             else if (now is HostConfig.DatastoresAndVolumes.NASPg)
                ClientHarness.Ui(() =>
                {
-                  ((Control)Field(now, "mTextServerName")).Text = "nas.example.test";
-                  ((Control)Field(now, "mTextFolder")).Text = "/export/" + name;
-                  ((Control)Field(now, "mTextVolumeLabel")).Text = name + "-label";
-                  ((Control)Field(now, "mTextDatastoreName")).Text = name;
+                  Use<Control>(now, "mTextServerName").Text = "nas.example.test";
+                  Use<Control>(now, "mTextFolder").Text = "/export/" + name;
+                  Use<Control>(now, "mTextVolumeLabel").Text = name + "-label";
+                  Use<Control>(now, "mTextDatastoreName").Text = name;
                });
             else if (now is TocWizard.TocSummaryPage && summary != null)
                summary.AddRange(ClientHarness.Ui(() => ((ListView)Field(now, "mSummaryList")).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToList()));
             ClientHarness.WaitFor(() => box() || ((Button)Field(wizard, "btnNext")).Enabled, "Next on " + now.GetType().Name);
-            ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+            ClientHarness.Click(wizard, "btnNext");
             ClientHarness.WaitFor(() => !wizard.Visible || box() || ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage != now, "the next page");
          }
          return page;
@@ -274,7 +275,7 @@ namespace VpxClient.Tests
       public void IscsiInitiatorAddsASendTargetServer()
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StoageAdapter");
-         ListView list = ClientHarness.Ui(() => (ListView)Field(page, "mSCSIAdaptersList"));
+         ListView list = ClientHarness.Ui(() => Use<ListView>(page, "mSCSIAdaptersList"));
          ClientHarness.WaitFor(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == "vmhba40"), "the iSCSI adapter");
          ClientHarness.Ui(() => list.Items.Cast<ListViewItem>().First(i => i.Text == "vmhba40").Selected = true);
          Control initiator = null;
@@ -283,6 +284,7 @@ namespace VpxClient.Tests
          // The dialog takes no clicks and doesn't close while it waits for the host (its wait cursor).
          Func<bool> ready = () => props.Cursor == Cursors.Default;
          ClientHarness.WaitFor(ready, "the initiator's state");
+         ClientHarness.Ui(() => Use<TabControl>(props, "miScsiTabHost").SelectedTab = Field<TabPage>(props, "mDynamicDiscTab"));
          Form add = Dialog(Field(props, "mDynamicDiscovery"), "mAddSendTargetsButton", "FormEditSendTargets", true);
          ClientHarness.Ui(() => ((IPAddressEdit)Field(add, "miScsiServer")).AddressString = Core.Address);
          Assert.IsNull(Ok(add));
@@ -318,7 +320,8 @@ namespace VpxClient.Tests
          HostConfig.HostConfigPage page = StoragePage("hc-gone", AddStorage("hc-gone"));
          ListView list = ClientHarness.Ui(() => ((DatastoreView)Field(page, "mDatastoreView")).List);
          string moid = Datastore("hc-gone");
-         ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
+         Control remove = Use<Control>(page, "mRemoveLinkButton");
+         ClientHarness.UiPost(() => Click(remove));
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveNasDatastore"), Answer(DialogResult.Yes));
          Until(() => Datastore("hc-gone") == null && Core.Find(moid) == null, "the datastore removed");
          ClientHarness.WaitFor(() => !list.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-gone"), "the list without it");
@@ -330,7 +333,8 @@ namespace VpxClient.Tests
          {
             StoragePage("storage2", page);
             ClientHarness.WaitFor(() => ((Control)Field(page, "mUpgradeLink")).Visible, "the Upgrade link");
-            ClientHarness.UiPost(() => Click((Control)Field(page, "mUpgradeLink")));
+            Control upgrade = Use<Control>(page, "mUpgradeLink");
+            ClientHarness.UiPost(() => Click(upgrade));
             Answer(DialogResult.Yes);
             Until(() => Text("datastore-14", "info.vmfs.majorVersion") == "3", "the upgraded volume");
          }
@@ -359,7 +363,7 @@ namespace VpxClient.Tests
          foreach (string name in new[] { "hc-renamed", "storage1" })
          {
             Form label = Dialog(details, "mChangeButton", "FormChangeDatastoreLabel", true);
-            ClientHarness.Ui(() => ((Control)Field(label, "mTextName")).Text = name);
+            ClientHarness.Ui(() => Use<Control>(label, "mTextName").Text = name);
             Assert.IsNull(Ok(label));
             Until(() => Text("datastore-12", "summary.name") == name, "the name");
             Assert.AreEqual(name, ClientHarness.Ui(() => ((Control)Field(details, "mDatastoreNameLabel")).Text));
@@ -367,7 +371,7 @@ namespace VpxClient.Tests
          Assert.IsNull(Ok(details));
          // storage2 lies on a LUN with two paths: Manage paths lists them.
          details = Dialog(StoragePage("storage2"), "mPropertiesLinkButton", "FormDatastoreDetails");
-         ClientHarness.Ui(() => ((ListView)Field(details, "mListExtents")).Items[0].Selected = true);
+         ClientHarness.Ui(() => Use<ListView>(details, "mListExtents").Items[0].Selected = true);
          Form paths = Dialog(details, "mManagePathsButton", "FormMultipathing", true);
          ClientHarness.WaitFor(() => ((ListView)Field(paths, "mListPaths")).Items.Count == 2, "the two paths");
          Assert.IsNull(Ok(paths));
@@ -378,7 +382,8 @@ namespace VpxClient.Tests
       public void RemovingADatastoreInUseShowsTheServersRefusal()
       {
          HostConfig.HostConfigPage page = StoragePage("storage1");
-         ClientHarness.UiPost(() => Click((Control)Field(page, "mRemoveLinkButton")));
+         Control remove = Use<Control>(page, "mRemoveLinkButton");
+         ClientHarness.UiPost(() => Click(remove));
          StringAssert.Contains(VpxClient.Common.Localization.Resource.GetString("Common.UiCommands.RemoveDatastore"), Answer(DialogResult.Yes));
          Assert.AreEqual("The resource 'storage1' is in use.", ClientHarness.CloseMessageBox());
          Assert.That(Value("datastoreSystem-6", "datastore").Items.Select(d => d.Moid), Has.Member("datastore-12"));
@@ -389,7 +394,7 @@ namespace VpxClient.Tests
       {
          Form details = Dialog(StoragePage("storage1"), "mPropertiesLinkButton", "FormDatastoreDetails");
          Form label = Dialog(details, "mChangeButton", "FormChangeDatastoreLabel", true);
-         ClientHarness.Ui(() => ((Control)Field(label, "mTextName")).Text = " ");
+         ClientHarness.Ui(() => Use<Control>(label, "mTextName").Text = " ");
          Assert.AreEqual(ClientHarness.Ui(() => ((Control)Field(label, "staticName")).Text), Ok(label));
          Assert.IsTrue(ClientHarness.Ui(() => label.Visible));
          ClientHarness.Ui(() => { label.Close(); details.Close(); });
@@ -408,7 +413,7 @@ namespace VpxClient.Tests
          foreach (bool on in new[] { false, true })
          {
             Form form = Dialog(page, "mLinkProperties", "FormProcessors");
-            ClientHarness.Ui(() => ((CheckBox)Field(form, "mHyperThreadingCheckBox")).Checked = on);
+            ClientHarness.Ui(() => Use<CheckBox>(form, "mHyperThreadingCheckBox").Checked = on);
             Assert.IsNull(Ok(form));
             Until(() => Text("cpuSchedulerSystem-9", "hyperthreadInfo.config") == (on ? "true" : "false"), "hyperthreading " + on);
             ClientHarness.WaitFor(() => shows(on), "the page");
@@ -426,7 +431,7 @@ namespace VpxClient.Tests
          foreach (long mb in new[] { 384L, long.Parse(before) / (1024 * 1024) })
          {
             Form form = Dialog(page, "mButtonProperties", "FormMemory");
-            ClientHarness.Ui(() => ((NumericUpDown)Field(form, "mConsoleUpDown")).Value = mb);
+            ClientHarness.Ui(() => Use<NumericUpDown>(form, "mConsoleUpDown").Value = mb);
             Assert.IsNull(Ok(form));
             Until(() => Text("memoryManagerSystem-9", "consoleReservationInfo.serviceConsoleReservedCfg") == (mb * 1024 * 1024).ToString(), "the reservation");
          }
@@ -440,7 +445,7 @@ namespace VpxClient.Tests
          foreach (string domain in new[] { "lab.example.test", "example.test" })
          {
             Form form = Dialog(page, "mPropertiesLinkButton", "FormDNSConfig");
-            ClientHarness.Ui(() => ((Control)Field(form, "mTextDomain")).Text = domain);
+            ClientHarness.Ui(() => Use<Control>(form, "mTextDomain").Text = domain);
             Assert.IsNull(Ok(form));
             Until(() => Text("networkSystem-6", "networkInfo.dnsConfig.domainName") == domain, "the domain name");
          }
@@ -456,7 +461,7 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Texts(page).Contains("127.0.0.1 (not available)"), "the licence source on the page");
          // An empty licence server is refused with a message, and the dialog stays open.
          Form form = Dialog(page, "mEditSourceLink", "FormSetLicenseSource");
-         ClientHarness.Ui(() => ((Control)Field(form, "mLicenseServer")).Text = "");
+         ClientHarness.Ui(() => Use<Control>(form, "mLicenseServer").Text = "");
          Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("HostConfig.LicensedFeatures.LicenseServerBadFormat"), Ok(form));
          ClientHarness.Ui(() => ((Button)form.CancelButton).PerformClick());
       }
@@ -496,16 +501,16 @@ namespace VpxClient.Tests
          foreach (int index in new[] { 0, 1 })
          {
             Form form = Dialog(page, "mPropertiesLinkButton", "FormVMStartupShutdown");
-            ComboBox action = ClientHarness.Ui(() => (ComboBox)Field(form, "mDefaultShutdownAction"));
+            ComboBox action = ClientHarness.Ui(() => Use<ComboBox>(form, "mDefaultShutdownAction"));
             Assert.AreEqual(1 - index, ClientHarness.Ui(() => action.SelectedIndex), "the host's stop action shown");
             // The startup order lists vm1; Edit... on a category row edits nothing.
             ListViewEx order = ClientHarness.Ui(() => ((HostConfig.VMStartupShutdownList)Field(form, "mStartupOrderList")).List);
             Assert.IsTrue(ClientHarness.Ui(() => order.Items.Cast<ListViewItem>().Any(i => i.SubItems.Count > 1 && i.SubItems[1].Text == "vm1")), "vm1 in the startup order");
             ClientHarness.Ui(() =>
             {
-               ((CheckBox)Field(form, "mAutoStartStopCheckBox")).Checked = true;
+               Use<CheckBox>(form, "mAutoStartStopCheckBox").Checked = true;
                order.Items[0].Selected = true;
-               ((Button)Field(form, "mEditButton")).PerformClick();
+               Use<Button>(form, "mEditButton").PerformClick();
             });
             ClientHarness.Ui(() => action.SelectedIndex = index);
             Assert.IsNull(Ok(form));
@@ -540,7 +545,7 @@ namespace VpxClient.Tests
             Form form = Dialog(null, null, "FormHostAdvancedSettings");
             ClientHarness.Ui(() =>
             {
-               TreeView categories = (TreeView)Field(form, "mCategories");
+               TreeView categories = Use<TreeView>(form, "mCategories");
                categories.SelectedNode = categories.Nodes.Cast<TreeNode>().First(n => n.Text == "Disk");
                foreach (VpxClient.Common.Controls.AdvancedSetting row in ((Control)Field(form, "mSettingsPanel")).Controls)
                   if (((Label)Field(row, "mPropertyLbl")).Text == "Disk.MaxLUN")

@@ -70,7 +70,7 @@ namespace VpxClient.Tests
 
       static void SetText(object owner, string box, string text)
       {
-         ClientHarness.Ui(() => ((Control)Field(owner, box)).Text = text);
+         ClientHarness.Ui(() => Use<Control>(owner, box).Text = text);
       }
 
       static VpxClient.Common.InventoryData.HostSystemNode HostNode(string moid)
@@ -114,8 +114,8 @@ namespace VpxClient.Tests
          Form wizard = WaitForm("NewClusterWizard");
          object features = Field(wizard, "mClusterFeaturesPage");
          SetText(features, "mTextClusterName", name);
-         ClientHarness.Ui(() => ((CheckBox)Field(features, "mDistributedWorkloadManagementCheckBox")).Checked = drs);
-         ClientHarness.Ui(() => ((CheckBox)Field(features, "mHighAvailabilityCheckBox")).Checked = ha);
+         ClientHarness.Ui(() => Use<CheckBox>(features, "mDistributedWorkloadManagementCheckBox").Checked = drs);
+         ClientHarness.Ui(() => Use<CheckBox>(features, "mHighAvailabilityCheckBox").Checked = ha);
          Finish(wizard, onPage);
          string moid = null;
          ClientHarness.WaitFor(() => (moid = Moid("vim.ClusterComputeResource", name)) != null && Mo("vim.ClusterComputeResource", moid) != null, "the new cluster");
@@ -162,7 +162,7 @@ namespace VpxClient.Tests
          Menu(Mo("vim.ClusterComputeResource", cluster), "miClusterSettings");
          Form editor = WaitForm("ClusterEditorForm");
          object general = Field(editor, "mGeneralControl");
-         ClientHarness.Ui(() => ((CheckBox)Field(general, "mEnableDasCheckBox")).Checked = true);
+         ClientHarness.Ui(() => Use<CheckBox>(general, "mEnableDasCheckBox").Checked = true);
          SetText(general, "mClusterNameTextBox", "HostsTests-J15b");
          // The Rules page of DRS: Add... opens the rule editor, closed with Cancel.
          TreeNode rules = (TreeNode)Field(editor, "mNodeClusterDrsRules");
@@ -176,7 +176,7 @@ namespace VpxClient.Tests
          // The machines of Cluster1 carry their settings: with DRS ticked, Virtual Machine Options lists them.
          Menu(Mo("vim.ClusterComputeResource", "domain-c5"), "miClusterSettings");
          Form settings = WaitForm("ClusterEditorForm");
-         ClientHarness.Ui(() => ((CheckBox)Field(Field(settings, "mGeneralControl"), "mEnableDrsCheckBox")).Checked = true);
+         ClientHarness.Ui(() => Use<CheckBox>(Field(settings, "mGeneralControl"), "mEnableDrsCheckBox").Checked = true);
          TreeNode vms = (TreeNode)Field(settings, "mNodeClusterDrsVms");
          ClientHarness.Ui(() => vms.TreeView.SelectedNode = vms);
          Func<Control, ListView> listIn = null;
@@ -196,7 +196,7 @@ namespace VpxClient.Tests
          string cluster = NewCluster("HostsTests-J16", true, false, page =>
          {
             if (page.GetType().Name == "DRSPg")
-               ((RadioButton)Field(page, "mFullyManualRadioButton")).Checked = true;
+               Use<RadioButton>(page, "mFullyManualRadioButton").Checked = true;
          });
          Vmomi.ClusterComputeResource mo = (Vmomi.ClusterComputeResource)Mo("vim.ClusterComputeResource", cluster);
          string target = AddHost("hoststests-j16", "miAddHost", mo);
@@ -219,7 +219,7 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
          object view = null;
          ClientHarness.WaitFor(() => (view = prop.ContainedView.GetActiveView()) is VpxClient.Cluster.Migration.MigrationView, "the Migrations tab");
-         ListView list = (ListView)Field(Field(view, "mRecommendationsView"), "mRecommendationsList");
+         ListView list = Use<ListView>(Field(view, "mRecommendationsView"), "mRecommendationsList");
          ClientHarness.WaitFor(() => list.Items.Count == 1, "the listed recommendation");
          Assert.AreEqual("vm2", ClientHarness.Ui(() => list.Items[0].SubItems[2].Text));
          ClientHarness.Ui(() =>
@@ -454,7 +454,7 @@ namespace VpxClient.Tests
          Menu(Mo("vim.ResourcePool", pool), "miResourceGroupSettings");
          Form dialog = WaitForm("ResPoolEditDlg");
          SetText(dialog, "mTxtName", "HostsTests-J64b");
-         ComboBox shares = (ComboBox)Field(Field(dialog, "mCPUResAllocControl"), "mCbxShares");
+         ComboBox shares = Use<ComboBox>(Field(dialog, "mCPUResAllocControl"), "mCbxShares");
          ClientHarness.Ui(() => shares.SelectedIndex = shares.FindString("High"));
          Click(dialog, "mBtnOk");
          ClientHarness.WaitFor(() => Text(pool, "name") == "HostsTests-J64b", "the renamed pool");

@@ -27,6 +27,7 @@ namespace VpxClient.Tests
       /// <summary>Clicks control as the mouse does without waiting (the click may open a dialog).</summary>
       static void PostClick(Control control)
       {
+         ClientHarness.Reachable(control);
          ClientHarness.UiPost(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
       }
 
@@ -85,7 +86,7 @@ namespace VpxClient.Tests
          Performance.PerformanceView view = PerfTab();
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
          Form dialog = WaitForm("ExportPerfDlg");
-         ClientHarness.Ui(() => { Field<Button>(dialog, "mBtnAll").PerformClick(); Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => { Use<Button>(dialog, "mBtnAll").PerformClick(); Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });
          ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportPerfDlg") == null, "the export");
          StringAssert.Contains("mon_report_files/CPU.xls", File.ReadAllText(file));
          StringAssert.Contains("Usage in MHz", File.ReadAllText(Path.Combine(Path.GetTempPath(), "mon_report_files", "CPU.xls")));
@@ -157,7 +158,7 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => ((EventPropView)events).EventView.EventList.Items.Count > 0, "the events in the Events tab");
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
-         ClientHarness.Ui(() => { Field<RadioButton>(dialog, "mRadBtnUser").Checked = true; Field<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Field<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Field<TextBox>(dialog, "m_fileNameTextBox").Text = file; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => { Use<RadioButton>(dialog, "mRadBtnUser").Checked = true; Use<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Use<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });
          ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportEventsDlg") == null && File.ReadAllText(file).Contains("vm2 on host2 in Datacenter1 is powered on"), "the exported events");
       }
 
@@ -194,6 +195,7 @@ namespace VpxClient.Tests
       public void J70_AnAlarmIsAddedRenamedEditedAndRemoved()
       {
          Form1 main = Main;
+         TopView("Inventory", "mInventoryView");
          Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode("vim.Datacenter:datacenter-2"))), "miDatacenterAddAlarm");
          Form edit = WaitForm("AlarmEdit");
          TriggerList triggers = Field<TriggerList>(edit, "mTriggerList");
@@ -201,8 +203,8 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => triggers.Items[0].Selected = true);
          ClientHarness.ClickAt(triggers, warning);
          ClientHarness.WaitFor(() => Field<Control>(triggers, "mEditor") != null, "the warning value's editor");
-         ClientHarness.Ui(() => { Field<Control>(triggers, "mEditor").Text = "50"; triggers.FinishPendingInlineEditing(); });
-         ClientHarness.Ui(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Mon alarm"; Field<Button>(edit, "mOkButton").PerformClick(); });
+         ClientHarness.Ui(() => { Use<Control>(triggers, "mEditor").Text = "50"; triggers.FinishPendingInlineEditing(); });
+         ClientHarness.Ui(() => { Use<TextBox>(edit, "mNameTextBox").Text = "Mon alarm"; Use<Button>(edit, "mOkButton").PerformClick(); });
          ClientHarness.WaitFor(() => Alarm("Mon alarm", "entity") == "datacenter-2", "the new alarm");
          AlarmDefinitionList list = ClientHarness.Ui(() => Find<AlarmDefinitionList>(main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.Alarms, ViewIDs.AlarmState)));
          Func<string, ListViewItem> row = name => ClientHarness.Ui(() => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Cast<ListViewItem>(list.Items), i => i.Text == name));
@@ -211,12 +213,12 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => { row("Mon alarm").Selected = true; list.SubitemSelectionIndex = 0; });
          Click(ShownMenu(() => list.DoContextMenu(row("Mon alarm"), list.PointToScreen(row("Mon alarm").Position))), "miAlarmRename");
          ClientHarness.WaitFor(() => Field<Control>(list, "mEditor") != null, "the name editor");
-         ClientHarness.Ui(() => { Field<Control>(list, "mEditor").Text = "Mon alarm 2"; list.FinishPendingInlineEditing(); });
+         ClientHarness.Ui(() => { Use<Control>(list, "mEditor").Text = "Mon alarm 2"; list.FinishPendingInlineEditing(); });
          ClientHarness.WaitFor(() => row("Mon alarm 2") != null && ((AlarmItemInfo)row("Mon alarm 2").Tag).AlarmInfo.Name == "Mon alarm 2" && Alarm("Mon alarm 2", "entity") == "datacenter-2", "the renamed alarm");
          ClientHarness.Ui(() => row("Mon alarm 2").Selected = true);
          ClientHarness.UiPost(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty }));
          edit = WaitForm("AlarmEdit");
-         ClientHarness.Ui(() => { Field<TextBox>(edit, "mDescriptionTextBox").Text = "edited"; Field<Button>(edit, "mOkButton").PerformClick(); });
+         ClientHarness.Ui(() => { Use<TextBox>(edit, "mDescriptionTextBox").Text = "edited"; Use<Button>(edit, "mOkButton").PerformClick(); });
          ClientHarness.WaitFor(() => Alarm("Mon alarm 2", "description") == "edited", "the edited alarm");
          Click(ShownMenu(() => list.DoContextMenu(row("Mon alarm 2"), list.PointToScreen(row("Mon alarm 2").Position))), "miAlarmRemove");
          Answer("Yes");
@@ -246,12 +248,12 @@ namespace VpxClient.Tests
                Control page = Field<Control>(Field<object>(wizard, "mPages"), "mCurrentPage");
                if (page.GetType().Name == "WzTaskSchedule")
                {
-                  Field<TextBox>(page, "mTaskName").Text = name;
-                  Field<RadioButton>(page, "mRadioOnceLater").Checked = true;
-                  Field<DateTimePicker>(page, "mOnceDate").Value = DateTime.Today.AddDays(1);
+                  Use<TextBox>(page, "mTaskName").Text = name;
+                  Use<RadioButton>(page, "mRadioOnceLater").Checked = true;
+                  Use<DateTimePicker>(page, "mOnceDate").Value = DateTime.Today.AddDays(1);
                }
                if (page.GetType().Name == "WzSelectPowerState")
-                  Field<RadioButton>(page, "mRadioPoweron").Checked = true;
+                  Use<RadioButton>(page, "mRadioPoweron").Checked = true;
                ((Button)wizard.AcceptButton).PerformClick();
             });
          Assert.IsNull(ClientHarness.FindForm(wizard.GetType().Name), "the wizard is finished");
@@ -275,7 +277,7 @@ namespace VpxClient.Tests
          Form select = WaitForm("TaskSelectForm");
          ClientHarness.UiPost(((Button)select.AcceptButton).PerformClick);
          Form wizard = WaitForm("WzChangePowerState");
-         ClientHarness.Ui(() => Field<NavView>(Field<object>(wizard, "mPageVMEntity"), "mNavView").SelectedObject = Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20"));
+         ClientHarness.Ui(() => Use<NavView>(Field<object>(wizard, "mPageVMEntity"), "mNavView").SelectedObject = Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20"));
          RunWizard(wizard, name);
          TaskList list = ClientHarness.Ui(() => Find<TaskList>(view));
          ClientHarness.WaitFor(() => Row(list, name) != null && Scheduled(name, "entity") == "vm-20", "the scheduled task");
@@ -327,9 +329,10 @@ namespace VpxClient.Tests
          Main.ToString();
          Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode("vim.Datacenter:datacenter-2"))), "miDatacenterAddAlarm");
          Form edit = WaitForm("AlarmEdit");
-         ClientHarness.UiPost(() => { Field<TextBox>(edit, "mNameTextBox").Text = " "; Field<Button>(edit, "mOkButton").PerformClick(); });
+         ClientHarness.Ui(() => Use<TextBox>(edit, "mNameTextBox").Text = " ");
+         ClientHarness.Click(edit, "mOkButton");
          Assert.AreEqual(Resource.GetString("vpxClient.NameMustBeSpecified"), ClientHarness.CloseMessageBox());
-         ClientHarness.Ui(() => Field<Button>(edit, "mCancelButton").PerformClick());
+         ClientHarness.Ui(() => Use<Button>(edit, "mCancelButton").PerformClick());
          Assert.IsNull(Alarm(" ", "entity"));
       }
 
@@ -339,7 +342,8 @@ namespace VpxClient.Tests
          Performance.PerformanceView view = PerfTab();
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
          Form dialog = WaitForm("ExportPerfDlg");
-         ClientHarness.UiPost(() => { Field<TextBox>(dialog, "m_fileNameTextBox").Text = " "; Field<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => Use<TextBox>(dialog, "m_fileNameTextBox").Text = " ");
+         ClientHarness.Click(dialog, "m_okButton");
          Assert.AreEqual(Resource.GetString("Performance.ExportPerfDlg.FileName"), ClientHarness.CloseMessageBox());
          Assert.IsNotNull(ClientHarness.FindForm("ExportPerfDlg"));
          ClientHarness.Ui(() => dialog.Close());
@@ -352,7 +356,8 @@ namespace VpxClient.Tests
          string root = ClientHarness.Ui(() => Globals.Vmomi.ServiceContent.RootFolder.Suid);
          Click(ClientHarness.ContextMenu(ClientHarness.Ui(() => Globals.TheNavView.GetNode(root))), "miFolderAddAlarm");
          Form edit = WaitForm("AlarmEdit");
-         ClientHarness.UiPost(() => { Field<TextBox>(edit, "mNameTextBox").Text = "Host connection state"; Field<Button>(edit, "mOkButton").PerformClick(); });
+         ClientHarness.Ui(() => Use<TextBox>(edit, "mNameTextBox").Text = "Host connection state");
+         ClientHarness.Click(edit, "mOkButton");
          Assert.AreEqual("The name 'Host connection state' already exists.", ClientHarness.CloseMessageBox());
          lock (Core.Lock)
             Assert.AreEqual(1, System.Linq.Enumerable.Count(Field<Dictionary<string, MoObject>>(Core, "mById").Values, mo => mo.Type == "vim.alarm.Alarm" && mo.Props.Resolve("info.name").Text == "Host connection state"));

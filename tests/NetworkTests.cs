@@ -36,6 +36,7 @@ namespace VpxClient.Tests
          string text = VpxClient.Common.Localization.Resource.GetString(linkKey);
          Label link = ClientHarness.Ui(() => ((System.Collections.ArrayList)Field(config, "mLinkLabelList")).Cast<Label>().First(l => l.Text.Trim() == text));
          object before = ClientHarness.Ui(() => Field(config, "mCurrentVisiblePage"));
+         ClientHarness.Reachable(link);
          ClientHarness.UiPost(() => Click(link));
          HostConfig.HostConfigPage page = null;
          ClientHarness.WaitFor(() => (page = Field(config, "mCurrentVisiblePage") as HostConfig.HostConfigPage) != before && page.GetType().Name == type, "the page " + text);
@@ -47,6 +48,7 @@ namespace VpxClient.Tests
       {
          Control c = control == null ? (Control)owner : ClientHarness.Ui(() => (Control)Field(owner, control));
          ClientHarness.WaitFor(() => c.Enabled, control + " enabled");
+         ClientHarness.Reachable(c);
          ClientHarness.UiPost(() => Click(c));
          return WaitForm(formType);
       }
@@ -78,7 +80,7 @@ namespace VpxClient.Tests
       /// <summary>Clicks OK; returns the text of a message box that came up, or null once the dialog closed.</summary>
       static string Ok(Form form)
       {
-         ClientHarness.UiPost(() => ((Button)Field(form, "mBtnOK")).PerformClick());
+         ClientHarness.Click(form, "mBtnOK");
          DateTime end = DateTime.Now.AddSeconds(30);
          while (ClientHarness.Ui(() => form.Visible))
          {
@@ -93,7 +95,7 @@ namespace VpxClient.Tests
       /// <summary>Selects the row of the port list named row (as a click does), unless it is selected.</summary>
       static bool Select(Form properties, string row)
       {
-         ListView list = (ListView)Field(properties, "mPortList");
+         ListView list = Use<ListView>(properties, "mPortList");
          if (list.SelectedItems.Count == 1 && list.SelectedItems[0].Text == row)
             return true;
          foreach (ListViewItem i in list.Items)
@@ -157,7 +159,9 @@ namespace VpxClient.Tests
             return Node(Globals.TheNavView.NavTree.Nodes, "VM Network 2") != null;
          }, "the network in the inventory");
          ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[0].PerformClick());
+         page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
          Control remove = SwitchLink(page, "mRemoveLinks", name);
+         ClientHarness.Reachable(remove);
          ClientHarness.UiPost(() => Click(remove));
          StringAssert.Contains(name, Answer(DialogResult.Yes));
          Until(n => Item(n, "vswitch", "name", name) == null && Item(n, "portgroup", "spec.name", "VM Network 2") == null, "the switch removed");
@@ -173,8 +177,9 @@ namespace VpxClient.Tests
             Form form = Open(properties, "mEditButton", "FormEditVSwitch");
             ClientHarness.Ui(() =>
             {
-               ((CheckBox)Field(form, "mPromiscuousModeCheckBox")).Checked = over;
-               ((ComboBox)Field(form, "mPromiscuousModeComboBox")).SelectedIndex = 0;
+               Use<TabControl>(form, "mTabControl").SelectedTab = Field<TabPage>(form, "mSecurityTabPage");
+               Use<CheckBox>(form, "mPromiscuousModeCheckBox").Checked = over;
+               Use<ComboBox>(form, "mPromiscuousModeComboBox").SelectedIndex = 0;
             });
             Assert.IsNull(Ok(form));
             Until(n => Item(n, "portgroup", "spec.name", "VM Network").Resolve("computedPolicy.security.allowPromiscuous").Text == (over ? "true" : "false")
@@ -191,7 +196,7 @@ namespace VpxClient.Tests
       public void SwitchPropertiesAddAnUplinkThroughTheWizardAndRemoveIt()
       {
          Form properties = SwitchProperties("Virtual Switch");
-         ClientHarness.Ui(() => ((TabControl)Field(properties, "mTabControl")).SelectedIndex = 1);
+         ClientHarness.Ui(() => Use<TabControl>(properties, "mTabControl").SelectedIndex = 1);
          Form wizard = Open(properties, "mAddAdapterButton", "AddAdapterWizard");
          ClientHarness.Ui(() =>
          {
@@ -202,10 +207,10 @@ namespace VpxClient.Tests
          });
          Finish(wizard);
          Until(n => string.Join(",", Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Select(d => d.Text)) == "vmnic0,vmnic1", "the uplink");
-         ListView adapters = ClientHarness.Ui(() => (ListView)Field(properties, "mNetworkAdapterList"));
+         ListView adapters = ClientHarness.Ui(() => Use<ListView>(properties, "mNetworkAdapterList"));
          ClientHarness.WaitFor(() => adapters.Items.Count == 2, "the adapter in the dialog");
          ClientHarness.Ui(() => adapters.Items[1].Selected = true);
-         ClientHarness.UiPost(() => ((Button)Field(properties, "mRemoveNetworkAdapterButton")).PerformClick());
+         ClientHarness.Click(properties, "mRemoveNetworkAdapterButton");
          StringAssert.Contains("vmnic1", Answer(DialogResult.Yes));
          Until(n => Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Count == 1, "the uplink removed");
          ClientHarness.Ui(() => properties.Close());
@@ -216,6 +221,7 @@ namespace VpxClient.Tests
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
          Control remove = SwitchLink(page, "mRemoveLinks", "vSwitch0");
+         ClientHarness.Reachable(remove);
          ClientHarness.UiPost(() => Click(remove));
          Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.EthernetVSwitches.ServiceConsolePortGroup"), ClientHarness.CloseMessageBox());
          Until(n => Item(n, "vswitch", "name", "vSwitch0") != null && n.Get("portgroup").Items.Count == 3, "nothing removed");
@@ -228,10 +234,11 @@ namespace VpxClient.Tests
          Form form = Open(properties, "mEditButton", "FormEditVSwitch");
          ClientHarness.Ui(() =>
          {
-            ((CheckBox)Field(form, "mStatusCheckBox")).Checked = true;
-            ((ComboBox)Field(form, "mStatusComboBox")).SelectedIndex = 1;
-            ((NumericUpDown)Field(form, "mPeakUpDnBox")).Value = 1000;
-            ((NumericUpDown)Field(form, "mAverageUpDnBox")).Value = 2000;
+            Use<TabControl>(form, "mTabControl").SelectedTab = Field<TabPage>(form, "mTrafficTabPage");
+            Use<CheckBox>(form, "mStatusCheckBox").Checked = true;
+            Use<ComboBox>(form, "mStatusComboBox").SelectedIndex = 1;
+            Use<NumericUpDown>(form, "mPeakUpDnBox").Value = 1000;
+            Use<NumericUpDown>(form, "mAverageUpDnBox").Value = 2000;
          });
          Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.FormEditVSwitch.BandWidth"), Ok(form));
          Assert.IsTrue(ClientHarness.Ui(() => form.Visible), "the dialog stays open");
@@ -244,7 +251,7 @@ namespace VpxClient.Tests
       {
          Form properties = SwitchProperties("VM Network");
          Form form = Open(properties, "mEditButton", "FormEditVSwitch");
-         ClientHarness.Ui(() => ((Control)Field(Field(form, "mVirtualMachinePortPropertiesEdit"), "mNetworkLabel")).Text = "VMkernel");
+         ClientHarness.Ui(() => Use<Control>(Field(form, "mVirtualMachinePortPropertiesEdit"), "mNetworkLabel").Text = "VMkernel");
          string box = Ok(form) ?? ClientHarness.CloseMessageBox();
          Assert.AreEqual("The specified key, name, or identifier 'VMkernel' already exists.", box);
          ClientHarness.Ui(() => properties.Close());
@@ -260,12 +267,12 @@ namespace VpxClient.Tests
          for (int k = 0; k < 2; k++)
          {
             object before = ClientHarness.Ui(current);
-            ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+            ClientHarness.Click(wizard, "btnNext");
             ClientHarness.WaitFor(() => current() != before, "the next page");
          }
          object settings = ClientHarness.Ui(current);
-         ClientHarness.Ui(() => ((Control)Field(settings, "mNetworkLabelTextBox")).Text = "VM Network");
-         ClientHarness.UiPost(() => ((Button)Field(wizard, "btnNext")).PerformClick());
+         ClientHarness.Ui(() => Use<Control>(settings, "mNetworkLabelTextBox").Text = "VM Network");
+         ClientHarness.Click(wizard, "btnNext");
          Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("AddNetworkingWizard.VMConnectionSettingsPg.UniqueNetworkLabel"), ClientHarness.CloseMessageBox());
          Assert.AreSame(settings, ClientHarness.Ui(current), "the wizard stays on the page");
          ClientHarness.Ui(() => wizard.Close());

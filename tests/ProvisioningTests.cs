@@ -62,7 +62,7 @@ namespace VpxClient.Tests
          }
          if (fill != null)
             ClientHarness.Ui(() => fill(current));
-         ClientHarness.UiPost(Field<Button>(wizard, "btnNext").PerformClick);
+         ClientHarness.UiPost(Use<Button>(wizard, "btnNext").PerformClick);
       }
 
       /// <summary>Waits for the machine of that name in the stand-in and in the client's inventory; its moid.</summary>
@@ -119,7 +119,7 @@ namespace VpxClient.Tests
       {
          return page =>
          {
-            object view = Field<object>(page, tree);
+            Control view = Use<Control>(page, tree);
             if (view is NavView)
                ((NavView)view).SelectedObject = Obj(moid);
             else
@@ -169,7 +169,7 @@ namespace VpxClient.Tests
       {
          Menu("miVmClone", "vm-20");
          Form wizard = WaitForm("NWz");
-         Next(wizard, "NWzNameLocPage", p => Field<TextBox>(p, "txtName").Text = "clone1");
+         Next(wizard, "NWzNameLocPage", p => Use<TextBox>(p, "txtName").Text = "clone1");
          Next(wizard, "NWzHostClusterPage", Pick("navHosts", "domain-c5"));
          Next(wizard, "NWzHostPinPage", Pick("navHosts", "host-6"));
          Next(wizard, "NWzResGrpPage", Pick("navGroups", "resgroup-11"));
@@ -224,10 +224,10 @@ namespace VpxClient.Tests
       {
          Menu("miVmCloneToTemplate", "vm-21");
          Form wizard = WaitForm("VmCloneToTemplateWizard");
-         Next(wizard, "TemplateNameLocationPage", p => Field<TextBox>(p, "txtName").Text = "template2");
+         Next(wizard, "TemplateNameLocationPage", p => Use<TextBox>(p, "txtName").Text = "template2");
          Next(wizard, "TemplateHostClusterPage", Pick("navHosts", "domain-s8"));
          Next(wizard, "TemplateDatastorePage");
-         Next(wizard, "DiskStoragePage", p => Field<RadioButton>(p, "mRadioCompact").Checked = true);
+         Next(wizard, "DiskStoragePage", p => Use<RadioButton>(p, "mRadioCompact").Checked = true);
          Next(wizard, "TemplateSummaryPage");
          string template = Shown("template2");
          WaitState(template, "summary.config.template", "true");
@@ -241,33 +241,33 @@ namespace VpxClient.Tests
       {
          Menu("miTemplateDeploy", VmNamed("template1"));
          Form wizard = WaitForm("NWz");
-         Next(wizard, "NWzNameLocPage", p => Field<TextBox>(p, "txtName").Text = "deployed1");
+         Next(wizard, "NWzNameLocPage", p => Use<TextBox>(p, "txtName").Text = "deployed1");
          Next(wizard, "NWzHostClusterPage", Pick("navHosts", "domain-s8"));
          Next(wizard, "NWzDatastorePage");
-         Next(wizard, "NWzCustomizePage", p => Field<RadioButton>(p, "mNewSpecBtn").Checked = true);
+         Next(wizard, "NWzCustomizePage", p => Use<RadioButton>(p, "mNewSpecBtn").Checked = true);
          Form customize = WaitForm("WzCustomize");
          Next(customize, "WzCustomizeCpuName", p =>
          {
-            Field<RadioButton>(p, "mEnterName").Checked = true;
-            Field<TextBox>(p, "mTxtName").Text = "web01";
-            Field<TextBox>(p, "mTxtDomain").Text = "example.test";
+            Use<RadioButton>(p, "mEnterName").Checked = true;
+            Use<TextBox>(p, "mTxtName").Text = "web01";
+            Use<TextBox>(p, "mTxtDomain").Text = "example.test";
          });
-         Next(customize, "WzCustomizeNetwork", p => Field<RadioButton>(p, "mRadioCustom").Checked = true);
+         Next(customize, "WzCustomizeNetwork", p => Use<RadioButton>(p, "mRadioCustom").Checked = true);
          Control adapters = null;
          ClientHarness.WaitFor(() => (adapters = Field<Control>(Field<object>(customize, "mPages"), "mCurrentPage")).GetType().Name == "WzCustomizeNetworkCustom", "the adapters page");
-         ClientHarness.Ui(() => Field<ListView>(adapters, "mList").Items[0].Selected = true);
+         ClientHarness.Ui(() => Use<ListView>(adapters, "mList").Items[0].Selected = true);
          ClientHarness.Click(adapters, "mButtonCustomize");
          Form nic = WaitForm("WzCustomizeNetworkAdapter");
          ClientHarness.Ui(() =>
          {
-            Field<RadioButton>(nic, "mRadioIPManual").Checked = true;
-            Field<TextBox>(nic, "mTxtIPAddress").Text = "10.0.0.50";
-            Field<TextBox>(nic, "mTxtSubnetMask").Text = "255.255.255.0";
-            Field<Button>(nic, "mButtonOK").PerformClick();
+            Use<RadioButton>(nic, "mRadioIPManual").Checked = true;
+            Use<TextBox>(nic, "mTxtIPAddress").Text = "10.0.0.50";
+            Use<TextBox>(nic, "mTxtSubnetMask").Text = "255.255.255.0";
+            Use<Button>(nic, "mButtonOK").PerformClick();
          });
          Next(customize, "WzCustomizeNetworkCustom");
          Next(customize, "WzCustomizeLinuxDNS");
-         Next(customize, "WzCustomizeSaveSpec", p => Field<CheckBox>(p, "mSaveSpec").Checked = false);
+         Next(customize, "WzCustomizeSaveSpec", p => Use<CheckBox>(p, "mSaveSpec").Checked = false);
          Next(customize, "TocSummaryPage");
          Next(wizard, "NWzSummaryPage");
          string vm = Shown("deployed1");
@@ -288,8 +288,8 @@ namespace VpxClient.Tests
          Tree(NavView.TreeStyles.Datastores);
          Menu("miDatastoreBrowse", "datastore-12");
          Form explorer = WaitForm("DatastoreExplorerForm");
-         ListView files = Field<ListView>(Field<Control>(explorer, "mFileView"), "mListViewEx");
-         TreeView folders = Field<TreeView>(Field<Control>(explorer, "mFolderView"), "mTreeView");
+         ListView files = Use<ListView>(Field<Control>(explorer, "mFileView"), "mListViewEx");
+         TreeView folders = Use<TreeView>(Field<Control>(explorer, "mFolderView"), "mTreeView");
          ClientHarness.WaitFor(() => folders.Nodes.Count > 0 && folders.Nodes[0].Nodes.Count > 0, "the folders");
          ClientHarness.Ui(() => folders.SelectedNode = System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<TreeNode>(folders.Nodes[0].Nodes), n => n.Text == "template1"));
          ClientHarness.WaitFor(() => files.Items.Count > 0, "the files");
@@ -298,7 +298,7 @@ namespace VpxClient.Tests
          Form wizard = WaitForm("RegisterVmWizard");
          Next(wizard, "TemplateNameLocationPage", p =>
          {
-            Field<TextBox>(p, "txtName").Text = "template1";
+            Use<TextBox>(p, "txtName").Text = "template1";
             Pick("navFolders", "group-v3")(p);
          });
          Next(wizard, "TemplateHostClusterPage", Pick("navHosts", "domain-s8"));
@@ -313,10 +313,10 @@ namespace VpxClient.Tests
       {
          Menu("miVmClone", "vm-20");
          Form wizard = WaitForm("NWz");
-         Next(wizard, "NWzNameLocPage", p => Field<TextBox>(p, "txtName").Text = "vm2");
+         Next(wizard, "NWzNameLocPage", p => Use<TextBox>(p, "txtName").Text = "vm2");
          Assert.AreEqual(string.Format(Resource.GetString("VMConfig.NWzNameLocPage.VMNamed"), "vm2"), ClientHarness.CloseMessageBox());
          Assert.AreEqual("NWzNameLocPage", ClientHarness.Ui(() => Field<object>(Field<object>(wizard, "mPages"), "mCurrentPage").GetType().Name));
-         ClientHarness.UiPost(Field<Button>(wizard, "BtnCancel").PerformClick);
+         ClientHarness.UiPost(Use<Button>(wizard, "BtnCancel").PerformClick);
          ClientHarness.WaitFor(() => !wizard.Visible, "the wizard closed");
       }
 

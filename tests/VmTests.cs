@@ -56,7 +56,7 @@ namespace VpxClient.Tests
       {
          return ClientHarness.Ui(() =>
          {
-            foreach (ListViewItem item in Field<ListViewEx>(editor, "mListViewHardware").Items)
+            foreach (ListViewItem item in Use<ListViewEx>(editor, "mListViewHardware").Items)
                item.Selected = item.Text == text;
             object cookie = Field<object>(editor, "mCurrentSelectedPage");
             return (Control)cookie.GetType().GetField("page").GetValue(cookie);
@@ -90,10 +90,10 @@ namespace VpxClient.Tests
             {
                Control shown = WzPage(wz);
                if (shown.GetType().Name == "NWzNameLocPage")
-                  Field<TextBox>(shown, "txtName").Text = name;
+                  Use<TextBox>(shown, "txtName").Text = name;
                if (shown.GetType().Name == "NWzHostPinPage")
-                  Field<NavView>(shown, "navHosts").SelectedObject = (VirtualInfrastructure.ManagedObject)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-6");
-               Field<Button>(wz, "btnNext").PerformClick();
+                  Use<NavView>(shown, "navHosts").SelectedObject = (VirtualInfrastructure.ManagedObject)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-6");
+               Use<Button>(wz, "btnNext").PerformClick();
             });
       }
 
@@ -196,7 +196,7 @@ namespace VpxClient.Tests
                if (c is RadioButton && c.Text == "Keep the identifier")
                   ((RadioButton)c).Checked = true;
          });
-         ClientHarness.UiPost(Field<Button>(view, "mButtonOK").PerformClick);
+         ClientHarness.UiPost(Use<Button>(view, "mButtonOK").PerformClick);
          ClientHarness.WaitFor(() => Prop("vm-21", "runtime.question") == null, "the question answered");
       }
 
@@ -205,7 +205,7 @@ namespace VpxClient.Tests
       {
          Menu("miVmProperties", "vm-20");
          Form form = WaitForm("ConfigEditor");
-         ClientHarness.Ui(() => Field<NumericUpDown>(Row(form, "Memory"), "mMemNum").Value = 512);
+         ClientHarness.Ui(() => Use<NumericUpDown>(Row(form, "Memory"), "mMemNum").Value = 512);
          Click(form, "btnOK");
          WaitState("vm-20", "config.hardware.memoryMB", "512");
          ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
@@ -221,12 +221,12 @@ namespace VpxClient.Tests
          Form wz = WaitForm("HWz");
          ClientHarness.Ui(() =>
          {
-            foreach (ListViewItem item in Field<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
+            foreach (ListViewItem item in Use<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
                item.Selected = item.Text == "Hard Disk";
             // Disk type, capacity, advanced options, summary: the defaults, then Finish.
             for (int page = 0; page < 5; page++)
             {
-               Field<Button>(wz, "btnNext").PerformClick();
+               Use<Button>(wz, "btnNext").PerformClick();
                if (page == 1)
                {
                   // The capacity page: its number box shows the size clear of its arrows.
@@ -251,7 +251,7 @@ namespace VpxClient.Tests
          int saves = Events().FindAll(e => e.StartsWith("Reconfigured vm1")).Count;
          ClientHarness.Ui(() =>
          {
-            TextBox notes = Field<TextBox>(View("SummaryView"), "mTextNotes");
+            TextBox notes = Use<TextBox>(View("SummaryView"), "mTextNotes");
             notes.Focus();
             notes.Text = "Web server";
             // The box is left by a click on another machine in the tree.
@@ -275,7 +275,7 @@ namespace VpxClient.Tests
             Inventory(0);
          }
          Form form = WaitForm("DatastoreExplorerForm");
-         TreeView folders = ClientHarness.Ui(() => Field<TreeView>(Field<Control>(form, "mFolderView"), "mTreeView"));
+         TreeView folders = ClientHarness.Ui(() => Use<TreeView>(Field<Control>(form, "mFolderView"), "mTreeView"));
          ListView files = ClientHarness.Ui(() => Field<ListView>(Field<Control>(form, "mFileView"), "mListViewEx"));
          try
          {
@@ -309,7 +309,7 @@ namespace VpxClient.Tests
       {
          Menu("miTakeSnapshot", "vm-20");
          Form form = WaitForm("FormTakeSnapshot");
-         ClientHarness.Ui(() => Field<TextBox>(form, "mTextName").Text = "before");
+         ClientHarness.Ui(() => Use<TextBox>(form, "mTextName").Text = "before");
          Click(form, "mButtonOK");
          ClientHarness.WaitFor(() => Prop("vm-20", "snapshot.currentSnapshot") != null, "the snapshot");
          string first = Prop("vm-20", "snapshot.currentSnapshot");
@@ -336,7 +336,7 @@ namespace VpxClient.Tests
          Menu drives = ClientHarness.Ui(() => { popup.Hide(); return Field<Menu>(popup, "menu"); });
          ClientHarness.UiPost(drives.MenuItems[drives.MenuItems.Count - 1].PerformClick); // the image file entry
          object dialog = Field<object>(WaitForm("DialogForm"), "owner");
-         ClientHarness.Ui(() => Field<ComboBox>(dialog, "fileNameComboBox").Text = iso);
+         ClientHarness.Ui(() => Use<ComboBox>(dialog, "fileNameComboBox").Text = iso);
          Click(dialog, "openSaveButton");
          ClientHarness.WaitFor(() => (string)cd.Tag == "connected" && cd.State == EvteTo.CustomControls.ButtonState.Pushed, "the CD-ROM button pushed");
          Assert.IsTrue(ClientHarness.Ui(() => Globals.Vmomi.ClientDeviceMKS.IsRemoteDeviceConnected(iso) && Globals.Vmomi.ClientDeviceMKS.GetConnectedClientDevices((Vmomi.VirtualMachine)Obj("vm-21")).Contains("ide1:0")));

@@ -84,7 +84,7 @@ namespace VpxClient.VM {
             // 20 px for radio circle, 4px margin
             int textWidth = Convert.ToInt32(g.MeasureString(mQuestionInfo.Choice.ChoiceInfo[i].Summary, rb.Font).Width);
             g.Dispose();
-            rb.Size = new System.Drawing.Size(400, 24);
+            rb.Size = new System.Drawing.Size(textWidth + 24, 24);
             rb.Text = mQuestionInfo.Choice.ChoiceInfo[i].Summary;
             // Each choice is indented 24 px from the label and is 24 px tall. The next one starts
             // at this one's bottom.

@@ -421,6 +421,7 @@ namespace VpxClient.Tests
       /// <summary>Right-clicks the row as the mouse does and, while the menu shown is open, clicks its item as the mouse does.</summary>
       static void RowMenu(ListView list, ListViewItem row, string item)
       {
+         ClientHarness.Reachable(list);
          string text = ClientHarness.Ui(() => ((MenuItem)Field(new InventoryContextMenus(new ArrayList()), item)).Text);
          object[] up = ClientHarness.Ui(() => new object[] { Message.Create(list.Handle, 0x205, IntPtr.Zero, (IntPtr)(((row.Bounds.Top + row.Bounds.Height / 2) << 16) | (row.Bounds.Left + 5))) });
          ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, up));

@@ -204,7 +204,7 @@ namespace VpxClient.Tests
             {
                ListView disks = ClientHarness.Ui(() => ((HostConfig.DatastoresAndVolumes.SelectDiskPg)now).DiskSelector.DeviceList);
                ClientHarness.WaitFor(() => disks.Items.Count > 0, "the disks");
-               ClientHarness.Ui(() => disks.Items[0].Selected = true);
+               ClientHarness.Ui(() => { ClientHarness.Reachable(disks); disks.Items[0].Selected = true; });
             }
             else if (now is HostConfig.DatastoresAndVolumes.DiskLunTypicalPropertiesPg)
                ClientHarness.Ui(() => Use<Control>(now, "mTextDatastoreName").Text = name);
@@ -231,6 +231,7 @@ namespace VpxClient.Tests
          page = page ?? Page("HostConfig.HostConfig.StorageSCSISANNFS");
          ListView list = ClientHarness.Ui(() => ((DatastoreView)Field(page, "mDatastoreView")).List);
          ClientHarness.WaitFor(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == name), "the datastore listed");
+         ClientHarness.Reachable(list);
          ClientHarness.Ui(() => { foreach (ListViewItem i in list.Items) i.Selected = i.Text == name; });
          return page;
       }
@@ -286,7 +287,7 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(ready, "the initiator's state");
          ClientHarness.Ui(() => Use<TabControl>(props, "miScsiTabHost").SelectedTab = Field<TabPage>(props, "mDynamicDiscTab"));
          Form add = Dialog(Field(props, "mDynamicDiscovery"), "mAddSendTargetsButton", "FormEditSendTargets", true);
-         ClientHarness.Ui(() => ((IPAddressEdit)Field(add, "miScsiServer")).AddressString = Core.Address);
+         ClientHarness.Ui(() => Use<IPAddressEdit>(add, "miScsiServer").AddressString = Core.Address);
          Assert.IsNull(Ok(add));
          Until(() => Value("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[1].Get("configuredSendTarget").Items.Any(t => t.GetText("address") == Core.Address), "the send target");
          ClientHarness.WaitFor(() => ((ListView)Field(Field(props, "mDynamicDiscovery"), "miScsiServerList")).Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(Core.Address)) && ready(), "the server listed");
@@ -526,7 +527,7 @@ namespace VpxClient.Tests
          foreach (int mb in new[] { 300, 256 })
          {
             Form form = Dialog(page, "mEditSystemReservation", "FormEditCpuResAlloc", true);
-            ClientHarness.Ui(() => ((VpxClient.ResAlloc)Field(form, "mMemResources")).MinBarValue = mb);
+            ClientHarness.Ui(() => Use<VpxClient.ResAlloc>(form, "mMemResources").MinBarValue = mb);
             Assert.IsNull(Ok(form));
             Until(() => Text("host-6", "systemResources.config.memoryAllocation.reservation") == mb.ToString(), "the reservation");
          }

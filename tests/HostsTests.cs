@@ -390,8 +390,8 @@ namespace VpxClient.Tests
          {
             Assert.AreEqual("192.0.2.20", ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mIPAddressEdit")).AddressString));
             Assert.AreEqual("VMkernel", ClientHarness.Ui(() => ((ComboBox)Field(form, "mPortGroups")).Text));
-            ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mIPAddressEdit")).AddressString = "192.0.2.25");
-            ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mGatewayEdit")).AddressString = "192.0.2.254");
+            ClientHarness.Ui(() => Use<IPAddressEdit>(form, "mIPAddressEdit").AddressString = "192.0.2.25");
+            ClientHarness.Ui(() => Use<IPAddressEdit>(form, "mGatewayEdit").AddressString = "192.0.2.254");
             Click(form, "mBtnOK");
             ClientHarness.WaitFor(() => !form.Visible, "the dialog to close");
             Assert.AreEqual("192.0.2.25", Text("vmotionSystem-6", "ipConfig.ipAddress"));
@@ -407,7 +407,7 @@ namespace VpxClient.Tests
          string gateway = Text("networkSystem-6", "networkInfo.ipRouteConfig.defaultGateway");
          WithVMotionDialog(form =>
          {
-            ClientHarness.Ui(() => ((IPAddressEdit)Field(form, "mGatewayEdit")).AddressString = "");
+            ClientHarness.Ui(() => Use<IPAddressEdit>(form, "mGatewayEdit").AddressString = "");
             Click(form, "mBtnOK");
             Assert.AreEqual(Res("HostConfig.Escher.FormVMotionConfigGetewayError"), ClientHarness.CloseMessageBox());
          });

@@ -293,6 +293,7 @@ namespace VpxClient.Tests
       static Menu RowMenu(ListViewData list, string text)
       {
          ListViewItem row = Row(list, text);
+         ClientHarness.Reachable(list);
          ClientHarness.Ui(() => { list.SelectedItems.Clear(); row.Selected = true; });
          return ShownMenu(() => list.DoContextMenu(row, list.PointToScreen(row.Position)));
       }

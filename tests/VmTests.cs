@@ -194,7 +194,10 @@ namespace VpxClient.Tests
          {
             foreach (Control c in Field<Control>(view, "mPanelMain").Controls)
                if (c is RadioButton && c.Text == "Keep the identifier")
+               {
+                  ClientHarness.Reachable(c);
                   ((RadioButton)c).Checked = true;
+               }
          });
          ClientHarness.UiPost(Use<Button>(view, "mButtonOK").PerformClick);
          ClientHarness.WaitFor(() => Prop("vm-21", "runtime.question") == null, "the question answered");

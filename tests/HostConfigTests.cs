@@ -492,6 +492,9 @@ namespace VpxClient.Tests
       public void StartupShutdownDialogSetsTheDefaultStopAction()
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.VMStartShut");
+         // The Properties... link shows in the Configuration tab as it opens.
+         Control config = Config(), link = ClientHarness.Ui(() => (Control)Field(page, "mPropertiesLinkButton"));
+         Assert.IsTrue(ClientHarness.Ui(() => config.ClientRectangle.Contains(config.RectangleToClient(link.RectangleToScreen(link.ClientRectangle)))), "the Properties link in view");
          // index 0 is shut down the guest, 1 power off (the host's value when the dialog opens)
          foreach (int index in new[] { 0, 1 })
          {

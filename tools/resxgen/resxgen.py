@@ -927,6 +927,14 @@ VALUES = {
     ('ServiceConsoleResources', 'staticSysMemLabel.Size'): '130, 20',
     ('ServiceConsoleResources', 'mSysMemory.Location'): '144, 96', ('ServiceConsoleResources', 'mSysMemory.Size'): '150, 20',
     ('ServiceConsoleResources', 'mEditSystemReservation.Location'): '8, 126',
+    # The host's startup and shutdown page: header and Properties link on top, then each setting with its value.
+    ('VMStartupShutdown', 'mTopPanel.Size'): '316, 370', ('VMStartupShutdown', 'staticHeader.Location'): '8, 8',
+    ('VMStartupShutdown', 'staticHeader.Size'): '300, 20', ('VMStartupShutdown', 'mPropertiesLinkButton.Location'): '8, 34',
+    ('VMStartupShutdown', 'mRowStartStop.Location'): '8, 58', ('VMStartupShutdown', 'mRowStartStop.Size'): '300, 100',
+    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Location'): '8, 158',
+    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Size'): '300, 100',
+    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Location'): '8, 258',
+    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Size'): '300, 100',
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
     ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
     ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',

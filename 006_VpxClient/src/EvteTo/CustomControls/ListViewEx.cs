@@ -1224,6 +1224,12 @@ namespace EvteTo.CustomControls
 			ObjectEx obj = GetObject(item, subItem);
 			ColumnHeaderEx ch = ColumnEx(col);
 			Rectangle rc = rcSubItem;
+			// A category row's heading runs across the row, from its first cell on.
+			bool category = GetItemInfo(item) != null && (GetItemInfo(item).Style & ItemStyle.Category) != 0;
+			if (category && col > 0)
+				return;
+			if (category)
+				rc.Width = rcItem.Right - rc.X;
 			if (obj is ImageObject && ((ImageObject)obj).CanToggle)
 			{
 				// A tick box cell (ImageIndex 1 ticked): its picture strip is blank, so the box is drawn.

@@ -612,7 +612,7 @@ DOCKS = {
     ('UserControlNavView', 'mNavView'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
-CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
+CAPTION_PAIRS = {'SummaryView', 'FormEthernetVSwitches', 'PoliciesReadOnly', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
                  'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
 
@@ -927,6 +927,8 @@ VALUES = {
     ('ServiceConsoleResources', 'staticSysMemLabel.Size'): '130, 20',
     ('ServiceConsoleResources', 'mSysMemory.Location'): '144, 96', ('ServiceConsoleResources', 'mSysMemory.Size'): '150, 20',
     ('ServiceConsoleResources', 'mEditSystemReservation.Location'): '8, 126',
+    # The switch dialog: the port list's details (the switch or port group and its policies) scroll below it.
+    ('FormEthernetVSwitches', 'mRightPanel.Size'): '387, 261', ('FormEthernetVSwitches', 'mRightPanel.AutoScroll'): 'True',
     # The host's startup and shutdown page: header and Properties link on top, then each setting with its value.
     ('VMStartupShutdown', 'mTopPanel.Size'): '316, 370', ('VMStartupShutdown', 'staticHeader.Location'): '8, 8',
     ('VMStartupShutdown', 'staticHeader.Size'): '300, 20', ('VMStartupShutdown', 'mPropertiesLinkButton.Location'): '8, 34',
@@ -1287,6 +1289,14 @@ VALUES.update(places('WzCustomizeTimezone', {'label1': (8, 11, 100, 16), 'mCombo
     '$this.Size': '416, 40'}))
 # The add-hardware wizard (J48): the disk's pages; labels that explain a choice have no text and stand
 # aside, out of the way of the choices.
+# The policies of a switch or port group: each heading above its rows, each value beside its caption.
+VALUES.update(places('PoliciesReadOnly', {n: (8 + 156 * j, 20 + 26 * i) for i, row in enumerate((
+    ('staticSecurity',), ('staticPromiscuousMode', 'mPromiscuousMode'), ('staticMACAddressChanges', 'mMACAddressChanges'),
+    ('staticForgedTransmits', 'mForgedTransmits'), ('staticTraffic',), ('staticAverage', 'mAverage'),
+    ('staticPeak', 'mPeak'), ('staticBurst', 'mBurst'), ('staticFailover',), ('staticLoadBalancing', 'mLoadBalancing'),
+    ('staticNFD', 'mNetworkFailureDetection'), ('staticNotify', 'mNotify'), ('staticRolling', 'mRolling'),
+    ('staticActiveAdapters', 'mActiveAdapters'), ('staticStandbyAdapters', 'mStandbyAdapters'),
+    ('staticUnusedAdapters', 'mUnusedAdapters'))) for j, n in enumerate(row)}))
 VALUES.update(places('HDSelectDiskTypePage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
     'staticGroupBoxDisk', ('mRadioButtonNewDisk', 'mRadioButtonExisting', 'mRadioButtonMapped'),
     ('staticLabelNewDisk', 'statocLabelExistingDisk', 'staticLabelMappedLun')), '$this.Size': '416, 120'}))
@@ -1477,6 +1487,20 @@ TEXTS = {
     ('ServiceConsoleResources', 'staticSimpleDesc'): 'CPU and memory the host keeps for its own system.',
     ('ServiceConsoleResources', 'staticSysCPULabel'): 'CPU reservation:',
     ('ServiceConsoleResources', 'staticSysMemLabel'): 'Memory reservation:',
+    # The virtual switch dialogs: each group names what it shows.
+    ('VSwitchPortPropertiesReadOnly', 'mTitleGroupBox'): 'Virtual Switch',
+    ('vSwitchProperties', 'mTitleGroupBox'): 'Virtual Switch Properties',
+    ('PortPropertiesReadOnly', 'mTitleGroupBox'): 'Port Group', ('PortPropertiesEdit', 'mTitleGroupBox'): 'Port Group Properties',
+    ('VMotionPortPropertiesReadOnly', 'mTitleGroupBox'): 'Port Group',
+    ('VMotionPortGroupPropertiesEdit', 'mTitleGroupBox'): 'Port Group Properties',
+    ('VMotionPortGroupPropertiesEdit', 'mCheckboxVmotion'): 'Use this port for VMotion',
+    ('IPReadOnly', 'mTitleGroupBox'): 'IP Settings', ('PoliciesReadOnly', 'mTitleGroupBox'): 'Policies',
+    ('PoliciesReadOnly', 'staticNFD'): 'Failure detection:',
+    ('PolicyDefaults', 'mTitleGroupBox'): 'Default Policies', ('FormConfiguredSpeed', 'mGroupBox'): 'Speed',
+    ('FormEthernetVSwitches', 'mPortListConfigurationColumnHeader'): 'Configuration',
+    ('FormEthernetVSwitches', 'mPortListSummaryColumnHeader'): 'Summary',
+    ('FormEthernetVSwitches', 'mNetworkAdapterColumnHeading'): 'Adapter', ('FormEthernetVSwitches', 'mAdapterLocation'): '',
+    ('FormDNSConfig', 'mVMkernelGrpBox'): 'VMkernel',
     ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
     ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
     ('ResPoolEditDlg', 'label1'): 'Name:',
@@ -1810,6 +1834,8 @@ def keys(u, nodes):
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
             if (u.cls, obj) in DOCKS:
                 out[prefix + '.Dock'] = 'DockStyle'
+            if (u.cls, prefix + '.AutoScroll') in VALUES:       # a panel that scrolls what the code puts in it
+                out[prefix + '.AutoScroll'] = 'bool'
             if n.text:
                 out[prefix + '.Text'] = 'string'
     return out

@@ -929,6 +929,8 @@ VALUES = {
     ('ServiceConsoleResources', 'mEditSystemReservation.Location'): '8, 126',
     # The switch dialog: the port list's details (the switch or port group and its policies) scroll below it.
     ('FormEthernetVSwitches', 'mRightPanel.Size'): '387, 261', ('FormEthernetVSwitches', 'mRightPanel.AutoScroll'): 'True',
+    # A host configuration page's row: its caption and value each as wide as the row.
+    ('ConfigSummaryRow', 'mLabelName.Size'): '280, 20', ('ConfigSummaryRow', 'mLabelValue.Size'): '280, 20',
     # The host's startup and shutdown page: header and Properties link on top, then each setting with its value.
     ('VMStartupShutdown', 'mTopPanel.Size'): '316, 370', ('VMStartupShutdown', 'staticHeader.Location'): '8, 8',
     ('VMStartupShutdown', 'staticHeader.Size'): '300, 20', ('VMStartupShutdown', 'mPropertiesLinkButton.Location'): '8, 34',
@@ -1487,6 +1489,7 @@ TEXTS = {
     ('ServiceConsoleResources', 'staticSimpleDesc'): 'CPU and memory the host keeps for its own system.',
     ('ServiceConsoleResources', 'staticSysCPULabel'): 'CPU reservation:',
     ('ServiceConsoleResources', 'staticSysMemLabel'): 'Memory reservation:',
+    ('FormVMStartupShutdown', 'mAutoStartStopCheckBox'): 'Start and stop virtual machines with the system',
     # The virtual switch dialogs: each group names what it shows.
     ('VSwitchPortPropertiesReadOnly', 'mTitleGroupBox'): 'Virtual Switch',
     ('vSwitchProperties', 'mTitleGroupBox'): 'Virtual Switch Properties',

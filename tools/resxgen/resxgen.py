@@ -929,16 +929,35 @@ VALUES = {
     ('ServiceConsoleResources', 'mEditSystemReservation.Location'): '8, 126',
     # The switch dialog: the port list's details (the switch or port group and its policies) scroll below it.
     ('FormEthernetVSwitches', 'mRightPanel.Size'): '387, 261', ('FormEthernetVSwitches', 'mRightPanel.AutoScroll'): 'True',
-    # A host configuration page's row: its caption and value each as wide as the row.
-    ('ConfigSummaryRow', 'mLabelName.Size'): '280, 20', ('ConfigSummaryRow', 'mLabelValue.Size'): '280, 20',
+    # The DNS dialog: each DNS server and gateway beside its caption, the service console adapter beside its own.
+    ('FormDNSConfig', 'mFixedDNSRadioButton.Location'): '8, 20', ('FormDNSConfig', 'staticAlternate.Location'): '8, 72',
+    ('FormDNSConfig', 'staticAlternate.Size'): '80, 20', ('FormDNSConfig', 'mIpEditDNS2.Location'): '94, 72',
+    ('FormDNSConfig', 'mIpEditVmkGateway.Location'): '136, 20', ('FormDNSConfig', 'mVmKernelStaticlbl.Size'): '122, 20',
+    ('FormDNSConfig', 'mLabelConsoleVnic.Location'): '8, 46', ('FormDNSConfig', 'mLabelConsoleVnic.Size'): '122, 20',
+    ('FormDNSConfig', 'mComboboxVnicId.Location'): '136, 46', ('FormDNSConfig', 'groupBox1.Size'): '344, 76',
+    # A host configuration page's row: its caption above its value, each as wide as the row, the restart warning at the
+    # caption's right.
+    ('ConfigSummaryRow', 'mLabelName.Location'): '8, 4', ('ConfigSummaryRow', 'mLabelName.Size'): '250, 20',
+    ('ConfigSummaryRow', 'mLabelValue.Location'): '8, 28', ('ConfigSummaryRow', 'mLabelValue.Size'): '280, 20',
+    ('ConfigSummaryRow', 'mPictRestartWarning.Location'): '262, 4',
+    # The DNS and routing page: the Properties link under the page's header, then each part's header above its rows.
+    ('DNSConfig', '$this.Size'): '330, 626', **{('DNSConfig', n + '.Location'): '8, %d' % y for n, y in (
+        ('headerLabel4', 8), ('mPropertiesLinkButton', 34), ('headerLabel1', 64), ('mRowName', 90), ('mRowDomain', 146),
+        ('headerLabel2', 206), ('mRowDNSMethod', 232), ('mRowDNS1', 288), ('mRowDNS2', 344), ('headerLabel5', 404),
+        ('mLabelSearchDomains', 430), ('headerLabel3', 460), ('mRowConsoleGateway', 486), ('mRowVmkGateway', 542))},
+    **{('DNSConfig', n + '.Size'): '300, 20' for n in ('headerLabel4', 'headerLabel1', 'headerLabel2', 'headerLabel5',
+                                                      'headerLabel3', 'mLabelSearchDomains')},
+    **{('DNSConfig', n + '.Size'): '300, 52' for n in ('mRowName', 'mRowDomain', 'mRowDNSMethod', 'mRowDNS1', 'mRowDNS2',
+                                                      'mRowConsoleGateway', 'mRowVmkGateway')},
     # The host's startup and shutdown page: header and Properties link on top, then each setting with its value.
-    ('VMStartupShutdown', 'mTopPanel.Size'): '316, 370', ('VMStartupShutdown', 'staticHeader.Location'): '8, 8',
+    ('VMStartupShutdown', 'mBottomPanel.Location'): '8, 242', ('VMStartupShutdown', 'mTopPanel.Size'): '316, 234',
+    ('VMStartupShutdown', 'staticHeader.Location'): '8, 8',
     ('VMStartupShutdown', 'staticHeader.Size'): '300, 20', ('VMStartupShutdown', 'mPropertiesLinkButton.Location'): '8, 34',
-    ('VMStartupShutdown', 'mRowStartStop.Location'): '8, 58', ('VMStartupShutdown', 'mRowStartStop.Size'): '300, 100',
-    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Location'): '8, 158',
-    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Size'): '300, 100',
-    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Location'): '8, 258',
-    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Size'): '300, 100',
+    ('VMStartupShutdown', 'mRowStartStop.Location'): '8, 62', ('VMStartupShutdown', 'mRowStartStop.Size'): '300, 52',
+    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Location'): '8, 118',
+    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Size'): '300, 52',
+    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Location'): '8, 174',
+    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Size'): '300, 52',
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
     ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
     ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
@@ -1503,7 +1522,10 @@ TEXTS = {
     ('FormEthernetVSwitches', 'mPortListConfigurationColumnHeader'): 'Configuration',
     ('FormEthernetVSwitches', 'mPortListSummaryColumnHeader'): 'Summary',
     ('FormEthernetVSwitches', 'mNetworkAdapterColumnHeading'): 'Adapter', ('FormEthernetVSwitches', 'mAdapterLocation'): '',
-    ('FormDNSConfig', 'mVMkernelGrpBox'): 'VMkernel',
+    ('FormDNSConfig', 'mVMkernelGrpBox'): 'VMkernel', ('FormDNSConfig', 'mVmKernelStaticlbl'): 'Default gateway:',
+    ('FormDNSConfig', 'staticAlternate'): 'Alternate:', ('FormDNSConfig', 'DomainsGroupBox'): 'Search domains',
+    ('FormDNSConfig', 'staticExample'): 'Domains:', ('FormDNSConfig', 'mLabelConsoleVnic'): 'Adapter:',
+    ('FormDNSConfig', 'mGatewayDev'): 'Gateway device:', ('FormDNSConfig', 'groupBox2'): 'Service Console',
     ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
     ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
     ('ResPoolEditDlg', 'label1'): 'Name:',

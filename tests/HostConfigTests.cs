@@ -477,6 +477,8 @@ namespace VpxClient.Tests
                   ItemInfo info = item.Tag as ItemInfo;
                   Vmomi.Host.Ruleset rs = info == null ? null : info.Tag as Vmomi.Host.Ruleset;
                   if (rs != null && rs.Key == "sshServer")
+                     Assert.AreSame(info.ParentItem, list.Items[item.Index - 1], "SSH Server listed under its category");
+                  if (rs != null && rs.Key == "sshServer")
                      foreach (object cell in ((System.Collections.Hashtable)Field(info, "Objects")).Values)
                         if (cell is ImageObject)
                            typeof(ImageObject).GetMethod("DoClick", Any).Invoke(cell, null);

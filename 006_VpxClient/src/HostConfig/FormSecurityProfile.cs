@@ -148,7 +148,7 @@ namespace VpxClient.HostConfig
             {
                parent = mRequiredCat;
             }
-            listServices.SetParentItem(li, parent, true);
+            listServices.InsertUnderParent(li, parent, true);
          }
          catch (Exception e)
          {

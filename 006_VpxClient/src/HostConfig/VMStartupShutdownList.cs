@@ -295,11 +295,7 @@ namespace VpxClient.HostConfig
 			mList.AddTextSubItem(item, "", 5, "");
             UpdateSubItems(item);
             // The row goes below the last row of its category.
-            int index = itemCat.Index + 1;
-            while (index < mList.Items.Count && mList.GetParentItem(mList.Items[index]) == itemCat)
-                index++;
-            mList.Items.Insert(index, item);
-            mList.SetParentItem(item, itemCat, true);
+            mList.InsertUnderParent(item, itemCat, true);
 			return item;
 		}
 

@@ -386,6 +386,20 @@ namespace EvteTo.CustomControls
 		/// <summary>
 		/// As SetParentItem(item, parent), with indent drawing item one step in.
 		/// </summary>
+		/// <summary>
+		/// Lists item (again) below the last row of parent's category, with parent as its parent.
+		/// </summary>
+		public void InsertUnderParent(ListViewItem item, ListViewItem parent, bool indent)
+		{
+			if (item.ListView == this)
+				Items.Remove(item);
+			int index = parent.Index + 1;
+			while (index < Items.Count && GetParentItem(Items[index]) == parent)
+				index++;
+			Items.Insert(index, item);
+			SetParentItem(item, parent, indent);
+		}
+
 		public void SetParentItem(ListViewItem item, ListViewItem parent, bool indent)
 		{
 			SetParentItem(item, parent);

@@ -935,6 +935,12 @@ VALUES = {
     ('FormDNSConfig', 'mIpEditVmkGateway.Location'): '136, 20', ('FormDNSConfig', 'mVmKernelStaticlbl.Size'): '122, 20',
     ('FormDNSConfig', 'mLabelConsoleVnic.Location'): '8, 46', ('FormDNSConfig', 'mLabelConsoleVnic.Size'): '122, 20',
     ('FormDNSConfig', 'mComboboxVnicId.Location'): '136, 46', ('FormDNSConfig', 'groupBox1.Size'): '344, 76',
+    # A service's options: its status beside its caption, then the startup policy's heading above its choices.
+    ('FormServiceOptions', '$this.ClientSize'): '332, 278', ('FormServiceOptions', 'panelEx1.Size'): '316, 223',
+    ('FormServiceOptions', 'groupDaemon.Size'): '300, 207', ('FormServiceOptions', 'staticStatus.Location'): '8, 20',
+    ('FormServiceOptions', 'mStatus.Location'): '74, 20', ('FormServiceOptions', 'staticStartupPolicy.Location'): '8, 75',
+    ('FormServiceOptions', 'staticStartupPolicy.Size'): '284, 20',
+    **{('FormServiceOptions', n + '.Size'): '284, 20' for n in ('mManualStartPolicy', 'mAtStartPolicy', 'mAutoPolicyRadio')},
     # A host configuration page's row: its caption above its value, each as wide as the row, the restart warning at the
     # caption's right.
     ('ConfigSummaryRow', 'mLabelName.Location'): '8, 4', ('ConfigSummaryRow', 'mLabelName.Size'): '250, 20',
@@ -1509,6 +1515,14 @@ TEXTS = {
     ('ServiceConsoleResources', 'staticSysCPULabel'): 'CPU reservation:',
     ('ServiceConsoleResources', 'staticSysMemLabel'): 'Memory reservation:',
     ('FormVMStartupShutdown', 'mAutoStartStopCheckBox'): 'Start and stop virtual machines with the system',
+    ('FormSecurityProfile', 'staticIncoming'): 'A ticked service is let through the firewall:',
+    ('FormSecurityProfile', 'colCheckBox'): 'On', ('FormSecurityProfile', 'colDaemon'): 'Service',
+    ('FormSecurityProfile', 'mOptionsButton'): 'Options...',
+    ('FormServiceOptions', 'groupDaemon'): 'Service', ('FormServiceOptions', 'staticStatus'): 'Status:',
+    ('FormServiceOptions', 'staticStartupPolicy'): 'Startup policy:',
+    ('FormServiceOptions', 'mManualStartPolicy'): 'Start and stop manually',
+    ('FormServiceOptions', 'mAtStartPolicy'): 'Start and stop with the host',
+    ('FormServiceOptions', 'mAutoPolicyRadio'): 'Start when a port opens, stop when all close',
     # The virtual switch dialogs: each group names what it shows.
     ('VSwitchPortPropertiesReadOnly', 'mTitleGroupBox'): 'Virtual Switch',
     ('vSwitchProperties', 'mTitleGroupBox'): 'Virtual Switch Properties',

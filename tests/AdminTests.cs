@@ -351,6 +351,13 @@ namespace VpxClient.Tests
             ((Button)Field(group, "mButtonOK")).PerformClick();
          });
          ClientHarness.WaitFor(() => groups.FindItemWithText("labops") != null && groups.FindItemWithText("labops").SubItems[1].Text == "ops1", "the group with its member");
+         // A taken group name: the refusal, and no other box after it.
+         ListMenu(groups, "Add...");
+         Form taken = WaitForm("FormEditGroup");
+         ClientHarness.Ui(() => { ((TextBox)Field(taken, "mTextBoxGroupName")).Text = "labops"; ((Button)Field(taken, "mButtonOK")).PerformClick(); });
+         StringAssert.Contains("labops already exists", ClientHarness.CloseMessageBox());
+         System.Threading.Thread.Sleep(1000);
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a second box");
          ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
          RowMenu(users, "ops1", "Edit...");
          Form edit = WaitForm("FormEditUser");

@@ -211,6 +211,9 @@ public class UserControlGroups : ViewData {
       // the local one, so later calls use the group as created.
       newInfo = new GroupInfo (form.GroupID, form.GroupName.Trim(), form.GroupDescription.Trim(), null);
       newInfo = this.mGroupsEditor.CreateGroup (newInfo, null);
+      if (null == newInfo) {
+        return;     // the editor has shown why the group was not made
+      }
       this.mListViewGroupsLogic.CreateGroupItem (newInfo);
       this.mListViewGroupsLogic.SetSelectedGroup (newInfo);
 

@@ -941,6 +941,14 @@ VALUES = {
     ('FormServiceOptions', 'mStatus.Location'): '74, 20', ('FormServiceOptions', 'staticStartupPolicy.Location'): '8, 75',
     ('FormServiceOptions', 'staticStartupPolicy.Size'): '284, 20',
     **{('FormServiceOptions', n + '.Size'): '284, 20' for n in ('mManualStartPolicy', 'mAtStartPolicy', 'mAutoPolicyRadio')},
+    # A local group: its name and ID each beside its caption, the user to add or remove beside its own.
+    **{('FormEditGroup', n + '.Location'): v for n, v in (
+        ('label1', '8, 20'), ('mTextBoxGroupName', '87, 20'), ('mLabelGroupID', '8, 46'), ('mTextBoxGroupID', '87, 46'),
+        ('mLabelOptional', '8, 72'), ('staticUserName', '8, 20'), ('mTextBoxUser', '87, 20'), ('mButtonAddUser', '8, 49'),
+        ('mButtonRemoveUser', '89, 49'))},
+    ('FormEditGroup', 'label1.Size'): '73, 20', ('FormEditGroup', 'mLabelOptional.Size'): '279, 20',
+    ('FormEditGroup', 'staticUserName.Size'): '73, 20', ('FormEditGroup', 'staticGroupBoxUsers.Size'): '295, 103',
+    ('FormEditGroup', 'mTextBoxUsers.Size'): '295, 20',
     # A host configuration page's row: its caption above its value, each as wide as the row, the restart warning at the
     # caption's right.
     ('ConfigSummaryRow', 'mLabelName.Location'): '8, 4', ('ConfigSummaryRow', 'mLabelName.Size'): '250, 20',
@@ -1518,6 +1526,8 @@ TEXTS = {
     ('FormSecurityProfile', 'staticIncoming'): 'A ticked service is let through the firewall:',
     ('FormSecurityProfile', 'colCheckBox'): 'On', ('FormSecurityProfile', 'colDaemon'): 'Service',
     ('FormSecurityProfile', 'mOptionsButton'): 'Options...',
+    ('FormEditGroup', 'label1'): 'Group name:', ('FormEditGroup', 'mLabelOptional'): 'The group ID may be left empty.',
+    ('FormEditGroup', 'staticUserName'): 'User name:',
     ('FormServiceOptions', 'groupDaemon'): 'Service', ('FormServiceOptions', 'staticStatus'): 'Status:',
     ('FormServiceOptions', 'staticStartupPolicy'): 'Startup policy:',
     ('FormServiceOptions', 'mManualStartPolicy'): 'Start and stop manually',

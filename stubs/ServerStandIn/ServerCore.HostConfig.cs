@@ -89,7 +89,9 @@ namespace ServerStandIn
          && Register("vim.host.AutoStartManager.reconfigure", (c, s, t, a) => HostConfigArea.ReconfigureAutoStart(c, s, t, HostConfigArea.Arg(a, "spec")))
          // Host licensing: the licence source of the stand-in is never available and grants nothing.
          && Register("vim.LicenseManager.queryUsage", (c, s, t, a) => HostConfigArea.LicenseUsage(c, t))
-         && Register("vim.LicenseManager.configureSource", (c, s, t, a) => { throw new Fault("vim.fault.LicenseServerUnavailable", "licenseServer", Val.Str(c.Address)); })
+         // A licence server asked for is named in the refusal; a licence file has none, so the stand-in's own is.
+         && Register("vim.LicenseManager.configureSource", (c, s, t, a) => { Val source = HostConfigArea.Arg(a, "licenseSource");
+            throw new Fault("vim.fault.LicenseServerUnavailable", "licenseServer", Val.Str((source == null ? null : source.GetText("licenseServer")) ?? c.Address)); })
          && Register("vim.LicenseManager.setEdition", (c, s, t, a) => { throw new Fault("vim.fault.LicenseServerUnavailable", "licenseServer", Val.Str(c.Address)); })
          && Register("vim.LicenseManager.disable", (c, s, t, a) => Val.Bool(false))
          && OnLoad(HostConfigArea.Loaded);

@@ -949,6 +949,15 @@ VALUES = {
     ('FormEditGroup', 'label1.Size'): '73, 20', ('FormEditGroup', 'mLabelOptional.Size'): '279, 20',
     ('FormEditGroup', 'staticUserName.Size'): '73, 20', ('FormEditGroup', 'staticGroupBoxUsers.Size'): '295, 103',
     ('FormEditGroup', 'mTextBoxUsers.Size'): '295, 20',
+    # The licence source: each choice followed by what it asks for.
+    **{('FormSetLicenseSource', n + '.Location'): v for n, v in (
+        ('staticLicenseSourceInfo', '8, 20'), ('mUseLicenseServerRadio', '8, 46'), ('staticLicenseServerInfo', '16, 72'),
+        ('staticAddress', '16, 98'), ('mLicenseServer', '88, 98'), ('mUseLicenseFile', '8, 128'),
+        ('staticLocalLicenseInfo', '16, 154'), ('staticFileLabel', '16, 180'), ('mUploadFile', '88, 180'),
+        ('mLicenseFileStatus', '16, 206'), ('mUploadLicenseFile', '16, 230'), ('label1', '8, 258'))},
+    **{('FormSetLicenseSource', n + '.Size'): '264, 20' for n in (
+        'staticLicenseSourceInfo', 'staticLicenseServerInfo', 'staticLocalLicenseInfo')},
+    ('FormSetLicenseSource', 'mLicenseServer.Size'): '192, 20', ('FormSetLicenseSource', 'mUploadFile.Size'): '192, 20',
     # A host configuration page's row: its caption above its value, each as wide as the row, the restart warning at the
     # caption's right.
     ('ConfigSummaryRow', 'mLabelName.Location'): '8, 4', ('ConfigSummaryRow', 'mLabelName.Size'): '250, 20',
@@ -1526,6 +1535,9 @@ TEXTS = {
     ('FormSecurityProfile', 'staticIncoming'): 'A ticked service is let through the firewall:',
     ('FormSecurityProfile', 'colCheckBox'): 'On', ('FormSecurityProfile', 'colDaemon'): 'Service',
     ('FormSecurityProfile', 'mOptionsButton'): 'Options...',
+    ('FormSetLicenseSource', 'staticLicenseSourceInfo'): 'Choose where the host gets its licences from.',
+    ('FormSetLicenseSource', 'staticLicenseServerInfo'): 'Its name or address, with its port:',
+    ('FormSetLicenseSource', 'staticLocalLicenseInfo'): 'A file uploaded to the host:',
     ('FormEditGroup', 'label1'): 'Group name:', ('FormEditGroup', 'mLabelOptional'): 'The group ID may be left empty.',
     ('FormEditGroup', 'staticUserName'): 'User name:',
     ('FormServiceOptions', 'groupDaemon'): 'Service', ('FormServiceOptions', 'staticStatus'): 'Status:',

@@ -483,6 +483,8 @@ namespace VpxClient.Tests
                   ItemInfo info = item.Tag as ItemInfo;
                   Vmomi.Host.Ruleset rs = info == null ? null : info.Tag as Vmomi.Host.Ruleset;
                   if (rs != null && rs.Key == "sshServer")
+                     Assert.AreSame(info.ParentItem, list.Items[item.Index - 1], "SSH Server listed under its category");
+                  if (rs != null && rs.Key == "sshServer")
                      foreach (object cell in ((System.Collections.Hashtable)Field(info, "Objects")).Values)
                         if (cell is ImageObject)
                            typeof(ImageObject).GetMethod("DoClick", Any).Invoke(cell, null);
@@ -498,6 +500,9 @@ namespace VpxClient.Tests
       public void StartupShutdownDialogSetsTheDefaultStopAction()
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.VMStartShut");
+         // The Properties... link shows in the Configuration tab as it opens.
+         Control config = Config(), link = ClientHarness.Ui(() => (Control)Field(page, "mPropertiesLinkButton"));
+         Assert.IsTrue(ClientHarness.Ui(() => config.ClientRectangle.Contains(config.RectangleToClient(link.RectangleToScreen(link.ClientRectangle)))), "the Properties link in view");
          // index 0 is shut down the guest, 1 power off (the host's value when the dialog opens)
          foreach (int index in new[] { 0, 1 })
          {

@@ -616,7 +616,7 @@ DOCKS = {
     ('DrsPerVmVewData', 'mListViewEx'): 'Fill',
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
-CAPTION_PAIRS = {'SummaryView', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
+CAPTION_PAIRS = {'SummaryView', 'FormEthernetVSwitches', 'PoliciesReadOnly', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
                  'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
 VALUE_WIDTH = 220
 
@@ -980,6 +980,55 @@ VALUES = {
     ('ServiceConsoleResources', 'staticSysMemLabel.Size'): '130, 20',
     ('ServiceConsoleResources', 'mSysMemory.Location'): '144, 96', ('ServiceConsoleResources', 'mSysMemory.Size'): '150, 20',
     ('ServiceConsoleResources', 'mEditSystemReservation.Location'): '8, 126',
+    # The switch dialog: the port list's details (the switch or port group and its policies) scroll below it.
+    ('FormEthernetVSwitches', 'mRightPanel.Size'): '387, 261', ('FormEthernetVSwitches', 'mRightPanel.AutoScroll'): 'True',
+    # The DNS dialog: each DNS server and gateway beside its caption, the service console adapter beside its own.
+    ('FormDNSConfig', 'mFixedDNSRadioButton.Location'): '8, 20', ('FormDNSConfig', 'staticAlternate.Location'): '8, 72',
+    ('FormDNSConfig', 'staticAlternate.Size'): '80, 20', ('FormDNSConfig', 'mIpEditDNS2.Location'): '94, 72',
+    ('FormDNSConfig', 'mIpEditVmkGateway.Location'): '136, 20', ('FormDNSConfig', 'mVmKernelStaticlbl.Size'): '122, 20',
+    ('FormDNSConfig', 'mLabelConsoleVnic.Location'): '8, 46', ('FormDNSConfig', 'mLabelConsoleVnic.Size'): '122, 20',
+    ('FormDNSConfig', 'mComboboxVnicId.Location'): '136, 46', ('FormDNSConfig', 'groupBox1.Size'): '344, 76',
+    # A service's options: its status beside its caption, then the startup policy's heading above its choices.
+    ('FormServiceOptions', '$this.ClientSize'): '332, 278', ('FormServiceOptions', 'panelEx1.Size'): '316, 223',
+    ('FormServiceOptions', 'groupDaemon.Size'): '300, 207', ('FormServiceOptions', 'staticStatus.Location'): '8, 20',
+    ('FormServiceOptions', 'mStatus.Location'): '74, 20', ('FormServiceOptions', 'staticStartupPolicy.Location'): '8, 75',
+    ('FormServiceOptions', 'staticStartupPolicy.Size'): '284, 20',
+    **{('FormServiceOptions', n + '.Size'): '284, 20' for n in ('mManualStartPolicy', 'mAtStartPolicy', 'mAutoPolicyRadio')},
+    # A local group: its name and ID each beside its caption, the user to add or remove beside its own.
+    **{('FormEditGroup', n + '.Location'): v for n, v in (
+        ('label1', '8, 20'), ('mTextBoxGroupName', '87, 20'), ('mLabelGroupID', '8, 46'), ('mTextBoxGroupID', '87, 46'),
+        ('mLabelOptional', '8, 72'), ('staticUserName', '8, 20'), ('mTextBoxUser', '87, 20'), ('mButtonAddUser', '8, 49'),
+        ('mButtonRemoveUser', '89, 49'))},
+    ('FormEditGroup', 'label1.Size'): '73, 20', ('FormEditGroup', 'mLabelOptional.Size'): '279, 20',
+    ('FormEditGroup', 'staticUserName.Size'): '73, 20', ('FormEditGroup', 'staticGroupBoxUsers.Size'): '295, 103',
+    ('FormEditGroup', 'mTextBoxUsers.Size'): '295, 20',
+    # The licence source: each choice followed by what it asks for.
+    **{('FormSetLicenseSource', n + '.Location'): v for n, v in (
+        ('staticLicenseSourceInfo', '8, 20'), ('mUseLicenseServerRadio', '8, 46'), ('staticLicenseServerInfo', '16, 72'),
+        ('staticAddress', '16, 98'), ('mLicenseServer', '88, 98'), ('mUseLicenseFile', '8, 128'),
+        ('staticLocalLicenseInfo', '16, 154'), ('staticFileLabel', '16, 180'), ('mUploadFile', '88, 180'),
+        ('mLicenseFileStatus', '16, 206'), ('mUploadLicenseFile', '16, 230'), ('label1', '8, 258'))},
+    **{('FormSetLicenseSource', n + '.Size'): '264, 20' for n in (
+        'staticLicenseSourceInfo', 'staticLicenseServerInfo', 'staticLocalLicenseInfo')},
+    ('FormSetLicenseSource', 'mLicenseServer.Size'): '192, 20', ('FormSetLicenseSource', 'mUploadFile.Size'): '192, 20',
+    # The DNS and routing page: the Properties link under the page's header, then each part's header above its rows.
+    ('DNSConfig', '$this.Size'): '330, 626', **{('DNSConfig', n + '.Location'): '8, %d' % y for n, y in (
+        ('headerLabel4', 8), ('mPropertiesLinkButton', 34), ('headerLabel1', 64), ('mRowName', 90), ('mRowDomain', 146),
+        ('headerLabel2', 206), ('mRowDNSMethod', 232), ('mRowDNS1', 288), ('mRowDNS2', 344), ('headerLabel5', 404),
+        ('mLabelSearchDomains', 430), ('headerLabel3', 460), ('mRowConsoleGateway', 486), ('mRowVmkGateway', 542))},
+    **{('DNSConfig', n + '.Size'): '300, 20' for n in ('headerLabel4', 'headerLabel1', 'headerLabel2', 'headerLabel5',
+                                                      'headerLabel3', 'mLabelSearchDomains')},
+    **{('DNSConfig', n + '.Size'): '300, 52' for n in ('mRowName', 'mRowDomain', 'mRowDNSMethod', 'mRowDNS1', 'mRowDNS2',
+                                                      'mRowConsoleGateway', 'mRowVmkGateway')},
+    # The host's startup and shutdown page: header and Properties link on top, then each setting with its value.
+    ('VMStartupShutdown', 'mBottomPanel.Location'): '8, 242', ('VMStartupShutdown', 'mTopPanel.Size'): '316, 234',
+    ('VMStartupShutdown', 'staticHeader.Location'): '8, 8',
+    ('VMStartupShutdown', 'staticHeader.Size'): '300, 20', ('VMStartupShutdown', 'mPropertiesLinkButton.Location'): '8, 34',
+    ('VMStartupShutdown', 'mRowStartStop.Location'): '8, 62', ('VMStartupShutdown', 'mRowStartStop.Size'): '300, 52',
+    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Location'): '8, 118',
+    ('VMStartupShutdown', 'mRowDefaultStartupDelay.Size'): '300, 52',
+    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Location'): '8, 174',
+    ('VMStartupShutdown', 'mRowDefaultShutdownDelay.Size'): '300, 52',
     # The host's Configuration tab: narrow link columns, and the view scrolls a page larger than itself.
     ('HostConfig', '$this.AutoScroll'): 'True', ('HostConfig', 'mHardwarePanel.Size'): '216, 150',
     ('HostConfig', 'mSoftwarePanel.Size'): '216, 150',
@@ -1374,6 +1423,14 @@ VALUES.update(places('WzCustomizeTimezone', {'label1': (8, 11, 100, 16), 'mCombo
     '$this.Size': '416, 40'}))
 # The add-hardware wizard (J48): the disk's pages; labels that explain a choice have no text and stand
 # aside, out of the way of the choices.
+# The policies of a switch or port group: each heading above its rows, each value beside its caption.
+VALUES.update(places('PoliciesReadOnly', {n: (8 + 156 * j, 20 + 26 * i) for i, row in enumerate((
+    ('staticSecurity',), ('staticPromiscuousMode', 'mPromiscuousMode'), ('staticMACAddressChanges', 'mMACAddressChanges'),
+    ('staticForgedTransmits', 'mForgedTransmits'), ('staticTraffic',), ('staticAverage', 'mAverage'),
+    ('staticPeak', 'mPeak'), ('staticBurst', 'mBurst'), ('staticFailover',), ('staticLoadBalancing', 'mLoadBalancing'),
+    ('staticNFD', 'mNetworkFailureDetection'), ('staticNotify', 'mNotify'), ('staticRolling', 'mRolling'),
+    ('staticActiveAdapters', 'mActiveAdapters'), ('staticStandbyAdapters', 'mStandbyAdapters'),
+    ('staticUnusedAdapters', 'mUnusedAdapters'))) for j, n in enumerate(row)}))
 VALUES.update(places('HDSelectDiskTypePage', {'staticLabelPageTitle': (8, 4, 400, 4), **choice_group(
     'staticGroupBoxDisk', ('mRadioButtonNewDisk', 'mRadioButtonExisting', 'mRadioButtonMapped'),
     ('staticLabelNewDisk', 'statocLabelExistingDisk', 'staticLabelMappedLun')), '$this.Size': '416, 120'}))
@@ -1577,6 +1634,37 @@ TEXTS = {
     ('ServiceConsoleResources', 'staticSimpleDesc'): 'CPU and memory the host keeps for its own system.',
     ('ServiceConsoleResources', 'staticSysCPULabel'): 'CPU reservation:',
     ('ServiceConsoleResources', 'staticSysMemLabel'): 'Memory reservation:',
+    ('FormVMStartupShutdown', 'mAutoStartStopCheckBox'): 'Start and stop virtual machines with the system',
+    ('FormSecurityProfile', 'staticIncoming'): 'A ticked service is let through the firewall:',
+    ('FormSecurityProfile', 'colCheckBox'): 'On', ('FormSecurityProfile', 'colDaemon'): 'Service',
+    ('FormSecurityProfile', 'mOptionsButton'): 'Options...',
+    ('FormSetLicenseSource', 'staticLicenseSourceInfo'): 'Choose where the host gets its licences from.',
+    ('FormSetLicenseSource', 'staticLicenseServerInfo'): 'Its name or address, with its port:',
+    ('FormSetLicenseSource', 'staticLocalLicenseInfo'): 'A file uploaded to the host:',
+    ('FormEditGroup', 'label1'): 'Group name:', ('FormEditGroup', 'mLabelOptional'): 'The group ID may be left empty.',
+    ('FormEditGroup', 'staticUserName'): 'User name:',
+    ('FormServiceOptions', 'groupDaemon'): 'Service', ('FormServiceOptions', 'staticStatus'): 'Status:',
+    ('FormServiceOptions', 'staticStartupPolicy'): 'Startup policy:',
+    ('FormServiceOptions', 'mManualStartPolicy'): 'Start and stop manually',
+    ('FormServiceOptions', 'mAtStartPolicy'): 'Start and stop with the host',
+    ('FormServiceOptions', 'mAutoPolicyRadio'): 'Start when a port opens, stop when all close',
+    # The virtual switch dialogs: each group names what it shows.
+    ('VSwitchPortPropertiesReadOnly', 'mTitleGroupBox'): 'Virtual Switch',
+    ('vSwitchProperties', 'mTitleGroupBox'): 'Virtual Switch Properties',
+    ('PortPropertiesReadOnly', 'mTitleGroupBox'): 'Port Group', ('PortPropertiesEdit', 'mTitleGroupBox'): 'Port Group Properties',
+    ('VMotionPortPropertiesReadOnly', 'mTitleGroupBox'): 'Port Group',
+    ('VMotionPortGroupPropertiesEdit', 'mTitleGroupBox'): 'Port Group Properties',
+    ('VMotionPortGroupPropertiesEdit', 'mCheckboxVmotion'): 'Use this port for VMotion',
+    ('IPReadOnly', 'mTitleGroupBox'): 'IP Settings', ('PoliciesReadOnly', 'mTitleGroupBox'): 'Policies',
+    ('PoliciesReadOnly', 'staticNFD'): 'Failure detection:',
+    ('PolicyDefaults', 'mTitleGroupBox'): 'Default Policies', ('FormConfiguredSpeed', 'mGroupBox'): 'Speed',
+    ('FormEthernetVSwitches', 'mPortListConfigurationColumnHeader'): 'Configuration',
+    ('FormEthernetVSwitches', 'mPortListSummaryColumnHeader'): 'Summary',
+    ('FormEthernetVSwitches', 'mNetworkAdapterColumnHeading'): 'Adapter', ('FormEthernetVSwitches', 'mAdapterLocation'): '',
+    ('FormDNSConfig', 'mVMkernelGrpBox'): 'VMkernel', ('FormDNSConfig', 'mVmKernelStaticlbl'): 'Default gateway:',
+    ('FormDNSConfig', 'staticAlternate'): 'Alternate:', ('FormDNSConfig', 'DomainsGroupBox'): 'Search domains',
+    ('FormDNSConfig', 'staticExample'): 'Domains:', ('FormDNSConfig', 'mLabelConsoleVnic'): 'Adapter:',
+    ('FormDNSConfig', 'mGatewayDev'): 'Gateway device:', ('FormDNSConfig', 'groupBox2'): 'Service Console',
     ('ResAlloc', 'label1'): 'Shares:', ('ResAlloc', 'label2'): 'Reservation:', ('ResAlloc', 'label3'): 'Limit:',
     ('ResAlloc', 'mChkBxAllowGrow'): 'Expandable reservation', ('ResAlloc', 'mChkBxUnlimitedMax'): 'Unlimited',
     ('ResPoolEditDlg', 'label1'): 'Name:',
@@ -1933,6 +2021,8 @@ def keys(u, nodes):
             out.update({prefix + '.Location': 'Point', prefix + '.Size': 'Size', prefix + '.TabIndex': 'int'})
             if (u.cls, obj) in DOCKS:
                 out[prefix + '.Dock'] = 'DockStyle'
+            if (u.cls, prefix + '.AutoScroll') in VALUES:       # a panel that scrolls what the code puts in it
+                out[prefix + '.AutoScroll'] = 'bool'
             if n.text:
                 out[prefix + '.Text'] = 'string'
     return out

@@ -386,6 +386,20 @@ namespace EvteTo.CustomControls
 		/// <summary>
 		/// As SetParentItem(item, parent), with indent drawing item one step in.
 		/// </summary>
+		/// <summary>
+		/// Lists item (again) below the last row of parent's category, with parent as its parent.
+		/// </summary>
+		public void InsertUnderParent(ListViewItem item, ListViewItem parent, bool indent)
+		{
+			if (item.ListView == this)
+				Items.Remove(item);
+			int index = parent.Index + 1;
+			while (index < Items.Count && GetParentItem(Items[index]) == parent)
+				index++;
+			Items.Insert(index, item);
+			SetParentItem(item, parent, indent);
+		}
+
 		public void SetParentItem(ListViewItem item, ListViewItem parent, bool indent)
 		{
 			SetParentItem(item, parent);
@@ -1224,6 +1238,12 @@ namespace EvteTo.CustomControls
 			ObjectEx obj = GetObject(item, subItem);
 			ColumnHeaderEx ch = ColumnEx(col);
 			Rectangle rc = rcSubItem;
+			// A category row's heading runs across the row, from its first cell on.
+			bool category = GetItemInfo(item) != null && (GetItemInfo(item).Style & ItemStyle.Category) != 0;
+			if (category && col > 0)
+				return;
+			if (category)
+				rc.Width = rcItem.Right - rc.X;
 			if (obj is ImageObject && ((ImageObject)obj).CanToggle)
 			{
 				// A tick box cell (ImageIndex 1 ticked): its picture strip is blank, so the box is drawn.

@@ -666,7 +666,8 @@ VALUES = {
     ('SummaryView', 'slidePanelGeneral.Location'): '8, 8', ('SummaryView', 'slidePanelCommands.Location'): '8, 326',
     ('SummaryView', 'slidePanelCommands.Size'): '315, 182', ('SummaryView', 'mCommandList.Size'): '299, 150',
     # Notes under Commands; the summary scrolls to them.
-    ('SummaryView', 'slidePanelNotes.Location'): '8, 516',
+    ('SummaryView', 'slidePanelNotes.Location'): '8, 516', ('SummaryView', 'slidePanelNotes.Size'): '315, 96',
+    ('SummaryView', 'mTextNotes.Size'): '299, 64',
     ('SummaryView', 'slidePanelResources.Location'): '335, 8',
     # Its Resources panel: CPU, host memory and guest memory usage each beside its caption, the lists below.
     ('SummaryView', 'slidePanelResources.Size'): '316, 416',

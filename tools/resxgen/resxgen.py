@@ -590,7 +590,7 @@ DOCKS = {
     ('StatusTaskView', 'm_statusTaskList'): 'Fill', ('AlarmTriggerView', 'mAlarmTriggerList'): 'Fill',
     # Views and panes of the main window, monitoring and administration: the view or list fills (a
     # details pane's header stands at its top).
-    ('TasksView', 'm_taskView'): 'Fill', ('EventPropView', 'm_eventView'): 'Fill',
+    ('TasksView', 'm_taskView'): 'Fill', ('EventPropView', 'm_eventView'): 'None',
     ('TaskView', 'mTaskList'): 'Fill', ('EventView', 'mEventList'): 'Fill',
     ('AlarmDefinitionView', 'mAlarmDefinitionList'): 'Fill', ('AclView', 'aclList'): 'Fill',
     ('DetailsEventView', 'm_headerLabel'): 'Top', ('DetailsTaskView', 'm_headerLabel'): 'Top',
@@ -1109,7 +1109,9 @@ def placed(cls, controls):
 # The main window's views: the toolbar above the tab button (which the view places at
 # ButtonsStartPosition), both in the view's dock padding.
 VALUES.update(placed('TasksView', {'m_tasksButton': ('4, 46',), 'm_taskToolbar': ('0, 0', '316, 32')}))
-VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar': ('0, 0', '316, 32')}))
+# The events list stands below the tab button (at 48, 22 high), which the dock padding doesn't clear.
+VALUES.update(placed('EventPropView', {'buttonEx1': ('4, 48',), 'm_eventToolbar': ('0, 0', '316, 32'),
+    'm_eventView': ('0, 72', '316, 279', 'Top, Bottom, Left, Right')}))
 # Roles: each caption above its list, in the control's dock padding.
 VALUES.update(placed('RoleListControl', {'mRolesLabel': ('4, 4', '368, 17')}))
 VALUES.update(placed('RoleUsageControl', {'mUsageLabel': ('4, 4', '368, 17')}))

@@ -384,9 +384,6 @@ namespace EvteTo.CustomControls
 		}
 
 		/// <summary>
-		/// As SetParentItem(item, parent), with indent drawing item one step in.
-		/// </summary>
-		/// <summary>
 		/// Lists item (again) below the last row of parent's category, with parent as its parent.
 		/// </summary>
 		public void InsertUnderParent(ListViewItem item, ListViewItem parent, bool indent)
@@ -400,6 +397,9 @@ namespace EvteTo.CustomControls
 			SetParentItem(item, parent, indent);
 		}
 
+		/// <summary>
+		/// As SetParentItem(item, parent), with indent drawing item one step in.
+		/// </summary>
 		public void SetParentItem(ListViewItem item, ListViewItem parent, bool indent)
 		{
 			SetParentItem(item, parent);

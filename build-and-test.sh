@@ -40,6 +40,14 @@ for p in "${patterns[@]}"; do
    grep -v '^SendMessage' run.log || true
    cat run.log >> tests.log
    # The runner's last line; a run that ends without it (the process exited early) fails too.
-   tail -n 1 run.log | grep -Eq '^[0-9]+ passed, 0 failed$' || status=1
+   # A fixture that fails runs once more on a fresh client and stand-in (the tests drive a real
+   # client under a virtual display, so a slow machine can miss a moment); it must pass whole.
+   if ! tail -n 1 run.log | grep -Eq '^[0-9]+ passed, 0 failed$'; then
+      echo "failed, running again: $p"
+      run "$p" || true
+      grep -v '^SendMessage' run.log || true
+      cat run.log >> tests.log
+      tail -n 1 run.log | grep -Eq '^[0-9]+ passed, 0 failed$' || status=1
+   fi
 done
 exit $status

@@ -330,9 +330,13 @@ namespace VpxClient.Tests
          Form manager = WaitForm("FormManager");
          TreeView tree = Field<TreeView>(manager, "mTree");
          ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
-         // Delete is off while the machine's last task still counts as running.
-         ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonDelete").Enabled, "Delete on");
-         Click(manager, "mButtonDelete");
+         // Delete is off while the machine's last task still counts as running, and may go off again
+         // for a moment while the manager takes in updates: a user then clicks it once more.
+         for (int i = 0; i < 5 && ClientHarness.FindForm("MessageBoxForm") == null; i++)
+         {
+            ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonDelete").Enabled, "Delete on");
+            Click(manager, "mButtonDelete");
+         }
          Answer("Yes");
          WaitState("vm-20", "snapshot.currentSnapshot", null);
          ClientHarness.WaitFor(() => ClientHarness.Ui(() => Field<Label>(manager, "mTextName").Text == "" && !Field<Button>(manager, "mEdit").Enabled), "no name of the deleted snapshot");

@@ -355,7 +355,7 @@ namespace VpxClient.Tests
          // A taken group name: the refusal, and no other box after it.
          ListMenu(groups, "Add...");
          Form taken = WaitForm("FormEditGroup");
-         ClientHarness.Ui(() => { ((TextBox)Field(taken, "mTextBoxGroupName")).Text = "labops"; ((Button)Field(taken, "mButtonOK")).PerformClick(); });
+         ClientHarness.Ui(() => { Use<TextBox>(taken, "mTextBoxGroupName").Text = "labops"; Use<Button>(taken, "mButtonOK").PerformClick(); });
          StringAssert.Contains("labops already exists", ClientHarness.CloseMessageBox());
          System.Threading.Thread.Sleep(1000);
          Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a second box");

@@ -330,8 +330,8 @@ namespace VpxClient.Tests
          Form manager = WaitForm("FormManager");
          TreeView tree = Field<TreeView>(manager, "mTree");
          ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
-         // Delete is off while the machine's last task still counts as running, and may go off again
-         // for a moment while the manager takes in updates: a user then clicks it once more.
+         // Delete comes on once the manager has the machine's state; should it be off at the click
+         // while updates come in (seen once on CI, no box came), a user clicks it again.
          for (int i = 0; i < 5 && ClientHarness.FindForm("MessageBoxForm") == null; i++)
          {
             ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonDelete").Enabled, "Delete on");

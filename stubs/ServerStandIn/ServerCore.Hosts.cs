@@ -837,8 +837,8 @@ namespace ServerStandIn
             MoObject root = c.Find(compute.Props.Get("resourcePool"));
             if (root != null)
             {
-               Val cpuAllocation = Allocation(effectiveCpu, false, effectiveCpu, 4000);
-               Val memoryAllocation = Allocation(effectiveMemory, false, effectiveMemory, 163840);
+               Val cpuAllocation = Allocation(effectiveCpu, false, effectiveCpu, PoolCpuShares);
+               Val memoryAllocation = Allocation(effectiveMemory, false, effectiveMemory, PoolMemoryShares);
                c.Set(root, "config", Val.Data("vim.ResourceConfigSpec", "entity", root.Ref, "cpuAllocation", cpuAllocation, "memoryAllocation", memoryAllocation));
                // The root pool follows its hosts: it can be neither configured nor removed.
                c.Set(root, "disabledMethod", Val.Arr("vmodl.MethodName[]", new Val[] { Val.Prim("vmodl.MethodName", "vim.ResourcePool.updateConfig"), Val.Prim("vmodl.MethodName", "vim.ManagedEntity.destroy") }));
@@ -862,6 +862,9 @@ namespace ServerStandIn
             return Val.Data("vim.ResourceAllocationInfo", "reservation", Long(reservation), "expandableReservation", Val.Bool(expandable),
                "limit", Long(limit), "shares", Val.Data("vim.SharesInfo", "shares", Val.Int(shares), "level", Val.Prim("vim.SharesInfo.Level", "normal")));
          }
+
+         /// <summary>A pool's normal number of CPU and memory shares.</summary>
+         const int PoolCpuShares = 4000, PoolMemoryShares = 163840;
 
          /// <summary>
          /// An allocation whose number of shares follows its level, as a server sets it: the normal
@@ -921,7 +924,7 @@ namespace ServerStandIn
             Val runtime = Val.Data("vim.ResourcePool.RuntimeInfo");
             foreach (string kind in new string[] { "cpu", "memory" })
             {
-               Val allocation = Levelled(pool.Props.Resolve("config." + kind + "Allocation"), kind == "memory" ? 163840 : 4000);
+               Val allocation = Levelled(pool.Props.Resolve("config." + kind + "Allocation"), kind == "memory" ? PoolMemoryShares : PoolCpuShares);
                if (allocation != null)
                   c.Set(pool, "config." + kind + "Allocation", allocation);
                long scale = kind == "memory" ? MB : 1, used = Used(c, pool, kind + "Allocation", false);
@@ -1043,8 +1046,8 @@ namespace ServerStandIn
                   // A machine's allocation is a part of its configuration as well.
                   foreach (string kind in prop == "resourceConfig" ? new string[] { "cpuAllocation", "memoryAllocation" } : new string[0])
                   {
-                     c.Set(children[i], "resourceConfig." + kind, Levelled(children[i].Props.Resolve("resourceConfig." + kind), kind == "cpuAllocation"
-                        ? 1000 * Number(children[i].Props, "config.hardware.numCPU", 1) : 10 * Number(children[i].Props, "config.hardware.memoryMB", 0)));
+                     c.Set(children[i], "resourceConfig." + kind, Levelled(children[i].Props.Resolve("resourceConfig." + kind),
+                        VmsArea.NormalShares(children[i], kind)));
                      c.Set(children[i], "config." + kind, children[i].Props.Resolve("resourceConfig." + kind));
                   }
                }

@@ -263,9 +263,9 @@ namespace ServerStandIn
             if (config == null)
                return;
             if (config.Get("cpuAllocation") == null)
-               c.Set(vm, "config.cpuAllocation", NormalAllocation(1000 * Number(config.Resolve("hardware.numCPU"), 1)));
+               c.Set(vm, "config.cpuAllocation", NormalAllocation(NormalShares(vm, "cpuAllocation")));
             if (config.Get("memoryAllocation") == null)
-               c.Set(vm, "config.memoryAllocation", NormalAllocation(10 * Number(config.Resolve("hardware.memoryMB"), 0)));
+               c.Set(vm, "config.memoryAllocation", NormalAllocation(NormalShares(vm, "memoryAllocation")));
             c.Set(vm, "resourceConfig", Val.Data("vim.ResourceConfigSpec", "entity", vm.Ref,
                "cpuAllocation", vm.Props.Resolve("config.cpuAllocation"), "memoryAllocation", vm.Props.Resolve("config.memoryAllocation")));
             int nics = 0, disks = 0;
@@ -280,6 +280,12 @@ namespace ServerStandIn
                .With("numEthernetCards", Val.Int(nics)).With("numVirtualDisks", Val.Int(disks)).With("uuid", config.Get("uuid"))
                .With("guestId", config.Get("guestId")).With("guestFullName", config.Get("guestFullName")).With("annotation", config.Get("annotation"));
             c.Set(vm, "summary.config", summary);
+         }
+
+         /// <summary>A machine's normal number of shares of an allocation (cpuAllocation or memoryAllocation): 1000 a CPU, 10 a MB of memory.</summary>
+         internal static int NormalShares(MoObject vm, string kind)
+         {
+            return kind == "cpuAllocation" ? 1000 * Number(vm.Props.Resolve("config.hardware.numCPU"), 1) : 10 * Number(vm.Props.Resolve("config.hardware.memoryMB"), 0);
          }
 
          /// <summary>An allocation with no reservation and no limit, and normal shares of the number given.</summary>

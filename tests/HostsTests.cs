@@ -170,10 +170,29 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => rules.TreeView.SelectedNode = rules);
          Click(rules.Tag, "mButtonAdd");
          Click(WaitForm("ClusterDrsRuleEditControl"), "mButtonCancel");
+         // Resource Scheduling > Advanced Options...: an option, whose value the server keeps untyped.
+         Func<Form, Form> advanced = e =>
+         {
+            TreeNode drs = (TreeNode)Field(e, "mNodeClusterDrs");
+            ClientHarness.Ui(() => drs.TreeView.SelectedNode = drs);
+            Click(drs.Tag, "mAdvancedOptionsButton");
+            return WaitForm("ClusterDrsAdvancedOptionsForm");
+         };
+         Form options = advanced(editor);
+         SetText(options, "mTextBoxValue", "12");
+         SetText(options, "mTextBoxOption", "MinGoodness");
+         Click(options, "mButtonOK");
          Click(editor, "mButtonOK");
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));
          ClientHarness.WaitFor(() => TreeText("vim.ClusterComputeResource", cluster) == "HostsTests-J15b", "the new name in the tree");
+         // Reopened, the settings show the option again.
+         Menu(Mo("vim.ClusterComputeResource", cluster), "miClusterSettings");
+         editor = WaitForm("ClusterEditorForm");
+         options = advanced(editor);
+         Assert.AreEqual("MinGoodness 12", ClientHarness.Ui(() => Use<TextBox>(options, "mTextBoxOption").Text + " " + Use<TextBox>(options, "mTextBoxValue").Text));
+         Click(options, "mButtonCancel");
+         Click(editor, "mButtonCancel");
          // DRS turned on: the cluster shows its Migrations tab.
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Globals.TheNavView.GetNode("vim.ClusterComputeResource:" + cluster));
          PropView prop = Globals.TheApp.MainView.InventoryView.PropView;

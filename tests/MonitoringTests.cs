@@ -261,6 +261,8 @@ namespace VpxClient.Tests
                }
                if (page.GetType().Name == "WzSelectPowerState")
                   Use<RadioButton>(page, "mRadioPoweron").Checked = true;
+               if (page.GetType().Name == "WzSnapshot")
+                  Use<TextBox>(page, "mSnapshotName").Text = "Mon snap";
                ((Button)wizard.AcceptButton).PerformClick();
             });
          Assert.IsNull(ClientHarness.FindForm(wizard.GetType().Name), "the wizard is finished");
@@ -275,15 +277,17 @@ namespace VpxClient.Tests
          return null;
       }
 
-      /// <summary>Schedules powering on vm1 from the New button of the Scheduled Tasks view; returns the view's list.</summary>
-      static TaskList NewScheduledTask(string name)
+      /// <summary>Schedules powering on vm1 (or a snapshot of it) from the New button of the Scheduled Tasks view; returns the view's list.</summary>
+      static TaskList NewScheduledTask(string name, bool snapshot = false)
       {
          Form1 main = Main;
          ViewEx view = TopView("Scheduled Tasks", "mTasksView");
          PostClick(EnabledButton(view, "New"));
          Form select = WaitForm("TaskSelectForm");
+         if (snapshot)
+            ClientHarness.Ui(() => Use<ListBox>(select, "mTaskListBox").SelectedIndex = (int)TaskScheduler.TaskSelectForm.TaskTypes.CreateSnapshot);
          ClientHarness.UiPost(((Button)select.AcceptButton).PerformClick);
-         Form wizard = WaitForm("WzChangePowerState");
+         Form wizard = WaitForm(snapshot ? "WzMakeSnapshot" : "WzChangePowerState");
          ClientHarness.Ui(() => Use<NavView>(Field<object>(wizard, "mPageVMEntity"), "mNavView").SelectedObject = Globals.Vmomi.mData.GetObjectFromSuid("vim.VirtualMachine:vm-20"));
          RunWizard(wizard, name);
          TaskList list = ClientHarness.Ui(() => Find<TaskList>(view));
@@ -316,9 +320,10 @@ namespace VpxClient.Tests
       [Test]
       public void J73_AScheduledTaskIsEditedAndRemovedBeforeItRunsAndAnotherRunFromItsMenu()
       {
-         TaskList list = NewScheduledTask("Mon run");
+         // A snapshot's arguments are untyped values; the task is listed, edited and removed all the same.
+         TaskList list = NewScheduledTask("Mon run", true);
          Click(RowMenu(list, "Mon run"), "miScheduledTaskProperties");
-         RunWizard(WaitForm("WzChangePowerState"), "Mon run 2");
+         RunWizard(WaitForm("WzMakeSnapshot"), "Mon run 2");
          ClientHarness.WaitFor(() => Row(list, "Mon run 2") != null && Scheduled("Mon run 2", "entity") == "vm-20", "the edited task");
          Click(RowMenu(list, "Mon run 2"), "miRemoveScheduledTask");
          Answer("Yes");

@@ -201,8 +201,10 @@ namespace ServerStandIn
                   items.Add(Decode((XmlElement)n));
             return Arr(typeName, items);
          }
+         // A primitive in an untyped slot keeps that mark, so Write sends it back with its type; a
+         // primitive argument (the document's root) is a plain value.
          if (el["_value"] != null)
-            return Prim(typeName, el["_value"].InnerText);
+            return new Val { Type = typeName, Text = el["_value"].InnerText, Any = el != el.OwnerDocument.DocumentElement };
          bool hasChildren = false;
          foreach (XmlNode n in el.ChildNodes)
             hasChildren |= n is XmlElement;

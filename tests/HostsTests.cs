@@ -488,6 +488,13 @@ namespace VpxClient.Tests
          Assert.AreEqual("high", Text(pool, "config.cpuAllocation.shares.level"));
          ClientHarness.WaitFor(() => Text(pool, "config.cpuAllocation.shares.shares") == "8000", "the shares of the high level");
          ClientHarness.WaitFor(() => TreeText("vim.ResourcePool", pool) == "HostsTests-J64b", "the new name in the tree");
+         // The cluster's Resource Allocation tab: an edit of the pool's CPU reservation cell changes that field alone.
+         ResourceAllocationList cpu = (ResourceAllocationList)ClientHarness.Ui(() => Field(Main.NavigateTo("vim.ClusterComputeResource:domain-c5", ViewID.RESOURCE_ALLOCATION_VIEW, ViewID.CPUAllocationViewId), "m_cpuList"));
+         ListViewItem row = null;
+         ClientHarness.WaitFor(() => (row = cpu.FindItemWithText("HostsTests-J64b")) != null, "the pool's row");
+         ClientHarness.Ui(() => { cpu.CreateTextBox(row, 1); Use<TextBox>(cpu, "mEditor").Text = "100"; cpu.FinishPendingInlineEditing(); });
+         ClientHarness.WaitFor(() => Text(pool, "config.cpuAllocation.reservation") == "100", "the new reservation");
+         Assert.AreEqual("high", Text(pool, "config.cpuAllocation.shares.level"));
       }
 
       /// <summary>The pool dialog refuses a blank name with its message; no pool is created.</summary>

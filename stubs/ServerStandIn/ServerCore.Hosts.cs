@@ -641,8 +641,9 @@ namespace ServerStandIn
          {
             if (old == null || change == null)
                return change ?? old;
+            // A data field merges in turn, so the fields a partial change leaves unset keep their values.
             foreach (KeyValuePair<string, Val> f in change.Fields)
-               old = old.With(f.Key, f.Value);
+               old = old.With(f.Key, f.Value.IsData ? Merge(old.Get(f.Key), f.Value) : f.Value);
             return old;
          }
 

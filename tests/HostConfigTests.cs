@@ -355,6 +355,11 @@ namespace VpxClient.Tests
          {
             ClientHarness.Ui(() => Globals.TheApp.Menu.MenuItems[3].MenuItems[0].PerformClick());
          }
+         // A VMFS volume removed on host1 is gone for host2, which mounts it too.
+         page = StoragePage("storage2");
+         ClientHarness.UiPost(() => Click(Use<Control>(page, "mRemoveLinkButton")));
+         Answer(DialogResult.Yes);
+         Until(() => Core.Find("datastore-14") == null && !Value("host-9", "datastore").Items.Any(d => d.Moid == "datastore-14"), "storage2 gone for both hosts");
       }
 
       [Test]

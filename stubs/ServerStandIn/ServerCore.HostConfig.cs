@@ -838,8 +838,9 @@ namespace ServerStandIn
          }
 
          /// <summary>
-         /// Unmounts a datastore from the host; one that virtual machines of the host use stays. A
-         /// datastore no host mounts any more leaves the inventory.
+         /// Unmounts a datastore from the host, and a VMFS volume (gone once removed) from every
+         /// host that mounts it; one that virtual machines of those hosts use stays. A datastore no
+         /// host mounts any more leaves the inventory.
          /// </summary>
          internal static Val RemoveDatastore(ServerCore c, Session s, MoObject datastoreSystem, MoObject datastore)
          {
@@ -850,19 +851,24 @@ namespace ServerStandIn
             {
                MoObject host = Host(c, datastoreSystem);
                Val mount = MountOf(c, host, datastore);
+               List<MoObject> unmounted = Str(datastore.Props, "summary.type") != "VMFS" ? new List<MoObject> { host }
+                  : Items(datastore.Props.Get("host")).Select(h => c.Find(h.Get("key"))).Where(h => h != null).ToList();
                foreach (Val vm in Items(datastore.Props.Get("vm")))
                {
                   MoObject machine = c.Find(vm);
-                  if (machine != null && machine.Props.Resolve("runtime.host") != null && machine.Props.Resolve("runtime.host").Moid == host.Moid)
+                  if (machine != null && machine.Props.Resolve("runtime.host") != null && unmounted.Exists(h => h.Moid == machine.Props.Resolve("runtime.host").Moid))
                      throw new Fault("vim.fault.ResourceInUse", "type", Val.Str("vim.Datastore"), "name", Val.Str(name));
                }
-               MoObject storage = Manager(c, host, "storageSystem");
-               List<Val> mounts = Mounts(c, host);
-               mounts.RemoveAll(m => Str(m, "mountInfo.path") == Str(mount, "mountInfo.path"));
-               c.Set(storage, "fileSystemVolumeInfo", Replace(storage.Props.Get("fileSystemVolumeInfo"), "mountInfo", mounts, "vim.host.FileSystemMountInfo[]"));
-               RemoveRef(c, host, "datastore", datastore.Moid);
-               RemoveRef(c, datastoreSystem, "datastore", datastore.Moid);
-               List<Val> hosts = Items(datastore.Props.Get("host")).FindAll(h => (h.Moid ?? (h.Get("key") == null ? null : h.Get("key").Moid)) != host.Moid);
+               foreach (MoObject other in unmounted)
+               {
+                  MoObject storage = Manager(c, other, "storageSystem");
+                  List<Val> mounts = Mounts(c, other);
+                  mounts.RemoveAll(m => Str(m, "mountInfo.path") == Str(mount, "mountInfo.path"));
+                  c.Set(storage, "fileSystemVolumeInfo", Replace(storage.Props.Get("fileSystemVolumeInfo"), "mountInfo", mounts, "vim.host.FileSystemMountInfo[]"));
+                  RemoveRef(c, other, "datastore", datastore.Moid);
+                  RemoveRef(c, Manager(c, other, "datastoreSystem"), "datastore", datastore.Moid);
+               }
+               List<Val> hosts = Items(datastore.Props.Get("host")).FindAll(h => !unmounted.Exists(u => u.Moid == (h.Moid ?? (h.Get("key") == null ? null : h.Get("key").Moid))));
                c.Set(datastore, "host", Val.Arr(datastore.Props.Get("host").Type, hosts));
                if (hosts.Count == 0)
                {

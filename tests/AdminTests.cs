@@ -487,6 +487,13 @@ namespace VpxClient.Tests
                + "SET\t/vpx/api/vmomi/cmd/#1/op/invoke/in/args/#password/\t<ConfigRoot><_value>admin</_value></ConfigRoot>\nEND\n");
             ListViewEx sessions = (ListViewEx)Field(Field(view, "sessionsListControl"), "listViewEx");
             ClientHarness.WaitFor(() => sessions.FindItemWithText("admin") != null, "the admin session in the list");
+            // A later call of that session brings its last active time up to date in the list.
+            Func<DateTime> active = () => ((Vmomi.UserSession)Field(sessions.FindItemWithText("admin").Tag, "mSession")).LastActiveTime;
+            DateTime login = ClientHarness.Ui(active);
+            Thread.Sleep(1100);
+            w.Write("BEGIN\nSET\t/vpx/api/vmomi/cmd/#2/op/\tinvoke\nSET\t/vpx/api/vmomi/cmd/#2/op/invoke/in/moRef/\tvim.ServiceInstance:ServiceInstance\n"
+               + "SET\t/vpx/api/vmomi/cmd/#2/op/invoke/in/method/\tcurrentTime\nEND\n");
+            ClientHarness.WaitFor(() => active() > login, "the session's new last active time");
             VirtualInfrastructure.StringArray keys = new VirtualInfrastructure.StringArray();
             lock (Core.Lock)
                keys.Append(Core.Find("SessionManager").Props.Get("sessionList").Items.Find(u => u.GetText("userName") == "admin").GetText("key"));

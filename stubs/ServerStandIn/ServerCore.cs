@@ -281,6 +281,14 @@ namespace ServerStandIn
       /// </summary>
       internal Val Invoke(Session s, string cmd, MoObject target, string method, Dictionary<string, Val> args, ref string outName)
       {
+         // Each call of a client (not its waiting for updates) brings its session's last active time
+         // up to date. The time goes without a type, as a value the client sent, so an update of the
+         // session list carries the whole session, which is how the Sessions view reads a change.
+         if (cmd != null && s.Info != null && method != "waitForUpdates")
+         {
+            s.Info = s.Info.With("lastActiveTime", Val.Prim(null, Val.Time(DateTime.Now).Text));
+            SessionsChanged();
+         }
          if (target == null)
             throw new Fault("vmodl.fault.ManagedObjectNotFound");
          Func<ServerCore, Session, MoObject, Dictionary<string, Val>, Val> run;

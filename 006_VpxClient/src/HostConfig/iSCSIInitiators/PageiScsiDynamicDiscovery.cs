@@ -1035,11 +1035,10 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 				{
 					if(null != info)
 					{
-						form.Target = info.Tag as InternetScsiHba.SendTarget;
+						form.Target = (info.Tag as InternetScsiHba.SendTarget).ValueClone() as InternetScsiHba.SendTarget;
 					}
 
 					res = form.ShowDialog( this );
-					form.Target = null;
 					target = form.Target;
 				}
 

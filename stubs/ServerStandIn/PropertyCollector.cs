@@ -136,7 +136,16 @@ namespace ServerStandIn
                foreach (string path in entry.Value)
                {
                   values[path] = entry.Key.Props.Resolve(path);
-                  Diff(path, entered ? null : old[path], values[path], mPartialUpdates && !entered, changes);
+                  List<Val> found = new List<Val>();
+                  Diff(path, entered ? null : old[path], values[path], mPartialUpdates && !entered, found);
+                  // A change inside an array below the asked path can't be named by a nested
+                  // path: the asked path is reported whole instead.
+                  if (found.Exists(c => c.GetText("name").IndexOf('[', path.Length) > path.Length))
+                  {
+                     found.Clear();
+                     Diff(path, old[path], values[path], false, found);
+                  }
+                  changes.AddRange(found);
                }
                now[entry.Key] = values;
                if (entered || changes.Count > 0)

@@ -272,16 +272,23 @@ namespace VpxClient.Tests
          Until(() => Done("vim.host.StorageSystem.rescanAllHba") == hba + 1 && Done("vim.host.StorageSystem.rescanVmfs") == vmfs + 1, "the rescans");
       }
 
-      [Test]
-      public void IscsiInitiatorAddsASendTargetServer()
+      /// <summary>The properties dialog of one of host1's iSCSI adapters, opened from Storage Adapters.</summary>
+      static Form IscsiProperties(string device)
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StoageAdapter");
          ListView list = ClientHarness.Ui(() => Use<ListView>(page, "mSCSIAdaptersList"));
-         ClientHarness.WaitFor(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == "vmhba40"), "the iSCSI adapter");
-         ClientHarness.Ui(() => list.Items.Cast<ListViewItem>().First(i => i.Text == "vmhba40").Selected = true);
+         ClientHarness.WaitFor(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == device), "the iSCSI adapter");
+         ClientHarness.Ui(() => list.Items.Cast<ListViewItem>().First(i => i.Text == device).Selected = true);
          Control initiator = null;
-         ClientHarness.WaitFor(() => (initiator = ((Control)Field(page, "mPanelDetailsHeader")).Controls.OfType<HostConfig.iSCSIInitiators.iSCSIInitiators>().FirstOrDefault()) != null, "the initiator");
-         Form props = Dialog(initiator, "mEditLinkButton", "FormiScsiInitiatorProps");
+         ClientHarness.WaitFor(() => (initiator = ((Control)Field(page, "mPanelDetailsHeader")).Controls.OfType<HostConfig.iSCSIInitiators.iSCSIInitiators>()
+            .FirstOrDefault(c => ((Control)Field(c, "mDetails_DeviceName")).Text == device)) != null, "the initiator");
+         return Dialog(initiator, "mEditLinkButton", "FormiScsiInitiatorProps");
+      }
+
+      [Test]
+      public void IscsiInitiatorAddsASendTargetServer()
+      {
+         Form props = IscsiProperties("vmhba40");
          // The dialog takes no clicks and doesn't close while it waits for the host (its wait cursor).
          Func<bool> ready = () => props.Cursor == Cursors.Default;
          ClientHarness.WaitFor(ready, "the initiator's state");
@@ -290,7 +297,29 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => Use<IPAddressEdit>(add, "miScsiServer").AddressString = Core.Address);
          Assert.IsNull(Ok(add));
          Until(() => Value("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[1].Get("configuredSendTarget").Items.Any(t => t.GetText("address") == Core.Address), "the send target");
-         ClientHarness.WaitFor(() => ((ListView)Field(Field(props, "mDynamicDiscovery"), "miScsiServerList")).Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(Core.Address)) && ready(), "the server listed");
+         ListView servers = (ListView)Field(Field(props, "mDynamicDiscovery"), "miScsiServerList");
+         ClientHarness.WaitFor(() => servers.Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(Core.Address)) && ready(), "the server listed");
+         // Edited, the server keeps the port typed, and the open dialog shows this second change too.
+         ClientHarness.Ui(() => servers.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(Core.Address)).Selected = true);
+         Form edit = Dialog(Field(props, "mDynamicDiscovery"), "mEditSendTargetsButton", "FormEditSendTargets", true);
+         ClientHarness.Ui(() => Use<NumericTextBox>(edit, "miScsiServerPort").Value = 3261);
+         Assert.IsNull(Ok(edit));
+         ClientHarness.WaitFor(() => servers.Items.Cast<ListViewItem>().Select(i => i.Text).Contains(Core.Address + ":3261") && ready(), "the edited server listed");
+         Assert.IsNull(Ok(props));
+      }
+
+      [Test]
+      public void IscsiHardwareInitiatorAddsAStaticTarget()
+      {
+         Form props = IscsiProperties("vmhba3");
+         ClientHarness.Ui(() => Use<TabControl>(props, "miScsiTabHost").SelectedTab = Field<TabPage>(props, "mStaticDiscTab"));
+         Form add = Dialog(Field(props, "mStaticDiscovery"), "mAddButton", "FormAddStaticTarget", true);
+         ClientHarness.Ui(() => Use<IPAddressEdit>(add, "miScsiServer").AddressString = Core.Address);
+         ClientHarness.Ui(() => Use<TextBox>(add, "miScsiTargetName").Text = "iqn.2026-12.test.lab:disk1");
+         Assert.IsNull(Ok(add));
+         Until(() => Value("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[4].Get("configuredStaticTarget").Items.Any(t => t.GetText("address") == Core.Address), "the static target");
+         ListView targets = (ListView)Field(Field(props, "mStaticDiscovery"), "mStaticDiscList");
+         ClientHarness.WaitFor(() => targets.Items.Cast<ListViewItem>().Any(i => i.Text == Core.Address + ":3260"), "the target listed");
          Assert.IsNull(Ok(props));
       }
 

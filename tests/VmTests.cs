@@ -299,7 +299,14 @@ namespace VpxClient.Tests
          NewVm("web1");
          ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Node(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Node(Globals.TheNavView.NavTree.Nodes, "web1"));
-         ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1, "web1's datastore on its summary");
+         ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1
+            && Field<NetworkView>(View("SummaryView"), "mNetworkView").List.Items.Count == 1, "web1's datastore and network on its summary");
+         // Its settings name the controller as the server does, and the disk's page (which reads the disk's controller) opens.
+         Menu("miVmProperties", Value("group-v3", "childEntity").Items.Find(vm => Text(vm.Moid, "name") == "web1").Moid);
+         Form form = WaitForm("ConfigEditor");
+         Assert.AreEqual("HPSCSICntrl", Row(form, "SCSI controller 0").GetType().Name);
+         Assert.AreEqual("HPVirtualDisk", Row(form, "Hard disk 1").GetType().Name);
+         Click(form, "btnCancel");
       }
 
       [Test]

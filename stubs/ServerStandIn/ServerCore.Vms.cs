@@ -442,6 +442,9 @@ namespace ServerStandIn
                hardware = hardware.With("numCPU", spec.Get("numCPUs"));
             List<Val> devices = new List<Val>(Items(hardware.Get("device")));
             string directory = Directory(config.Resolve("files.vmPathName").Text);
+            // A new device's temporary (negative) key gets a server key; a device of the same spec
+            // that names it as its controller follows it.
+            Dictionary<int, int> renumbered = new Dictionary<int, int>();
             foreach (Val change in Items(spec.Get("deviceChange")))
             {
                Val device = change.Get("device");
@@ -454,11 +457,16 @@ namespace ServerStandIn
                {
                   if (key < 0 || at >= 0)
                   {
+                     int given = key;
                      key = 4000;
                      while (devices.Exists(d => Number(d.Get("key"), 0) == key))
                         key++;
+                     renumbered[given] = key;
                      device = device.With("key", Val.Int(key));
                   }
+                  int controller = Number(device.Get("controllerKey"), 0);
+                  if (controller < 0 && renumbered.ContainsKey(controller))
+                     device = device.With("controllerKey", Val.Int(renumbered[controller]));
                   device = Labelled(Placed(c, vm, device, change.GetText("fileOperation"), directory, devices), devices);
                   devices.Add(device);
                   SetControllerDevice(devices, device, true);
@@ -514,7 +522,8 @@ namespace ServerStandIn
 
          /// <summary>
          /// A new device's label, as the server names it: its kind and the first number of that kind
-         /// not taken (Hard disk 2 beside Hard disk 1); a device of another kind keeps its label.
+         /// not taken (Hard disk 2 beside Hard disk 1), a SCSI controller the number of its bus; a
+         /// device of another kind keeps its label.
          /// </summary>
          static Val Labelled(Val device, List<Val> devices)
          {
@@ -525,7 +534,7 @@ namespace ServerStandIn
                kind = DeviceKinds[type];
             if (kind == null)
                return device;
-            int n = 1;
+            int n = kind == "SCSI controller" ? Number(device.Get("busNumber"), 0) : 1;
             while (devices.Exists(d => d.Resolve("deviceInfo.label") != null && d.Resolve("deviceInfo.label").Text == kind + " " + n))
                n++;
             Val info = device.Get("deviceInfo") ?? Val.Data("vim.Description", "summary", Val.Str(""));
@@ -535,7 +544,8 @@ namespace ServerStandIn
          static readonly Dictionary<string, string> DeviceKinds = new Dictionary<string, string>
          {
             { "VirtualDisk", "Hard disk" }, { "VirtualCdrom", "CD/DVD drive" }, { "VirtualFloppy", "Floppy drive" },
-            { "VirtualSerialPort", "Serial port" }, { "VirtualParallelPort", "Parallel port" }
+            { "VirtualSerialPort", "Serial port" }, { "VirtualParallelPort", "Parallel port" },
+            { "VirtualBusLogicController", "SCSI controller" }, { "VirtualLsiLogicController", "SCSI controller" }
          };
 
          static void SetControllerDevice(List<Val> devices, Val device, bool add)
@@ -993,7 +1003,7 @@ namespace ServerStandIn
             foreach (Val device in Items(vm.Props.Resolve("config.hardware.device")))
             {
                MoObject network = c.Find(device.Resolve("backing.network"));
-               if (network == null && device.Get("macAddress") != null)
+               if (network == null && device.Get("addressType") != null)
                   network = All(c, "vim.Network").Find(n => Name(n) == device.Resolve("backing.deviceName").Text);
                if (network != null && !networks.Contains(network))
                   networks.Add(network);

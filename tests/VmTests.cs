@@ -127,6 +127,12 @@ namespace VpxClient.Tests
       [Test]
       public void J43PowerOnSuspendResetPowerOff()
       {
+         // The toolbar's button of the state vm1 is in (Power Off, shown pushed) takes no click.
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         Toolbars.VirtualMachineToolbar bar = null;
+         ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.ManagedObject == Obj("vm-20"), "vm1's toolbar");
+         ClientHarness.ClickAt(ClientHarness.Ui(() => bar.GetButton("PowerOff")), new System.Drawing.Point(5, 5));
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a question for Power Off");
          Menu("miVmPowerOn", "vm-20");
          WaitState("vm-20", "runtime.powerState", "poweredOn");
          Menu("miVmSuspend", "vm-20");

@@ -55,7 +55,8 @@ namespace EvteTo.CustomControls
 	/// <summary>
 	/// An owner-drawn toolbar or tab button. BackgroundImageEx holds ImageCount frames side by
 	/// side, one per state (normal, hot, pressed, disabled). A Toggle or Switch button flips
-	/// between Normal and Pressed when clicked; a button with ViewIDs is a tab of its ViewEx.
+	/// between Normal and Pressed when clicked; a PushButton stuck down (Activated) takes no click;
+	/// a button with ViewIDs is a tab of its ViewEx.
 	/// </summary>
 	public class ButtonEx : Button
 	{
@@ -246,7 +247,7 @@ namespace EvteTo.CustomControls
 
 		protected override void OnClick(EventArgs e)
 		{
-			if (IsDisabled)
+			if (IsDisabled || Style == ButtonStyle.PushButton && mState == ButtonState.Activated)
 				return;
 			if (Style == ButtonStyle.Toggle || Style == ButtonStyle.Switch)
 				State = IsDown ? ButtonState.Normal : ButtonState.Pressed;

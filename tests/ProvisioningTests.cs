@@ -222,7 +222,15 @@ namespace VpxClient.Tests
       [Test]
       public void J59CloneAMachineToATemplate()
       {
-         Menu("miVmCloneToTemplate", "vm-21");
+         // host2 gets a pool of its own (so the wizard names no pool of it); vm1's template still lands there.
+         Tree(NavView.TreeStyles.Physical);
+         Menu("miHostNewResourcePool", "domain-s8");
+         Form dialog = WaitForm("ResPoolEditDlg");
+         ClientHarness.Ui(() => Use<TextBox>(dialog, "mTxtName").Text = "pool2");
+         Click(dialog, "mBtnOk");
+         string pool = null;
+         ClientHarness.WaitFor(() => (pool = Value("resgroup-10", "resourcePool").Items.Select(p => p.Moid).FirstOrDefault()) != null && Listed(pool), "pool2");
+         Menu("miVmCloneToTemplate", "vm-20");
          Form wizard = WaitForm("VmCloneToTemplateWizard");
          Next(wizard, "TemplateNameLocationPage", p => Use<TextBox>(p, "txtName").Text = "template2");
          Next(wizard, "TemplateHostClusterPage", Pick("navHosts", "domain-s8"));
@@ -231,6 +239,11 @@ namespace VpxClient.Tests
          Next(wizard, "TemplateSummaryPage");
          string template = Shown("template2");
          WaitState(template, "summary.config.template", "true");
+         Assert.AreEqual("host-9", Prop(template, "runtime.host"));
+         Menu("miRemoveResourceGroup", pool);
+         Answer("Yes");
+         Gone(pool);
+         Tree(NavView.TreeStyles.Virtual);
          Menu("miTemplateDelete", template);
          Answer("Yes");
          Gone(template);

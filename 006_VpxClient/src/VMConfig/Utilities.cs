@@ -57,6 +57,12 @@ namespace VpxClient.VMConfig
          {
             Vmomi.Vm.CloneSpec spec = wiz.OutCloneSpec;
             spec.Template = true;
+            // A standalone host is the host of its compute resource, also when its child pools
+            // kept its root pool out of the spec; in a cluster the pin host or the server chooses.
+            if (spec.Location.Host == null && !(wiz.OutCluster is Vmomi.ClusterComputeResource))
+            {
+               spec.Location.Host = Globals.Vmomi.InventoryData.HostFor[wiz.OutCluster];
+            }
             if (wiz.MinimizeStorageUse)
             {
                spec.Location.Transform = Vmomi.Vm.RelocateSpec.Transformation.Sparse;

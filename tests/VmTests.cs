@@ -127,6 +127,12 @@ namespace VpxClient.Tests
       [Test]
       public void J43PowerOnSuspendResetPowerOff()
       {
+         // The toolbar's button of the state vm1 is in (Power Off, shown pushed) takes no click.
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         Toolbars.VirtualMachineToolbar bar = null;
+         ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.ManagedObject == Obj("vm-20"), "vm1's toolbar");
+         ClientHarness.ClickAt(ClientHarness.Ui(() => bar.GetButton("PowerOff")), new System.Drawing.Point(5, 5));
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a question for Power Off");
          Menu("miVmPowerOn", "vm-20");
          WaitState("vm-20", "runtime.powerState", "poweredOn");
          Menu("miVmSuspend", "vm-20");
@@ -299,7 +305,14 @@ namespace VpxClient.Tests
          NewVm("web1");
          ClientHarness.WaitFor(() => Events().Exists(e => e.StartsWith("Created web1")) && Node(Globals.TheNavView.NavTree.Nodes, "web1") != null, "web1 in the inventory");
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Node(Globals.TheNavView.NavTree.Nodes, "web1"));
-         ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1, "web1's datastore on its summary");
+         ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1
+            && Field<NetworkView>(View("SummaryView"), "mNetworkView").List.Items.Count == 1, "web1's datastore and network on its summary");
+         // Its settings name the controller as the server does, and the disk's page (which reads the disk's controller) opens.
+         Menu("miVmProperties", Value("group-v3", "childEntity").Items.Find(vm => Text(vm.Moid, "name") == "web1").Moid);
+         Form form = WaitForm("ConfigEditor");
+         Assert.AreEqual("HPSCSICntrl", Row(form, "SCSI controller 0").GetType().Name);
+         Assert.AreEqual("HPVirtualDisk", Row(form, "Hard disk 1").GetType().Name);
+         Click(form, "btnCancel");
       }
 
       [Test]

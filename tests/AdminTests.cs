@@ -584,11 +584,19 @@ namespace VpxClient.Tests
          return values;
       }
 
+      /// <summary>J81: a custom command timeout kept from an earlier session, found by the client as it starts.</summary>
+      [OneTimeSetUp]
+      public void StoreACustomCommandTimeout()
+      {
+         VpxClient.Common.Util.Helper.RegKey.SavePreferencesProp(VpxMain.CMD_TIMEOUT_REG_KEY, "90");
+      }
+
       [Test]
       public void J81_J82_ClientSettingsAreSavedAndTheirHelpReportsTheMissingHelpFile()
       {
          Menu(Main, "mMenuClientSettings");
          Form settings = WaitForm("Form");
+         Assert.IsTrue(ClientHarness.Ui(() => Use<RadioButton>(settings, "mRadioUseCustomVal").Checked), "the custom timeout stored before the start");
          Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
          // A page size out of range is refused once as the box is left, and the box gets the focus back.

@@ -270,7 +270,7 @@ namespace VpxClient
                 Helper.RegKey.GetPreferencesProp(CMD_TIMEOUT_REG_KEY, ref timeout);
                 if (timeout != null && timeout != string.Empty)
                 {
-                    mCnxSpec.UseDefaultOrServerDefinedRemoteMethodTimeout = true;
+                    mCnxSpec.UseDefaultOrServerDefinedRemoteMethodTimeout = false;
                     mCnxSpec.ClientDefinedRemoteMethodTimeoutSecs = Convert.ToInt32(timeout);
                 }
                 Vmomi.Directory.Instance.RetrieveServiceInstance(mCnxSpec);

@@ -599,16 +599,20 @@ namespace VpxClient.Tests
          Assert.IsTrue(ClientHarness.Ui(() => Use<RadioButton>(settings, "mRadioUseCustomVal").Checked), "the custom timeout stored before the start");
          Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
-         // A page size out of range is refused once as the box is left, and the box gets the focus back.
+         // A page size out of range is refused once as the box is left (a click: its focus and its
+         // button press), and the box keeps the focus; Cancel closes the dialog without a message.
          Control pageSize = Use<Control>(settings, "mPageSize");
          ClientHarness.Ui(() => { pageSize.Focus(); pageSize.Text = "99999"; });
-         Control consoles = Use<Control>(settings, "mNumConsolesLimit");
-         object[] down = ClientHarness.Ui(() => new object[] { Message.Create(consoles.Handle, 0x201, (IntPtr)1, (IntPtr)((5 << 16) | 5)) });
-         ClientHarness.UiPost(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(consoles, down));
+         PressAt(Use<Control>(settings, "mNumConsolesLimit"), new Point(5, 5));
          StringAssert.Contains("between 10 and 1000", ClientHarness.CloseMessageBox());
          Thread.Sleep(1000);
          Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "the message again");
          Assert.IsTrue(ClientHarness.Ui(() => pageSize.Focused));
+         ClickAt(Use<Button>(settings, "mBtnCancel"), new Point(5, 5));
+         ClientHarness.WaitFor(() => !settings.Visible, "Cancel to close the dialog", 5000);
+         Menu(Main, "mMenuClientSettings");
+         settings = WaitForm("Form");
+         pageSize = Use<Control>(settings, "mPageSize");
          ClientHarness.Ui(() => pageSize.Text = "250");
          Click(settings, "mBtnOk");
          string size = null;

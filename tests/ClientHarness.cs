@@ -184,6 +184,13 @@ namespace VpxClient.Tests
          Ui(() => 0);
       }
 
+      /// <summary>Presses the left button at point of control as the mouse does, without waiting: a check it starts may show a modal box.</summary>
+      public static void PressAt(Control control, Point point)
+      {
+         Reachable(control);
+         Mouse(control, 0x201, 1, point);
+      }
+
       /// <summary>Posts the mouse message (with the buttons held) at point of control to it, as the mouse does.</summary>
       static void Mouse(Control control, int message, int buttons, Point point)
       {

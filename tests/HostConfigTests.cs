@@ -503,6 +503,15 @@ namespace VpxClient.Tests
          // The Properties... link shows in the Configuration tab as it opens.
          Control config = Config(), link = ClientHarness.Ui(() => (Control)Field(page, "mPropertiesLinkButton"));
          Assert.IsTrue(ClientHarness.Ui(() => config.ClientRectangle.Contains(config.RectangleToClient(link.RectangleToScreen(link.ClientRectangle)))), "the Properties link in view");
+         // J38: an emptied default delay is refused once as OK is pressed, and Cancel closes the dialog.
+         Form refused = Dialog(page, "mPropertiesLinkButton", "FormVMStartupShutdown");
+         ClientHarness.Ui(() => Use<CheckBox>(refused, "mAutoStartStopCheckBox").Checked = true);
+         Control delay = Use<Control>(refused, "mDefaultStartDelay");
+         ClientHarness.Ui(() => { delay.Focus(); delay.Text = ""; });
+         PressAt(Use<Button>(refused, "mBtnOK"), new System.Drawing.Point(5, 5));
+         StringAssert.Contains("between 0 and 65535", ClientHarness.CloseMessageBox());
+         ClickAt(Use<Button>(refused, "mBtnCancel"), new System.Drawing.Point(5, 5));
+         ClientHarness.WaitFor(() => !refused.Visible, "Cancel to close the dialog", 5000);
          // index 0 is shut down the guest, 1 power off (the host's value when the dialog opens)
          foreach (int index in new[] { 0, 1 })
          {

@@ -132,6 +132,7 @@ namespace VpxClient.ClientSettings
          this.mBtnCancel.AccessibleName = resources.GetString("mBtnCancel.AccessibleName");
          this.mBtnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("mBtnCancel.Anchor")));
          this.mBtnCancel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("mBtnCancel.BackgroundImage")));
+         this.mBtnCancel.CausesValidation = false;
          this.mBtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
          this.mBtnCancel.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("mBtnCancel.Dock")));
          this.mBtnCancel.Enabled = ((bool)(resources.GetObject("mBtnCancel.Enabled")));

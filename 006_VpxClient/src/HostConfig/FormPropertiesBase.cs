@@ -73,6 +73,7 @@ namespace VpxClient.HostConfig
          // mBtnCancel
          //
          this.mBtnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+         this.mBtnCancel.CausesValidation = false;
          this.mBtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
          this.mBtnCancel.Location = new System.Drawing.Point(236, 8);
          this.mBtnCancel.Name = "mBtnCancel";

@@ -20,6 +20,7 @@ namespace EvteTo.CustomControls
 		public int Min;
 		public int Max = Int32.MaxValue;
 		public int Default;
+		private bool mReported;
 
 		public event OnInputCompleted OnInputCompleted;
 
@@ -64,19 +65,36 @@ namespace EvteTo.CustomControls
 			base.OnKeyDown(e);
 		}
 
+		/// <summary>
+		/// A bad value that is reported keeps the focus here, so later focus moves do not leave the
+		/// box and check it again; the focus moves of one click (its focus and its button press)
+		/// are one attempt, reported once, and the keyboard is the box's again after the message.
+		/// The form's active control is already the one the focus moves to: one that causes no
+		/// validation (Cancel) checks nothing.
+		/// </summary>
 		protected override void OnValidating(CancelEventArgs e)
 		{
-			Complete();
+			Form form = FindForm();
+			if (form == null || form.ActiveControl == null || form.ActiveControl.CausesValidation)
+			{
+				e.Cancel = mReported || (Complete() == InputCorrectness.Invalid && OnInputCompleted != null);
+				if (e.Cancel && !mReported)
+				{
+					mReported = true;
+					BeginInvoke(new MethodInvoker(delegate { mReported = false; Focus(); }));
+				}
+			}
 			base.OnValidating(e);
 		}
 
-		private void Complete()
+		private InputCorrectness Complete()
 		{
 			InputCorrectness validity = Check();
 			if (validity == InputCorrectness.Valid)
 				mValue = Int32.Parse(Text);
 			if (OnInputCompleted != null)
 				OnInputCompleted(this, validity);
+			return validity;
 		}
 	}
 }

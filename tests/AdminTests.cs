@@ -513,6 +513,17 @@ namespace VpxClient.Tests
          VpxClient.Admin.LicenseView view = (VpxClient.Admin.LicenseView)ClientHarness.Ui(() => Main.GetActiveAdminView());
          ListView hosts = ((VpxClient.Admin.HostLicenseView)Field(view, "mHostLicenseView")).ListView.List;
          ClientHarness.WaitFor(() => hosts.FindItemWithText("host1") != null && hosts.FindItemWithText("host2") != null, "the hosts in the host pane");
+         // The link of a picked host opens the host's Configuration tab on its licensed features.
+         ClientHarness.UiPost(() => hosts.FindItemWithText("host1").Selected = true);
+         CloseBoxes();
+         LinkLabel link = Use<LinkLabel>(Field(view, "mHostLicenseView"), "mHostConfigLinkLabel");
+         ClientHarness.UiPost(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+         Assert.That(CloseBoxes(), Has.All.Contains("licence server"));
+         ClientHarness.WaitFor(() =>
+         {
+            ViewEx shown = Field<ViewEx>(Field<InventoryView>(Main, "mInventoryView").PropView, "m_view").GetActiveView();
+            return shown is VpxClient.HostConfig.HostConfig && ((ViewData)shown).ManagedObject.Suid == "vim.HostSystem:host-6" && Field(shown, "mCurrentVisiblePage") is VpxClient.HostConfig.LicenseConfig;
+         }, "host1's licensed features");
       }
 
       [Test]

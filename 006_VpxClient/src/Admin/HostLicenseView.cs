@@ -468,7 +468,7 @@ namespace VpxClient.Admin
                // The selected row's Tag holds an ItemInfo whose own Tag is the host.
                Vmomi.HostSystem host = (Vmomi.HostSystem)((ItemInfo)mHostView.List.SelectedItems[0].Tag).Tag;
                HostConfig.HostConfig hostConfigView =
-                              (HostConfig.HostConfig)Globals.TheApp.NavigateTo(host, ViewID.HostConfig);
+                              (HostConfig.HostConfig)Globals.TheApp.NavigateTo(host, ViewID.ConfigurationView);
                // Opens the host's configuration view straight on its licensed features page.
                hostConfigView.SwitchSoftwareLink(HostConfig.HostConfig.SoftwareConfigPage.LicensedFeatures);
             }

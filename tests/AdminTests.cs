@@ -364,15 +364,16 @@ namespace VpxClient.Tests
          Form edit = WaitForm("FormEditUser");
          ClientHarness.Ui(() => { Use<TextBox>(edit, "mTextBoxUserName").Text = "Ops Lead"; Use<Button>(edit, "mButtonOK").PerformClick(); });
          ClientHarness.WaitFor(() => users.FindItemWithText("Ops Lead") != null, "the changed user");
-         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
-         RowMenu(groups, "labops", "Remove");
-         Answer("Yes");
-         Answer("Yes");
-         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") == null, "the removed group");
-         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
          RowMenu(users, "ops1", "Remove");
          Answer("Yes");
          ClientHarness.WaitFor(() => users.FindItemWithText("ops1") == null, "the removed user");
+         // The host took the removed user out of its group: Refresh shows the group empty, which then goes at one question.
+         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
+         RowMenu(groups, "labops", "Refresh");
+         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") != null && groups.FindItemWithText("labops").SubItems[1].Text == "", "the group without the removed user");
+         RowMenu(groups, "labops", "Remove");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") == null, "the removed group");
       }
 
       [Test]

@@ -400,6 +400,8 @@ public class UserControlGroups : ViewData {
   }
 
   private void mListViewGroups_Populate (object sender, EventArgs e) {
+    // Refresh reads the groups and their members from the host again.
+    this.mGroupsEditor.FetchFromServer();
     this.Populate();
   }
 

@@ -360,6 +360,9 @@ namespace VpxClient.Tests
       [Test]
       public void DatastorePropertiesRenameTheDatastore()
       {
+         // host1's Summary lists its datastores, and a renamed one by its new name.
+         ListBox summary = ClientHarness.Ui(() => Field<ListBox>(Globals.TheApp.NavigateTo("vim.HostSystem:host-6", ViewID.Summary), "mDatastoreList"));
+         ClientHarness.WaitFor(() => summary.Items.Contains("storage1"), "host1's datastores on its Summary");
          Form details = Dialog(StoragePage("storage1"), "mPropertiesLinkButton", "FormDatastoreDetails");
          foreach (string name in new[] { "hc-renamed", "storage1" })
          {
@@ -368,6 +371,7 @@ namespace VpxClient.Tests
             Assert.IsNull(Ok(label));
             Until(() => Text("datastore-12", "summary.name") == name, "the name");
             Assert.AreEqual(name, ClientHarness.Ui(() => ((Control)Field(details, "mDatastoreNameLabel")).Text));
+            ClientHarness.WaitFor(() => summary.Items.Contains(name), "the name on host1's Summary");
          }
          Assert.IsNull(Ok(details));
          // storage2 lies on a LUN with two paths: Manage paths lists them.

@@ -51,6 +51,7 @@ namespace VpxClient
 
       private ConfigIssueView mConfigIssueList = null;
       private bool mInMaintenanceMode = false;
+      private Vmomi.DatastoreArray mDatastores = null;
 
       private const int ROW_HEIGHT = 18;
       private const int PANEL_WIDTH = 370;
@@ -205,6 +206,7 @@ namespace VpxClient
          pathSet.Append(MetaTypes.Vmomi.HostSystem.PropertyPath.Network);
          pathSet.Append(MetaTypes.Vmomi.ManagedEntity.PropertyPath.ConfigIssue);
          CreateFilter(mManagedObject, pathSet);
+         Globals.Vmomi.InventoryData.InventoryChanged += OnInventoryChanged;
       }
 
       protected override void CleanupManagedObjectRelatedData()
@@ -228,6 +230,8 @@ namespace VpxClient
                }
             }
          }
+         Globals.Vmomi.InventoryData.InventoryChanged -= OnInventoryChanged;
+         mDatastores = null;
          mDatastoreList.Items.Clear();
          mNetworkList.Items.Clear();
          if (mConfigIssueList != null)
@@ -254,7 +258,8 @@ namespace VpxClient
                      }
                      else if (change.Val is Vmomi.DatastoreArray)
                      {
-                        ShowNames(mDatastoreList, (Vmomi.DatastoreArray)change.Val);
+                        mDatastores = (Vmomi.DatastoreArray)change.Val;
+                        ShowNames(mDatastoreList, mDatastores);
                      }
                      else if (change.Val is Vmomi.NetworkArray)
                      {
@@ -323,6 +328,22 @@ namespace VpxClient
             list.Items.Add(Globals.Vmomi.InventoryData.GetObjectName(mo));
          }
          list.EndUpdate();
+      }
+
+      /// <summary>
+      /// A renamed datastore leaves the host's datastore list as it was: its new name comes from
+      /// the inventory.
+      /// </summary>
+      private void OnInventoryChanged(InventoryTreeNodeCollection changedNodes)
+      {
+         foreach (InventoryTreeNode node in changedNodes)
+         {
+            if (node.ManagedObject is Vmomi.Datastore && mDatastores != null)
+            {
+               ShowNames(mDatastoreList, mDatastores);
+               return;
+            }
+         }
       }
 
       private void UpdateConfigIssues(Vmomi.Event.EventArray issues)

@@ -156,6 +156,11 @@ namespace VpxClient.Tests
          WaitState("host-9", "runtime.connectionState", "connected");
          ViewEx events = TopView("Events", "mEventPropView");
          ClientHarness.WaitFor(() => ((EventPropView)events).EventView.EventList.Items.Count > 0, "the events in the Events tab");
+         // J68: a picked event shows its details below the list.
+         EventView list = ((EventPropView)events).EventView;
+         ClientHarness.UiPost(() => list.EventList.FindItemWithText("vm2 on host2 in Datacenter1").Selected = true);
+         ClientHarness.WaitFor(() => FindLink(Field<Control>(list, "m_detailsView"), "vm2 on host2 in Datacenter1 is powered on"), "the event's details");
+         ClientHarness.Reachable(Field<Control>(list, "m_detailsView"));
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
          ClientHarness.Ui(() => { Use<RadioButton>(dialog, "mRadBtnUser").Checked = true; Use<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Use<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });

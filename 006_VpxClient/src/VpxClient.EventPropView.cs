@@ -22,6 +22,8 @@ namespace VpxClient
          base.Init(main, parent, styleEx);
 
          InitEx(main, this, styleEx);
+         // The list's own Init makes its filter bar and the details pane a selected event shows in.
+         m_eventView.Init(main, this, styleEx);
       }
       
       public override void PostInit()

@@ -163,8 +163,10 @@ namespace VpxClient.Tests
          ClientHarness.Reachable(Field<Control>(list, "m_detailsView"));
          PostClick(EnabledButton(events, "Export"));
          Form dialog = WaitForm("ExportEventsDlg");
-         ClientHarness.Ui(() => { Use<RadioButton>(dialog, "mRadBtnUser").Checked = true; Use<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Use<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });
-         ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportEventsDlg") == null && ReadShared(file).Contains("vm2 on host2 in Datacenter1 is powered on"), "the exported events");
+         ClientHarness.Ui(() => { Use<RadioButton>(dialog, "mRadBtnUser").Checked = true; Use<DateTimePicker>(dialog, "m_fromDateTimePicker").Value = new DateTime(2024, 1, 1); Use<RadioButton>(dialog, "m_fromRadioButton").Checked = true; Use<RadioButton>(dialog, "mRadBtnSomeEvents").Checked = true; Use<NumericUpDown>(dialog, "mCmbBxNumEvents").Value = 2; Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportEventsDlg") == null && ReadShared(file).Contains("Connected to host2"), "the exported events");
+         // At most 2 events: the heading and the newest two.
+         Assert.AreEqual(3, File.ReadAllLines(file).Length, ReadShared(file));
       }
 
       /// <summary>The file's text, read so that the export may write it meanwhile (a plain read makes its write fail).</summary>

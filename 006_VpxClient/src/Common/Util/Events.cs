@@ -138,9 +138,9 @@ namespace VpxClient.Common.Util
                //Populate with info
                Vmomi.Event.EventManager eventMgr = Globals.Vmomi.ServiceContent.EventManager;
                Vmomi.Event.EventHistoryCollector eventHist = eventMgr.CreateCollector(filterSpec);
-               // The collector first returns the newest page of MAX_EVENTS, and Reset lets
-               // ReadPrev go back through older events.
-               eventHist.SetLatestPageSize(MAX_EVENTS);
+               // The collector first returns the newest page, of at most the events asked for, and
+               // Reset lets ReadPrev go back through older events.
+               eventHist.SetLatestPageSize(count > 0 && count < MAX_EVENTS ? count : MAX_EVENTS);
                Vmomi.Event.EventArray evs = eventHist.GetLatestPage();
                eventHist.Reset();
 
@@ -164,9 +164,11 @@ namespace VpxClient.Common.Util
                         fileObj.Add(e.FullFormattedMessage);
                   }
                   if (count != -1) count -= evs.Count;
-                  // When fewer than MAX_EVENTS remain, only that many are read. Once count reaches
-                  // 0 or below, full pages are read again, so the limit can be overshot.
-                  if (count < MAX_EVENTS && count > 0)
+                  // When fewer than MAX_EVENTS remain, only that many are read; once none remain,
+                  // the export ends.
+                  if (count == 0)
+                     evs = new Vmomi.Event.EventArray();
+                  else if (count < MAX_EVENTS && count > 0)
                      evs = eventHist.ReadPrev(count);
                   else
                      evs = eventHist.ReadPrev(MAX_EVENTS);

@@ -364,15 +364,16 @@ namespace VpxClient.Tests
          Form edit = WaitForm("FormEditUser");
          ClientHarness.Ui(() => { Use<TextBox>(edit, "mTextBoxUserName").Text = "Ops Lead"; Use<Button>(edit, "mButtonOK").PerformClick(); });
          ClientHarness.WaitFor(() => users.FindItemWithText("Ops Lead") != null, "the changed user");
-         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
-         RowMenu(groups, "labops", "Remove");
-         Answer("Yes");
-         Answer("Yes");
-         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") == null, "the removed group");
-         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
          RowMenu(users, "ops1", "Remove");
          Answer("Yes");
          ClientHarness.WaitFor(() => users.FindItemWithText("ops1") == null, "the removed user");
+         // The host took the removed user out of its group: Refresh shows the group empty, which then goes at one question.
+         ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_GroupTab));
+         RowMenu(groups, "labops", "Refresh");
+         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") != null && groups.FindItemWithText("labops").SubItems[1].Text == "", "the group without the removed user");
+         RowMenu(groups, "labops", "Remove");
+         Answer("Yes");
+         ClientHarness.WaitFor(() => groups.FindItemWithText("labops") == null, "the removed group");
       }
 
       [Test]
@@ -520,6 +521,17 @@ namespace VpxClient.Tests
          VpxClient.Admin.LicenseView view = (VpxClient.Admin.LicenseView)ClientHarness.Ui(() => Main.GetActiveAdminView());
          ListView hosts = ((VpxClient.Admin.HostLicenseView)Field(view, "mHostLicenseView")).ListView.List;
          ClientHarness.WaitFor(() => hosts.FindItemWithText("host1") != null && hosts.FindItemWithText("host2") != null, "the hosts in the host pane");
+         // The link of a picked host opens the host's Configuration tab on its licensed features.
+         ClientHarness.UiPost(() => hosts.FindItemWithText("host1").Selected = true);
+         CloseBoxes();
+         LinkLabel link = Use<LinkLabel>(Field(view, "mHostLicenseView"), "mHostConfigLinkLabel");
+         ClientHarness.UiPost(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+         Assert.That(CloseBoxes(), Has.All.Contains("licence server"));
+         ClientHarness.WaitFor(() =>
+         {
+            ViewEx shown = Field<ViewEx>(Field<InventoryView>(Main, "mInventoryView").PropView, "m_view").GetActiveView();
+            return shown is VpxClient.HostConfig.HostConfig && ((ViewData)shown).ManagedObject.Suid == "vim.HostSystem:host-6" && Field(shown, "mCurrentVisiblePage") is VpxClient.HostConfig.LicenseConfig;
+         }, "host1's licensed features");
       }
 
       [Test]

@@ -523,6 +523,13 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => logs.Controls.Count > 0 && Find<ListView>(logs, l => l.Items.Count > 0) != null, "log lines");
          ListView lines = Find<ListView>(logs, l => l.Items.Count > 0);
          StringAssert.Contains("Connected to host1", ClientHarness.Ui(() => lines.Items[0].Text));
+         // Enter in the search box shows the lines that hold its text, and only them.
+         int host1Lines = ClientHarness.Ui(() => lines.Items.Cast<ListViewItem>().Count(i => i.Text.Contains("host1")));
+         TextBox box = ClientHarness.Ui(() => ((VpxClient.ViewData)Field(logs, "mLogViewControl")).FilterControl.FilterTextBox);
+         ClientHarness.Reachable(box);
+         ClientHarness.Ui(() => { box.Text = "host1"; box.Focus(); });
+         Key(Keys.Enter);
+         ClientHarness.WaitFor(() => lines.Items.Count == host1Lines && lines.Items.Cast<ListViewItem>().All(i => i.Text.Contains("host1")), host1Lines + " lines with host1");
       }
 
       static T Find<T>(Control c, Predicate<T> match) where T : Control

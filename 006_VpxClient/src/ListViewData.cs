@@ -553,10 +553,10 @@ namespace VpxClient
         public override void ItemAddedFromCache(ListViewItem item)
         {
             ItemInfo ii = item.Tag as ItemInfo;
-            if (ii != null)
+            if (ii != null && ii.Tag != null)
             {
                 // Rows restored from the cache are registered again so updates can find them by
-                // tag; an already registered tag is left alone.
+                // tag; a row without one (a log line) and an already registered tag are left alone.
                 if (!m_dictionary.Contains(ii.Tag))
                 {
                     m_dictionary.Add(ii.Tag, item);

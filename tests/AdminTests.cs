@@ -270,7 +270,8 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => File.Exists(file), "the exported file");
          string[] lines = File.ReadAllLines(file);
          StringAssert.StartsWith("DESCRIPTION,STATE", lines[0].Trim('\uFEFF'));
-         Assert.IsTrue(Array.Exists(lines, l => l.StartsWith("vm2,Powered on")), string.Join("\n", lines));
+         // vm2's usage cells (CPU, memory, guest memory), drawn as bars, come out as their levels.
+         Assert.IsTrue(Array.Exists(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^vm2,Powered on,[^,]*,[^,]*,[0-9]+%,[0-9]+%,[0-9]+%,")), string.Join("\n", lines));
       }
 
       [Test]

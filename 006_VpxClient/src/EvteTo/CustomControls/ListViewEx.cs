@@ -1192,7 +1192,7 @@ namespace EvteTo.CustomControls
 
 		/// <summary>
 		/// The cells of the shown rows by row, for export; nColumns is the number of shown
-		/// columns. Image cells give their image index.
+		/// columns. Image cells give their image index, meter cells the level their bar shows ("45%").
 		/// </summary>
 		public ArrayList GetExportList(ref int nColumns)
 		{
@@ -1211,6 +1211,8 @@ namespace EvteTo.CustomControls
 					ObjectEx obj = i < item.SubItems.Count ? GetObject(item, item.SubItems[i]) : null;
 					if (obj is ImageObject)
 						list.Add(new ExportObject("", i == 0 ? GetExportObjectImageIndex(item) : obj.ImageIndex));
+					else if (obj is MeterObject)
+						list.Add(new ExportObject(BarLevel(obj) >= 0 ? BarLevel(obj) + "%" : "", -1));
 					else
 						list.Add(new ExportObject(i < item.SubItems.Count ? item.SubItems[i].Text : "", -1));
 				}
@@ -1260,8 +1262,7 @@ namespace EvteTo.CustomControls
 				rc.X += SmallImageList.ImageSize.Width + 4;
 				rc.Width -= SmallImageList.ImageSize.Width + 4;
 			}
-			int level = obj is MeterObject ? ((MeterObject)obj).Level * 100 / Math.Max(1, ((MeterObject)obj).TotalRange)
-				: obj is ProgressObject ? ((ProgressObject)obj).Level : -1;
+			int level = BarLevel(obj);
 			if ((obj is MeterObject || obj is ProgressObject) && level >= 0)
 			{
 				Rectangle bar = new Rectangle(rc.X + 2, rc.Y + 3, Math.Max(0, rc.Width - 4), Math.Max(0, rc.Height - 6));
@@ -1275,6 +1276,15 @@ namespace EvteTo.CustomControls
 				: (obj != null && obj.Disabled) || (ch != null && ch.Disabled) ? SystemColors.GrayText
 				: obj is TextObject && ((TextObject)obj).LinkLabelText != null && ch != null ? ch.LinkColor : item.ForeColor;
 			DoDrawString(g, subItem.Text, rc, ch == null ? ColumnStyle.Text : ch.ColumnStyle, color, col, item);
+		}
+
+		/// <summary>
+		/// The percentage a meter or progress cell's bar shows; -1 for none.
+		/// </summary>
+		private static int BarLevel(ObjectEx obj)
+		{
+			return obj is MeterObject ? ((MeterObject)obj).Level * 100 / Math.Max(1, ((MeterObject)obj).TotalRange)
+				: obj is ProgressObject ? ((ProgressObject)obj).Level : -1;
 		}
 
 		protected virtual void DoDrawString(Graphics g, string text, Rectangle rc, ColumnStyle columnStyle, Color color, int index, ListViewItem item)

@@ -312,15 +312,23 @@ namespace VpxClient.Tests
          ClientHarness.UiPost(() => { if (list.SelectedItems.Count > 0) list.DoContextMenu(list.SelectedItems[0], Point.Empty); else list.DoDefaultContextMenu(Point.Empty); });
          Control popup = null;
          ClientHarness.WaitFor(() => (popup = ClientHarness.OpenMenu()) != null, "the menu of the list");
+         Choose(popup, item);
+      }
+
+      /// <summary>Closes the open menu and clicks its item, without waiting.</summary>
+      static void Choose(Control popup, string item)
+      {
          MenuItem mi = ClientHarness.Ui(() => { popup.Hide(); return ((Menu)Field(popup, "menu")).MenuItems.Cast<MenuItem>().First(m => m.Text == item); });
          ClientHarness.UiPost(mi.PerformClick);
       }
 
-      /// <summary>Selects the row that shows the text (in any column) and clicks the item of its menu.</summary>
+      /// <summary>Selects the row that shows the text (in any column), right-clicks it as the mouse does and clicks the item of its menu, which opens at the pointer.</summary>
       static void RowMenu(ListViewData list, string row, string item)
       {
-         ClientHarness.Ui(() => { list.SelectedItems.Clear(); list.FindItemWithText(row).Selected = true; });
-         ListMenu(list, item);
+         Point at = ClientHarness.Ui(() => { list.SelectedItems.Clear(); ListViewItem r = list.FindItemWithText(row); r.Selected = true; return new Point(r.Bounds.Left + 5, r.Bounds.Top + 5); });
+         Control popup = ClientHarness.RightClick(list, at);
+         Assert.AreEqual(ClientHarness.Ui(() => list.PointToScreen(at)), ClientHarness.Ui(() => popup.Location), "the menu of " + row + " opens at the pointer");
+         Choose(popup, item);
       }
 
       [Test]

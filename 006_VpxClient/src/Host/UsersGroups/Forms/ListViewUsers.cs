@@ -45,7 +45,7 @@ namespace VpxClient.Host.UsersGroups.Forms
 
         public override void DoContextMenu(ListViewItem item, Point pt)
         {
-            ShowMenu(pt, true);
+            ShowMenu(PointToClient(pt), true);
         }
 
         public override void DoDefaultContextMenu(Point pt)

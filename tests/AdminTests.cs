@@ -473,6 +473,17 @@ namespace VpxClient.Tests
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
          StringAssert.Contains("<name>Operator</name>", Text("AuthorizationManager", "roleList"));
+         // Once a dialog has closed, a click on the row (in the list's item window, as the mouse's) and F2 open the edit.
+         RoleMenu("miRoleAdd");
+         Form add = WaitForm("AddRoleForm");
+         Click(add, "mBtnCancel");
+         ClientHarness.WaitFor(() => !add.Visible, "the add dialog to close");
+         Control rows = Field<Control>(list, "item_control");
+         item = ClientHarness.Ui(() => list.FindItemWithText("Operator"));
+         ClientHarness.ClickAt(rows, ClientHarness.Ui(() => rows.PointToClient(list.PointToScreen(new Point(item.Bounds.Left + 5, item.Bounds.Top + 5)))));
+         Key(Keys.F2);
+         Assert.IsNotNull(ClientHarness.Ui(() => Field(list, "mEditor")), "the edit opened by F2 after a click on the row");
+         Key(Keys.Escape);
          RoleMenu("miRoleRemove", ClientHarness.Ui(() => list.GetItemTag(item)));
          Answer("OK");
          ClientHarness.WaitFor(() => list.FindItemWithText("Operator") == null, "the role to go");

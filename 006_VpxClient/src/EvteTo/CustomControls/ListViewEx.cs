@@ -1365,6 +1365,9 @@ namespace EvteTo.CustomControls
 			// Mono selects the row after this: note whether the row clicked was the one selected.
 			ListViewItem item = GetItemAt(e.X, e.Y);
 			mClickedSelectedItem = item != null && item.Selected && SelectedItems.Count == 1 ? item : null;
+			// Mono leaves the keyboard focus on the list's inner item window once a dialog has closed,
+			// and a click there keeps it: the list takes it, so its keys (F2) reach it.
+			Focus();
 			base.OnMouseDown(e);
 		}
 

@@ -267,6 +267,11 @@ namespace VpxClient.Tests
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.StoageAdapter");
          ClientHarness.WaitFor(() => ((ListView)Field(page, "mSCSIAdaptersList")).Items.Cast<ListViewItem>().Any(i => i.Text == "vmhba0"), "the adapters");
+         // An adapter stands below its model's heading, and the first adapter is chosen at the start.
+         ListViewEx list = Field<ListViewEx>(page, "mSCSIAdaptersList");
+         ListViewItem vmhba0 = ClientHarness.Ui(() => list.FindItemWithText("vmhba0"));
+         Assert.AreSame(ClientHarness.Ui(() => list.GetParentItem(vmhba0)), ClientHarness.Ui(() => list.Items[vmhba0.Index - 1]), "vmhba0's heading");
+         Assert.IsNotNull(ClientHarness.Ui(() => list.GetItemTag(list.SelectedItems[0])), "the adapter chosen first");
          int hba = Done("vim.host.StorageSystem.rescanAllHba"), vmfs = Done("vim.host.StorageSystem.rescanVmfs");
          Assert.IsNull(Ok(Dialog(page, "mRescanLinkButton", "FormRescanStorage")));
          Until(() => Done("vim.host.StorageSystem.rescanAllHba") == hba + 1 && Done("vim.host.StorageSystem.rescanVmfs") == vmfs + 1, "the rescans");

@@ -145,6 +145,8 @@ namespace VpxClient.Tests
          SwitchLink(Page("HostConfig.HostConfig.Networking", "EthernetVSwitches", "host-9"), "mEditLinks", "vSwitch0");
          ListView adapters = (ListView)Field(Page("HostConfig.HostConfig.NetworkAdapter", "NetworkAdapters"), "mAdaptersList");
          ClientHarness.WaitFor(() => adapters.Items.Cast<ListViewItem>().Count(i => i.Text.StartsWith("vmnic")) == 2, "the adapters");
+         // The adapters stand below their model's heading.
+         Assert.AreSame(ClientHarness.Ui(() => ((ListViewEx)adapters).GetParentItem(adapters.Items[1])), ClientHarness.Ui(() => adapters.Items[0]), "vmnic0's heading");
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
          Form wizard = Open(page, "mAddSwitchLinkButton", "AddEthernetVSwitchWizard");
          Finish(wizard);

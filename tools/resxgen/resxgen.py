@@ -1046,6 +1046,7 @@ VALUES = {
     ('SCSIAdapters', 'mPanelDetailsTargets.Anchor'): 'Top, Left, Right',
     ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Location'): '157, 86',
     ('iSCSIInitiators', 'mDetails_iSCSINameLabel.Size'): '220, 20',
+    ('iSCSIInitiators', 'mDetails_DeviceName.Size'): '220, 20',
     # The iSCSI initiator dialog holds its largest page (general, dynamic discovery).
     ('FormiScsiInitiatorProps', '$this.ClientSize'): '446, 584',
     ('FormiScsiInitiatorProps', 'miScsiTabHost.Size'): '430, 539',
@@ -1754,6 +1755,10 @@ TEXTS.update(keyed('SaveDiagnosticDataForm', {'outputLocationGroupBox': 'Folder'
     'mDiagnosticDataLabel': 'Include the logs of the ticked hosts:'}))
 TEXTS.update(keyed('FormDownloadManager', {'mLabelFileTitle': 'File:', 'mLabelFolderTitle': 'Folder:',
     'mLabelErrorTitle': 'Error:', 'mLabelFile': '', 'mLabelFolder': '', 'mLabelError': ''}))
+# The values of an iSCSI adapter: the panel shown before an adapter is chosen has none.
+TEXTS.update(keyed('iSCSIInitiators', {'mDetails_TargetsLabel': '', 'mDetails_iSCSIAliasLabel': '',
+    'mDetails_DiscoveryMethodLabel': '', 'mDetails_IpAddressLabel': '', 'mDetails_ModelLabel': '',
+    'mDetails_DeviceName': ''}))
 TEXTS.update(keyed('ExportEventsDlg', {'mBxEvents': 'Events', 'staticType': 'Type:', 'staticSeverity': 'Severity:',
     'mRadBtnTheseUsers': 'These users:', 'mBtnSearch': 'Search...', 'mBxLimits': 'Number of events',
     'mRadBtnSomeEvents': 'At most', 'label2': 'events', 'mBxTime': 'Time', 'm_fromRadioButton': 'From:',

@@ -148,7 +148,7 @@ namespace VpxClient.HostConfig
             {
                parent = mRequiredCat;
             }
-            listServices.InsertUnderParent(li, parent, true);
+            listServices.SetParentItem(li, parent, true);
          }
          catch (Exception e)
          {

@@ -294,8 +294,7 @@ namespace VpxClient.HostConfig
 			mList.AddTextSubItem(item, "", 4, "");
 			mList.AddTextSubItem(item, "", 5, "");
             UpdateSubItems(item);
-            // The row goes below the last row of its category.
-            mList.InsertUnderParent(item, itemCat, true);
+            mList.SetParentItem(item, itemCat, true);
 			return item;
 		}
 

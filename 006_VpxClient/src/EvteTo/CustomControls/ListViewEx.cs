@@ -384,9 +384,10 @@ namespace EvteTo.CustomControls
 		}
 
 		/// <summary>
-		/// Lists item (again) below the last row of parent's category, with parent as its parent.
+		/// Lists item (again) below the last row of parent's category, with parent as its parent;
+		/// indent draws item one step in.
 		/// </summary>
-		public void InsertUnderParent(ListViewItem item, ListViewItem parent, bool indent)
+		public void SetParentItem(ListViewItem item, ListViewItem parent, bool indent)
 		{
 			if (item.ListView == this)
 				Items.Remove(item);
@@ -394,14 +395,6 @@ namespace EvteTo.CustomControls
 			while (index < Items.Count && GetParentItem(Items[index]) == parent)
 				index++;
 			Items.Insert(index, item);
-			SetParentItem(item, parent, indent);
-		}
-
-		/// <summary>
-		/// As SetParentItem(item, parent), with indent drawing item one step in.
-		/// </summary>
-		public void SetParentItem(ListViewItem item, ListViewItem parent, bool indent)
-		{
 			SetParentItem(item, parent);
 			item.IndentCount = indent ? 1 : 0;
 		}

@@ -270,7 +270,8 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => File.Exists(file), "the exported file");
          string[] lines = File.ReadAllLines(file);
          StringAssert.StartsWith("DESCRIPTION,STATE", lines[0].Trim('\uFEFF'));
-         Assert.IsTrue(Array.Exists(lines, l => l.StartsWith("vm2,Powered on")), string.Join("\n", lines));
+         // vm2's usage cells (CPU, memory, guest memory), drawn as bars, come out as their levels.
+         Assert.IsTrue(Array.Exists(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^vm2,Powered on,[^,]*,[^,]*,[0-9]+%,[0-9]+%,[0-9]+%,")), string.Join("\n", lines));
       }
 
       [Test]
@@ -311,15 +312,23 @@ namespace VpxClient.Tests
          ClientHarness.UiPost(() => { if (list.SelectedItems.Count > 0) list.DoContextMenu(list.SelectedItems[0], Point.Empty); else list.DoDefaultContextMenu(Point.Empty); });
          Control popup = null;
          ClientHarness.WaitFor(() => (popup = ClientHarness.OpenMenu()) != null, "the menu of the list");
+         Choose(popup, item);
+      }
+
+      /// <summary>Closes the open menu and clicks its item, without waiting.</summary>
+      static void Choose(Control popup, string item)
+      {
          MenuItem mi = ClientHarness.Ui(() => { popup.Hide(); return ((Menu)Field(popup, "menu")).MenuItems.Cast<MenuItem>().First(m => m.Text == item); });
          ClientHarness.UiPost(mi.PerformClick);
       }
 
-      /// <summary>Selects the row that shows the text (in any column) and clicks the item of its menu.</summary>
+      /// <summary>Selects the row that shows the text (in any column), right-clicks it as the mouse does and clicks the item of its menu, which opens at the pointer.</summary>
       static void RowMenu(ListViewData list, string row, string item)
       {
-         ClientHarness.Ui(() => { list.SelectedItems.Clear(); list.FindItemWithText(row).Selected = true; });
-         ListMenu(list, item);
+         Point at = ClientHarness.Ui(() => { list.SelectedItems.Clear(); ListViewItem r = list.FindItemWithText(row); r.Selected = true; return new Point(r.Bounds.Left + 5, r.Bounds.Top + 5); });
+         Control popup = ClientHarness.RightClick(list, at);
+         Assert.AreEqual(ClientHarness.Ui(() => list.PointToScreen(at)), ClientHarness.Ui(() => popup.Location), "the menu of " + row + " opens at the pointer");
+         Choose(popup, item);
       }
 
       [Test]
@@ -465,6 +474,17 @@ namespace VpxClient.Tests
          ListViewItem item = null;
          ClientHarness.WaitFor(() => (item = list.FindItemWithText("Operator")) != null, "the renamed role");
          StringAssert.Contains("<name>Operator</name>", Text("AuthorizationManager", "roleList"));
+         // Once a dialog has closed, a click on the row (in the list's item window, as the mouse's) and F2 open the edit.
+         RoleMenu("miRoleAdd");
+         Form add = WaitForm("AddRoleForm");
+         Click(add, "mBtnCancel");
+         ClientHarness.WaitFor(() => !add.Visible, "the add dialog to close");
+         Control rows = Field<Control>(list, "item_control");
+         item = ClientHarness.Ui(() => list.FindItemWithText("Operator"));
+         ClientHarness.ClickAt(rows, ClientHarness.Ui(() => rows.PointToClient(list.PointToScreen(new Point(item.Bounds.Left + 5, item.Bounds.Top + 5)))));
+         Key(Keys.F2);
+         Assert.IsNotNull(ClientHarness.Ui(() => Field(list, "mEditor")), "the edit opened by F2 after a click on the row");
+         Key(Keys.Escape);
          RoleMenu("miRoleRemove", ClientHarness.Ui(() => list.GetItemTag(item)));
          Answer("OK");
          ClientHarness.WaitFor(() => list.FindItemWithText("Operator") == null, "the role to go");
@@ -542,6 +562,13 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => logs.Controls.Count > 0 && Find<ListView>(logs, l => l.Items.Count > 0) != null, "log lines");
          ListView lines = Find<ListView>(logs, l => l.Items.Count > 0);
          StringAssert.Contains("Connected to host1", ClientHarness.Ui(() => lines.Items[0].Text));
+         // Enter in the search box shows the lines that hold its text, and only them.
+         int host1Lines = ClientHarness.Ui(() => lines.Items.Cast<ListViewItem>().Count(i => i.Text.Contains("host1")));
+         TextBox box = ClientHarness.Ui(() => ((VpxClient.ViewData)Field(logs, "mLogViewControl")).FilterControl.FilterTextBox);
+         ClientHarness.Reachable(box);
+         ClientHarness.Ui(() => { box.Text = "host1"; box.Focus(); });
+         Key(Keys.Enter);
+         ClientHarness.WaitFor(() => lines.Items.Count == host1Lines && lines.Items.Cast<ListViewItem>().All(i => i.Text.Contains("host1")), host1Lines + " lines with host1");
       }
 
       static T Find<T>(Control c, Predicate<T> match) where T : Control

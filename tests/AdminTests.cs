@@ -563,11 +563,31 @@ namespace VpxClient.Tests
          StringAssert.Contains("Connected to host1", File.ReadAllText(Directory.GetFiles(folder, "vpxd*", SearchOption.AllDirectories)[0]));
       }
 
+      /// <summary>
+      /// Leaves the box holding text by a click into other (its focus and its button press): the range
+      /// message comes once, and the box keeps the focus.
+      /// </summary>
+      static void RefusedOnce(Control box, string text, Control other, string message)
+      {
+         ClientHarness.Ui(() => { box.Focus(); box.Text = text; });
+         PressAt(other, new Point(5, 5));
+         StringAssert.Contains(message, ClientHarness.CloseMessageBox());
+         Thread.Sleep(1000);
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "the message again");
+         Assert.IsTrue(ClientHarness.Ui(() => box.Focused));
+      }
+
       [Test]
       public void J80_AServerSettingIsSavedToTheServer()
       {
          Menu(Main, "mMenuServerSettings");
          Form settings = WaitForm("FormServerSettings");
+         // A 0-second normal timeout (the client's call timeout) is refused once as its box is left.
+         TreeView pages = Use<TreeView>(settings, "mTreeView");
+         ClientHarness.Ui(() => pages.SelectedNode = pages.Nodes.Cast<TreeNode>().First(n => n.Text == "Connection Options"));
+         object page = Field(settings, "mVCConnectionOptionsPage");
+         RefusedOnce(Use<Control>(page, "mTextBoxNormOp"), "0", Use<Control>(page, "mTextBoxLongOp"), "between 1 and");
+         ClientHarness.Ui(() => Use<Control>(page, "mTextBoxNormOp").Text = "30");
          ClientHarness.Ui(() => ((VpxClient.VCConfig.IVirtualCenterSettings)Field(settings, "mVirtualCenterSettings")).LongOpTimeoutMinutes.Value = 150);
          Click(settings, "mButtonOK");
          ClientHarness.WaitFor(() => Text("VpxSettings", "setting[\"client.timeout.long\"].value") == "150", "the setting on the server");
@@ -599,20 +619,13 @@ namespace VpxClient.Tests
          Assert.IsTrue(ClientHarness.Ui(() => Use<RadioButton>(settings, "mRadioUseCustomVal").Checked), "the custom timeout stored before the start");
          Click(settings, "mHelpButton");
          StringAssert.Contains("help", Answer("OK"));
-         // A page size out of range is refused once as the box is left (a click: its focus and its
-         // button press), and the box keeps the focus; Cancel closes the dialog without a message.
-         Control pageSize = Use<Control>(settings, "mPageSize");
-         ClientHarness.Ui(() => { pageSize.Focus(); pageSize.Text = "99999"; });
-         PressAt(Use<Control>(settings, "mNumConsolesLimit"), new Point(5, 5));
-         StringAssert.Contains("between 10 and 1000", ClientHarness.CloseMessageBox());
-         Thread.Sleep(1000);
-         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "the message again");
-         Assert.IsTrue(ClientHarness.Ui(() => pageSize.Focused));
+         // A page size out of range is refused once as the box is left; Cancel closes the dialog without a message.
+         RefusedOnce(Use<Control>(settings, "mPageSize"), "99999", Use<Control>(settings, "mNumConsolesLimit"), "between 10 and 1000");
          ClickAt(Use<Button>(settings, "mBtnCancel"), new Point(5, 5));
          ClientHarness.WaitFor(() => !settings.Visible, "Cancel to close the dialog", 5000);
          Menu(Main, "mMenuClientSettings");
          settings = WaitForm("Form");
-         pageSize = Use<Control>(settings, "mPageSize");
+         Control pageSize = Use<Control>(settings, "mPageSize");
          ClientHarness.Ui(() => pageSize.Text = "250");
          Click(settings, "mBtnOk");
          string size = null;

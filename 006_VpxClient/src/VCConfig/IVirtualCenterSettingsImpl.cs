@@ -83,6 +83,12 @@ namespace VpxClient.VCConfig
 
       public IVirtualCenterSettingsImpl()
       {
+         // The normal timeout becomes the client's call timeout, held in milliseconds; 0 would end
+         // every call at once.
+         mNormalTimeout.Minimum = 1;
+         mNormalTimeout.Maximum = int.MaxValue / 1000;
+         mLongTimeout.Minimum = 1;
+
          mLoggingLevel.Tag = "log.level";
          mLoggingLevel.Add(new LoggingLevel("none", "(none) No logging"));
          mLoggingLevel.Add(new LoggingLevel("error", "(error) Errors only"));

@@ -11,6 +11,7 @@ namespace VpxClient.Common.ControlBinding
 		private INumericalField mNumericalField;
 		private TextBox mTextBox;
 		private string mValidText;
+		private bool mReported;
 
 		#region IBinder implementation
 
@@ -137,15 +138,22 @@ namespace VpxClient.Common.ControlBinding
 
 		/// <summary>
 		/// Cancelling keeps focus in the box, and WinForms skips Validated. So ParseText only ever
-		/// sees text that passed.
+		/// sees text that passed. The focus moves of one click (its focus and its button press) are
+		/// one attempt, reported once, and the keyboard is the box's again after the message.
 		/// </summary>
 		private void mTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			bool valid = ValidateText();
 			if (!valid)
 			{
-				string message = GetErrorMessage();
-				Util.Dialogs.ShowError(message);
+				if (!mReported)
+				{
+					string message = GetErrorMessage();
+					Util.Dialogs.ShowError(message);
+					mReported = true;
+					TextBox textBox = mTextBox;
+					textBox.BeginInvoke(new MethodInvoker(delegate { mReported = false; textBox.Focus(); }));
+				}
 				e.Cancel = true;
 			}
 		}

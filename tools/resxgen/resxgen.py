@@ -1292,6 +1292,28 @@ VALUES.update(placed('DeleteRoleOptionsForm', {'$this': (None, '400, 249'), 'err
     'removeRoleAssignmentsHelpLabel': ('74, 74', '314, 30'), 'reassignAffectedUsersRadioButton': ('56, 110', '332, 20'),
     'remainingRolesComboBox': ('74, 132',), 'reassignAffectedUsersHelpLabel': ('74, 158', '314, 30'),
     'okButton': ('232, 214',), 'cancelButton': ('313, 214',)}))
+# Server settings, a statistics interval: each box (with its unit) beside its caption, the box before its unit.
+VALUES.update(placed('FormCollectionInterval', {'$this': (None, '360, 149'), 'staticGroupBox': ('8, 8', '344, 104'),
+    'staticLabelIntervalName': ('8, 20',), 'mTextBoxlName': ('136, 20',),
+    'staticLabelCollectionSize': ('8, 46',), 'mTextBoxLength': ('136, 46', '80, 20'),
+    'mComboBoxCollectionSizeUnits': ('222, 46', '114, 21'), 'staticLabelFrequency': ('8, 73',),
+    'mTextBoxFrequency': ('136, 73', '80, 20'), 'mComboBoxFrequencyUnits': ('222, 73', '114, 21'),
+    'mButtonOK': ('196, 118',), 'mButtonCancel': ('277, 118',)}))
+VALUES.update({('FormCollectionInterval', c + '.TabIndex'): i for c, i in {'mTextBoxLength': '4',
+    'mComboBoxCollectionSizeUnits': '5', 'mTextBoxFrequency': '6', 'mComboBoxFrequencyUnits': '7'}.items()})
+# Server settings, SNMP receivers: a row for each receiver in order (the first always used, the others
+# ticked), its URL, port and community under the column captions of the first row, in that order.
+VALUES.update(placed('VCSnmpReceiversPage', {'$this': (None, '460, 162'), 'staticGroupBoxRcvs': ('8, 8', '444, 146'),
+    'staticLabelUrl1': ('108, 20', '204, 16'), 'staticLabelCommStr1': ('316, 20', '120, 16'),
+    **{'staticLabelRcv1' if i == 1 else 'mCheckBoxRcv%d' % i: ('8, %d' % (14 + 26 * i), '96, 20') for i in range(1, 5)},
+    **{'mTextBoxUrl%d' % i: ('108, %d' % (14 + 26 * i), '150, 20') for i in range(1, 5)},
+    **{'mTextBoxPort%d' % i: ('262, %d' % (14 + 26 * i), '50, 20') for i in range(1, 5)},
+    **{'mTextBoxCommStr%d' % i: ('316, %d' % (14 + 26 * i), '120, 20') for i in range(1, 5)}}))
+VALUES.update({('VCSnmpReceiversPage', 'staticLabelUrl%d.Visible' % i): 'False' for i in range(2, 5)})
+VALUES.update({('VCSnmpReceiversPage', c % i + '.TabIndex'): str(4 * i + k) for i in range(2, 5)
+    for k, c in enumerate(('mCheckBoxRcv%d', 'mTextBoxUrl%d', 'mTextBoxPort%d', 'mTextBoxCommStr%d'))})
+VALUES.update({('VCSnmpReceiversPage', c + '.TabIndex'): str(k) for k, c in enumerate(('staticLabelRcv1',
+    'mTextBoxUrl1', 'mTextBoxPort1', 'mTextBoxCommStr1'))})
 
 # Wizard pages (layout1) whose rows the code lines up itself: the memory page draws its markers
 # under the slider and beside the legend rows; the network page is a grid of up to four adapters.
@@ -1767,6 +1789,10 @@ TEXTS.update(keyed('FrmAclAddUser', {'$this': 'Select Users and Groups', 'label1
     'label4': 'Groups:', 'mButtonAdd': 'Add', 'mButtonCheckNames': 'Check Names'}))
 TEXTS.update(keyed('FormEditUser', {'mGroupBoxUserInfo': 'User', 'groupBox3': 'Group membership', 'groupBox1': 'Shell',
     'mCheckBoxAllowShellAccess': 'Allow this user to log in to the shell'}))
+TEXTS.update(keyed('FormCollectionInterval', {'staticGroupBox': 'Interval'}))
+TEXTS.update(keyed('VCSnmpReceiversPage', {'staticGroupBoxRcvs': 'Receivers', 'staticLabelRcv1': 'Receiver 1',
+    'mCheckBoxRcv2': 'Receiver 2', 'mCheckBoxRcv3': 'Receiver 3', 'mCheckBoxRcv4': 'Receiver 4',
+    'staticLabelUrl1': 'URL and port', 'staticLabelCommStr1': 'Community'}))
 TEXTS.update(keyed('DeleteRoleOptionsForm', {'$this': 'Delete Role',
     'deleteRoleWarningLabel': 'The role {0} is in use. What should happen to the users and groups that have it?',
     'removeRoleAssignmentsRadioButton': 'Remove the role from all users and groups',

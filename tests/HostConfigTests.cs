@@ -426,7 +426,15 @@ namespace VpxClient.Tests
       public void MemoryDialogSetsTheServiceConsoleReservation()
       {
          // host1's Licensed Features page, left shown, would ask for host2's licences when host2 comes.
-         Page("HostConfig.HostConfig.Processor");
+         // Its Networking page, scrolled down in a low window, leaves host2's page at its top.
+         Page("HostConfig.HostConfig.Networking");
+         HostConfig.HostConfig config = Config();
+         Assert.AreNotEqual(System.Drawing.Point.Empty, ClientHarness.Ui(() => { Main.Height -= 400; config.AutoScrollPosition = new System.Drawing.Point(0, 300); return config.AutoScrollPosition; }));
+         ClientHarness.Ui(() => Main.NavigateTo("vim.HostSystem:host-9", ViewID.Summary));
+         Assert.AreSame(config, Config("host-9"));
+         System.Drawing.Point scrolled = ClientHarness.Ui(() => config.AutoScrollPosition);
+         ClientHarness.Ui(() => Main.Height += 400);
+         Assert.AreEqual(System.Drawing.Point.Empty, scrolled, "host2's page scrolled");
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Memory", null, "host-9");
          string before = Text("memoryManagerSystem-9", "consoleReservationInfo.serviceConsoleReservedCfg");
          foreach (long mb in new[] { 384L, long.Parse(before) / (1024 * 1024) })

@@ -64,6 +64,9 @@ namespace VpxClient.HostConfig
             mConnectionState = mHostNode.ConnectionState;
          }
 
+         // The tab is shared by all hosts: another host's page starts at its top, not where the
+         // previous host's page was scrolled to.
+         this.AutoScrollPosition = new Point( 0, 0 );
          LayoutPage();
 
          base.RefreshManagedObjectRelatedData ();

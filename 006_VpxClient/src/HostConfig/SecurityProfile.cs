@@ -210,9 +210,7 @@ namespace VpxClient.HostConfig
     {
       try
       {
-        // The &= means this only ever clears the link; once disabled it stays disabled on later
-        // refreshes even if the privilege check later passes.
-        mlinkFirewallProperties.Enabled &= HasModifyPrivilege;
+        mlinkFirewallProperties.Enabled = HasModifyPrivilege;
         mlinkEditDelegate.Enabled = CanChangeDelegate();
         Vmomi.HostSystem host = mManagedObject as Vmomi.HostSystem;
         // Reset before rebuilding because AddPortListings advances mPortOffset by 16 per row and

@@ -1137,6 +1137,18 @@ VALUES.update(placed('PerformanceView', {'$this': (None, '640, 400'), 'mPanelLeg
     'mChart': ('8, 76', '616, 165', 'Top, Bottom, Left, Right'),
     'mNoChartReasonLabel': ('8, 150', '616, 20', 'Top, Left, Right')}))
 VALUES[('PerformanceView', 'mNoChartReasonLabel.TextAlign')] = 'MiddleCenter'
+VALUES.update(places('SecurityProfile', {'staticHeader': (8, 8, 316, 20), 'staticFirewallHeader': (8, 32, 316, 20),
+    'mlinkFirewallProperties': (8, 56, 143, 20), 'panelFirewallOpenPorts': (8, 80, 316, 150),
+    'panelDelegate': (8, 238, 316, 144), 'staticVMDelegate': (8, 8, 300, 20), 'headerLabel2': (8, 28, 300, 4),
+    'staticVMDelegateLabel': (8, 36, 300, 32), 'mRowUserName': (8, 72, 300, 40), 'mlinkEditDelegate': (8, 116, 101, 20),
+    '$this.Size': '332, 390'}))
+VALUES.update(places('FormVMDelegate', {'staticVMChangeWarning': (8, 8, 300, 28), 'staticAutoTransferWarning': (8, 40, 300, 28),
+    'groupDelegateUser': (8, 72, 302, 74), 'staticInfo': (8, 152, 300, 20), 'staticWarning': (8, 178, 300, 20),
+    'panel2': (8, 8, 318, 206), '$this.ClientSize': '334, 261'}))
+VALUES.update(places('ClusterDrsAdvancedOptionsForm', {'staticLabelTitles': (8, 8, 416, 20),
+    'staticLabelOption': (8, 32, 200, 16), 'staticLabelValue': (216, 32, 200, 16), 'mPanelPairs': (8, 50, 416, 384),
+    'mTextBoxOption': (0, 0, 200, 20), 'mTextBoxValue': (208, 0, 200, 20), 'panelEx1': (8, 8, 432, 442),
+    'mButtonOK': (284, 456, 75, 23), 'mButtonCancel': (365, 456, 75, 23), '$this.ClientSize': '448, 487'}))
 # Maps: the map fills the view (the code docks it); the map's name and Refresh at its top left, the
 # overview and the relationships at its right; the code hides "All hosts" and "All virtual machines"
 # and moves what is under them up.
@@ -1720,6 +1732,14 @@ TEXTS = {
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
 # Views and panes of the main window, monitoring and administration dialogs.
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
+# Security Profile (J37): the page's headings on top, the delegate's heading over its explanation; the
+# delegate dialog's two warnings in words.
+TEXTS.update(keyed('SecurityProfile', {'staticVMDelegateLabel': 'The user the host acts as on the files of its virtual machines:'}))
+TEXTS.update(keyed('FormVMDelegate', {
+    'staticVMChangeWarning': 'The virtual machines of this host keep their files; only new files are made as the new user.',
+    'staticAutoTransferWarning': 'Files the old user owns are not handed over to the new user.'}))
+# Cluster advanced options (J15): column titles Option and Value over the pairs of boxes, ten pairs 40 apart.
+TEXTS.update(keyed('ClusterDrsAdvancedOptionsForm', {'staticLabelTitles': 'Type an option and its value in each row:'}))
 TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
 TEXTS.update(keyed('FormManager', {'groupBox1': 'Description'}))
 TEXTS.update(keyed('PerformanceView', {'columnHeaderEx1': 'Key', 'columnHeaderEx2': 'Object',

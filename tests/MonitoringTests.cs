@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
@@ -73,6 +74,14 @@ namespace VpxClient.Tests
          Performance.PerformanceView view = PerfTab();
          Assert.AreEqual("vm2", ClientHarness.Ui(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[1].Text));
          ClientHarness.WaitFor(() => Field<ListView>(view, "mMetricList").Items[0].SubItems[4].Text.Length > 0 && !Field<Control>(view, "mNoChartReasonLabel").Visible, "the legend's latest value");
+         // Each legend column is as wide as its title and its cells ("Measurement", "Usage in MHz").
+         ClientHarness.Ui(() =>
+         {
+            ListView legend = Field<ListView>(view, "mMetricList");
+            foreach (ColumnHeader column in legend.Columns)
+               foreach (string text in legend.Items.Cast<ListViewItem>().Select(i => i.SubItems[column.Index].Text).Concat(new[] { column.Text }))
+                  Assert.LessOrEqual(TextRenderer.MeasureText(text, legend.Font).Width, column.Width, text);
+         });
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonLaunchChart")));
          Form popUp = WaitForm("FormPerfCharts");
          ClientHarness.Ui(() => popUp.Close());

@@ -1294,7 +1294,7 @@ namespace VpxClient.Performance
 			this.columnHeaderEx3.TransparentColor = System.Drawing.Color.Empty;
 			this.columnHeaderEx3.ValidateValue = false;
 			this.columnHeaderEx3.Width = ((int)(resources.GetObject("columnHeaderEx3.Width")));
-			this.columnHeaderEx3.WidthEx = 60;
+			this.columnHeaderEx3.WidthEx = 120;
 			// 
 			// columnHeaderEx4
 			// 
@@ -1390,7 +1390,7 @@ namespace VpxClient.Performance
 			this.columnHeaderEx6.TransparentColor = System.Drawing.Color.Empty;
 			this.columnHeaderEx6.ValidateValue = false;
 			this.columnHeaderEx6.Width = ((int)(resources.GetObject("columnHeaderEx6.Width")));
-			this.columnHeaderEx6.WidthEx = 60;
+			this.columnHeaderEx6.WidthEx = 70;
 			// 
 			// columnHeaderEx7
 			// 
@@ -1422,7 +1422,7 @@ namespace VpxClient.Performance
 			this.columnHeaderEx7.TransparentColor = System.Drawing.Color.Empty;
 			this.columnHeaderEx7.ValidateValue = false;
 			this.columnHeaderEx7.Width = ((int)(resources.GetObject("columnHeaderEx7.Width")));
-			this.columnHeaderEx7.WidthEx = 60;
+			this.columnHeaderEx7.WidthEx = 70;
 			// 
 			// columnHeaderEx8
 			// 

@@ -170,6 +170,18 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => rules.TreeView.SelectedNode = rules);
          Click(rules.Tag, "mButtonAdd");
          Click(WaitForm("ClusterDrsRuleEditControl"), "mButtonCancel");
+         // Resource Scheduling > Advanced Options...: all ten pairs in reach, each option box left of its value box.
+         TreeNode drs = (TreeNode)Field(editor, "mNodeClusterDrs");
+         ClientHarness.Ui(() => drs.TreeView.SelectedNode = drs);
+         Click(drs.Tag, "mAdvancedOptionsButton");
+         Form options = WaitForm("ClusterDrsAdvancedOptionsForm");
+         foreach (TextBox key in (System.Collections.ArrayList)Field(options, "mTextBoxesOptionKeys"))
+         {
+            ClientHarness.Reachable(key);
+            ClientHarness.Reachable((TextBox)key.Tag);
+            Assert.Less(ClientHarness.Ui(() => key.Right), ClientHarness.Ui(() => ((TextBox)key.Tag).Left), "the option left of its value");
+         }
+         Click(options, "mButtonCancel");
          Click(editor, "mButtonOK");
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));

@@ -480,6 +480,9 @@ namespace VpxClient.Tests
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.SecurityProfile");
          ClientHarness.WaitFor(() => Texts(page).Contains("22 (TCP)"), "the SSH port");
+         // The headings stand above the page's content; the delegate's heading stands once.
+         Assert.Less(ClientHarness.Ui(() => ((Control)Field(page, "staticFirewallHeader")).Bottom), ClientHarness.Ui(() => ((Control)Field(page, "mlinkFirewallProperties")).Top));
+         Assert.AreEqual(1, ClientHarness.Ui(() => Texts(page)).Count(t => t == "VM delegate"));
          foreach (bool on in new[] { false, true })
          {
             Form form = Dialog(page, "mlinkFirewallProperties", "FormSecurityProfile");

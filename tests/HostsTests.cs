@@ -170,7 +170,8 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => rules.TreeView.SelectedNode = rules);
          Click(rules.Tag, "mButtonAdd");
          Click(WaitForm("ClusterDrsRuleEditControl"), "mButtonCancel");
-         // Resource Scheduling > Advanced Options...: an option, whose value the server keeps untyped.
+         // Resource Scheduling > Advanced Options...: an option, whose value the server keeps untyped;
+         // all ten pairs in reach, each option box left of its value box.
          Func<Form, Form> advanced = e =>
          {
             TreeNode drs = (TreeNode)Field(e, "mNodeClusterDrs");
@@ -179,6 +180,12 @@ namespace VpxClient.Tests
             return WaitForm("ClusterDrsAdvancedOptionsForm");
          };
          Form options = advanced(editor);
+         foreach (TextBox key in (System.Collections.ArrayList)Field(options, "mTextBoxesOptionKeys"))
+         {
+            ClientHarness.Reachable(key);
+            ClientHarness.Reachable((TextBox)key.Tag);
+            Assert.Less(ClientHarness.Ui(() => key.Right), ClientHarness.Ui(() => ((TextBox)key.Tag).Left), "the option left of its value");
+         }
          SetText(options, "mTextBoxValue", "12");
          SetText(options, "mTextBoxOption", "MinGoodness");
          Click(options, "mButtonOK");

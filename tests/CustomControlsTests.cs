@@ -26,9 +26,12 @@ namespace VpxClient.Tests
          box.Text = "45";
          Assert.AreEqual(InputCorrectness.Valid, box.Check());
          box.Text = "0";
+         box.CreateControl();
+         System.ComponentModel.CancelEventArgs leaving = new System.ComponentModel.CancelEventArgs();
          typeof(TextBox).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-            .Invoke(box, new object[] { new System.ComponentModel.CancelEventArgs() });
+            .Invoke(box, new object[] { leaving });
          Assert.AreEqual(InputCorrectness.invalid, seen);
+         Assert.IsTrue(leaving.Cancel, "a reported bad value keeps the focus");
          Assert.AreEqual(30, box.Value, "an invalid entry keeps the last valid value");
       }
 

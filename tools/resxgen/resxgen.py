@@ -617,7 +617,7 @@ DOCKS = {
 }
 # Summary pages: each caption label shares a row with the label showing its value, this wide.
 CAPTION_PAIRS = {'SummaryView', 'FormEthernetVSwitches', 'PoliciesReadOnly', 'ClusterSummary', 'ResourceSummary', 'DatastoreSummary', 'iSCSIInitiators',
-                 'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication'}
+                 'PageiScsiGeneral', 'PageiScsiDynamicDiscovery', 'PageiScsiAuthentication', 'PortPropertiesReadOnly'}
 VALUE_WIDTH = 220
 
 
@@ -1091,6 +1091,32 @@ VALUES.update(places('FormDatastoreDetails', {'staticExtents': (8, 8, 360, 18), 
     'staticBlockSize': (8, 56, 178, 16), 'mFormattingBlockSize': (8, 72, 178, 18),
     'staticFormattingMaxFileSize': (8, 94, 178, 16), 'mFormattingMaxFileSizeLabel': (8, 110, 178, 18),
     'mReformatButton': (8, 134), 'mAddVolumeButton': (380, 360, 110, 23)}))
+# The iSCSI hardware group, in the place of the software group (one of them shows): each heading above
+# its rows, each value beside its caption.
+VALUES.update(places('PageiScsiGeneral', {'miScsiHardwareGroup': (8, 114, 364, 282), **{
+    n: ((8, 16, 172)[len(row) - 1 + j], 20 + 26 * i, (340, 150, 184)[len(row) - 1 + j], 20) for i, row in enumerate((
+        ('staticNetworkInterfaceProps',), ('staticSpeeds', 'mSpeeds'), ('staticMACAddress', 'mMACAddress'),
+        ('staticIPSettings',), ('staticIPAddress', 'mIPAddress'), ('staticSubnetMask', 'mSubnetMask'),
+        ('staticDefaultGateway', 'mDefaultGateway'), ('staticDNSServers',), ('staticDNSServer1', 'mDNSServer1'),
+        ('staticDNSServer2', 'mDNSServer2'))) for j, n in enumerate(row)}}))
+# iSNS: the note on SLP beside its icon, then each way to find the iSNS server, the server's box under
+# its choice and the SLP settings under theirs.
+VALUES.update(places('FormiSNSProperties', {'mBackgroundPanel': (8, 8, 336, 223), 'staticInfo': (8, 8, 16, 16),
+    'staticSLPInfo': (28, 8, 300, 30), 'miSNSPropertiesGroup': (8, 44, 320, 171), 'mDHCPRadioButton': (8, 20, 300, 20),
+    'mUseServerRadioButton': (8, 44, 300, 20), 'miSNSServer': (26, 66, 200, 20), 'mSLPRadioButton': (8, 92, 300, 20),
+    'mCfgSLPButton': (26, 114, 110, 23), 'mNoiSNSRadioButton': (8, 143, 300, 20), 'mHelpButton': (107, 239),
+    'mCancelButton': (188, 239), 'mOKButton': (269, 239), '$this.ClientSize': '352, 270'}))
+# SLP: the agent's box under its choice, no SLP last.
+VALUES.update(places('FormSLPProperties', {'panelEx1': (8, 8, 316, 184), 'groupBox1': (8, 8, 300, 168),
+    'mUseAgentRadioButton': (8, 20, 280, 20), 'mDiscoveryAgent': (26, 42, 200, 20),
+    'mUseMulticastRadioButton': (8, 68, 280, 20), 'mUseBroadcastRadioButton': (8, 92, 280, 20),
+    'mUseDHCPRadioButton': (8, 116, 280, 20), 'mNoSLPRadioButton': (8, 140, 280, 20), 'mHelpButton': (91, 200),
+    'mCancelButton': (172, 200), 'mOKButton': (253, 200), '$this.ClientSize': '336, 231'}))
+# Static and send targets: the note on their authentication beside its icon (the code sets the icon).
+VALUES.update(places('FormAddStaticTarget', {'staticInfo': (8, 8, 16, 16), 'staticAuthDesc': (28, 8, 330, 30),
+    'groupBox1': (8, 44), 'panelEx1': (None, None, 374, 152), '$this.ClientSize': '390, 207'}))
+VALUES.update(places('FormEditSendTargets', {'staticInfo': (8, 88, 16, 16), 'staticAuthInformation': (28, 88, 303, 30),
+    'panelEx1': (None, None, 339, 126), '$this.ClientSize': '355, 181'}))
 
 def keyed(cls, table):
     """{(cls, key): value} for the entries of one class."""
@@ -1715,10 +1741,25 @@ TEXTS = {
     ('FormiScsiInitiatorProps', 'mDynamicDiscTab'): 'Dynamic Discovery',
     ('FormiScsiInitiatorProps', 'mStaticDiscTab'): 'Static Discovery',
     ('FormiScsiInitiatorProps', 'mCHAPAuthTab'): 'CHAP Authentication',
+    ('PageiScsiGeneral', 'staticNetworkInterfaceProps'): 'Network interface',
+    ('PageiScsiGeneral', 'staticSpeeds'): 'Current/maximum speed:',
 }
 # The CPU affinity boxes: the code reads each box's text as the number of its processor.
 TEXTS.update({('RPCpuAdvanced', 'mChk%d' % i): str(i - 1) for i in range(1, 33)})
 # Views and panes of the main window, monitoring and administration dialogs.
+TEXTS.update(keyed('FormiSNSProperties', {'$this': 'iSNS Properties',
+    'staticSLPInfo': 'To find the iSNS server through SLP, configure SLP first.', 'miSNSPropertiesGroup': 'iSNS discovery',
+    'mDHCPRadioButton': 'Get the iSNS server from DHCP', 'mUseServerRadioButton': 'Use this iSNS server:',
+    'mSLPRadioButton': 'Find the iSNS server through SLP', 'mCfgSLPButton': 'Configure SLP...',
+    'mNoiSNSRadioButton': 'Do not use iSNS'}))
+TEXTS.update(keyed('FormSLPProperties', {'groupBox1': 'SLP discovery', 'mUseAgentRadioButton': 'Use this discovery agent:',
+    'mNoSLPRadioButton': 'Do not use SLP'}))
+TEXTS.update(keyed('FormAddStaticTarget', {'groupBox1': 'Static target',
+    'staticAuthDesc': "Logins to this target use the adapter's CHAP settings (CHAP Authentication tab)."}))
+TEXTS.update(keyed('FormEditSendTargets',
+    {'staticAuthInformation': "Logins to this server use the adapter's CHAP settings (CHAP Authentication tab)."}))
+TEXTS.update(keyed('PortPropertiesReadOnly', {'staticVLANID': 'VLAN ID:', 'staticNetworkLabel': 'Network label:',
+    'mVlanId': '', 'mNetworkLabel': ''}))
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))
 TEXTS.update(keyed('QuestionView', {'staticTitle': 'Virtual machine question'}))
 TEXTS.update(keyed('FormManager', {'groupBox1': 'Description'}))

@@ -307,6 +307,8 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => Globals.TheNavView.NavTree.SelectedNode = Node(Globals.TheNavView.NavTree.Nodes, "web1"));
          ClientHarness.WaitFor(() => View("SummaryView") != null && Field<DatastoreView>(View("SummaryView"), "mDatastoreView").List.Items.Count == 1
             && Field<NetworkView>(View("SummaryView"), "mNetworkView").List.Items.Count == 1, "web1's datastore and network on its summary");
+         // The network list shows under the datastore list, inside the resources panel.
+         ClientHarness.Reachable(Field<NetworkView>(View("SummaryView"), "mNetworkView").List);
          // Its settings name the controller as the server does, and the disk's page (which reads the disk's controller) opens.
          Menu("miVmProperties", Value("group-v3", "childEntity").Items.Find(vm => Text(vm.Moid, "name") == "web1").Moid);
          Form form = WaitForm("ConfigEditor");

@@ -1969,11 +1969,11 @@ namespace VpxClient
 
       private void mDatastoreView_Resize(object sender, EventArgs e)
       {
-         // The resources panel height is fitted to end exactly at the datastore list's bottom. The
-         // network list is then placed 8 pixels below it.
-         int diff = slidePanelResources.Height - mDatastoreView.Bottom;
-         slidePanelResources.Height -= diff;
+         // The network list is placed 8 pixels below the datastore list, and the resources panel
+         // fitted to end exactly at the network list's bottom.
          mNetworkView.Location = new System.Drawing.Point(mDatastoreView.Left, mDatastoreView.Bottom + 8);
+         int diff = slidePanelResources.Height - mNetworkView.Bottom;
+         slidePanelResources.Height -= diff;
       }
       private void mNetworkView_Resize(object sender, EventArgs e)
       {

@@ -189,6 +189,8 @@ namespace VpxClient.Tests
          SetText(options, "mTextBoxValue", "12");
          SetText(options, "mTextBoxOption", "MinGoodness");
          Click(options, "mButtonOK");
+         // The editor takes the options once the form's modal loop has returned, as before a user's next click.
+         ClientHarness.WaitFor(() => !options.IsHandleCreated, "the options form closed");
          Click(editor, "mButtonOK");
          ClientHarness.WaitFor(() => Text(cluster, "name") == "HostsTests-J15b" && Text(cluster, "configuration.dasConfig.enabled") == "true", "the reconfigured cluster");
          Assert.AreEqual("true", Text(cluster, "configuration.drsConfig.enabled"));

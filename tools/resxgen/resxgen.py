@@ -645,6 +645,11 @@ def choice_group(group, choices, aside=(), at=(8, 8), width=400):
     return out
 
 
+def caption_rows(rows):
+    """places of a group's rows top-down, each caption with the label showing its value beside it."""
+    return {n: (x, 20 + 26 * i, w, 20) for i, row in enumerate(rows) for n, x, w in zip(row, (8, 129), (115, 220))}
+
+
 def client_or_host(client, note, host, device):
     """places of a backing group's first rows: the client device with its note, the host's device list."""
     return {client: (8, 20, 380, 20), note: (28, 42, 360, 16), host: (8, 62, 380, 20), device: (28, 84, 250, 21)}
@@ -687,11 +692,11 @@ VALUES = {
     # Cluster and resource pool summaries: the code puts the command list in its panel; two columns.
     ('ClusterSummary', 'slideGeneral.Location'): '8, 8', ('ClusterSummary', 'mCommandsSlidePanel.Location'): '8, 248',
     ('ClusterSummary', 'mCommandsSlidePanel.Size'): '392, 150', ('ClusterSummary', 'mCommandList.Location'): '8, 24',
-    ('ClusterSummary', 'mCommandList.Size'): '376, 120', ('ClusterSummary', 'mDRSSlidePanel.Location'): '412, 8',
-    ('ClusterSummary', 'mDASSlidePanel.Location'): '412, 144',
-    # The cluster summary scrolls to its right-hand panels (resource scheduling, HA) in a narrow pane.
+    ('ClusterSummary', 'mCommandList.Size'): '376, 120', ('ClusterSummary', 'mDRSSlidePanel.Location'): '412, 120',
+    ('ClusterSummary', 'mDASSlidePanel.Location'): '412, 8',
+    # The cluster summary scrolls to its right-hand panels (HA, resource scheduling) in a narrow pane.
     ('ClusterSummary', '$this.AutoScroll'): 'True',
-    ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 254',
+    ('ClusterSummary', 'mDRSHistogramSlidePanel.Location'): '412, 232',
     # The datastore summary scrolls to its Capacity panel below Commands.
     ('DatastoreSummary', '$this.AutoScroll'): 'True',
     ('ResourceSummary', 'mCmdSlidePanel.Size'): '364, 150', ('ResourceSummary', 'mCommandList.Location'): '8, 24',
@@ -1056,7 +1061,6 @@ VALUES = {
     ('FormiScsiInitiatorProps', 'mCHAPAuthTab.Size'): '422, 513',
     ('FormiScsiInitiatorProps', 'mHelpButton.Location'): '282, 553',
     ('FormiScsiInitiatorProps', 'mCloseButton.Location'): '363, 553',
-    ('PageiScsiDynamicDiscovery', 'mSLPStatus.Location'): '157, 193',
 }
 # A row of a host's configuration page: its name above its value, the restart warning beside the name.
 VALUES.update(places('ConfigSummaryRow', {'mLabelName': (0, 0, 220, 18), 'mLabelValue': (0, 18, 220, 18),
@@ -1092,6 +1096,21 @@ VALUES.update(places('FormDatastoreDetails', {'staticExtents': (8, 8, 360, 18), 
     'staticBlockSize': (8, 56, 178, 16), 'mFormattingBlockSize': (8, 72, 178, 18),
     'staticFormattingMaxFileSize': (8, 94, 178, 16), 'mFormattingMaxFileSizeLabel': (8, 110, 178, 18),
     'mReformatButton': (8, 134), 'mAddVolumeButton': (380, 360, 110, 23)}))
+# The cluster summary's HA panel stands first in its column, as the code stacks it (resource scheduling takes
+# its place when HA is off); the count of recommendations beside its link.
+VALUES.update(places('ClusterSummary', {'mDRSSlidePanel': (None, None, 371, 104),
+    'mLinkLabelRecommendations': (8, 24, 129, 20), 'mNumRecommendations': (143, 24, 220, 20),
+    'staticAutomationLevel': (8, 50), 'mAutomationLevelLabel': (143, 50), 'staticMigrationRate': (8, 76),
+    'mMigrationRateLabel': (143, 76)}))
+# The switch dialog's switch, VMkernel and IP boxes: each value beside its caption, as in its port group box;
+# the code stacks the boxes by their height.
+VALUES.update(places('PortPropertiesReadOnly', {'$this.Size': '373, 90'}))
+VALUES.update(places('VSwitchPortPropertiesReadOnly', {'mTitleGroupBox': (8, 8, 357, 48), '$this.Size': '373, 64',
+    **caption_rows((('staticPorts', 'mPortCount'),))}))
+VALUES.update(places('VMotionPortPropertiesReadOnly', {'mTitleGroupBox': (8, 8, 357, 100), '$this.Size': '373, 116',
+    **caption_rows((('staticVLANID', 'mVlanId'), ('staticNetworkLabel', 'mNetworkLabel'), ('staticMigrations', 'mLabelVmotion')))}))
+VALUES.update(places('IPReadOnly', {'mTitleGroupBox': (8, 8, 357, 100), '$this.Size': '373, 116',
+    **caption_rows((('staticIPAddress', 'mIPAddress'), ('staticSubnetMask', 'mSubnetMask'), ('mStaticMac', 'mMACAddress')))}))
 # The iSCSI hardware group, in the place of the software group (one of them shows): each heading above
 # its rows, each value beside its caption.
 VALUES.update(places('PageiScsiGeneral', {'miScsiHardwareGroup': (8, 114, 364, 282), **{
@@ -1793,6 +1812,12 @@ TEXTS.update(keyed('FormAddStaticTarget', {'groupBox1': 'Static target',
     'staticAuthDesc': "Logins to this target use the adapter's CHAP settings (CHAP Authentication tab)."}))
 TEXTS.update(keyed('FormEditSendTargets',
     {'staticAuthInformation': "Logins to this server use the adapter's CHAP settings (CHAP Authentication tab)."}))
+TEXTS.update(keyed('VSwitchPortPropertiesReadOnly', {'staticPorts': 'Number of ports:'}))
+TEXTS.update(keyed('VMotionPortPropertiesReadOnly', {'staticVLANID': 'VLAN ID:', 'staticNetworkLabel': 'Network label:',
+    'staticMigrations': 'VMotion:'}))
+TEXTS.update(keyed('IPReadOnly', {'staticIPAddress': 'IP address:', 'staticSubnetMask': 'Subnet mask:',
+    'mStaticMac': 'MAC address:'}))
+TEXTS.update({(c, 'staticVLANID'): 'VLAN ID:' for c in ('PortPropertiesEdit', 'VMotionPortGroupPropertiesEdit')})
 TEXTS.update(keyed('PortPropertiesReadOnly', {'staticVLANID': 'VLAN ID:', 'staticNetworkLabel': 'Network label:',
     'mVlanId': '', 'mNetworkLabel': ''}))
 TEXTS.update(keyed('EventPropView', {'buttonEx1': 'Events'}))

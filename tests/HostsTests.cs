@@ -248,6 +248,11 @@ namespace VpxClient.Tests
          // The Summary's Recommendations link opens the Migrations tab.
          LinkLabel link = null;
          ClientHarness.WaitFor(() => (link = (LinkLabel)prop.ContainedView.GetActiveView().Controls.Find("mLinkLabelRecommendations", true)[0]).LinkArea.Length > 0, "the Recommendations link");
+         // The count stands beside it, its panel (HA is off) at the top of its column.
+         Control summary = prop.ContainedView.GetActiveView();
+         ClientHarness.Reachable(link);
+         Assert.AreEqual(ClientHarness.Ui(() => link.Top), ClientHarness.Ui(() => Use<Label>(summary, "mNumRecommendations").Top), "the count beside its link");
+         Assert.AreEqual(ClientHarness.Ui(() => Field<Control>(summary, "slideGeneral").Top), ClientHarness.Ui(() => link.Parent.Top), "the panel at the top");
          ClientHarness.Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
          object view = null;
          ClientHarness.WaitFor(() => (view = prop.ContainedView.GetActiveView()) is VpxClient.Cluster.Migration.MigrationView, "the Migrations tab");

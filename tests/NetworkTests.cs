@@ -201,6 +201,17 @@ namespace VpxClient.Tests
       public void SwitchPropertiesAddAnUplinkThroughTheWizardAndRemoveIt()
       {
          Form properties = SwitchProperties("Virtual Switch");
+         // The boxes of each row (switch, port group, IP settings) show each value in reach beside its caption.
+         foreach (string row in new[] { "Virtual Switch", "VMkernel", "Service Console" })
+         {
+            ClientHarness.WaitFor(() => ClientHarness.Ui(() => Select(properties, row)), row);
+            foreach (Control label in ClientHarness.Ui(() => Field<Control>(properties, "mRightPanel").Controls.Cast<Control>().Where(b => !(b is HostConfig.EthernetVSwitches.PoliciesReadOnly))
+               .SelectMany(b => Field<Control>(b, "mTitleGroupBox").Controls.Cast<Control>()).ToList()))
+            {
+               ClientHarness.Reachable(label);
+               Assert.AreEqual(2, ClientHarness.Ui(() => label.Parent.Controls.Cast<Control>().Count(l => l.Top == label.Top)), row + ": " + label.Name + " in a row of caption and value");
+            }
+         }
          ClientHarness.Ui(() => Use<TabControl>(properties, "mTabControl").SelectedIndex = 1);
          Form wizard = Open(properties, "mAddAdapterButton", "AddAdapterWizard");
          ClientHarness.Ui(() =>

@@ -502,6 +502,12 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => { cpu.CreateTextBox(row, 1); Use<TextBox>(cpu, "mEditor").Text = "100"; cpu.FinishPendingInlineEditing(); });
          ClientHarness.WaitFor(() => Text(pool, "config.cpuAllocation.reservation") == "100", "the new reservation");
          Assert.AreEqual("high", Text(pool, "config.cpuAllocation.shares.level"));
+         // The selected row adds the pool's toolbar; the cluster's Summary tab takes it away again.
+         Control toolbars = ClientHarness.Ui(() => Main.MainView.InventoryView.Controls.Find("m_toolbarContainer", false)[0]);
+         ClientHarness.Ui(() => row.Selected = true);
+         ClientHarness.WaitFor(() => toolbars.Controls.OfType<Toolbars.ResourcePoolToolbar>().Any(), "the pool's toolbar");
+         ClientHarness.Click(ClientHarness.Ui(() => Main.MainView.InventoryView.PropView.ContainedView.GetButton(Res("ClusterPropView.AddTab.Summary"))));
+         ClientHarness.WaitFor(() => !toolbars.Controls.OfType<Toolbars.ResourcePoolToolbar>().Any(), "the Summary tab without the pool's toolbar");
       }
 
       /// <summary>The pool dialog refuses a blank name with its message; no pool is created.</summary>

@@ -370,6 +370,9 @@ namespace EvteTo.CustomControls
 		{
 			if (ViewChanged != null)
 				ViewChanged(sender);
+			ViewEx parent = Parent as ViewEx;
+			if (parent != null)
+				parent.DoViewChanged(sender);
 		}
 
 		public void DoContentChanged(object sender, object reason)

@@ -206,13 +206,14 @@ namespace ServerStandIn
 
          static bool HasRealTime(MoObject mo) { return mo != null && (mo.Type == "vim.VirtualMachine" || mo.Type == "vim.HostSystem"); }
 
+         /// <summary>An entity without real-time statistics (a cluster, a pool) has the refresh rate -1.</summary>
          internal static Val ProviderSummary(ServerCore c, MoObject entity)
          {
             Entity(c, entity);
             bool realTime = HasRealTime(entity);
             return Val.Data("vim.PerformanceManager.ProviderSummary", "entity", entity.Ref,
                "currentSupported", Val.Bool(realTime), "summarySupported", Val.Bool(true),
-               "refreshRate", realTime ? Val.Int(RefreshRate) : null);
+               "refreshRate", Val.Int(realTime ? RefreshRate : -1));
          }
 
          /// <summary>The counter of the counter set with the key, or null.</summary>

@@ -324,6 +324,32 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void J65AFileDeletedFromDiskStaysGoneWhenItsFolderIsOpenedAgain()
+      {
+         Tree(NavView.TreeStyles.Datastores);
+         Menu("miDatastoreBrowse", "datastore-12");
+         Form explorer = WaitForm("DatastoreExplorerForm");
+         ListView files = Use<ListView>(Field<Control>(explorer, "mFileView"), "mListViewEx");
+         TreeView folders = Use<TreeView>(Field<Control>(explorer, "mFolderView"), "mTreeView");
+         Action<string, string> open = (folder, file) =>
+         {
+            ClientHarness.WaitFor(() => Node(folders.Nodes, folder) != null, "the folder " + folder);
+            ClientHarness.Ui(() => folders.SelectedNode = Node(folders.Nodes, folder));
+            ClientHarness.WaitFor(() => files.Items.Cast<ListViewItem>().Any(i => i.Text == file), file + " listed");
+         };
+         open("iso", "drivers.flp");
+         ClientHarness.Ui(() => files.Items.Cast<ListViewItem>().First(i => i.Text == "drivers.flp").Selected = true);
+         ClientHarness.UiPost(Field<MenuItem>(explorer, "mMenuDelete").PerformClick);
+         Answer("Yes");
+         ClientHarness.WaitFor(() => files.Items.Count == 1, "the deleted file's row gone");
+         open("vm3", "vm3.vmx");
+         open("iso", "linux-install.iso");
+         Assert.IsFalse(ClientHarness.Ui(() => files.Items.Cast<ListViewItem>().Any(i => i.Text == "drivers.flp")), "drivers.flp listed again");
+         ClientHarness.UiPost(explorer.Close);
+         Tree(NavView.TreeStyles.Virtual);
+      }
+
+      [Test]
       public void CloneRefusesTheNameOfAMachineInTheFolder()
       {
          Menu("miVmClone", "vm-20");

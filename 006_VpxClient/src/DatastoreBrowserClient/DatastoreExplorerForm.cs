@@ -180,6 +180,7 @@ namespace VpxClient.DatastoreBrowserClient
                 Cursor.Current = Cursors.WaitCursor;
                 file.DeleteFile();
                 mFileView.Remove(file);
+                mCurrentFolder.RefreshCache();
             }
             catch (Exception ex)
             {

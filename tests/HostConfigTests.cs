@@ -347,6 +347,9 @@ namespace VpxClient.Tests
          Assert.Contains(VpxClient.Common.Localization.Resource.GetString("AddDatastoreWizard.Summary.DiskLUN") + " vmhba0:1:0", summary);
          Until(() => Datastore("hc-vmfs") != null, "the datastore");
          ClientHarness.WaitFor(() => ((DatastoreView)Field(page, "mDatastoreView")).List.Items.Cast<ListViewItem>().Any(i => i.Text == "hc-vmfs"), "the datastore listed");
+         // host2 is not offered, as free, the disk that now holds host1's datastore.
+         Assert.IsFalse(ClientHarness.Ui(() => ((Vmomi.HostSystem)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-9")).GetConfigManager().DatastoreSystem
+            .QueryAvailableDisksForVmfs(null).Cast<Vmomi.Host.ScsiDisk>().Any(d => d.CanonicalName == "vmhba0:1:0")));
       }
 
       [Test]

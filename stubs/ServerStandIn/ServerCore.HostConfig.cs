@@ -588,10 +588,10 @@ namespace ServerStandIn
             return Items(Manager(c, host, "storageSystem").Props.Resolve("fileSystemVolumeInfo.mountInfo"));
          }
 
-         /// <summary>The partition of a disk that a VMFS volume or the diagnostic partition uses, or null.</summary>
+         /// <summary>The partition of a disk that a VMFS volume of any host or the host's diagnostic partition uses, or null.</summary>
          static string UsedBy(ServerCore c, MoObject host, string diskName)
          {
-            foreach (Val m in Mounts(c, host))
+            foreach (Val m in c.mById.Values.Where(h => h.Type == "vim.HostSystem" && h.Props.Get("configManager") != null).SelectMany(h => Mounts(c, h)))
                if (Items(m.Resolve("volume.extent")).Exists(e => e.GetText("diskName") == diskName))
                   return "vmfs";
             MoObject diagnostic = Manager(c, host, "diagnosticSystem");
@@ -658,7 +658,7 @@ namespace ServerStandIn
                   "partition", Val.Arr("vim.host.DiskPartitionInfo.BlockRange[]", ranges)));
          }
 
-         /// <summary>The disks no VMFS volume or diagnostic partition uses yet.</summary>
+         /// <summary>The disks no VMFS volume of any host nor the host's diagnostic partition uses yet.</summary>
          internal static Val AvailableDisks(ServerCore c, MoObject datastoreSystem, MoObject datastore)
          {
             MoObject host = Host(c, datastoreSystem);

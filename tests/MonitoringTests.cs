@@ -87,18 +87,20 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => popUp.Close());
       }
 
-      [Test]
-      public void J67_TheExportButtonWritesTheReportFile()
+      // A stacked report holds the Memory sheet too, with granted memory (its stacked counter).
+      [TestCase("mRadioLineGraph", "CPU", "Usage in MHz")]
+      [TestCase("mRadioStackedGraph", "Memory", "Granted")]
+      public void J67_TheExportButtonWritesTheReportFile(string graph, string sheet, string counter)
       {
-         string file = Path.Combine(Path.GetTempPath(), "mon_report.xls");
+         string file = Path.Combine(Path.GetTempPath(), graph + ".xls");
          File.Delete(file);
          Performance.PerformanceView view = PerfTab();
          PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
          Form dialog = WaitForm("ExportPerfDlg");
-         ClientHarness.Ui(() => { Use<Button>(dialog, "mBtnAll").PerformClick(); Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });
+         ClientHarness.Ui(() => { Use<Button>(dialog, "mBtnAll").PerformClick(); Use<RadioButton>(dialog, graph).Checked = true; Use<TextBox>(dialog, "m_fileNameTextBox").Text = file; Use<Button>(dialog, "m_okButton").PerformClick(); });
          ClientHarness.WaitFor(() => ClientHarness.FindForm("ExportPerfDlg") == null, "the export");
-         StringAssert.Contains("mon_report_files/CPU.xls", File.ReadAllText(file));
-         StringAssert.Contains("Usage in MHz", File.ReadAllText(Path.Combine(Path.GetTempPath(), "mon_report_files", "CPU.xls")));
+         StringAssert.Contains(graph + "_files/" + sheet + ".xls", File.ReadAllText(file));
+         StringAssert.Contains(counter, File.ReadAllText(Path.Combine(Path.GetTempPath(), graph + "_files", sheet + ".xls")));
       }
 
       [Test]

@@ -280,7 +280,8 @@ namespace ServerStandIn
          /// <summary>
          /// The value of a counter (group.name) of an entity at a time, in the counter's unit
          /// (hundredths for percentages). A virtual machine that is not powered on uses nothing;
-         /// a powered-on one uses a share of its CPUs and memory that moves slowly with the time.
+         /// a powered-on one is granted all its memory and uses a share of its CPUs and memory that
+         /// moves slowly with the time.
          /// A host uses what its powered-on virtual machines use and a little of its own;
          /// compute resources and resource pools add up their hosts or virtual machines.
          /// </summary>
@@ -301,6 +302,7 @@ namespace ServerStandIn
                   case "cpu.usagemhz": return load * cpus * CpuMhz;
                   case "mem.usage": return memory * 10000;
                   case "mem.active": return memory * memoryMb * 1024;
+                  case "mem.granted": return memoryMb * 1024;
                   case "disk.usage": return 100 + 400 * load;
                   case "net.usage": return 50 + 200 * load;
                }
@@ -320,7 +322,8 @@ namespace ServerStandIn
                   case "cpu.usage": return Math.Min(10000, Value(c, mo, "cpu.usagemhz", t) / HostMhz * 10000);
                   case "mem.usage": return Math.Min(10000, Value(c, mo, "mem.active", t) / HostMemoryKb * 10000);
                   case "cpu.usagemhz": return own * HostMhz + Sum(c, vms, counter, t);
-                  case "mem.active": return own * HostMemoryKb + Sum(c, vms, counter, t);
+                  case "mem.active":
+                  case "mem.granted": return own * HostMemoryKb + Sum(c, vms, counter, t);
                   default: return own * 100 + Sum(c, vms, counter, t);
                }
             }

@@ -509,6 +509,9 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => { cpu.CreateTextBox(row, 1); Use<TextBox>(cpu, "mEditor").Text = "100"; cpu.FinishPendingInlineEditing(); });
          ClientHarness.WaitFor(() => Text(pool, "config.cpuAllocation.reservation") == "100", "the new reservation");
          Assert.AreEqual("high", Text(pool, "config.cpuAllocation.shares.level"));
+         // The limit cell's editor offers "Unlimited" beside the value; a typed limit reaches the server.
+         ClientHarness.Ui(() => { cpu.CreateTextBox(row, 2); Use<ComboBox>(cpu, "mEditor").Text = "3000"; cpu.FinishPendingInlineEditing(); });
+         ClientHarness.WaitFor(() => Text(pool, "config.cpuAllocation.limit") == "3000", "the new limit");
          // The selected row adds the pool's toolbar; the cluster's Summary tab takes it away again.
          Control toolbars = ClientHarness.Ui(() => Main.MainView.InventoryView.Controls.Find("m_toolbarContainer", false)[0]);
          ClientHarness.Ui(() => row.Selected = true);

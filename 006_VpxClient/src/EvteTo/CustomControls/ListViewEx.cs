@@ -912,8 +912,9 @@ namespace EvteTo.CustomControls
 		}
 
 		/// <summary>
-		/// Opens an editor over the cell: a combo box when the cell or GetDefaultList has a list,
-		/// else a text box. Enter or leaving it ends the edit, Escape cancels it.
+		/// Opens an editor over the cell: a combo box when the cell, GetDefaultList or
+		/// GetEditDisplayText gives choices, else a text box. Enter or leaving it ends the edit,
+		/// Escape cancels it.
 		/// </summary>
 		public void CreateTextBox(ListViewItem item, int index)
 		{
@@ -933,9 +934,13 @@ namespace EvteTo.CustomControls
 			StringCollection list = GetDefaultList(tag);
 			if (list == null && obj != null && obj.TextList.Count > 1)
 				list = obj.TextList;
+			// The lists' GetEditDisplayText may add choices to the list it is handed (a limit's
+			// "Unlimited"): a cell with none is handed an empty one.
+			if (list == null)
+				list = new StringCollection();
 			GetEditDisplayText(tag, ref text, ref list);
 			Rectangle r = index == 0 ? item.GetBounds(ItemBoundsPortion.Label) : subItem.Bounds;
-			if (list != null)
+			if (list.Count > 0)
 			{
 				ComboBox cb = new ComboBox();
 				foreach (string s in list)

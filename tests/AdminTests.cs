@@ -202,6 +202,25 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => Prop("vm-20", "resourcePool") == "resgroup-11", "vm1 back in Pool1");
       }
 
+      /// <summary>J07: in a filtered list a machine's name held by a row the filter hides is refused as a shown row's is.</summary>
+      [Test]
+      public void J07_ARenameToTheNameOfARowTheFilterHidesIsRefused()
+      {
+         ListViewData vms = VmList();
+         ClientHarness.Ui(() => vms.DoFilter(null, "host1"));
+         try
+         {
+            ClientHarness.UiPost(() => Edit(vms, vms.FindItemWithText("template1"), 0, "vm2"));
+            Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("vpxClient.VMList.DuplicateName"), ClientHarness.CloseMessageBox());
+            ClientHarness.WaitFor(() => vms.FindItemWithText("template1") != null, "template1's row unchanged");
+         }
+         finally
+         {
+            ClientHarness.Ui(() => vms.DoFilter(null, ""));
+         }
+         Assert.AreEqual("template1", Text("vm-22", "name"));
+      }
+
       [Test]
       public void J09_J12_AComputeResourceIsDraggedIntoANewFolderAndBackOntoItsDatacenter()
       {

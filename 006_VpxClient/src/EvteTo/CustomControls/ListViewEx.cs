@@ -692,7 +692,7 @@ namespace EvteTo.CustomControls
 
 		public virtual bool DuplicateText(string text, int index)
 		{
-			foreach (ListViewItem item in Items)
+			foreach (ListViewItem item in AllItems())
 				if (item != mEditItem && index < item.SubItems.Count && item.SubItems[index].Text == text)
 					return true;
 			return false;

@@ -44,7 +44,7 @@ for p in "${patterns[@]}"; do
    # client under a virtual display, so a slow machine can miss a moment); it must pass whole.
    if ! tail -n 1 run.log | grep -Eq '^[0-9]+ passed, 0 failed$'; then
       echo "failed, running again: $p"
-      run "$p" || true
+      run "$p" || { grep -v '^SendMessage' run.log >> tests.log || true; echo "native crash, running again: $p"; run "$p" || true; }
       grep -v '^SendMessage' run.log || true
       cat run.log >> tests.log
       tail -n 1 run.log | grep -Eq '^[0-9]+ passed, 0 failed$' || status=1

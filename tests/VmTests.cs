@@ -115,6 +115,8 @@ namespace VpxClient.Tests
       {
          MKSview mks = Field<MKSview>(ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Console)), "m_MKS");
          ClientHarness.WaitFor(() => mks.MksConnected, "the console's session");
+         // A key typed with the tab shown is offered to the form's controls as a mnemonic, the console too.
+         ClientHarness.Ui(() => { Message key = Message.Create(Globals.TheApp.Handle, 0x102, (IntPtr)'a', IntPtr.Zero); return Globals.TheApp.PreProcessMessage(ref key); });
          Menu("miVmAltCtrlDel", "vm-21");
          QuickMksAxLib.QuickMksAxCtl control = Field<QuickMksAxLib.QuickMksAxCtl>(Field<object>(mks, "mQuickMks"), "ocx");
          ClientHarness.WaitFor(() => control.CADsSent == 1, "Ctrl-Alt-Del at the machine's console");

@@ -50,6 +50,15 @@ namespace AxQuickMksAxLib
                 base.CreateHandle();
             }
         }
+
+        /// <summary>
+        /// Off Windows the base throws NotImplementedException for each key the form offers its
+        /// controls as a mnemonic; the stand-in control takes none.
+        /// </summary>
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Environment.OSVersion.Platform == PlatformID.Win32NT && base.ProcessMnemonic(charCode);
+        }
         
         #region Properties 
 

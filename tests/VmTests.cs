@@ -135,6 +135,14 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.ManagedObject == Obj("vm-20"), "vm1's toolbar");
          ClientHarness.ClickAt(ClientHarness.Ui(() => bar.GetButton("PowerOff")), new System.Drawing.Point(5, 5));
          Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a question for Power Off");
+         // Nor after a dialog that leaves the power state as it is: vm1, selected again, has it stuck.
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Summary));
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.ManagedObject == Obj("vm-20") && bar.GetButton("PowerOff").State == EvteTo.CustomControls.ButtonState.Activated, "vm1's Power Off stuck");
+         Menu("miVmUpgrade", "vm-20");
+         Answer("No");
+         ClientHarness.ClickAt(ClientHarness.Ui(() => bar.GetButton("PowerOff")), new System.Drawing.Point(5, 5));
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a question for Power Off after a dialog");
          Menu("miVmPowerOn", "vm-20");
          WaitState("vm-20", "runtime.powerState", "poweredOn");
          Menu("miVmSuspend", "vm-20");

@@ -259,7 +259,7 @@ namespace EvteTo.CustomControls
 
 		protected override void OnEnabledChanged(EventArgs e)
 		{
-			if (!Enabled && !IsDisabled)
+			if (!Enabled && !IsDisabled && mState != ButtonState.Activated)
 				mState = ButtonState.Disabled;
 			else if (Enabled && IsDisabled)
 				mState = ButtonState.Normal;

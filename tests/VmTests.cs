@@ -115,6 +115,8 @@ namespace VpxClient.Tests
       {
          MKSview mks = Field<MKSview>(ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Console)), "m_MKS");
          ClientHarness.WaitFor(() => mks.MksConnected, "the console's session");
+         // A key typed with the tab shown is offered to the form's controls as a mnemonic, the console too.
+         ClientHarness.Ui(() => { Message key = Message.Create(Globals.TheApp.Handle, 0x102, (IntPtr)'a', IntPtr.Zero); return Globals.TheApp.PreProcessMessage(ref key); });
          Menu("miVmAltCtrlDel", "vm-21");
          QuickMksAxLib.QuickMksAxCtl control = Field<QuickMksAxLib.QuickMksAxCtl>(Field<object>(mks, "mQuickMks"), "ocx");
          ClientHarness.WaitFor(() => control.CADsSent == 1, "Ctrl-Alt-Del at the machine's console");
@@ -133,6 +135,14 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.ManagedObject == Obj("vm-20"), "vm1's toolbar");
          ClientHarness.ClickAt(ClientHarness.Ui(() => bar.GetButton("PowerOff")), new System.Drawing.Point(5, 5));
          Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a question for Power Off");
+         // Nor after a dialog that leaves the power state as it is: vm1, selected again, has it stuck.
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-21", ViewID.VM_Summary));
+         ClientHarness.Ui(() => Globals.TheApp.NavigateTo("vim.VirtualMachine:vm-20", ViewID.VM_Summary));
+         ClientHarness.WaitFor(() => (bar = (Toolbars.VirtualMachineToolbar)View("VirtualMachineToolbar")) != null && bar.ManagedObject == Obj("vm-20") && bar.GetButton("PowerOff").State == EvteTo.CustomControls.ButtonState.Activated, "vm1's Power Off stuck");
+         Menu("miVmUpgrade", "vm-20");
+         Answer("No");
+         ClientHarness.ClickAt(ClientHarness.Ui(() => bar.GetButton("PowerOff")), new System.Drawing.Point(5, 5));
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a question for Power Off after a dialog");
          Menu("miVmPowerOn", "vm-20");
          WaitState("vm-20", "runtime.powerState", "poweredOn");
          Menu("miVmSuspend", "vm-20");

@@ -288,13 +288,21 @@ namespace VpxClient.Tests
       public void J18_DisconnectAndConnectHost()
       {
          string host = AddHost("hoststests-j18");
+         // The open Summary's commands follow the host's state, and its node where that comes after the summary.
+         ViewEx summary = ClientHarness.Ui(() => Main.NavigateTo("vim.HostSystem:" + host, ViewID.Summary));
+         Func<string, bool> offers = item => Field<CommandListItem>(summary, item).Visible;
          HostMenu(host, "miHostDisconnect");
          Assert.AreEqual(Res("Common.UiCommands.DisconnectHost"), Answer(DialogResult.Yes));
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.Disconnected, "the disconnected host");
          Assert.AreEqual("disconnected", Text(host, "runtime.connectionState"));
+         ClientHarness.WaitFor(() => !offers("mRebootCommandItem"), "no Reboot on the disconnected host's Summary", 5000);
          HostMenu(host, "miHostConnect");
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.Connected, "the connected host");
+         ClientHarness.WaitFor(() => offers("mRebootCommandItem"), "Reboot on the connected host's Summary", 5000);
          Assert.AreEqual("connected", Text(host, "runtime.connectionState"));
+         lock (Core.Lock)
+            Core.Set(Core.Find(host), "capability.recursiveResourcePoolsSupported", Val.Bool(false));
+         ClientHarness.WaitFor(() => !offers("mNewResPoolCommandItem"), "no New Resource Pool on a host without nested pools");
       }
 
       /// <summary>One item enters maintenance mode (asked first) and, then labelled to exit, leaves it.</summary>

@@ -332,13 +332,18 @@ namespace VpxClient
 
       /// <summary>
       /// A renamed datastore leaves the host's datastore list as it was: its new name comes from
-      /// the inventory.
+      /// the inventory. The commands follow the host's node, which can take a new state after
+      /// the summary has shown it.
       /// </summary>
       private void OnInventoryChanged(InventoryTreeNodeCollection changedNodes)
       {
          foreach (InventoryTreeNode node in changedNodes)
          {
-            if (node.ManagedObject is Vmomi.Datastore && mDatastores != null)
+            if (node.ManagedObject == mManagedObject)
+            {
+               UpdateCommands();
+            }
+            else if (node.ManagedObject is Vmomi.Datastore && mDatastores != null)
             {
                ShowNames(mDatastoreList, mDatastores);
                return;

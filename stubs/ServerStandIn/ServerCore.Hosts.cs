@@ -492,7 +492,7 @@ namespace ServerStandIn
                else
                {
                   SetHostState(c, host, "notResponding", Flag(host.Props, "runtime.inMaintenanceMode"));
-                  SetVmsConnection(c, host, "notResponding");
+                  SetVmsConnection(c, host, "disconnected");
                   c.LogEvent(s, "vim.event.HostShutdownEvent", host, "Host " + Name(host) + " shut down");
                }
                Recompute(c, s, c.Find(host.Props.Get("parent")));

@@ -326,6 +326,9 @@ namespace VpxClient.Tests
       public void J20_RebootAndShutDownHost()
       {
          string host = AddHost("hoststests-j20");
+         // A host with a machine (template1 here): the tree takes the machine's state and the host's.
+         lock (Core.Lock)
+            Core.Set(Core.Find(host), "vm", Val.Arr("ManagedObjectReference[]", new[] { Val.Mo("vim.VirtualMachine", "vm-22") }));
          foreach (string item in new string[] { "miHostReboot", "miHostShutdown" })
          {
             HostMenu(host, item);

@@ -87,6 +87,50 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => popUp.Close());
       }
 
+      /// <summary>Opens Change counters with a click on its link and shows the group's Real-time counters in it; returns the dialog.</summary>
+      static Form ChangeCounters(Performance.PerformanceView view, string group)
+      {
+         Control link = ClientHarness.Ui(() => Field<Control>(view, "mButtonChangeCounters"));
+         ClientHarness.ClickAt(link, ClientHarness.Ui(() => new System.Drawing.Point(5, link.Height / 2)));
+         Form dialog = WaitForm("FormSelectMetrics");
+         ClientHarness.Ui(() => { TreeView tree = Use<TreeView>(dialog, "mChartTypeTree"); tree.SelectedNode = Node(tree.Nodes, group).Nodes[0]; });
+         return dialog;
+      }
+
+      static string Ticked(Form dialog)
+      {
+         return ClientHarness.Ui(() => string.Join(",", Field<ListView>(dialog, "mCounterList").CheckedItems.Cast<ListViewItem>().Select(i => i.Text)));
+      }
+
+      static string Legend(Performance.PerformanceView view)
+      {
+         return ClientHarness.Ui(() => string.Join(",", Field<ListView>(view, "mMetricList").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text)));
+      }
+
+      // A stacked chart takes one counter: the switch from a line chart of several ticks the group's stacked default, and a click moves the tick.
+      [Test]
+      public void J66_AStackedGraphOfALineChartTakesOneCounterAndAClickMovesIt()
+      {
+         Performance.PerformanceView view = PerfTab();
+         Form dialog = ChangeCounters(view, "Memory");
+         Assert.AreEqual("Usage,Active,Granted", Ticked(dialog));
+         ClientHarness.Ui(() => Use<Button>(dialog, "mButtonOK").PerformClick());
+         ClientHarness.WaitFor(() => Legend(view) == "Usage,Active,Granted", "the line chart of memory");
+         dialog = ChangeCounters(view, "Memory");
+         ClientHarness.Ui(() => Use<RadioButton>(dialog, "mRadioStackedGraph").Checked = true);
+         Assert.AreEqual("Granted", Ticked(dialog));
+         ClientHarness.Ui(() => Use<Button>(dialog, "mButtonOK").PerformClick());
+         ClientHarness.WaitFor(() => Legend(view) == "Granted" && !Field<Control>(view, "mNoChartReasonLabel").Visible, "the stacked chart of granted memory");
+         dialog = ChangeCounters(view, "Memory");
+         Assert.AreEqual("Granted", Ticked(dialog));
+         ListView counters = Field<ListView>(dialog, "mCounterList");
+         Control rows = Field<Control>(counters, "item_control");
+         ClientHarness.ClickAt(rows, ClientHarness.Ui(() => rows.PointToClient(counters.PointToScreen(new System.Drawing.Point(counters.Items[0].Bounds.Left + 8, counters.Items[0].Bounds.Top + counters.Items[0].Bounds.Height / 2)))));
+         Assert.AreEqual("Usage", Ticked(dialog));
+         ClientHarness.Ui(() => Use<Button>(dialog, "mButtonOK").PerformClick());
+         ClientHarness.WaitFor(() => Legend(view) == "Usage", "the stacked chart of memory usage");
+      }
+
       // A stacked report holds the Memory sheet too, with granted memory (its stacked counter).
       [TestCase("mRadioLineGraph", "CPU", "Usage in MHz")]
       [TestCase("mRadioStackedGraph", "Memory", "Granted")]

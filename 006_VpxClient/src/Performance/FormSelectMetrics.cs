@@ -313,9 +313,10 @@ namespace VpxClient.Performance
             item.Tag = counter;
 
             // When this is the group already charted, the parent's displayed metrics decide which
-            // boxes are checked. For any other group, the default counters for the current chart
-            // style are checked.
-            if (mSelectedMetricGroup.Group.GroupInfo.Key == mParent.SelectedGroup.Group.GroupInfo.Key)
+            // boxes are checked, unless a stacked style is chosen for a line chart (a stacked chart
+            // takes one counter). Otherwise the default counters for the current chart style are checked.
+            if (mSelectedMetricGroup.Group.GroupInfo.Key == mParent.SelectedGroup.Group.GroupInfo.Key &&
+               (mRadioLineGraph.Checked || mParent.ChartType != PerformanceView.PerfChartTypes.Line))
             {
                foreach (Vmomi.PerformanceManager.MetricId metricId in mParent.GetDisplayedMetrics())
                {

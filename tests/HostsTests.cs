@@ -299,6 +299,18 @@ namespace VpxClient.Tests
          HostMenu(host, "miHostConnect");
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.Connected, "the connected host");
          ClientHarness.WaitFor(() => offers("mRebootCommandItem"), "Reboot on the connected host's Summary", 5000);
+         ClientHarness.WaitFor(() => offers("mNewVmCommandItem"), "New Virtual Machine on the connected host's Summary", 5000);
+         // The host's disabled methods come from the server on their own, also after its node's state: the Summary follows them.
+         Val disabled;
+         lock (Core.Lock)
+         {
+            disabled = Core.Find(host).Props.Get("disabledMethod");
+            Core.Set(Core.Find(host), "disabledMethod", Val.Arr("vmodl.MethodName[]", new[] { Val.Prim("vmodl.MethodName", "vim.HostSystem.enterMaintenanceMode"), Val.Prim("vmodl.MethodName", "vim.HostSystem.exitMaintenanceMode") }));
+         }
+         ClientHarness.WaitFor(() => !offers("mNewVmCommandItem"), "no New Virtual Machine while the server disables both maintenance methods", 5000);
+         lock (Core.Lock)
+            Core.Set(Core.Find(host), "disabledMethod", disabled);
+         ClientHarness.WaitFor(() => offers("mNewVmCommandItem"), "New Virtual Machine again once the server enables them", 5000);
          Assert.AreEqual("connected", Text(host, "runtime.connectionState"));
          lock (Core.Lock)
             Core.Set(Core.Find(host), "capability.recursiveResourcePoolsSupported", Val.Bool(false));

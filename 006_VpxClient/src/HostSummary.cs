@@ -52,6 +52,7 @@ namespace VpxClient
       private ConfigIssueView mConfigIssueList = null;
       private bool mInMaintenanceMode = false;
       private Vmomi.DatastoreArray mDatastores = null;
+      private VmomiSupport.EntityDisabilityUpdateHandler mDisabledMethodHandler;
 
       private const int ROW_HEIGHT = 18;
       private const int PANEL_WIDTH = 370;
@@ -60,6 +61,7 @@ namespace VpxClient
       {
          InitializeComponent();
          InitCommandList();
+         mDisabledMethodHandler = OnDisabledMethodChange;
       }
 
       #region Layout
@@ -207,6 +209,7 @@ namespace VpxClient
          pathSet.Append(MetaTypes.Vmomi.ManagedEntity.PropertyPath.ConfigIssue);
          CreateFilter(mManagedObject, pathSet);
          Globals.Vmomi.InventoryData.InventoryChanged += OnInventoryChanged;
+         Vmomi.Directory.Instance.PermissionsManager.AddHandler((Vmomi.ManagedEntity)mManagedObject, mDisabledMethodHandler);
       }
 
       protected override void CleanupManagedObjectRelatedData()
@@ -231,6 +234,7 @@ namespace VpxClient
             }
          }
          Globals.Vmomi.InventoryData.InventoryChanged -= OnInventoryChanged;
+         Vmomi.Directory.Instance.PermissionsManager.RemoveHandler((Vmomi.ManagedEntity)mManagedObject, mDisabledMethodHandler);
          mDatastores = null;
          mDatastoreList.Items.Clear();
          mNetworkList.Items.Clear();
@@ -349,6 +353,15 @@ namespace VpxClient
                return;
             }
          }
+      }
+
+      /// <summary>
+      /// New Virtual Machine follows the host's disabled methods, which the permissions manager
+      /// takes from the server on its own, before or after the host's node.
+      /// </summary>
+      private void OnDisabledMethodChange(Vmomi.ManagedEntity entity, VmomiSupport.MethodNameISet disabledMethods)
+      {
+         UpdateCommands();
       }
 
       private void UpdateConfigIssues(Vmomi.Event.EventArray issues)

@@ -326,9 +326,11 @@ namespace VpxClient.Tests
       public void J20_RebootAndShutDownHost()
       {
          string host = AddHost("hoststests-j20");
-         // A host with a machine (template1 here): the tree takes the machine's state and the host's.
+         // A host with machines (template1 and vm1, powered on, here): the tree takes the machine's state and the host's.
          lock (Core.Lock)
-            Core.Set(Core.Find(host), "vm", Val.Arr("ManagedObjectReference[]", new[] { Val.Mo("vim.VirtualMachine", "vm-22") }));
+            Core.Set(Core.Find(host), "vm", Val.Arr("ManagedObjectReference[]", new[] { Val.Mo("vim.VirtualMachine", "vm-22"), Val.Mo("vim.VirtualMachine", "vm-20") }));
+         MenuOf("miVmPowerOn", "vim.VirtualMachine:vm-20");
+         WaitState("vm-20", "runtime.powerState", "poweredOn");
          foreach (string item in new string[] { "miHostReboot", "miHostShutdown" })
          {
             HostMenu(host, item);
@@ -339,6 +341,11 @@ namespace VpxClient.Tests
             ClientHarness.WaitFor(() => Events().Contains("HostsTests " + item), "the reason as an event");
          }
          ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.NotResponding, "the host shut down");
+         // vm1, powered off by the reboot, offers Power On once the host is connected again.
+         HostMenu(host, "miHostConnect");
+         ClientHarness.WaitFor(() => HostNode(host).ConnectionState == Vmomi.HostSystem.ConnectionState.Connected, "the connected host");
+         MenuOf("miVmPowerOn", "vim.VirtualMachine:vm-20");
+         WaitState("vm-20", "runtime.powerState", "poweredOn");
       }
 
       /// <summary>Removing a standalone host removes its compute resource.</summary>

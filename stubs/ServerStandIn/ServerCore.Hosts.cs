@@ -479,10 +479,7 @@ namespace ServerStandIn
                if (host.Props.Resolve("runtime.connectionState").Text != "connected" || (!force && !Flag(host.Props, "runtime.inMaintenanceMode")))
                   throw new Fault("vim.fault.InvalidState");
                foreach (MoObject vm in PoweredOnVms(c, host))
-               {
-                  c.Set(vm, "runtime.powerState", Val.Prim("vim.VirtualMachine.PowerState", "poweredOff"));
-                  c.Set(vm, "summary.runtime.powerState", Val.Prim("vim.VirtualMachine.PowerState", "poweredOff"));
-               }
+                  VmsArea.SetPowerState(c, vm, "poweredOff");
                if (reboot)
                {
                   c.Set(host, "runtime.bootTime", Val.Time(DateTime.Now));

@@ -205,7 +205,7 @@ namespace ServerStandIn
             c.Set(vm, "summary.runtime", vm.Props.Resolve("summary.runtime").With(field, value));
          }
 
-         static void SetPowerState(ServerCore c, MoObject vm, string state)
+         internal static void SetPowerState(ServerCore c, MoObject vm, string state)
          {
             SetRuntime(c, vm, "powerState", Val.Prim(PowerStateType, state));
             SetRuntime(c, vm, "bootTime", state == "poweredOn" ? Val.Time(DateTime.Now) : null);

@@ -91,6 +91,8 @@ namespace VpxClient.Tests
       static Form ChangeCounters(Performance.PerformanceView view, string group)
       {
          Control link = ClientHarness.Ui(() => Field<Control>(view, "mButtonChangeCounters"));
+         // The main window takes clicks again once the dialog's OK has closed it.
+         ClientHarness.WaitFor(() => link.Enabled, "the Change counters link enabled");
          ClientHarness.ClickAt(link, ClientHarness.Ui(() => new System.Drawing.Point(5, link.Height / 2)));
          Form dialog = WaitForm("FormSelectMetrics");
          ClientHarness.Ui(() => { TreeView tree = Use<TreeView>(dialog, "mChartTypeTree"); tree.SelectedNode = Node(tree.Nodes, group).Nodes[0]; });

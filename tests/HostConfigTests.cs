@@ -317,6 +317,8 @@ namespace VpxClient.Tests
       public void IscsiHardwareInitiatorAddsAStaticTarget()
       {
          Form props = IscsiProperties("vmhba3");
+         // Add is ignored while the dialog waits for the host's first update (its wait cursor).
+         ClientHarness.WaitFor(() => props.Cursor == Cursors.Default, "the initiator's state");
          ClientHarness.Ui(() => Use<TabControl>(props, "miScsiTabHost").SelectedTab = Field<TabPage>(props, "mStaticDiscTab"));
          Form add = Dialog(Field(props, "mStaticDiscovery"), "mAddButton", "FormAddStaticTarget", true);
          ClientHarness.Ui(() => Use<IPAddressEdit>(add, "miScsiServer").AddressString = Core.Address);
@@ -418,6 +420,8 @@ namespace VpxClient.Tests
          Assert.IsNull(Ok(details));
          // storage2 lies on a LUN with two paths: Manage paths lists them.
          details = Dialog(StoragePage("storage2"), "mPropertiesLinkButton", "FormDatastoreDetails");
+         // The dialog lists the extents when the server's first update for the datastore arrives.
+         ClientHarness.WaitFor(() => Use<ListView>(details, "mListExtents").Items.Count > 0, "storage2's extents");
          ClientHarness.Ui(() => Use<ListView>(details, "mListExtents").Items[0].Selected = true);
          Form paths = Dialog(details, "mManagePathsButton", "FormMultipathing", true);
          ClientHarness.WaitFor(() => ((ListView)Field(paths, "mListPaths")).Items.Count == 2, "the two paths");

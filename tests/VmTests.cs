@@ -354,6 +354,7 @@ namespace VpxClient.Tests
          Menu("miSnapshotManager", "vm-20");
          Form manager = WaitForm("FormManager");
          TreeView tree = Field<TreeView>(manager, "mTree");
+         ClientHarness.WaitFor(() => Node(tree.Nodes, "before") != null, "the snapshot before in the manager");
          ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
          // Delete comes on once the manager has the machine's state; should it be off at the click
          // while updates come in (seen once on CI, no box came), a user clicks it again.

@@ -54,7 +54,7 @@ namespace VMAPPSDKLib {
             lock (this) {
                 // Count is taken before RemoveAt. A value of 1 means the helper being removed is
                 // the last one for any event of this control.
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IHardwareCtlEvents_SinkHelper sinkHelper = (_IHardwareCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Helpers created for other events hold null in this field and are skipped.
@@ -102,7 +102,7 @@ namespace VMAPPSDKLib {
         /// </summary>
         public void remove_OnItemChanging(_IHardwareCtlEvents_OnItemChangingEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IHardwareCtlEvents_SinkHelper sinkHelper = (_IHardwareCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_OnItemChangingDelegate)
@@ -186,7 +186,7 @@ namespace VMAPPSDKLib {
         /// </summary>
         public void remove_WatchReqStatus(_IRegVmsCtlEvents_WatchReqStatusEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IRegVmsCtlEvents_SinkHelper sinkHelper = (_IRegVmsCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_WatchReqStatusDelegate)
@@ -222,7 +222,7 @@ namespace VMAPPSDKLib {
 
         public void remove_RegVmsButtonClicked(_IRegVmsCtlEvents_RegVmsButtonClickedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IRegVmsCtlEvents_SinkHelper sinkHelper = (_IRegVmsCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_RegVmsButtonClickedDelegate)
@@ -257,7 +257,7 @@ namespace VMAPPSDKLib {
 
         public void remove_BrowseVM(_IRegVmsCtlEvents_BrowseVMEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IRegVmsCtlEvents_SinkHelper sinkHelper = (_IRegVmsCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_BrowseVMDelegate)
@@ -337,7 +337,7 @@ namespace VMAPPSDKLib {
         /// </summary>
         public void remove_ButtonClicked(_IVMToolbarCtlEvents_ButtonClickedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IVMToolbarCtlEvents_SinkHelper sinkHelper = (_IVMToolbarCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_ButtonClickedDelegate)
@@ -372,7 +372,7 @@ namespace VMAPPSDKLib {
 
         public void remove_WatchReqStatus(_IVMToolbarCtlEvents_WatchReqStatusEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IVMToolbarCtlEvents_SinkHelper sinkHelper = (_IVMToolbarCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_WatchReqStatusDelegate)
@@ -448,7 +448,7 @@ namespace VMAPPSDKLib {
         /// </summary>
         public void remove_AfterSelect(_IVmdbTreeCtlEvents_AfterSelectEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (null == m_aEventSinkHelpers) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++) {
                     _IVmdbTreeCtlEvents_SinkHelper sinkHelper = (_IVmdbTreeCtlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if ((null != sinkHelper.m_AfterSelectDelegate)

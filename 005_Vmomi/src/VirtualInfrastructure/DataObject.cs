@@ -86,7 +86,7 @@ namespace VirtualInfrastructure
 
             // Objects of different concrete types are never equivalent, even if they share all
             // property values.
-            if (this.GetType() != other.GetType())
+            if (other == null || this.GetType() != other.GetType())
             {
                 return false;
             }
@@ -97,7 +97,7 @@ namespace VirtualInfrastructure
 
                 object otherValue = pi.GetValue(other, null);
 
-                // A null this-value falls to the identity check, so it only matches a null
+                // A null this-value falls to the equality check, so it only matches a null
                 // other-value.
                 if (thisValue is IValueEssential)
                 {
@@ -113,7 +113,7 @@ namespace VirtualInfrastructure
                         return false;
                     }
                 }
-                else if (thisValue != otherValue)
+                else if (!object.Equals(thisValue, otherValue))
                 {
                     return false;
                 }

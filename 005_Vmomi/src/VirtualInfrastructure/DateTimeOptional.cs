@@ -48,7 +48,8 @@ namespace VirtualInfrastructure
         /// </summary>
         public override bool Equals(object other)
         {
-            return Object.Equals(mValue, (object)other);
+            DateTimeOptional wrapper = other as DateTimeOptional;
+            return Object.Equals(mValue, wrapper != null ? wrapper.mValue : (object)other);
         }
 
         public override int GetHashCode()

@@ -25,18 +25,32 @@ namespace VirtualInfrastructure
 			mObjToLock = objToLock;
 			mCustomAction = action;
 			// The monitor is taken before the Enter callback runs. If the action throws, the
-			// constructor fails while the monitor stays held.
+			// monitor is released before the constructor fails.
 			System.Threading.Monitor.Enter(mObjToLock);
-			// A null action throws here, after the monitor has already been entered.
-			action(WhereAt.Enter);
+			try
+			{
+				// A null action throws here, after the monitor has been entered; it is then released.
+				action(WhereAt.Enter);
+			}
+			catch
+			{
+				System.Threading.Monitor.Exit(mObjToLock);
+				throw;
+			}
 		}
 
 		public void Dispose()
 		{
 			// The callback runs before the release, reversing the order used on Enter. If it
-			// throws, Monitor.Exit is skipped.
-			mCustomAction(WhereAt.Exit);
-			System.Threading.Monitor.Exit(mObjToLock);
+			// throws, the monitor is still released.
+			try
+			{
+				mCustomAction(WhereAt.Exit);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(mObjToLock);
+			}
 		}
 	}
 }

@@ -47,7 +47,8 @@ namespace VirtualInfrastructure
         /// </summary>
         public override bool Equals(object other)
         {
-            return Object.Equals(mValue, (object)other);
+            LongOptional o = other as LongOptional;
+            return Object.Equals(mValue, (object)o != null ? (object)o.mValue : other);
         }
 
         public override int GetHashCode()

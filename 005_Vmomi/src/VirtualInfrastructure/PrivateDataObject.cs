@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using static VirtualInfrastructure.EntityInvariants;
 using VirtualInfrastructure.Utils;
 
@@ -261,7 +262,14 @@ namespace VirtualInfrastructure
     class Cloner
     {
         Object mOriginal;
-        Hashtable mClones = new Hashtable();
+        Hashtable mClones = new Hashtable(new IdentityComparer());
+
+        private class IdentityComparer : IEqualityComparer
+        {
+            public new bool Equals(object x, object y) { return ReferenceEquals(x, y); }
+
+            public int GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
+        }
 
         public Cloner(ArrayObject original)
         {

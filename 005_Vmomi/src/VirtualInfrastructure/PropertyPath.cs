@@ -93,12 +93,11 @@ namespace VirtualInfrastructure
         }
 
         /// <summary>
-        /// Equal paths with related but different providers can hash differently, so a hash table
-        /// may not find them as duplicates.
+        /// Only the path text is hashed, since equal paths may have related but different providers.
         /// </summary>
         public override int GetHashCode()
         {
-            return this.mPath.GetHashCode() + (this.mProvider != null ? this.mProvider.GetHashCode() : 0);
+            return this.mPath.GetHashCode();
         }
 
         /// <summary>
@@ -106,9 +105,9 @@ namespace VirtualInfrastructure
         /// </summary>
         public bool IsSubPropertyOf(PropertyPath other)
         {
-            // Plain text prefix test, so "ab" counts as a sub-property of "a"; it throws when
+            // Prefix test on whole segments, so "ab" does not count as a sub-property of "a"; it throws when
             // other is null.
-            return (this.mProvider == other.mProvider && this.mPath.StartsWith(other.mPath));
+            return (this.mProvider == other.mProvider && (this.mPath == other.mPath || this.mPath.StartsWith(other.mPath + ".") || this.mPath.StartsWith(other.mPath + "[")));
         }
         #endregion
 

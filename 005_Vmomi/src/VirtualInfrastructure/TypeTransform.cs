@@ -358,6 +358,10 @@ namespace VirtualInfrastructure
         {
             object[] attrs = pi.GetCustomAttributes(typeof(FilteredAs), false);
             Diagnostics.Assert(attrs.Length == 1, "Emitter is assumed to define FilteredAs attribute on all DataObject properties");
+            if (attrs.Length == 0)
+            {
+                return null;
+            }
             return (attrs[0] as FilteredAs).Name;
         }
 

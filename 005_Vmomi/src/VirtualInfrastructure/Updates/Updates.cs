@@ -355,7 +355,14 @@ namespace VirtualInfrastructure.Updates
         public bool Enabled
         {
             get { return mEnabled; }
-            set { mEnabled = value; }
+            set
+            {
+                mEnabled = value;
+                if (mEnabled && mFilterIsHandledBy.Count > 0)
+                {
+                    Launch();
+                }
+            }
         }
 
         public ErrorHandler OnUpdateRetrievalError

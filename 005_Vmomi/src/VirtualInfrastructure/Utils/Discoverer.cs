@@ -136,6 +136,9 @@ namespace VirtualInfrastructure.Utils {
                if (inner.Message.IndexOf("Object not found") != -1) {
                   dataView.SetInput(mIndentation + managedObj.Suid,
                                     "Remote object not found");
+                  if (foundOutputs == 1) {
+                     mIndentation += "  ";
+                  }
                   break;
                }
 

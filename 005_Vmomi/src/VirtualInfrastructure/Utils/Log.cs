@@ -371,11 +371,14 @@ namespace VirtualInfrastructure.Utils {
             // The first pass measures the longest path so that the second pass can align all
             // values.
             int maxlen = DumpRecurseCountLen(vmdb, ctx, longPath);
-            // Callbacks are switched off during the walk. If the dump throws, the catch block does
-            // not switch them back on.
+            // Callbacks are switched off during the walk. They are switched back on afterwards,
+            // even if the dump throws.
             ctx.SuppressCallbacks(true);
-            DumpRecurseDump(vmdb, ctx, maxlen, longPath, brief, true);
-            ctx.SuppressCallbacks(false);         
+            try {
+               DumpRecurseDump(vmdb, ctx, maxlen, longPath, brief, true);
+            } finally {
+               ctx.SuppressCallbacks(false);
+            }
          } catch (Exception e) {
             Trace("Tree Dump went belly-up: " + e.Message);
          }

@@ -1,6 +1,7 @@
 namespace VirtualInfrastructure.Utils {
    using System;
    using System.IO;
+   using System.Collections.Generic;
 
    /// <summary>
    /// Writes each name on its own line, indenting by three spaces for every pushed prefix.
@@ -12,6 +13,7 @@ namespace VirtualInfrastructure.Utils {
       string mIndentation = "";
       private string mLastInputName = "";
       StringArray mPrefixes = new StringArray(1);
+      Stack<bool> mIndentAdded = new Stack<bool>();
       
 
       public NamedStringStream(StreamWriter sw) : base() {
@@ -20,6 +22,7 @@ namespace VirtualInfrastructure.Utils {
 
       public bool PushNamePrefix(String word) {
          // An empty word changes nothing: no line is written and no indent is added.
+         mIndentAdded.Push(word.Length != 0);
          if (word.Length != 0) {
             // avoid printing A redundantly if the next line is A.B.C
             if (word != mLastInputName) {
@@ -37,7 +40,8 @@ namespace VirtualInfrastructure.Utils {
       }
 
       public void PopNamePrefix() {
-         mIndentation = StringOps.RemoveEndChars(mIndentation, Indent.Length);
+         if (mIndentAdded.Count == 0 || mIndentAdded.Pop())
+            mIndentation = StringOps.RemoveEndChars(mIndentation, Indent.Length);
       }
 
 

@@ -130,7 +130,7 @@ namespace VirtualInfrastructure.Utils {
          object obj = propOwner;
          for (int i = 0; i < parts.Length - 1; i++) {
                product = PropertyByServerGivenName(type, parts[i]);
-               obj = product.GetValue(obj, null);
+               obj = obj == null ? null : product.GetValue(obj, null);
                type = product.PropertyType;
          }
 

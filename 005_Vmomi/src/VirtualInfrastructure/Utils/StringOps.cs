@@ -274,7 +274,7 @@ namespace VirtualInfrastructure.Utils {
          // delimiter therefore yields a final empty piece.
          while (i <= j) {
             i = j + 1;
-            j = FindIndex(s, searchChars, searchOptions, '"', '"', i, last);
+            j = (i > last) ? -1 : FindIndex(s, searchChars, searchOptions, '"', '"', i, last);
             int end = (j == -1) ? last : j - 1;
             array.Append(s.Substring(i, end - i + 1));
          }

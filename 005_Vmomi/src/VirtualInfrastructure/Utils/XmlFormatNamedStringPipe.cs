@@ -40,6 +40,8 @@ namespace VirtualInfrastructure.Utils
 
 									if (!mIsWriting)
 										mXml.LoadXml(mXmlText);
+									else
+										mXml.RemoveAll();
 
 									// Each reset returns the cursor to the document root, so any
 									// tag path pushed earlier no longer applies.
@@ -141,7 +143,7 @@ namespace VirtualInfrastructure.Utils
 											mTagStack.Append(tag);
 										}
 										else
-											wasPushed = PushNamePrefix(tag);
+											wasPushed = false;
 									}
 								}
 								else
@@ -158,7 +160,7 @@ namespace VirtualInfrastructure.Utils
 										}
 									}
 									else
-										auxTag = mCurrentNode.Attributes[0];
+										auxTag = mCurrentNode.Attributes.Count > 0 ? mCurrentNode.Attributes[0] : null;
 								}
 
 								return wasPushed;

@@ -135,8 +135,12 @@ namespace VirtualInfrastructure.Vmdb
             progressRecord |= Progress.Finished;
          } catch (Exception exc) {
             mConnectionTimer.Enabled = false;
-            if ((progressRecord & Progress.VmdbMounted) != 0)
-               mVmdb.Unmount("/vpx/");
+            if ((progressRecord & Progress.VmdbMounted) != 0) {
+               try {
+                  mVmdb.Unmount("/vpx/");
+               } catch {
+               }
+            }
 
             if ((progressRecord & Progress.VmdbConnected) != 0)
                mVmdb.Disconnect();

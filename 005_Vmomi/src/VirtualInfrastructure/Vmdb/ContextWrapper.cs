@@ -93,12 +93,12 @@ namespace VirtualInfrastructure.Vmdb
       
          // Emumerate curret mount points
          bool st = false;
+         ctx.BeginTransaction();
          // Scans mount points under the new request slot, comparing each by its local path.
          String iter = ctx.get_NextSibling(reqPath + "val/path/#/");
          while(iter != "") {
             if(path == (string) ctx.get_Value(iter + "local")) {
                // Found a match; delete
-               ctx.BeginTransaction();
                ctx.set_Value(iter + "present", 0);
                ctx.set_Value(iter + "doUnset", 1);
                st = true;
@@ -118,7 +118,7 @@ namespace VirtualInfrastructure.Vmdb
          }
          string status = (string) ctx.get_Value(reqPath + "status");
 
-         return true;
+         return st && status == "done";
       }
 
       public bool IsConnected {

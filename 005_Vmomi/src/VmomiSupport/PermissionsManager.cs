@@ -130,8 +130,8 @@ namespace VmomiSupport {
 
             lock (entity) {
                 // The entry may be created here with RoleCount 0 before any server data exists.
-                // SetupEntityPrivileges removes every entry of the entity when role data arrives,
-                // so listeners added this early are dropped at that point.
+                // SetupEntityPrivileges keeps the entries of the entity when role data arrives and
+                // recounts them, so listeners added this early are kept.
                 info = mEntityPrivileges[key];
                 if (info == null) {
                     info = new PrivilegeUpdateInfo(entity, id.Value);
@@ -304,13 +304,17 @@ namespace VmomiSupport {
 
             MethodInvocabilityUpdateInfo info;
 
-            // After the first entity update, only methods that have an entry are tracked. A
-            // missing entry means enabled, and that holds even for methods that are disabled but
-            // have no listener.
+            // After the first entity update, the cache is used. A missing per-method entry falls
+            // back to the entity's cached disabled set.
             lock (entity) {
                 if (mEntityLookupReady) {
                     info = mEntityMethodPerms[key];
-                    return info == null || info.Enabled;
+                    if (info != null) {
+                        return info.Enabled;
+                    }
+                    EntityDisabilityUpdateInfo eduInfo = mDisabledMethods[entity];
+                    return eduInfo == null || eduInfo.DisabledMethods == null ||
+                           !eduInfo.DisabledMethods.Contains(method);
                 }
             }
 
@@ -632,14 +636,20 @@ namespace VmomiSupport {
             ManagedEntityPrivilege key;
             key.Entity = entity;
 
-            // remove the old set first..
+            // reset the old set first..
 
             key.PrivId = null;
             if (mEntityPrivileges.Contains(key)) {
-                // Every entry for the entity is removed, including the null marker, so counts
-                // start from zero. Registered listeners on those entries are discarded along with
-                // them.
-                RemovePrivilegeInfoFor(entity);
+                // Every entry for the entity is reset, so counts start from zero. Registered
+                // listeners on those entries are kept.
+                ArrayList privKeys = new ArrayList(mEntityPrivileges.Keys);
+                foreach (ManagedEntityPrivilege privKey in privKeys) {
+                    if (privKey.Entity == entity && privKey.PrivId != null) {
+                        PrivilegeUpdateInfo oldInfo = mEntityPrivileges[privKey];
+                        oldInfo.RoleCount = 0;
+                        mModifiedPrivs.Add(oldInfo);
+                    }
+                }
             }
             mEntityPrivileges[key] = new PrivilegeUpdateInfo(entity, null);
 
@@ -710,7 +720,17 @@ namespace VmomiSupport {
             }
 
             // The set is replaced rather than edited. Methods that were disabled before and are
-            // now enabled keep Enabled false on their per-method entries.
+            // now enabled get Enabled true on their per-method entries.
+            ArrayList methKeys = new ArrayList(mEntityMethodPerms.Keys);
+            foreach (ManagedEntityMethod methKey in methKeys) {
+                if (methKey.Entity == entity) {
+                    MethodInvocabilityUpdateInfo oldInfo = mEntityMethodPerms[methKey];
+                    if (!oldInfo.Enabled) {
+                        oldInfo.Enabled = true;
+                        mModifiedMethodPerms.Add(methKey);
+                    }
+                }
+            }
             MethodNameSet disabledMethodsSet =
                 CreateMethodNameSet(disabledMethods.Count);
             eduInfo.DisabledMethods = disabledMethodsSet;
@@ -752,9 +772,8 @@ namespace VmomiSupport {
             key.Method = null;
             mModifiedMethodPerms.Add(key);
 
-            // Add is tested here, while the assert allows Assign. An Assign change takes the
-            // Remove branch.
-            bool isAdd = change.Op_ == Change.Op.Add;
+            // Assign and Add both add the method. Any other change takes the Remove branch.
+            bool isAdd = change.Op_ == Change.Op.Assign || change.Op_ == Change.Op.Add;
             if (isAdd) {
                 mDisabledMethods[entity].DisabledMethods.Add(method);
             } else {

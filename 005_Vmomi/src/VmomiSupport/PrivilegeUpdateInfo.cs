@@ -55,10 +55,11 @@ namespace VmomiSupport
       /// </summary>
       public void NotifyListeners() {
          lock(Entity) {
-            if (m_Listeners != null) {
+            PrivilegeUpdateHandler listeners = m_Listeners;
+            if (listeners != null) {
                // Wrappers that have authorization data for X must refetch if
                // roleCount is non zero, and can ignore this otherwise
-               m_Listeners(Entity, PrivId, !(RoleCount == 0));
+               listeners(Entity, PrivId, !(RoleCount == 0));
             }
          }
       }

@@ -165,8 +165,8 @@ namespace Vmomi.Host
 			}
 
 			/// <summary>
-			/// Config pairs a device name with the specification to apply to it. Device has no
-			/// setter, so it only holds the value that the host reported for it.
+			/// Config pairs a device name with the specification to apply to it. Device names
+			/// the NIC that the specification is applied to.
 			/// </summary>
 			public class Config : Vmomi.DynamicData
 			{
@@ -179,6 +179,7 @@ namespace Vmomi.Host
 				public string Device
 	         	{
 					get { return mDevice; }
+					set { mDevice = value; }
 				}
 	            [FilteredAs("spec")]
 				public Vmomi.Host.PhysicalNic.Specification Spec

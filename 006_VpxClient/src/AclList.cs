@@ -170,7 +170,7 @@ namespace VpxClient
 			{
 				if (String.Compare(item.Text, username, true) == 0) 
 				{
-					return((ManagedEntity)((ItemInfo)item.Tag).Tag);
+					return(((AuthorizationManager.Permission)((ItemInfo)item.Tag).Tag).Entity);
 				}
 			}
 			return (null);

@@ -103,7 +103,7 @@ namespace VpxClient.AddHostWizard
       /// </summary>
       public override VpxClient.TocWizard.TocWizard.PageValidationResult ValidateData()
       {
-        if (!mTextHost.FormatValid ()) {
+        if (!mTextHost.FormatValid () || !PortValid()) {
            Dialogs.ShowWarning(Resource.GetString ("AddHostWizard.NWzConnectionSettings.InvalidHostName"),
                                Resource.GetString ("AddHostWizard.NWzConnectionSettings.InvalidHostNameCaption"),
                                MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
@@ -152,6 +152,26 @@ namespace VpxClient.AddHostWizard
          boss.UpdatePages(boss.ConnectInfo.Host.Config.Product.FullName);
 
          return VpxClient.TocWizard.TocWizard.PageValidationResult.OK;
+      }
+
+      /// <summary>
+      /// True when the text after the colon, if any, converts to a port number.
+      /// </summary>
+      private bool PortValid()
+      {
+         try
+         {
+            int port = Port;
+            return true;
+         }
+         catch (FormatException)
+         {
+            return false;
+         }
+         catch (OverflowException)
+         {
+            return false;
+         }
       }
 
       /// <summary>

@@ -67,6 +67,7 @@ namespace VpxClient.AddHostWizard
          mTextBoxVMUserName.Enabled =   ! mButtonHostAccount.Checked;
          mTextBoxPassword.Enabled =     ! mButtonHostAccount.Checked;
          mTextBoxConfirmedPassword.Enabled =   ! mButtonHostAccount.Checked;
+         ValidateText();
       }
 
       public override TocWizard.TocWizard.PageValidationResult ValidateData()

@@ -187,8 +187,8 @@ namespace VpxClient.Admin
 				return newNode;
 			}
 
-			// Null when the entity has no inventory node; OnPermissionsRetrieved then uses the
-			// result without a check.
+			// Null when the entity has no inventory node; OnPermissionsRetrieved then skips
+			// that permission.
 			return null;
 		}
 
@@ -255,6 +255,8 @@ namespace VpxClient.Admin
 
 					// add the entity to the control's tree
 					TreeNode node = AddToTree(entity);
+					if (node == null)
+						continue;
 
 					// add the user/group as a child node and the first one as the leader
 					int nImageIndex = TreeImages.User;

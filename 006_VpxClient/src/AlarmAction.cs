@@ -83,6 +83,7 @@ namespace VpxClient
 		/// </summary>
 		public void Init(VmdbContext ctx, string tag, string type, bool g2y, bool y2r, bool r2y, bool y2g)
 		{
+			mComboAction.Items.Clear();
 			mActions = new ListDictionary();
 
 			ActionData a = new ActionData();

@@ -18,6 +18,7 @@ namespace VpxClient
          Vmomi.Alarm.AlarmState alarmState);
 
       VpxClient.Common.InventoryData.InventoryTreeNode mNode;
+      bool mListeningToNode;
       /// <summary>
       /// Holds alarm states whose alarm definition was not loaded when they arrived. They are
       /// re-added when that definition changes, and cleared together with the items.
@@ -37,6 +38,7 @@ namespace VpxClient
          {
             mNode.AlarmDefsListeners -= new VpxClient.Common.InventoryData.AlarmDefChangeHandler(OnAlarmDefsChange);
          }
+         mListeningToNode = false;
          mNode = VpxClient.Common.Globals.Vmomi.InventoryData.GetNodeFromObject(obj);
          if (obj != null && mNode == null)
          {
@@ -47,9 +49,13 @@ namespace VpxClient
 
       public override void AddItems()
       {
-         // Requires mNode to be non-null. It is null when the object was not found in the
-         // inventory.
-         mNode.AlarmDefsListeners += new VpxClient.Common.InventoryData.AlarmDefChangeHandler(OnAlarmDefsChange);
+         // Subscribes once per node, and only when mNode is non-null. It is null when the object
+         // was not found in the inventory.
+         if (mNode != null && !mListeningToNode)
+         {
+            mNode.AlarmDefsListeners += new VpxClient.Common.InventoryData.AlarmDefChangeHandler(OnAlarmDefsChange);
+            mListeningToNode = true;
+         }
          base.AddItems();
       }
 

@@ -339,6 +339,8 @@ namespace VpxClient
 
 		private void miProperties_Click(object sender, EventArgs e)
 		{
+			if (mAlarmList.SelectedItems.Count == 0)
+				return;
 			EditAlarm();
 			// The list is rebuilt after editing so that changes made in the editor show up in the
 			// rows.

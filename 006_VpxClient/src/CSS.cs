@@ -57,7 +57,7 @@ namespace VpxClient
          style += AddField("border-color", m_border_color);
          style += AddField("border-width", m_border_width);
          style += AddField("border-style", m_border_style);
-         style += AddField("table-spacing", m_table_spacing);
+         style += AddField("border-spacing", m_table_spacing);
          style += AddField("padding", m_table_padding);
 
          style += AddField("background-color", m_bgcolor);

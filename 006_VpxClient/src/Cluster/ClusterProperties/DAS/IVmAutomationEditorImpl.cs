@@ -40,6 +40,7 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
             mClusterDrsEditor = clusterDrsEditor;
             mClusterDrsEditor.Automation.ChoiceChanged += new EventHandler(Automation_ChoiceChanged); 
 
+            mDrsVmAutomationOptions.Clear();
             // Add VMs already with automation options attached
             VmomiVb.VirtualMachine virtualMachine;
             IVmAutomationOptionImpl option;

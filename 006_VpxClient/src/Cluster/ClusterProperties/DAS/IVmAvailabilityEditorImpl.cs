@@ -219,7 +219,11 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
             if ( null != configInfo )
             {
                 // The cast requires RestartPriority to be set. Initialize sets it only on the
-                // entries it creates, not on server entries.
+                // entries it creates, not on server entries, so an unset value reads as that default.
+                if ( null == (object)configInfo.RestartPriority )
+                {
+                    return VmomiVb.Cluster.DasVmConfigInfo.Priority.Medium;
+                }
                 return (VmomiVb.Cluster.DasVmConfigInfo.Priority)configInfo.RestartPriority;
             }
 
@@ -259,7 +263,11 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
             if ( null != configInfo )
             {
                 // The cast requires PowerOffOnIsolation to be set, which Initialize guarantees
-                // only for entries it creates.
+                // only for entries it creates, so an unset value reads as that default.
+                if ( null == (object)configInfo.PowerOffOnIsolation )
+                {
+                    return true;
+                }
                 return (bool)configInfo.PowerOffOnIsolation;
             }
 

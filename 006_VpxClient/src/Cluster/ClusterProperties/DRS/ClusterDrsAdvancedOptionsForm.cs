@@ -17,6 +17,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 		private System.Windows.Forms.Button mButtonCancel;
 		private System.Collections.ArrayList mTextBoxesOptionKeys = new System.Collections.ArrayList();
 		private System.Collections.ArrayList mTextBoxesOptionVals = new System.Collections.ArrayList();
+		private System.Collections.ArrayList mShownKeys = new System.Collections.ArrayList();
 		private static readonly int MAX_OPTIONS = 10;
 		private EvteTo.CustomControls.PanelEx panelEx1;
 		/// <summary>
@@ -46,6 +47,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 		{
 			// The array is cloned so edits never touch the caller's copy.
 			mOptions = (Vmomi.Option.OptionValueArray) options.ValueClone();
+			this.mShownKeys.Clear();
 
 			VpxDebug.Assert( mTextBoxesOptionKeys.Count == mTextBoxesOptionVals.Count );
 			int index = 0;
@@ -58,7 +60,10 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 				// or a null value leave no blank row. Entries past the tenth shown one stay in
 				// mOptions but get no row.
 				if ( this.FillTextBoxes( index, ovalue ) )
+				{
+					this.mShownKeys.Add( ovalue.Key );
 					index++;
+				}
 			}
 		}
 
@@ -135,8 +140,8 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 
 		private void UpdateOptions()
 		{
-			// All values are nulled first, so any stored option whose key is no longer in a box
-			// ends with a null value. A blank value box still writes an empty string.
+			// Values of shown options are nulled first, so any shown option whose key is no longer
+			// in a box ends with a null value. A blank value box still writes an empty string.
 			this.ClearOptionValues();
 
 			foreach ( Winform.TextBox textBoxOption in this.mTextBoxesOptionKeys )
@@ -182,7 +187,8 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
 			if ( null != this.mOptions )
 			{
 				foreach ( Vmomi.Option.OptionValue ovalue in this.mOptions )
-					ovalue.Value = null;
+					if ( this.mShownKeys.Contains( ovalue.Key ) )
+						ovalue.Value = null;
 			}
 		}
 

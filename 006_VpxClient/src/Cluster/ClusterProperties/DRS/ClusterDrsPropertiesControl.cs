@@ -75,7 +75,8 @@ namespace VpxClient.Cluster.ClusterProperties.DRS
          // Assigning a Value different from the current one raises ValueChanged, which writes the
          // same rate back to the editor and refreshes the tip. A rate of 5 maps to slider 1, which
          // equals the designer's initial Value, so no event fires.
-         mMigrationThresholdTrackBar.Value = RateThresholdConversion(mEditor.MigrationRate.GetChoice());
+         if (null != mEditor)
+            mMigrationThresholdTrackBar.Value = RateThresholdConversion(mEditor.MigrationRate.GetChoice());
          // This call keeps the description filled even when the assignment above raised no
          // ValueChanged.
          SetMigrationThresholdTip();

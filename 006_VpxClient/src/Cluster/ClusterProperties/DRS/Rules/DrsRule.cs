@@ -488,9 +488,9 @@ namespace VpxClient.Cluster.ClusterProperties.DRS.Rules
 		}
 
 		/// <summary>
-		/// Only the first two machines of the anti-affinity rule are checked. For example,
-		/// anti-affinity {A,B,C} against affinity {A,B} conflicts, but against affinity {B,C} it
-		/// does not.
+		/// They conflict when at least two machines of the anti-affinity rule are also in the
+		/// affinity rule. For example, anti-affinity {A,B,C} against affinity {A,B} or {B,C}
+		/// conflicts, but against affinity {C,D} it does not.
 		/// </summary>
 		private static bool Affinity_AntiAffinity_Conflict( DrsRule AffinityRule1, DrsRule AntiAffinityRule2)
 		{
@@ -499,11 +499,16 @@ namespace VpxClient.Cluster.ClusterProperties.DRS.Rules
 
 			if( antiAffinityMachines.Count > 1)
 			{
-				DrsMachine machine1 = antiAffinityMachines[0] as DrsMachine;
-				DrsMachine machine2 = antiAffinityMachines[1] as DrsMachine;
+				int sharedCount = 0;
+				foreach( DrsMachine machine in antiAffinityMachines )
+				{
+					if( affinityMachines.Contains( machine ) )
+					{
+						sharedCount++;
+					}
+				}
 
-				if( affinityMachines.Contains(machine1) &&
-					affinityMachines.Contains( machine2) )
+				if( sharedCount > 1 )
 				{
 					return true;
 				}

@@ -360,14 +360,14 @@ namespace VpxClient.Cluster.ClusterProperties.DRS.Rules
  
 		#region UI events handler
 		/// <summary>
-		/// when user selects an item, update the go-to-rule button and remember the selected rule.
+		/// when user selects an item, update the go-to-rule button and clear any remembered rule.
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void mListViewEx_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			mButtonGoToRule_UpdateEnabled();
-			mGoToRule = GetSelectedRule();
+			mGoToRule = null;
       }
 
 		private void mButtonGoToRule_Click(object sender, System.EventArgs e)

@@ -233,10 +233,15 @@ namespace VpxClient.Cluster.Migration
             if (mRecommendationsList.SelectedItems.Count > 0)
             {
                Vmomi.Cluster.DrsRecommendationArray RecList = new Vmomi.Cluster.DrsRecommendationArray();
+               System.Collections.ArrayList added = new System.Collections.ArrayList();
                foreach (ListViewItem item in mRecommendationsList.SelectedItems)
                {
                   RecAndMigInfo info = (RecAndMigInfo)mRecommendationsList.GetItemTag(item);
-                  RecList.Append(info.Recommendation);
+                  if (!added.Contains(info.Recommendation))
+                  {
+                     added.Add(info.Recommendation);
+                     RecList.Append(info.Recommendation);
+                  }
                }
                return RecList;
             }

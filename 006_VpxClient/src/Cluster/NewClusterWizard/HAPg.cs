@@ -71,11 +71,10 @@ namespace VpxClient.Cluster.NewClusterWizard {
       /// </summary>
       private void SetFailoverRateUpDownControlValue() {
          var allowedHostFailures = (int)mParent.Cluster.DasConfig.FailoverLevel;
-         // Clamps negative stored levels to 0. The designer sets Minimum to 1 and Maximum to 4,
-         // and assigning a value outside that range to NumericUpDown.Value throws
-         // ArgumentOutOfRangeException, so a clamped 0 still falls below the minimum.
-         allowedHostFailures = allowedHostFailures < 0 ? 0 : allowedHostFailures;
-         mHostFailuresUpDown.Value = allowedHostFailures;
+         // Clamps the stored level into the control's Minimum..Maximum range, because assigning
+         // a value outside that range to NumericUpDown.Value throws ArgumentOutOfRangeException.
+         mHostFailuresUpDown.Value = Math.Min(mHostFailuresUpDown.Maximum,
+                                              Math.Max(mHostFailuresUpDown.Minimum, allowedHostFailures));
       }
 
       /// <summary>

@@ -161,24 +161,28 @@ namespace VpxClient.Common.Controls
                 // The unit is set before the number because the unit change re-ranges the spinner,
                 // which the new number must fit.
                 cmb.SelectedIndex = (int)UnitsItems.Giga;
+                SetUpdnRange();
                 updn.Value = (decimal)mValue/Constants.Gigabyte;
             }
             else if(0 ==
                 mValue%Constants.Megabyte)
             {
                 cmb.SelectedIndex = (int)UnitsItems.Mega;
+                SetUpdnRange();
                 updn.Value = (decimal)mValue/Constants.Megabyte;
             }
             else if(0 ==
                 mValue%Constants.Kilobyte)
             {
                 cmb.SelectedIndex = (int)UnitsItems.Kilo;
+                SetUpdnRange();
                 updn.Value = (decimal)mValue/Constants.Kilobyte;
             }
             else
             {
                 VpxDebug.Assert(false, "Bandwidth value is not an even number of K. Rounding up.");
                 cmb.SelectedIndex = (int)UnitsItems.Kilo;
+                SetUpdnRange();
                 // Rounds up to whole Kilo, e.g. Kilobyte+1 shows as 2.
                 updn.Value = (decimal)((mValue+Constants.Kilobyte-1)/Constants.Kilobyte);
                 return;
@@ -338,7 +342,7 @@ namespace VpxClient.Common.Controls
             }
         }
         /// <summary>
-        /// The spinner range is recomputed only when the unit selection changes, so a new Minimum
+        /// The spinner range is recomputed when the unit selection changes or a value is displayed, so a new Minimum
         /// or Maximum may not reach it until then.
         /// </summary>
         public long Minimum

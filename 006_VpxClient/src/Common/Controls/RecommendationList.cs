@@ -318,7 +318,7 @@ namespace VpxClient.Common.Controls
 				// already be set, or this throws.
 				int returnValue = List.Add(item);
 				//create UI controls
-				this.RecommendationList.AddItem();
+				this.RecommendationList.AddItem(item);
 				return returnValue;
 			}
 			public RecommendationListItem Add(string text, string subtext, int rating, int imageIndex, object tag)

@@ -250,9 +250,10 @@ namespace VpxClient.Common
 
          public static ElementDescription GetTaskMetaData(string taskMethodName)
          {
-            if (Globals.Vmomi.TaskDescriptionDictionary.Contains(taskMethodName))
+            HybridDictionary taskDescriptions = Globals.Vmomi.TaskDescriptionDictionary;
+            if (taskDescriptions != null && taskDescriptions.Contains(taskMethodName))
             {
-               return Globals.Vmomi.TaskDescriptionDictionary[taskMethodName] as ElementDescription;
+               return taskDescriptions[taskMethodName] as ElementDescription;
             }
             return null;
          }

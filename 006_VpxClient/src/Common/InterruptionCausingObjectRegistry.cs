@@ -73,7 +73,7 @@ namespace VpxClient.Common
          {
             // The disabler captures the list as it is now. Objects added later are not disabled,
             // and an object removed in the meantime is still restored.
-            mInterruptCausingObjects = InterruptionCausingObjectRegistry.mInterruptCausingObjects;
+            mInterruptCausingObjects = InterruptionCausingObjectRegistry.mInterruptCausingObjects == null ? null : new ArrayList(InterruptionCausingObjectRegistry.mInterruptCausingObjects);
             DisableObjects();            
          }
 
@@ -95,7 +95,6 @@ namespace VpxClient.Common
                if(pi != null && pi.PropertyType == typeof(bool))
                {                  
                   // Old states are appended in list order so that Restore can pair them by index.
-                  // This only works while the list is unchanged between construction and Dispose.
                   mEnableness.Append((bool)pi.GetValue(ico, null));
                   pi.SetValue(ico, false, null);
                }

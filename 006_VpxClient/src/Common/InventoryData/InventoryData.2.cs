@@ -388,13 +388,15 @@ namespace VpxClient.Common.InventoryData {
       /// <summary>
       /// Alarm data is shared by every node through the static map, so an alarm gets one AlarmData
       /// however many nodes report it. Handlers are attached only when that AlarmData is first
-      /// created. A cached alarm is appended again each time an update names it, so the node's list
-      /// can hold the same alarm more than once.
+      /// created. A cached alarm is appended only when the node's list does not already hold it.
       /// </summary>
       private void AddIfNewAlarm(Mo.Alarm.Alarm alarm) {
          if (mAlarms == null) { mAlarms = new AlarmDataArray(5); }
          AlarmData cachedData = msAlarmsData[alarm];
          if (cachedData != null) {
+            foreach (AlarmData existing in mAlarms) {
+               if (existing == cachedData) { return; }
+            }
             mAlarms.Append(cachedData);
             return;
          }

@@ -132,7 +132,7 @@ namespace VpxClient.Common.Localization
          string keyName;
 
          // Index values come from the registry. A duplicate Index makes SortedList.Add throw, and
-         // a missing Index value makes the Int32 cast fail. A registry without the key (not
+         // subkeys without an Index value are skipped. A registry without the key (not
          // Windows) gives an empty list.
          RegistryKey basekey = Registry.LocalMachine;
 
@@ -146,6 +146,10 @@ namespace VpxClient.Common.Localization
             tKey = hklm.OpenSubKey(key);
             keyName = (string)tKey.GetValue("Std");
             object value = tKey.GetValue("Index");
+            if (value == null)
+            {
+               continue;
+            }
             list.Add((Int32)value, keyName);
          }
 

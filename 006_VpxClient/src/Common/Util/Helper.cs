@@ -682,9 +682,8 @@ namespace VpxClient.Common.Util
                         // Cut the token off at the '@'
                         if (token.IndexOf("@") > 0)
                         {
-                            // The -1 also drops the character just before '@', so the kept token
-                            // loses its last character as well.
-                            token = token.Substring(0, token.IndexOf("@") - 1);
+                            // Keep only the part before the '@'.
+                            token = token.Substring(0, token.IndexOf("@"));
                         }
 
                         // Convert to the correct string

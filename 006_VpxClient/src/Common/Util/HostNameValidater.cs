@@ -134,13 +134,18 @@ namespace VpxClient.Common.Util {
 		private bool IsValidNameConnect(string name){
 			try {
 
-				// Literal addresses get a reverse lookup and names get a forward lookup; either
-				// lookup throwing means the name is invalid.
+				// Literal addresses get a reverse lookup and names get a forward lookup; a
+				// forward lookup throwing means the name is invalid.
 				if(this.IsIPAddress(name) == true) {
 					IPHostEntry newEntry;
-					newEntry = Dns.GetHostByAddress(name);
+					try {
+						newEntry = Dns.GetHostByAddress(name);
 
-					Trace.WriteLine(newEntry.HostName);
+						Trace.WriteLine(newEntry.HostName);
+					}
+					catch(Exception) {
+						// A literal address without a reverse record is still valid.
+					}
 				}
 				else {
 					IPHostEntry newEntry;
@@ -168,9 +173,9 @@ namespace VpxClient.Common.Util {
 		}
 
 		private bool IsSimpleName(string name) {
-			// Anchored only at the start, so any string that begins with three or more valid
-			// characters matches, dots included.
-			return Regex.IsMatch(name, @"^[a-zA-Z0-9]([\w-]+)[a-zA-Z0-9]");
+			// Anchored at both ends, so the whole string must be three or more valid
+			// characters, dots included.
+			return Regex.IsMatch(name, @"^[a-zA-Z0-9]([\w.-]+)[a-zA-Z0-9]$");
 		}
 
 		/// <summary>

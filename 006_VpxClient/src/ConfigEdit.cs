@@ -117,16 +117,16 @@ namespace VpxClient
 				{
 					Globals.TheApp.Cursor = Cursors.WaitCursor;
 					// Process request node.
-					ProcessRequest(mReqPath);
+					bool processed = ProcessRequest(mReqPath);
 
 					if (retrievedRsrc)
 					{
-						ProcessResources(resourcePath, vmPath);
+						processed &= ProcessResources(resourcePath, vmPath);
 					}
 
 					ProcessRemovableDevice(mReqPath);
 					Globals.TheApp.Cursor = Cursors.Default;
-					success = true;
+					success = processed;
 				}
 
 				//
@@ -381,7 +381,7 @@ namespace VpxClient
 				Command cmd = new Command(boardCtx, vmPath, "getResourceAllocation");
 				cmd.SetNeedResult();
 				string vmRsrcPath;
-				vmRsrcPath = mCtx.AbsPath(mCtx.Parent(cmd.Execute()));
+				vmRsrcPath = boardCtx.AbsPath(boardCtx.Parent(cmd.Execute()));
 				vmRsrcPath += "op/getResourceAllocation/out/";
 				string val;
 				mCtx.CurrentPath = resourcePath;

@@ -599,8 +599,7 @@ namespace VpxClient.DatastoreBrowserClient
         /// <param name="textObject">the text object containing the object's name</param>
         private void PopulateListViewItem(ListViewItem lvi, VpxClient.DatastoreBrowserClient.Private.IDatastoreInfoItem info, EvteTo.CustomControls.TextObject textObject)
         {
-            // remove if the datastore is not accessible
-            if (info.Accessible)
+            // every datastore gets capacity, free space and icon; inaccessible ones are grayed
             {
                 string capacity = string.Empty;
                 // A negative capacity or free space is shown as a blank cell.
@@ -627,7 +626,7 @@ namespace VpxClient.DatastoreBrowserClient
                 this.mListViewFiles.AddTextSubItem(lvi, string.Empty, 1, capacity);
                 this.mListViewFiles.AddTextSubItem(lvi, string.Empty, 2, freespace);
 
-                if (info.Accessible)
+                if (!info.Accessible)
                 {
                     lvi.ForeColor = SystemColors.GrayText;
                     lvi.Font = mItalicFont;

@@ -88,6 +88,16 @@ namespace VpxClient.DatastoreBrowserClient
          }
       }
 
+      private void RemoveNodesFromFolderMap( TreeNodeCollection nodes )
+      {
+         foreach ( TreeNode childNode in nodes )
+         {
+            IFolderInfoItem info = mTreeView_GetFolderInfoFromNode(childNode);
+            this.RemoveNodeFromFolderMap( info );
+            this.RemoveNodesFromFolderMap( childNode.Nodes );
+         }
+      }
+
       /// <summary>
       /// Climbs parent links from dir until it reaches a folder that already has a node, then
       /// builds the missing levels downward. Example: only the root is mapped and dir is root/a/b.
@@ -162,6 +172,7 @@ namespace VpxClient.DatastoreBrowserClient
       {
          // Clear TreeView
          mTreeView.Nodes.Clear();
+         mFolderNodeMap.Clear();
          // Only the root and its direct subfolders are built here. Deeper levels are filled when a
          // node is selected.
          if ( mRootFolder != null )
@@ -205,11 +216,7 @@ namespace VpxClient.DatastoreBrowserClient
                // Child nodes leave the map before they are cleared. Otherwise
                // PopulateTreeViewSubfolders would find the stale entries and skip recreating those
                // children.
-               foreach ( TreeNode childNode in node.Nodes )
-               {
-                  IFolderInfoItem info = mTreeView_GetFolderInfoFromNode(childNode);
-                  this.RemoveNodeFromFolderMap( info );
-               }
+               this.RemoveNodesFromFolderMap( node.Nodes );
                node.Nodes.Clear();
                PopulateTreeViewSubfolders( node );
                node.Expand();

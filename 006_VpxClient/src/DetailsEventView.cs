@@ -112,9 +112,9 @@ namespace VpxClient
                 VpxDebug.Assert(desc != null);
                 Helper.FormatLinkLabelDescription(evt, desc.FullFormat, path, linkLabel);
 
-                // Related events are read only when the event's key differs from its chain id.
+                // Related events are read only when the event's key equals its chain id.
                 // Otherwise just the event's own line is shown.
-                if (evt.Key != evt.ChainId)
+                if (evt.Key == evt.ChainId)
                 {
                     EventFilterSpec spec = new EventFilterSpec();
                     spec.EventChainId = evt.ChainId;

@@ -154,6 +154,8 @@ namespace VpxClient.DevTools
 		{
 			if( disposing )
 			{
+				VirtualInfrastructure.Events.ServerRequest.Handlers -=
+					new VirtualInfrastructure.Events.ServerRequest.NotificationHandler(this.OnServerRequest);
 				if(components != null)
 				{
 					components.Dispose();

@@ -56,7 +56,7 @@ namespace VpxClient.DevTools
 
             InterruptionCausingObjectRegistry.Add(mTimer);
 
-            string sMaxCycles = sInterval;
+            string sMaxCycles = null;
             RegKey.GetPreferencesProp(SMASHTEST_NUMCYCLES_REG_KEY, ref sMaxCycles);
             if (sMaxCycles != null)
             {
@@ -128,7 +128,10 @@ namespace VpxClient.DevTools
                 mStartingNode = mNavTree.SelectedNode;
                 // The top-level tab recorded here is where a limited run is steered to finish.
                 ViewTraversal viewTrav = mViewTravs.First;
-                mStartingTabIndex = viewTrav.CurrTabIndex;
+                if (null != viewTrav)
+                {
+                    mStartingTabIndex = viewTrav.CurrTabIndex;
+                }
                 // The first step runs at once instead of one interval after Start.
                 OnTimeTick(mTimer, EventArgs.Empty);
                 mTimer.Start();
@@ -222,6 +225,7 @@ namespace VpxClient.DevTools
             // the tab index recorded in Start.
             if (viewTrav.CurrTabIndex == viewTrav.FinalTabIndex
                 && viewTrav.CurrTabIndex != mStartingTabIndex
+                && viewTrav == mViewTravs.First
                 && mNumMaxCycles > 0
                 && mNavTree.SelectedNode == mStartingNode)
             {

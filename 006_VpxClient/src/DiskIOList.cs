@@ -136,7 +136,7 @@ namespace VpxClient
 					//
 					string root = m_cmd.ResultPath; 
 					root = m_ctx.NextSibling(root + "disk/#/");
-					while (root != "")
+					while (!string.IsNullOrEmpty(root))
 					{
 						string shareTypeKey = "shares";
 						string shareType = (string) m_ctx[root + shareTypeKey];

@@ -143,7 +143,7 @@ namespace EvteTo.CustomControls.Controls.Rebar {
 				}
 				// The popup's right edge lines up with the chevron's right edge and sits just
 				// below it.
-				mPopup.Location = new Point(mChevron.Right - mPopup.Width, mChevron.Bottom);
+				mPopup.Location = this.TopLevelControl.PointToClient(this.PointToScreen(new Point(mChevron.Right - mPopup.Width, mChevron.Bottom)));
 				// Parenting to the top level control lets the popup draw outside the band's
 				// bounds.
 				mPopup.Parent = this.TopLevelControl;

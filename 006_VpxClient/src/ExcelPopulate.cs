@@ -856,7 +856,7 @@ namespace VpxClient {
          // calculated, just shrinkage.
          public int DivisionFactor()
          {
-            if(m_cachedFactor != -1)
+            if(m_cachedFactor == -1)
             {
                int max = 0;
                foreach(int i in mPoints)

@@ -484,8 +484,9 @@ namespace VpxClient
 			ListDictionary parameters = new ListDictionary();
 			// The server time skew is subtracted from both ends so the range is expressed in the
 			// server's clock rather than the client's.
-			parameters.Add("from", Convert.ToString(fromSeconds - (ulong)Globals.Vmomi.ServerTimeSkew.TotalSeconds));
-			parameters.Add("to", Convert.ToString(toSeconds - (ulong)Globals.Vmomi.ServerTimeSkew.TotalSeconds));
+			long skewSeconds = (long)Globals.Vmomi.ServerTimeSkew.TotalSeconds;
+			parameters.Add("from", Convert.ToString(Math.Max(0L, (long)fromSeconds - skewSeconds)));
+			parameters.Add("to", Convert.ToString(Math.Max(0L, (long)toSeconds - skewSeconds)));
 			parameters.Add("index", extension);
 			parameters.Add("this", this);
 

@@ -327,6 +327,7 @@ namespace VpxClient.Host.UsersGroups.Forms
          // TextChanged when the text is unchanged.
          UpdateButtonOKEnabled();
          UpdateAddRemoveUserButtons();
+         OnManagePrivilegeChanged();
       }
       
       /// <summary>
@@ -382,7 +383,7 @@ namespace VpxClient.Host.UsersGroups.Forms
       /// <summary>
       /// Only names in the known user collection are accepted, and the match is exact and
       /// untrimmed. Repeat additions are ignored without a message, and the input box is cleared
-      /// only when the name is actually added.
+      /// only when the name is actually added or taken back out of the remove list.
       /// </summary>
       private void mButtonAddUser_Click(object sender, System.EventArgs e)
       {
@@ -391,7 +392,10 @@ namespace VpxClient.Host.UsersGroups.Forms
          {
             if (!mArrayAddUsers.Contains(strUsername))
             {
-               mArrayAddUsers.Add(strUsername);
+               if (mArrayRemUsers.Contains(strUsername))
+                  mArrayRemUsers.Remove(strUsername);
+               else
+                  mArrayAddUsers.Add(strUsername);
                mTextBoxUser.Text = string.Empty;
                PopulateUsers();
             }

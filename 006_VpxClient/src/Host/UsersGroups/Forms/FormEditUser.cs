@@ -985,6 +985,10 @@ namespace VpxClient.Host.UsersGroups.Forms
 			EnableButtonOK();
 			mButtonAddGroup.Enabled = mTextBoxGroupAdd.Text.Length > 0;
 			mButtonRemoveGroup.Enabled = mComboBoxGroupRemove.SelectedIndex >= 0;
+			if (mUserEditor != null && ! mUserEditor.CheckManageUsersPrivilege())
+			{
+				OnPrivilegeDisabled();
+			}
 		}
 
 		private void EnableButtonOK()
@@ -1182,7 +1186,13 @@ namespace VpxClient.Host.UsersGroups.Forms
 			if (mExistingGroups.Contains(item))
 			{
 				// group exists, check duplicate registry
-				if (! mGroupsToAdd.Contains(item))
+				if (mGroupsToRemove.Contains(item))
+				{
+					// group marked for removal: cancel the removal
+					mGroupsToRemove.Remove(item);
+					mTextBoxGroupAdd.Text = string.Empty; // clear last text box value
+				}
+				else if (! mGroupsToAdd.Contains(item) && ! new ArrayList(mUserInfo.GroupNames).Contains(item))
 				{
 					// add
 					mGroupsToAdd.Add(item);

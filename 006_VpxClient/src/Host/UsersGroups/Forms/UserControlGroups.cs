@@ -99,6 +99,9 @@ public class UserControlGroups : ViewData {
 
   public void EditSelectedGroup() {
     IGroupInfo info = this.GetSelectedGroup();
+    if (null == info) {
+      return;
+    }
 
     var form = new FormEditGroup (info, this.GetAllUsers(), true);
     form.ManagePrivilege = this.mGroupsEditor.CheckManageGroupsPrivilege();

@@ -57,10 +57,9 @@ namespace VpxClient.Host.UsersGroups
                     userArray = mUserDirectory.RetrieveUserGroups(domain, string.Empty, group,
                                                                   null, false, true, false);
                 }
-                catch (Exception error)
+                catch (Exception)
                 {
-                    list.Add(error.Message);
-                    return list;
+                    throw;
                 }
                 // Each member is added by its principal name.
                 foreach (Vmomi.UserSearchResult result in userArray)

@@ -58,8 +58,8 @@ namespace VpxClient.Host.UsersGroups
                 {
                     Vim.PosixUserSearchResult posixUsr = item as Vim.PosixUserSearchResult;
                     posixId = posixUsr.Id;
-                    // The cast throws if ShellAccess is null on a POSIX result.
-                    shellAccess = (bool)posixUsr.ShellAccess;
+                    // An unset ShellAccess on a POSIX result means no shell access.
+                    shellAccess = posixUsr.ShellAccess ?? false;
                 }
 
                 string fullname = item.FullName;

@@ -137,7 +137,8 @@ namespace VpxClient.HostConfig
 			// dropped.
 			HasRange= settings.mbHasRange;
 
-			// Min is set before max. A new min above the old max is replaced by 0.
+			// The max field is stored first so min is checked against the new max. A min above it is replaced by 0.
+			this.mRangeMax = settings.mRangeMax;
 			RangeMin= settings.mRangeMin;
 			RangeMax= settings.mRangeMax;
 			Default = settings.mDefault;

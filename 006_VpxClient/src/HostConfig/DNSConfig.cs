@@ -173,9 +173,9 @@ namespace VpxClient.HostConfig {
       {
          try
          {
-            // The &= means this can only turn the link off: once disabled, later updates never
-            // re-enable it, even if the privilege check passes.
-            mPropertiesLinkButton.Enabled &= HasModifyPrivilege;
+            // The link follows the privilege check on every update, so it can turn on again
+            // when the privilege is granted later.
+            mPropertiesLinkButton.Enabled = HasModifyPrivilege;
 
             if (mDnsConfig != null)
             {

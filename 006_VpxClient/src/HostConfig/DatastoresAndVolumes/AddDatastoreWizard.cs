@@ -621,7 +621,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
                     {
                         // When the device list consumes the key, the base dialog-key handling is
                         // skipped, so the wizard does not act on the same key a second time.
-                        return false;
+                        return true;
                     }
                 }
             }

@@ -74,10 +74,9 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
       /// <param name="storageInfo"></param>
       public void RenderVmfsDetails(StorageSystem storageSystem, DatastoreList.DatastoreItemInfo info, StorageDeviceInfo storageInfo) {
 
-         // The cached storage system, device info and item info are replaced only when a different
-         // storage system is passed; a later call with the same system keeps the earlier device
-         // info and item info, though the locals below still read from the info argument.
-         if (mStorageSystem != storageSystem) {
+         // The cached storage system, device info and item info are replaced whenever any of them
+         // differs from the values passed in.
+         if (mStorageSystem != storageSystem || mStorage != storageInfo || mDatastoreItemInfo != info) {
             mStorageSystem = storageSystem;
             mStorage = storageInfo;
             mDatastoreItemInfo = info;
@@ -153,6 +152,10 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
                }
                if (mArrDiskPartitions == null)
                   return;
+               // Remove the rows of the previous render and start again from the top.
+               while (mExtentsPanel.Controls.Count > 0)
+                  mExtentsPanel.Controls[0].Dispose();
+               mExtentHeight = 0;
                // Keyed by device path, matching the values in the disk table; when a device name
                // repeats, the later entry wins.
                Hashtable layoutTable = new Hashtable();
@@ -173,6 +176,9 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
                      //Turn off Multipathing information if it is SCSI LUN
                      if (mpLun.Path[0].Adapter is Vmomi.Host.ParallelScsiHba) {
                         mPanelMultipathing.Visible = false;
+                     }
+                     else {
+                        mPanelMultipathing.Visible = true;
                      }
 
                      string policy = "";
@@ -233,8 +239,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes {
                }
             }
 
-            // Gap before the total row. The row offset never resets, so each call stacks new rows
-            // below the earlier ones.
+            // Gap before the total row.
             mExtentHeight += TOTAL_EXTENT_OFFSET;
             AddExtent(Resource.GetString("DatastoresAndVolumes.DetailsVmfsDatastore.TotalCapacity"), dssummary.Capacity, true);  // Total capacity
 

@@ -150,9 +150,9 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 					Application.DoEvents();
 				}
 				
-				// Partition info is fetched only while the cache is null, so later refreshes reuse
-				// the first result. Disks missing from it show an empty free-space column.
-				if(mArrDiskPartition == null && devicePaths.Count !=0)
+				// Partition info is fetched again on every refresh. Disks missing from it show an
+				// empty free-space column.
+				if(devicePaths.Count !=0)
 				{
 					mArrDiskPartition = mParent.StorageSystem.RetrieveDiskPartitionInfo(devicePaths);
 				}
@@ -258,17 +258,16 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 				if(mParent.Type == AddDatastoreWizard.DatastoreType.Diagnostic)
 				{
 					mParent.DiagnosticCreateDesc = mParent.DiagnosticSystem.QueryPartitionCreateDesc(mParent.ScsiDisk.Uuid, mParent.DiagnosticType);
-					// An existing option keeps its layout, so choosing a different disk later does
-					// not replace it.
+					// An existing option is reused, but its layout always follows the chosen disk.
 					if(mParent.VmfsDatastoreOption == null)
 					{
 						mParent.VmfsDatastoreOption = new Vmomi.Host.VmfsDatastoreOption();
-						if(mParent.VmfsDatastoreOption.Info_ == null)
-						{
-							mParent.VmfsDatastoreOption.Info_ = new Vmomi.Host.VmfsDatastoreOption.Info();
-						}
-						mParent.VmfsDatastoreOption.Info_.Layout = mParent.DiagnosticCreateDesc.Layout; 
 					}
+					if(mParent.VmfsDatastoreOption.Info_ == null)
+					{
+						mParent.VmfsDatastoreOption.Info_ = new Vmomi.Host.VmfsDatastoreOption.Info();
+					}
+					mParent.VmfsDatastoreOption.Info_.Layout = mParent.DiagnosticCreateDesc.Layout; 
 				}				
 			}
 			return base.ValidateData ();

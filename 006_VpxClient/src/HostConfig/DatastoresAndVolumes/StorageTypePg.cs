@@ -54,6 +54,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          }
          this.mDiagnosticRadioButton.Visible = !bDiagnostic;
          this.staticDiagnosticText.Visible = !bDiagnostic;
+         mCheckDiagnostic = bDiagnostic;
       }
 
       public override void AddSummaryItems(ListView list)
@@ -112,7 +113,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          base.Dispose(disposing);
       }
        /// <summary>
-       /// Set once the diagnostic row has been hidden by OnActivate.
+       /// Set once the diagnostic row has been hidden by the constructor or OnActivate.
        /// </summary>
        bool mCheckDiagnostic = false; 
       private void OnRadioChanged(object sender, EventArgs e)

@@ -118,11 +118,11 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard {
         public override void DoFinish() {
             try {
                 // Port group changes are applied only after the adapters are detached.
-                // base.DoFinish still runs when the removal is refused.
+                // base.DoFinish does not run when the removal is refused.
                 if(RemoveNicFromVSwitch()) {
                     UpdatePg();
+                    base.DoFinish();
                 }
-                base.DoFinish();
             } catch(Exception e) {
                 Dialogs.ShowException(e, Resource.GetString("AddAdapterWizard.AddAdapterWizard.AddAdapter"));
             }
@@ -148,8 +148,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard {
             foreach (VirtualSwitch vSwitch in mvSwitches) {
                 // Refuse when this switch's only uplink is among the selected adapters and it
                 // carries the console vnic's port group, since detaching it would cut the console
-                // off. The check runs only when there is exactly one console vnic. Switches
-                // earlier in the loop have already been updated when this returns false.
+                // off. The check runs only when there is exactly one console vnic. No switch
+                // has been updated yet when this returns false.
                 if (vSwitch.Pnic.Count == 1 && mAdapters.Contains(vSwitch.Pnic[0].Device) && mNetworkInfo.ConsoleVnic.Count == 1) {
                     foreach (PortGroup oPg in vSwitch.Portgroup) {
                         if (oPg.Spec.Name == mNetworkInfo.ConsoleVnic[0].Portgroup) {
@@ -159,7 +159,9 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard {
                         }
                     }                 
                 }
+            }
 
+            foreach (VirtualSwitch vSwitch in mvSwitches) {
                 // Removal matches on the device name from mPnicArr, while the guard above checks
                 // mAdapters.
                 foreach (PhysicalNic paramNic in vSwitch.Pnic) {

@@ -190,6 +190,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
             checkBox.Location = new Point(23,top);
             checkBox.Size = new Size(18,18);
             checkBox.CheckAlign = ContentAlignment.MiddleCenter;
+            checkBox.Checked = item.Selected;
             // Rows start disabled and are enabled only when the radio choice is selected and the
             // selector is of NetworkAdapter type.
             checkBox.Enabled = false;

@@ -29,8 +29,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
       /// </summary>
       private VSwitchControl mCurrentVSwitchControl;
       /// <summary>
-      /// Next free vertical position used by LayoutSwitches. Only the constructor and ClearAll set
-      /// it back to 0.
+      /// Next free vertical position used by LayoutSwitches. The constructor, ClearAll and each
+      /// layout pass set it back to 0.
       /// </summary>
       private int mY;
       private bool mbHasPreviewLabel;
@@ -233,6 +233,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
       private void LayoutSwitches()
       {
          int x = 0;
+         mY = 0;
          for ( int i = 0; i < mSwitches.Count; i++ )
          {
             VSwitchControl vSwitchControl = (VSwitchControl) mSwitches[i];

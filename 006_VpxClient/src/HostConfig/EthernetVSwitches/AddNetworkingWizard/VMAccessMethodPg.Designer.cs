@@ -418,7 +418,14 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddNetworkingWizard
             if (selector.Type == AccessMethodSelector.SelectorType.NetworkAdapter)  // if its the "create new vswitch option", grab a hold of the new vswitch
             {
                 mParent.NewVSwitch = (Vmomi.Host.VirtualSwitch.Config)selector.Tag;
-                mParent.NetworkConfig.Vswitch.Insert(0, mParent.NewVSwitch);  // add it to the beginning of the list so that is the default selector
+                bool alreadyInList = false;
+                foreach (Vmomi.Host.VirtualSwitch.Config config in mParent.NetworkConfig.Vswitch)
+                {
+                    if (config == mParent.NewVSwitch)
+                        alreadyInList = true;
+                }
+                if (!alreadyInList)
+                    mParent.NetworkConfig.Vswitch.Insert(0, mParent.NewVSwitch);  // add it to the beginning of the list so that is the default selector
                 mPreviewControl.IsNew = true;
             }
             mParent.VSwitchId = ((Vmomi.Host.VirtualSwitch.Config)selector.Tag).Name;

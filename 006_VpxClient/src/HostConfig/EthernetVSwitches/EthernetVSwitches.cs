@@ -205,7 +205,11 @@ namespace VpxClient.HostConfig.EthernetVSwitches
          int i = 0;
          // Every rebuild discards all per-switch controls and the lists that track them, so these
          // lists always match the switches in the latest NetworkInfo.
+         Control[] oldControls = new Control[mBottomPanel.Controls.Count];
+         mBottomPanel.Controls.CopyTo(oldControls, 0);
          mBottomPanel.Controls.Clear();
+         foreach(Control oldControl in oldControls)
+            oldControl.Dispose();
          mSwitchHeaders.Clear();
          mRemoveLinks.Clear();
          mEditLinks.Clear();
@@ -521,6 +525,18 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                   System.Windows.Forms.MessageBoxButtons.YesNo,
                   System.Windows.Forms.MessageBoxDefaultButton.Button2))
                {
+                  foreach (Vmomi.Host.PortGroup p in virtualSwitch.Portgroup)
+                  {
+                     foreach (Vmomi.Host.VirtualNic v in mNetworkInfo.ConsoleVnic)
+                     {
+                        if (v.Portgroup == p.Spec.Name &&
+                            mNetworkSystem.GetConsoleIpRouteConfig().GatewayDevice == v.Device)
+                        {
+                           Common.Util.Dialogs.ShowError(VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.EthernetVSwitches.ServiceGatewayDevice"), VpxClient.Common.Localization.Resource.GetString("Common.Util.Error"));
+                           return;
+                        }
+                     }
+                  }
                   // Every virtual NIC and console virtual NIC on the switch's port groups is
                   // removed before the switch itself. The calls are asynchronous, so their
                   // failures surface through AsyncError.Handler rather than in this method.
@@ -538,9 +554,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                         if (v.Portgroup == p.Spec.Name)
                         {
                            Vmomi.Host.IpRouteConfig ipRoute = mNetworkSystem.GetConsoleIpRouteConfig();
-                           // The gateway check comes after earlier NICs may already have been sent
-                           // for removal, so returning here can leave the switch partly stripped
-                           // while it still exists.
+                           // This repeats the gateway check made before any NIC was sent for
+                           // removal.
                            if (ipRoute.GatewayDevice == v.Device)
                            {
                               Common.Util.Dialogs.ShowError(VpxClient.Common.Localization.Resource.GetString("EthernetVSwitches.EthernetVSwitches.ServiceGatewayDevice"), VpxClient.Common.Localization.Resource.GetString("Common.Util.Error"));

@@ -423,8 +423,9 @@ namespace VpxClient.HostConfig.EthernetVSwitches
       catch ( Exception e )
       {
           // Exceptions raised while building or sending the request are shown to the user, and
-          // execution continues to the return statement below.
+          // the method reports that the changes were not applied.
           Dialogs.ShowException(e);
+          return false;
       }
       finally
       {

@@ -163,9 +163,10 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                desc = Resource.GetString("EthernetVSwitches.FormEditVSwitch.Down");
                nicName = activeNics[indx];
                // If a name in the order policy is not an uplink of this vSwitch, this returns
-               // null. The LinkSpeed read below then throws, the catch at the end ends the fill,
-               // and the rows already added stay in the list.
+               // null and that name gets no row.
                pnicObj = this.GetPhysicalNicByName(nicName);
+               if (pnicObj == null)
+                  continue;
                lvitem = mFailoverAdaptersList.AddItem(nicName, 0);
 
                mFailoverAdaptersList.SetItemTag(lvitem, pnicObj);
@@ -201,6 +202,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                desc = Resource.GetString("EthernetVSwitches.FormEditVSwitch.Down");
                nicName = standbyNics[indx];
                pnicObj = this.GetPhysicalNicByName(nicName);
+               if (pnicObj == null)
+                  continue;
                lvitem = mFailoverAdaptersList.AddItem(nicName, 0);
 
                mFailoverAdaptersList.SetItemTag(lvitem, pnicObj);

@@ -1278,15 +1278,17 @@ namespace VpxClient.HostConfig.EthernetVSwitches
 				  //if the active and standby nodes are empty then we should clear it from the port group, so it can use the global configuration
 				  int totalNodes = 2;
 
-				  if(pg.Spec.Policy.NicTeaming.NicOrder.ActiveNic.Count == 0)
+				  if(pg.Spec.Policy.NicTeaming.NicOrder.ActiveNic == null || pg.Spec.Policy.NicTeaming.NicOrder.ActiveNic.Count == 0)
 				  {
-					  pg.Spec.Policy.NicTeaming.NicOrder.ActiveNic.Clear();
+					  if(pg.Spec.Policy.NicTeaming.NicOrder.ActiveNic != null)
+						  pg.Spec.Policy.NicTeaming.NicOrder.ActiveNic.Clear();
 					  totalNodes--;
 				  }
 
-				  if(pg.Spec.Policy.NicTeaming.NicOrder.StandbyNic.Count == 0)
+				  if(pg.Spec.Policy.NicTeaming.NicOrder.StandbyNic == null || pg.Spec.Policy.NicTeaming.NicOrder.StandbyNic.Count == 0)
 				  {
-					  pg.Spec.Policy.NicTeaming.NicOrder.StandbyNic.Clear();
+					  if(pg.Spec.Policy.NicTeaming.NicOrder.StandbyNic != null)
+						  pg.Spec.Policy.NicTeaming.NicOrder.StandbyNic.Clear();
 					  totalNodes--;
 				  }
 

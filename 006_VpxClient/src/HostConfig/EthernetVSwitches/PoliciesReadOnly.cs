@@ -163,7 +163,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                // Average Bandwidth
                if (trafficPolicy.AverageBandwidth == null || trafficPolicy.Enabled == false)
                {
-                  if (mVSwitch.Spec.Policy.ShapingPolicy.AverageBandwidth == null || mVSwitch.Spec.Policy.ShapingPolicy.Enabled == false)
+                  if (trafficPolicy.Enabled == false || mVSwitch.Spec.Policy.ShapingPolicy.AverageBandwidth == null || mVSwitch.Spec.Policy.ShapingPolicy.Enabled == false)
                   {
                      mAverage.Text = Resource.GetString("vpxClient.NA");
                   }
@@ -180,7 +180,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                // Peak Bandwidth
                if (trafficPolicy.PeakBandwidth == null || trafficPolicy.Enabled == false)
                {
-                  if (mVSwitch.Spec.Policy.ShapingPolicy.PeakBandwidth == null || mVSwitch.Spec.Policy.ShapingPolicy.Enabled == false)
+                  if (trafficPolicy.Enabled == false || mVSwitch.Spec.Policy.ShapingPolicy.PeakBandwidth == null || mVSwitch.Spec.Policy.ShapingPolicy.Enabled == false)
                   {
                      mPeak.Text = Resource.GetString("vpxClient.NA");
                   }
@@ -197,7 +197,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                // Burst Size
                if (trafficPolicy.BurstSize == null || trafficPolicy.Enabled == false)
                {
-                  if (mVSwitch.Spec.Policy.ShapingPolicy.BurstSize == null || mVSwitch.Spec.Policy.ShapingPolicy.Enabled == false)
+                  if (trafficPolicy.Enabled == false || mVSwitch.Spec.Policy.ShapingPolicy.BurstSize == null || mVSwitch.Spec.Policy.ShapingPolicy.Enabled == false)
                   {
                      mBurst.Text = Resource.GetString("vpxClient.NA"); ;
                   }

@@ -75,6 +75,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                 this.mStaticRadioButton.Enabled = false;
                 this.mIPAddressEdit.Enabled = false;
                 this.mSubnetMaskEdit.Enabled = false;
+                this.mEditButton.Enabled = false;
                 return;
             }
 

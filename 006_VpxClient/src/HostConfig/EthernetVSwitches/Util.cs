@@ -161,9 +161,9 @@ namespace VpxClient.HostConfig.EthernetVSwitches
             {
                 Debug.WriteLine(e.ToString());
             }
-            // Reached only when the search throws. The result is then vMotion and vNic keeps
-            // whatever value the caller passed in.
-            return PortGroupType.vMotion;
+            // Reached only when the search throws. The type is then unknown and vNic is cleared.
+            vNic = null;
+            return PortGroupType.None;
         }
 
         /// <summary>

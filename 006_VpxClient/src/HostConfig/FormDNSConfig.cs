@@ -268,8 +268,8 @@ namespace VpxClient.HostConfig
                     }
                     mTextDomain.Text = DomainNameBackupText;
 
-                    mDnsConfig.HostName    = mTextHostname.Text;
-                    mDnsConfig.DomainName  = mTextDomain.Text;
+                    mDnsConfig.HostName    = mTextHostname.Text.Trim();
+                    mDnsConfig.DomainName  = mTextDomain.Text.Trim();
 
                     if ( mAutoDNSRadioButton.Checked ) {
                         mDnsConfig.Dhcp             = true;

@@ -145,9 +145,16 @@ namespace VpxClient.HostConfig
             if(svc.Key == mServiceInfo.Key)
             {
                bServiceInfoChanged = true;
-               // Re-enters Init, which updates the caption, status text, buttons and radio
-               // selection from the fresh entry.
+               RadioButton pendingPolicy = mAutoPolicyRadio.Checked ? mAutoPolicyRadio :
+                  mManualStartPolicy.Checked ? mManualStartPolicy :
+                  mAtStartPolicy.Checked ? mAtStartPolicy : null;
+               // Re-enters Init, which updates the caption, status text and buttons from the
+               // fresh entry; the radio selection already shown in the dialog is kept.
                Init(svc, mServiceName);
+               if (null != pendingPolicy)
+               {
+                  pendingPolicy.Checked = true;
+               }
                break;
             }
          }

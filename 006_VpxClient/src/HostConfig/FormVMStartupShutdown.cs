@@ -49,8 +49,10 @@ namespace VpxClient.HostConfig {
             mHost                           = host;
             mAutoStartManager               = manager;
             mAutoStartCfg                   = config;
-            mDefaultShutdownDelay.Default   = (int)config.Defaults.StopDelay;
-            mDefaultStartDelay.Default      = (int)config.Defaults.StartDelay;
+            if (null != config.Defaults) { // null for hostd for esx3.x
+                mDefaultShutdownDelay.Default   = (int)config.Defaults.StopDelay;
+                mDefaultStartDelay.Default      = (int)config.Defaults.StartDelay;
+            }
 
             // Item order must match the StopAction indexes used in RefreshForm and in
             // mDefaultShutdownAction_SelectedIndexChanged. The items are added before RefreshForm
@@ -937,7 +939,7 @@ namespace VpxClient.HostConfig {
                 return;
             }
             // The default delays are passed so that the per-machine dialog has them available.
-            FormVMAutostartSettings vmSettingsDialog = new FormVMAutostartSettings((int)mAutoStartCfg.Defaults.StartDelay, (int)mAutoStartCfg.Defaults.StopDelay);
+            FormVMAutostartSettings vmSettingsDialog = new FormVMAutostartSettings((int)(mAutoStartCfg.Defaults.StartDelay ?? 0), (int)(mAutoStartCfg.Defaults.StopDelay ?? 0));
             AutoStartManager.AutoPowerInfo oldInfo = mStartupOrderList.List.GetItemTag(selectedItem) as AutoStartManager.AutoPowerInfo;
             // The dialog edits a copy, so Cancel leaves the stored entry unchanged.
             AutoStartManager.AutoPowerInfo newInfo = oldInfo.ValueClone() as AutoStartManager.AutoPowerInfo;

@@ -169,7 +169,8 @@ namespace VpxClient.HostConfig {
             return;
          }
          // The scheduler is also required, since the dialog edits through it.
-         mLinkProperties.Enabled = HasModifyPrivilege && IsHostConnected && mCpuScheduler != null;
+         mLinkProperties.Enabled = HasModifyPrivilege && IsHostConnected && mCpuScheduler != null
+            && mHTinfo != null && mHTinfo.Available;
       }
 
       private void mLinkProperties_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {

@@ -219,8 +219,7 @@ namespace VpxClient.HostConfig
 					bool isHostEditable = Helper.CheckPrivilegeOnEntity(
 								(HostSystem)ManagedObject, VmomiSupport.PrivilegeIds.Host.Config.Resources);
 					// Root nodes never get the edit link, whatever the privilege.
-					mAdvancedEditLink.Enabled = (null != mTreeResourcePools.SelectedNode.Parent) &&
-												(isHostEditable == true) && IsHostConnected;
+					mAdvancedEditLink.Enabled = CanEditNode(mTreeResourcePools.SelectedNode);
 
 					mEditSystemReservation.Enabled = ((isHostEditable == true) && (IsHostConnected == true));
 				}
@@ -1294,6 +1293,9 @@ namespace VpxClient.HostConfig
 
 		private void DisplayDetails()
 		{
+			if (null == mTreeResourcePools.SelectedNode)
+				return;
+
 			SystemResourceInfo resInfo = 
 				mTreeResourcePools.SelectedNode.Tag as SystemResourceInfo;
 			

@@ -437,13 +437,13 @@ namespace VpxClient.HostConfig
 				// Rows are sorted into groups by position relative to the category rows, so this
 				// relies on the order Auto, Any, Manual that Refresh creates. A row below the
 				// Manual header loses automatic start, whatever it had before.
-				if ( mCatManual.Index < listItem.Index )
+				if ( null != mCatManual && mCatManual.Index < listItem.Index )
 				{
 					//If it is under the Manual cat  we should set the start action to none
 					api.StartAction = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(Vmomi.Host.AutoStartManager.Action.None);
 					api.StartOrder = -1;
 				}
-				else if ( mCatAny.Index < listItem.Index )
+				else if ( null != mCatAny && mCatAny.Index < listItem.Index )
 				{
 					//If it is under the unordered 
 					//	start action to any (unless start action = none)

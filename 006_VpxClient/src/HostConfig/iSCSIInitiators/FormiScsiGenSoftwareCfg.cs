@@ -49,7 +49,7 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 					Dialogs.ShowError("Please specify an iSCSI name");
 					return false;
 				}
-				if(miScsiAlias.Text.Trim().Length == 0)
+				if(!miScsiAlias.ReadOnly && miScsiAlias.Text.Trim().Length == 0)
 				{
 					Dialogs.ShowError("Please specify an iSCSI alias");
 					return false;

@@ -71,8 +71,9 @@ namespace VpxClient.HostConfig.iSCSIInitiators {
       private void InitializePage() {
          bool hbaSet = null != miScsiHba;
          mAddButton.Enabled = hbaSet;
-         mEditButton.Enabled = hbaSet;
-         mRemoveButton.Enabled = hbaSet;
+         // The list is rebuilt with no selection, so edit and remove begin disabled.
+         mEditButton.Enabled = false;
+         mRemoveButton.Enabled = false;
          if (hbaSet) {
             Vim.InternetScsiHba.StaticTargetArray staticTargets =
                miScsiHba.ConfiguredStaticTarget;
@@ -488,8 +489,15 @@ namespace VpxClient.HostConfig.iSCSIInitiators {
                // because there is no update call. Both go to the same adapter device.
                mStorageSystem.RemoveInternetScsiStaticTargets(miScsiHba.Device,
                                                               oldtargets);
-               mStorageSystem.AddInternetScsiStaticTargets(miScsiHba.Device,
-                                                           targets);
+               try {
+                  mStorageSystem.AddInternetScsiStaticTargets(miScsiHba.Device,
+                                                              targets);
+               } catch {
+                  // Puts the old target back when the new one is not accepted.
+                  mStorageSystem.AddInternetScsiStaticTargets(miScsiHba.Device,
+                                                              oldtargets);
+                  throw;
+               }
                Cursor.Current = Cursors.Default;
 
                if (null != this.WaitHandler) {

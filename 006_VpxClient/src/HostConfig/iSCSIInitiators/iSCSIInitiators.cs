@@ -548,10 +548,10 @@ namespace VpxClient.HostConfig.iSCSIInitiators
                 // opens even when miScsiHba is null, and the dialog then receives a null adapter.
                 if (!mIPStorageEnabled) {
                     // When IP storage is off, the dialog is refused if there is no adapter or if
-                    // the adapter's iSCSI name equals this exact literal. The comparison is
+                    // the adapter's device name equals this exact literal. The comparison is
                     // ordinal and case-sensitive. Any other name falls through and the dialog
                     // opens even with IP storage disabled.
-                    if (miScsiHba == null || miScsiHba.IScsiName.Equals("vmhba40")) {
+                    if (miScsiHba == null || miScsiHba.Device.Equals("vmhba40")) {
                         Dialogs.ShowError(
                             Resource.GetString("iSCSIInitiators.iSCSIInitiators.VMotion"),
                             Resource.GetString("iSCSIInitiators.iSCSIInitiators.SoftWareISCSI")

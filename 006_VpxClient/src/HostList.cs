@@ -34,6 +34,11 @@ namespace VpxClient
       /// </summary>
       private Hashtable mHostMountHashtable; // Hashtable is used to store filter objects of hosts per datastore.
 
+      /// <summary>
+      /// Filter that watches the bound datastore's host mounts.
+      /// </summary>
+      private Vmomi.Core.PropertyCollector.Filter mHostMountFilter;
+
       #endregion
       #region overridden methods
       public override void SaveHeaderProp()
@@ -158,6 +163,7 @@ namespace VpxClient
       ///     <returns>FilterSpec of the server.</returns>
       protected override FilterSpec GetFilterSpec(ManagedObject propOwner)
       {
+         RemoveHostMountFilters();
          FilterSpec filterSpec = FilterSpec.NewInstance();
 
          //ObjectSpec with Start Point - PropertyOwner
@@ -180,7 +186,7 @@ namespace VpxClient
          // filter in OnHostMountUpdate.
          if (type == typeof(Vmomi.Datastore))
          {
-            // Any previous hashtable is replaced without removing the filters it held.
+            // Any previous hashtable is replaced after its filters were removed above.
             mHostMountHashtable = new Hashtable();
 
             // get hosts for datastore
@@ -201,7 +207,7 @@ namespace VpxClient
 
             // Create a PropertyFilter object for the datastore's host mounts
             updatesMgr.CreateFilter(
-                null,
+                new VirtualInfrastructure.OnCreateFilterComplete(AfterMountFilterCreate),
                 Common.Globals.Vmomi.ServiceInstance,
                 filterSpec,
                 true,
@@ -415,20 +421,20 @@ namespace VpxClient
             memory.Level = level;
          }
 
-         // Unlike AddSubItems, Hardware is dereferenced here without a null check.
-         str = Helper.ByteToMByte(summary.Hardware.MemorySize, false);
+         // As in AddSubItems, the hardware columns stay empty without hardware info.
+         str = summary.Hardware != null ? Helper.ByteToMByte(summary.Hardware.MemorySize, false) : "";
          if (item.SubItems[5].Text != str)
          {
             item.SubItems[5].Text = str;
          }
 
-         str = summary.Hardware.NumCpuPkgs.ToString();
+         str = summary.Hardware != null ? summary.Hardware.NumCpuPkgs.ToString() : "";
          if (item.SubItems[6].Text != str)
          {
             item.SubItems[6].Text = str;
          }
 
-         str = summary.Hardware.NumNics.ToString();
+         str = summary.Hardware != null ? summary.Hardware.NumNics.ToString() : "";
          if (item.SubItems[7].Text != str)
          {
             item.SubItems[7].Text = str;
@@ -570,6 +576,32 @@ namespace VpxClient
          {
             // Store filter for this host.
             mHostMountHashtable[spec.ObjectSet[0].Obj] = f;
+         }
+      }
+
+      private void AfterMountFilterCreate(Vmomi.Core.PropertyCollector.FilterSpec spec, Vmomi.Core.PropertyCollector.Filter f, Exception error)
+      {
+         mHostMountFilter = f;
+      }
+
+      private void RemoveHostMountFilters()
+      {
+         VirtualInfrastructure.UpdatesManager updatesMgr = Vmomi.Directory.Instance.UpdatesManager;
+         if (mHostMountFilter != null)
+         {
+            updatesMgr.Remove(mHostMountFilter);
+            mHostMountFilter = null;
+         }
+         if (mHostMountHashtable != null)
+         {
+            foreach (Vmomi.Core.PropertyCollector.Filter hostFilter in mHostMountHashtable.Values)
+            {
+               if (hostFilter != null)
+               {
+                  updatesMgr.Remove(hostFilter);
+               }
+            }
+            mHostMountHashtable.Clear();
          }
       }
 

@@ -161,6 +161,15 @@ namespace VpxClient
                   currentNode.SummaryChangeListeners += OnSummaryChange;
                }
             }
+            else if (this.ManagedObject != null)
+            {
+               Common.InventoryData.HostSystemNode ohsn = Helper.GetHostSystemNode(this.ManagedObject);
+               if (ohsn != null)
+               {
+                  ohsn.InventoryTreeNodeChanged -= new Common.InventoryData.InventoryNodeDataChangeHandler(OnAssociatedInventoryNodeDataChanged);
+                  ohsn.SummaryChangeListeners -= OnSummaryChange;
+               }
+            }
             base.SetObject(obj);
          }
          catch (Exception ex)

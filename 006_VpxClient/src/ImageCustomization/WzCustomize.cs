@@ -473,8 +473,8 @@ namespace VpxClient.ImageCustomization
 			// especially by CreateVM wz
 			mPageSelectOS.HideCustomizationSpec = true;
 
-            // SpecData is dereferenced here without the null guard used above.
-            Sysprep sysprep = SpecData.Identity as Sysprep;
+            // SpecData may be null here, as guarded above.
+            Sysprep sysprep = SpecData != null ? SpecData.Identity as Sysprep : null;
             if (sysprep != null)
             {
                 if (sysprep.GuiUnattended != null 
@@ -493,8 +493,11 @@ namespace VpxClient.ImageCustomization
 
 			// these nic settings may be set if
 			// schedule comes into edit spec page
-			this.mPageNetwork.NicSettings = SpecData.NicSettingMap;
-			this.mPageLinuxDNS.GlobalIPSettings = SpecData.GlobalIPSettings;
+			if (SpecData != null)
+			{
+				this.mPageNetwork.NicSettings = SpecData.NicSettingMap;
+				this.mPageLinuxDNS.GlobalIPSettings = SpecData.GlobalIPSettings;
+			}
 		}
 
 		#endregion

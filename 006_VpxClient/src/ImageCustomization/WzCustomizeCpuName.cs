@@ -88,8 +88,8 @@ namespace VpxClient.ImageCustomization {
                     mWizard.NextEnabled = (mTxtName.Text.Trim().Length != 0);
                     mTxtName.Focus();
                 } else if (nameGenerator.GetType() == typeof(Vmomi.Vm.Customization.UnknownNameGenerator)) {
-                    mPromptUser.Checked = true;
-                    mWizard.NextEnabled = true;
+                    mPromptUser.Checked = mPromptUser.Enabled;
+                    mWizard.NextEnabled = mPromptUser.Enabled;
                 } else if (nameGenerator.GetType() == typeof(Vmomi.Vm.Customization.PrefixNameGenerator)) {
                     mEnterName.Checked = true;
                     mSuffixName.Checked = true;

@@ -56,6 +56,7 @@ namespace VpxClient.ImageCustomization
 			WzCustomize wzc = (WzCustomize) mWizard ;
 
 			Sysprep idData  = (Sysprep)wzc.SpecData.Identity ;
+			bool plainText = false;
 			
 			try
 			{
@@ -82,7 +83,7 @@ namespace VpxClient.ImageCustomization
 						mTxtPassword.Text = "";
 						mTxtConfirmPassword.Text = "";
 					}
-					m_pwChanged = idData.GuiUnattended.Password.PlainText;
+					plainText = idData.Identification.DomainAdminPassword.PlainText;
 				}
 				else if(workgroup != null && workgroup.Length > 0)
 				{
@@ -97,9 +98,9 @@ namespace VpxClient.ImageCustomization
 			finally
 			{
 				// Loading the stored password above fires TextChanged, which sets the flag.
-				// Resetting it here keeps an already stored value from being encrypted a second
-				// time.
-				m_pwChanged = false;
+				// Setting it from the stored plain text flag here keeps an already encrypted value
+				// from being encrypted a second time, while a plain text value is still encrypted.
+				m_pwChanged = plainText;
 				ToggleControls();
 			}
 			mWizard.FocusNext();

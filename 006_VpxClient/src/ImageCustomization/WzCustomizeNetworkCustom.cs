@@ -553,6 +553,14 @@ namespace VpxClient.ImageCustomization
 			string s1 = "NIC " + (n + 1);
 			// A new adapter starts as DHCP, matching its row label.
 			data.ipAddress = new DhcpIpGenerator();
+			// DNS suffixes are global, so the new adapter takes the list the others already hold.
+			if (n > 0)
+				data.dnsSuffixes = mAdapterData[n - 1].dnsSuffixes;
+			else if (mother.SpecData.GlobalIPSettings.DnsSuffixList != null)
+			{
+				foreach (String suffix in mother.SpecData.GlobalIPSettings.DnsSuffixList)
+					data.dnsSuffixes.Add(suffix);
+			}
 
 			ListViewItem item = mList.Items.Add(s1);
 			item.SubItems.Add(VpxClient.Common.Localization.Resource.GetString("ImageCustomization.WzCustomizeNetworkCustom.UseDHCP"));

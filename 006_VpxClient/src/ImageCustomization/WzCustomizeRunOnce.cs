@@ -72,8 +72,8 @@ namespace VpxClient.ImageCustomization
                   string cmdTrim = cmd.Trim();
                   // Quotes are stripped on load so the list shows bare commands; ValidateData adds
                   // them back. For example, "\"setup.exe /q\"" is shown as setup.exe /q.
-                  cmdTrim = cmdTrim.TrimStart('"');
-                  cmdTrim = cmdTrim.TrimEnd('"');
+                  if (cmdTrim.Length >= 2 && cmdTrim[0] == '"' && cmdTrim[cmdTrim.Length - 1] == '"')
+                     cmdTrim = cmdTrim.Substring(1, cmdTrim.Length - 2);
                   mCommandList.Items.Add(cmdTrim);
                }
             }
@@ -111,11 +111,8 @@ namespace VpxClient.ImageCustomization
                  {
                      // Quotes are added only where missing, so setup.exe /q becomes "setup.exe /q"
                      // and an already quoted command stays as it is.
-                     if (cmdLine[0] != '"')
-                         cmdLine = '"' + cmdLine;
-
-                     if (cmdLine[cmdLine.Length - 1] != '"')
-                         cmdLine = cmdLine + '"';
+                     if (cmdLine.Length < 2 || cmdLine[0] != '"' || cmdLine[cmdLine.Length - 1] != '"')
+                         cmdLine = "\"" + cmdLine + "\"";
 
                      sysprep.GuiRunOnce.CommandList.Append( cmdLine );
                  }
@@ -146,11 +143,8 @@ namespace VpxClient.ImageCustomization
 
                // This applies the same quoting as ValidateData, so the summary shows the command
                // as it will be saved.
-               if (cmdLine[0] != '"')
-                  cmdLine = '"' + cmdLine;
-
-               if (cmdLine[cmdLine.Length - 1] != '"')
-                  cmdLine = cmdLine + '"';
+               if (cmdLine.Length < 2 || cmdLine[0] != '"' || cmdLine[cmdLine.Length - 1] != '"')
+                  cmdLine = "\"" + cmdLine + "\"";
 
                item.SubItems.Add(cmdLine);
                list.Items.Add(item);

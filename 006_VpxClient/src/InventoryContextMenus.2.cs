@@ -63,7 +63,7 @@ namespace VpxClient
             miVMPerfReport.Enabled = false;
 
             // Compute for install tools 
-            foreach( VirtualMachine eachMachine in mEntities)
+            foreach( ManagedEntity eachMachine in mEntities)
             {
                // Install Tools stays enabled only if no selected machine has the tools-installer
                // mount method disabled. The loop stops at the first machine that has it.
@@ -91,6 +91,7 @@ namespace VpxClient
             }
             else
             {
+               miCompleteVmotion.Enabled = miVmMigrate.Enabled = true;
                // Only one of the two migrate items is kept: the complete-vMotion item when a
                // shared disk was found, otherwise the plain migrate item.
                if( sharedDiskFound)
@@ -232,7 +233,7 @@ namespace VpxClient
          bool upgradeVirtualHardwareEnabled = true;
 
          // This loop runs for both single and multiple selections. For the actions it covers, its
-         // results replace any values set earlier.
+         // results replace any values set earlier, except that migrate keeps the earlier checks.
          foreach( ManagedEntity obj in mEntities)
          {
             // A non-machine item anywhere in the selection disables the whole menu and stops
@@ -322,9 +323,9 @@ namespace VpxClient
          miVmReset.Enabled = resetEnabled;
          miVmShutDownGuest.Enabled = shutdownGuestEnabled;
          miVmRestartGuest.Enabled = rebootGuestEnabled;
-         // Both migrate items get the combined result of the loop. Whichever item is still in the
-         // menu shows it.
-         miCompleteVmotion.Enabled = miVmMigrate.Enabled = migrateEnabled;
+         // Both migrate items get the combined result of the loop and the earlier checks. Whichever
+         // item is still in the menu shows it.
+         miCompleteVmotion.Enabled = miVmMigrate.Enabled = migrateEnabled && miVmMigrate.Enabled;
          miVmAddPermission.Enabled = permissionEnabled;
          miVmRemove.Enabled = removeEnabled;
          miVmDeleteFiles.Enabled = deleteFilesEnabled;

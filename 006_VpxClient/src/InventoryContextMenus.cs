@@ -399,9 +399,10 @@ namespace VpxClient
             }
 
             ManagedEntity entity = (ManagedEntity)(this.mEntities[0]);
-            // Each folder kind hides the commands that make no sense for its children. Items
-            // hidden here are never shown again by this method, so one instance that is reused for
-            // a different folder kind keeps them hidden.
+            // Each folder kind hides the commands that make no sense for its children. All these
+            // items are made visible first, so one instance can be reused for a different folder
+            // kind.
+            this.miFolderNewCluster.Visible = this.miFolderAddHost.Visible = this.miFolderNewDatacenter.Visible = this.miFolderNewVM.Visible = true;
             switch (Inventory.GetType(entity))
             {
                 case Inventory.Types.DataCenterFolder:
@@ -537,12 +538,15 @@ namespace VpxClient
             // reference with the pool returned from the inventory data; the object casts force
             // reference equality even where an equality operator is defined.
             Vmomi.ResourcePool rootPool = Globals.Vmomi.InventoryData.GetRootResourcePool((Vmomi.ResourcePool)entity);
-            // Removal is only ever switched off here and never switched back on, so once this menu
-            // has shown a root pool or a pool without the delete privilege, the item stays
-            // disabled for later pools until it is enabled somewhere else.
+            // Removal is switched off for a root pool or a pool without the delete privilege, and
+            // switched on for any other pool.
             if ((object)rootPool == (object)entity || !Helper.HasPrivilege(entity, null, null, PrivilegeIds.Resource.DeletePool))
             {
                 this.miRemoveResourceGroup.Enabled = false;
+            }
+            else
+            {
+                this.miRemoveResourceGroup.Enabled = true;
             }
             this.miResourceGroupRename.Enabled = Helper.HasPrivilege(entity, null, null, PrivilegeIds.Resource.RenamePool);
         }

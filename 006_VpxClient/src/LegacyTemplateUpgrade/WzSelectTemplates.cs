@@ -143,7 +143,15 @@ namespace VpxClient.LegacyTemplateUpgrade
                     Vpx.LegacyTemplate template = (Vpx.LegacyTemplate) mList.GetItemTag( item );
 
                     // To be upgraded, template cannot have IDE disks
-                    if ((bool) template.IdeDiskUsed)
+                    // NOTE: template.IdeDiskUsed throws an exception on pre-VI2 Vpx
+                    bool ideDiskUsed = false;
+                    try
+                    {
+                        ideDiskUsed = (bool) template.IdeDiskUsed;
+                    }
+                    catch
+                    {}
+                    if (ideDiskUsed)
                     {
                         // The flag makes the IDE-disk error appear at most once per validation
                         // pass, however many checked templates use IDE disks. Those templates are
@@ -156,6 +164,11 @@ namespace VpxClient.LegacyTemplateUpgrade
                     }
                     templates.Append( template );
                 }
+            }
+
+            if ( add )
+            {
+                return TocWizard.TocWizard.PageValidationResult.Invalid;
             }
 
             // With no checked rows the page stays invalid and mBoss.Templates keeps its previous

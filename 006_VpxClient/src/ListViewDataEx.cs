@@ -15,7 +15,7 @@ namespace VpxClient
 		protected string			m_registeredPathEx			= String.Empty;
 		protected VmdbContext		m_ctxEx						= null;
 		protected _IVmdbContextEvents_CallbackEventHandler	m_eventHandlerEx	= null;
-		protected HybridDictionary	m_dictionaryEx				= null;
+		protected HybridDictionary	m_dictionaryEx				= new HybridDictionary();
 
 		public ListViewDataEx()
 		{
@@ -254,6 +254,7 @@ namespace VpxClient
 						if(is_set == false && dictionary_contains_key == true) 
 						{
 							RemoveColumn(m_dictionaryEx[tmp_path]);
+							m_dictionaryEx.Remove(tmp_path);
 							// Header properties are saved after the column set changes, but not
 							// after a rename.
 							SaveHeaderProp();

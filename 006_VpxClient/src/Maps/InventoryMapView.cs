@@ -80,10 +80,14 @@ namespace VpxClient.Maps
       public void AddNodes(ManagedObjectArray moArray)
       {
          // Each object is looked up in the inventory, so an object the inventory does not know
-         // reaches CreateInventoryNode as null.
+         // is skipped.
          foreach (ManagedObject mo in moArray)
          {
-            CreateInventoryNode(Globals.Vmomi.InventoryData.GetNodeFromObject(mo));
+            InventoryTreeNode node = Globals.Vmomi.InventoryData.GetNodeFromObject(mo);
+            if (node != null)
+            {
+               CreateInventoryNode(node);
+            }
          }
          AddEdgesFromCustom();
       }

@@ -861,11 +861,11 @@ namespace VpxClient.Maps
                   tempGraph.unhide(this.mHiddenVMList,
                      null, null, null, true);
 
-                  //Clear the temp list
-                  this.mHiddenVMList.clear();
-
                   graphIterator.next();
                }
+
+               //Clear the temp list
+               this.mHiddenVMList.clear();
                break;
             default:
                break;
@@ -1149,7 +1149,7 @@ namespace VpxClient.Maps
                   this.mPreArrowMouseType = this.mCurrentMouseType;
                   this.mTomSawyerWindow.toolManager.rootTool = this.mTomSawyerWindow.factory.newTool( "TSTool" );
                   this.mCurrentMouseType = MouseType.Arrow;
-                  if ( this.MouseEnterNodeEvent != null )
+                  if ( this.MouseEnterNodeEvent != null && hitObj.isNode() )
                      this.MouseEnterNodeEvent( ( GraphNode ) ( ( TomSawyer.TSNode ) hitObj ).userObject );
                }
             }

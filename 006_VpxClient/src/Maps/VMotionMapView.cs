@@ -487,9 +487,8 @@ namespace VpxClient.Maps
 			bool allNetworksMatch = true;
 
 			// If neither side has networks, this counts as a match. If only the host lacks them,
-			// it does not. When the host has networks and the VM has none, the loop below needs a
-			// non-null vmNetworks to iterate.
-			if (hostNetworks == null && vmNetworks == null)
+			// it does not. When the VM has none, it counts as a match whatever the host has.
+			if (vmNetworks == null)
 				return true;
 			if (hostNetworks == null && vmNetworks != null)
 				return false;
@@ -533,7 +532,7 @@ namespace VpxClient.Maps
 
 			// Same null rules and side effects as the network comparison: an edge goes to each
 			// datastore that has a graph node, and the first miss makes the result false.
-			if (hostDatastores == null && vmDatastores == null)
+			if (vmDatastores == null)
 				return true;
 			if (hostDatastores == null && vmDatastores != null)
 				return false;

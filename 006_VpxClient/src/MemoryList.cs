@@ -182,9 +182,9 @@ namespace VpxClient
 					AddNumericSubItem(item, field, 1, result);
 
 					result = m_cmd.getResult("memory/max");
-					// The limit column is added under the reservation field name, with the limit
+					// The limit column is added under the limit field name, with the limit
 					// value as its text.
-					AddNumericSubItem(item, field, 2, result);
+					AddNumericSubItem(item, "memory/max", 2, result);
 
 					field = "memory/shares";
 					result = m_cmd.getResult(field);

@@ -77,6 +77,8 @@ namespace VpxClient
             {
                if ( UiCommands.Datacenter.IsNewOfChildTypePermitted( (Vmomi.Datacenter) dropObj, dragObj.GetType() ) )
                   return DragDropEffects.Move;
+               else
+                  return DragDropEffects.None;
             }
          }
 
@@ -168,8 +170,7 @@ namespace VpxClient
          }
          else if ( dragObj is Vmomi.HostSystem )
          {
-            // Hosts dropped on a datacenter already passed or failed the datacenter rule above, so
-            // a host reaching here accepts the Move.
+            // Hosts dropped on a datacenter are decided by the datacenter rule above.
             if ( dropObj is Vmomi.ClusterComputeResource ||
                  dropObj is Vmomi.Folder ||
                  dropObj is Vmomi.Datacenter )

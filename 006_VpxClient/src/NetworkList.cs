@@ -139,7 +139,7 @@ namespace VpxClient
 					(tag.ToString() == "network/filter/enabled/average"))
 				{
 					// rates are in bits per second (not kilobits), which is why we multiple by 1000
-					int kiloBits = 0;
+					long kiloBits = 0;
 
 					// since we're editing the field, get the values from the edit boxes
 					if (tag.ToString() == "network/filter/enabled/average")

@@ -354,6 +354,7 @@ namespace VpxClient
 			set
 			{
 				if (value != null) {
+					m_ctx = value;
 					InitIntervals();
 
 					// The timeline shares this view's context so that it can read events from the
@@ -693,6 +694,8 @@ namespace VpxClient
 		/// </summary>
 		private void UpdateCharts()
 		{
+			int added = 0;
+			int issued = 0;
 			try {
 
 				// Sanity check
@@ -708,21 +711,33 @@ namespace VpxClient
 
 				// Increment query count for ENTITY query or other queries (e.g. main query uses one query)
 				mQueryPending++;
+				added++;
 
 				// Increment query count for PER_VM queries (e.g. one per VM)
 				if (Config.Chart == ChartType.PerVM) {
 					if (VmFilter == null) {
 						// A null filter means every VM under the host is charted, so one reply is
 						// expected per VM.
-						mQueryPending += VmList.Count;
+						int vmCount = VmList.Count;
+						mQueryPending += vmCount;
+						added += vmCount;
 					} else {
-						mQueryPending += VmFilter.Count;
+						ArrayList vms = VmList;
+						if (vms != null) {
+							foreach (string name in vms) {
+								if (VmFilter.Contains(name)) {
+									mQueryPending++;
+									added++;
+								}
+							}
+						}
 					}
 				}
 
 				// Issue new query for this entity
 				CommandExecuteHandler handler = new CommandExecuteHandler(OnQueryDone);
 				Commands.Stats.Query(m_ctx, m_path, mHistPath, handler);
+				issued++;
 
 				// Issue new queries for each VM
 				if (this.Config.Chart == ChartType.PerVM) {
@@ -732,11 +747,16 @@ namespace VpxClient
 						String vmName = (string)m_ctx.get_Value(vmRelPath + "conf/name/");
 						if (VmFilter == null || VmFilter.Contains(vmName)) {
 							Commands.Stats.Query(m_ctx, vmRelPath, mHistPath, handler);
+							issued++;
 						}
 					}
 				}
 			} 
-			catch {
+			catch (Exception exc) {
+				// Only the queries actually issued will reply.
+				mQueryPending -= added - issued;
+				mQueryErrors = exc.Message;
+				mStatus.Text = exc.Message;
 			}
 			finally {
 				Cursor.Current = Cursors.Arrow;

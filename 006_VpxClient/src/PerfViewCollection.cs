@@ -74,6 +74,7 @@ namespace VpxClient
       {
          set
          {
+            m_ctx = value;
             if (value != null)
             {
                InitIntervals();
@@ -242,21 +243,26 @@ namespace VpxClient
          // that comes back early cannot bring it to zero too soon.
          mQueryPending += this.mEntityList.Count;
          CommandExecuteHandler doneHandler = new CommandExecuteHandler(this.OnQueryDone);
+         int sent = 0;
          try
          {
             foreach (string path in this.mEntityList)
             {
                Commands.Stats.Query(m_ctx, path, mHistPath, doneHandler);
+               sent++;
             }
          }
-         catch 
-         {}
-         // Reaching zero here means nothing was queued, for example an empty page, so no
-         // completion callback will ever set the timestamp.
+         catch (Exception ex)
+         {
+            mQueryPending -= this.mEntityList.Count - sent;
+            mQueryErrors = ex.Message;
+         }
+         // Reaching zero here means nothing is outstanding, for example an empty page or failed
+         // sends, so no completion callback will ever set the label.
          if (mQueryPending == 0)
          {
             DateTime d = DateTime.UtcNow.ToLocalTime();
-            mLastUpdate.Text = ("Last updated: " + d.ToShortDateString() + " " + d.ToShortTimeString());
+            mLastUpdate.Text = (mQueryErrors != null) ? mQueryErrors : ("Last updated: " + d.ToShortDateString() + " " + d.ToShortTimeString());
          }
          Cursor.Current = Cursors.Arrow;
       }
@@ -280,7 +286,10 @@ namespace VpxClient
                      // The entity path keys the table built in InitCharts; if the page has changed
                      // since the query was sent, the lookup can miss.
                      PerfSummary ps = (PerfSummary) this.mChartTable[path];
-                     ps.UpdateCharts(data, mSampleCount);
+                     if (ps != null)
+                     {
+                        ps.UpdateCharts(data, mSampleCount);
+                     }
                   }
                   else if (status == "error")
                   {

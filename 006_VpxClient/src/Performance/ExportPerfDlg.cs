@@ -1670,8 +1670,8 @@ namespace VpxClient.Performance
 
       /// <summary>
       /// Keeps the time combo consistent with the checked groups. Checking a group with no
-      /// real-time counterpart removes "Current" and keeps it in mCurrentItem. Unchecking such a
-      /// group puts it back at index 0.
+      /// real-time counterpart removes "Current" and keeps it in mCurrentItem. Unchecking the last
+      /// checked such group puts it back at index 0.
       /// </summary>
       private void mComboMetric_ItemCheck(object sender, ItemCheckEventArgs e)
       {
@@ -1688,7 +1688,7 @@ namespace VpxClient.Performance
             {
                 // The null check stops "Current" from being inserted twice when several groups
                 // without real-time data are unchecked.
-                if (mCurrentItem != null)
+                if (mCurrentItem != null && !OtherCheckedGroupLacksRealTime(e.Index))
                 {
                     mCmbBxTime.Items.Insert(0, mCurrentItem);
 
@@ -1722,8 +1722,23 @@ namespace VpxClient.Performance
                 }
             }
         }
-        // The advanced button follows the state of the item being toggled, not the selected item.
-        mBtnAdvanced.Enabled = (e.NewValue == CheckState.Checked);
+        // The advanced button follows the state of the selected item.
+        mBtnAdvanced.Enabled = (e.Index == mComboMetric.SelectedIndex) ?
+            (e.NewValue == CheckState.Checked) :
+            mComboMetric.CheckedIndices.Contains(mComboMetric.SelectedIndex);
+      }
+
+      private bool OtherCheckedGroupLacksRealTime(int skipIndex)
+      {
+         foreach (int i in mComboMetric.CheckedIndices)
+         {
+            PerformanceView.MetricGroupItem other = mComboMetric.Items[i] as PerformanceView.MetricGroupItem;
+            if (i != skipIndex && other != null && mCounterData.ContainsRealTimeGroup(other.Group) == false)
+            {
+               return true;
+            }
+         }
+         return false;
       }
 
       private void CheckAll(bool val)

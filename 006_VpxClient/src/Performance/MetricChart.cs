@@ -406,14 +406,15 @@ namespace VpxClient.Performance
          Hashtable skipLines;
          GraphLineInfo line = null;
          PerformanceManager.CounterInfo counterInfo = mCounterData.GetCounterInfo(series.Id.CounterId);
+         string seriesKey = GetSeriesKey(series) + ":" + lineIndex.ToString();
 
-         // Keyed by instance plus counter id. WipeData clears the cache before every FeedData, so
+         // Keyed by instance, counter id and line position. WipeData clears the cache before every FeedData, so
          // a hit only happens for a key already seen in the same feed, and the cached line is
          // returned unchanged.
-         if (mGraphPointsHash.Contains(GetSeriesKey(series)) == true)
+         if (mGraphPointsHash.Contains(seriesKey) == true)
          {
             // If the entry is cached use it
-            line = (GraphLineInfo) mGraphPointsHash[GetSeriesKey(series)];
+            line = (GraphLineInfo) mGraphPointsHash[seriesKey];
             graphPoints = line.graphPoints;
          }
          else
@@ -515,7 +516,7 @@ namespace VpxClient.Performance
             // are more lines than colors.
             line.color = Util.DrawingConstants.chartColors[lineIndex % Util.DrawingConstants.chartColors.Length];
 
-            mGraphPointsHash.Add(GetSeriesKey(series), line);
+            mGraphPointsHash.Add(seriesKey, line);
 
             // Only stacked mode keeps a paint-order list; plain lines are painted from the unit
             // groups.

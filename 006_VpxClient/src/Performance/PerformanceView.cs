@@ -271,6 +271,7 @@ namespace VpxClient.Performance
 			mButtonRefresh.BackgroundImageEx = new Bitmap(Resource.GetImage("icons/refresh"));
 		
 			mTimer = new System.Timers.Timer( Util.UpdateFrequency );
+			mTimer.SynchronizingObject = this;
 			mSelectedRange = new RangeItem( RangeTypes.Current );
 
 			mTimer.Elapsed += new ElapsedEventHandler(mTimer_Elapsed);
@@ -445,7 +446,10 @@ namespace VpxClient.Performance
 			}
 
 			mChart.SelectedMetrics = null;
-			mCounterData = null;
+			if( !mIsPopupWindow )
+			{
+				mCounterData = null;
+			}
 			mChartType = PerfChartTypes.Line;
 			mCurrentData = null;
 			mMetricList.RemoveItems(true);
@@ -611,6 +615,7 @@ namespace VpxClient.Performance
 				this.Cursor = Cursors.WaitCursor;
 				mMetricList.Init( this );
 
+				mSelectedMetricGroup = null;
 				foreach( MetricGroupItem item in mMetricGroups )
 				{
 					// Use CPU if we can find it.

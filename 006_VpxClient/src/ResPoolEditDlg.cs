@@ -24,6 +24,8 @@ namespace VpxClient
       private System.Windows.Forms.TextBox mTxtName;
       private bool mCanRename = true;
       private bool mCanExit = true;
+      private bool mCPUCanExit = true;
+      private bool mMemCanExit = true;
       private System.Windows.Forms.Button mBtnOk;
       private VpxClient.ResAlloc mCPUResAllocControl;
       private VpxClient.ResAlloc mMemoryResAllocControl;
@@ -49,8 +51,8 @@ namespace VpxClient
          mCPUResAllocControl.GroupBoxName = VpxClient.Common.Localization.Resource.GetString("vpxClient.ResPoolEditDlg.CPUResources");
          mMemoryResAllocControl.GroupBoxName = VpxClient.Common.Localization.Resource.GetString("vpxClient.ResPoolEditDlg.MemoryResources");
 
-         mCPUResAllocControl.CanExit += new VpxClient.ResAllocCanExit(OnResAllocControlCanExit);
-         mMemoryResAllocControl.CanExit += new VpxClient.ResAllocCanExit(OnResAllocControlCanExit);
+         mCPUResAllocControl.CanExit += new VpxClient.ResAllocCanExit(OnCPUResAllocCanExit);
+         mMemoryResAllocControl.CanExit += new VpxClient.ResAllocCanExit(OnMemoryResAllocCanExit);
       }
       
       public ResPoolEditDlg(ResPoolEditInfo rpei)
@@ -638,6 +640,18 @@ namespace VpxClient
       private void OnResAllocControlCanExit(bool canExit)
       {
          mCanExit = canExit;
+      }
+
+      private void OnCPUResAllocCanExit(bool canExit)
+      {
+         mCPUCanExit = canExit;
+         OnResAllocControlCanExit(mCPUCanExit && mMemCanExit);
+      }
+
+      private void OnMemoryResAllocCanExit(bool canExit)
+      {
+         mMemCanExit = canExit;
+         OnResAllocControlCanExit(mCPUCanExit && mMemCanExit);
       }
 
       private void mHelpButton_Click(object sender, System.EventArgs e)

@@ -46,9 +46,16 @@ namespace VpxClient {
       /// </summary>
       private System.ComponentModel.Container components = null;
 
+      // Requested visibility of the optional checkboxes, independent of whether a parent is shown.
+      private bool mAllowGrowShown;
+      private bool mUnlimitedMaxShown;
+
       public ResourceAlloc() {
          // This call is required by the Windows.Forms Designer.
          InitializeComponent();
+
+         mAllowGrowShown = mChkBxAllowGrow.Visible;
+         mUnlimitedMaxShown = mChkBxUnlimitedMax.Visible;
 
          mBarLowerBound.ValueChanged += new EventHandler(mBarLowerBound_ValueChanged);
          mBarUpperBound.ValueChanged += new EventHandler(mBarUpperBound_ValueChanged);
@@ -193,13 +200,14 @@ namespace VpxClient {
             // Height changes only when visibility actually flips, so repeated sets with the same
             // value leave the group box alone. Example: a 20-pixel checkbox shown grows mGbxMin by
             // 20, and hiding it takes the 20 back.
-            if (value && !mChkBxAllowGrow.Visible) {
+            if (value && !mAllowGrowShown) {
                // increase group box height to make space for control
                mGbxMin.Height += mChkBxAllowGrow.Height;
-            } else if (!value && mChkBxAllowGrow.Visible) {
+            } else if (!value && mAllowGrowShown) {
                // decrease group box height to delete space for control
                mGbxMin.Height -= mChkBxAllowGrow.Height;
             }
+            mAllowGrowShown = value;
             mChkBxAllowGrow.Visible = value;
          }
       }
@@ -216,13 +224,14 @@ namespace VpxClient {
 
          set {
             // Same rule as ShowAllowMinimumToGrow, applied to mGbxMax and the unlimited checkbox.
-            if (value && !mChkBxUnlimitedMax.Visible) {
+            if (value && !mUnlimitedMaxShown) {
                // increase group box height to make space for control
                mGbxMax.Height += mChkBxUnlimitedMax.Height;
-            } else if (!value && mChkBxUnlimitedMax.Visible) {
+            } else if (!value && mUnlimitedMaxShown) {
                // decrease group box height to delete space for control
                mGbxMax.Height -= mChkBxUnlimitedMax.Height;
             }
+            mUnlimitedMaxShown = value;
             mChkBxUnlimitedMax.Visible = value;
          }
       }

@@ -444,21 +444,21 @@ namespace VpxClient
             VirtualMachineNode node = Globals.Vmomi.InventoryData.GetNodeFromObject(obj) as VirtualMachineNode;
 
             // Gray acts as "no status supplied", and the node's overall status is used instead.
-            // For VMs, node is dereferenced below even when null.
+            // For VMs, node-based checks are skipped when node is null.
             if (node != null && status == ManagedEntity.Status.Gray)
                status = node.OverallStatus;
 
             // The order sets priority: a pending question wins, then powered off, then template,
             // then red/yellow health, then powered on.
-            if (node.Question != null )
+            if (node != null && node.Question != null )
             {
                index = RPVMImageIndex.VirtualMachineStuck;
             }
-            else if (node.PowerState == VirtualMachine.PowerState.PoweredOff)
+            else if (node != null && node.PowerState == VirtualMachine.PowerState.PoweredOff)
             {
                index = RPVMImageIndex.VirtualMachine;
             }
-            else if (node.IsTemplate)
+            else if (node != null && node.IsTemplate)
             {
                index = RPVMImageIndex.VirtualMachineTemplate;
             }
@@ -470,7 +470,7 @@ namespace VpxClient
             {
                index = RPVMImageIndex.VirtualMachineYellow;
             }
-            else if (node.PowerState == VirtualMachine.PowerState.PoweredOn)
+            else if (node != null && node.PowerState == VirtualMachine.PowerState.PoweredOn)
             {
                index = RPVMImageIndex.VirtualMachineOn;
             }

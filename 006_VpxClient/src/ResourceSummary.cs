@@ -1003,9 +1003,12 @@ namespace VpxClient
         protected override void OnVisibleChanged(EventArgs e)
         {
             // Polling follows visibility, so a hidden summary makes no periodic usage requests.
-            // The poller is created in RefreshManagedObjectRelatedData, so this relies on that
-            // having run first.
-            mQuickstatPoll.Enabled = Visible;
+            // The poller is created in RefreshManagedObjectRelatedData; until that has run there
+            // is no poller to enable.
+            if (mQuickstatPoll != null)
+            {
+                mQuickstatPoll.Enabled = Visible;
+            }
             base.OnVisibleChanged(e);
         }
 
@@ -1213,7 +1216,10 @@ namespace VpxClient
                 VmomiSupport.MetaTypes.Vmomi.Folder.CreateVm, this.OnDisabledMethodChange);
 
             // The poller must be destroyed here because each refresh creates a new one.
-            mQuickstatPoll.Destroy();
+            if (mQuickstatPoll != null)
+            {
+                mQuickstatPoll.Destroy();
+            }
 
             VpxClient.Common.InventoryData.ResourcePoolNode rpNode
                 = Globals.Vmomi.InventoryData.GetNodeFromObject(mManagedObject) as VpxClient.Common.InventoryData.ResourcePoolNode;

@@ -572,7 +572,7 @@ namespace VpxClient
                   Globals.TheApp.NavigateTo(evt, ViewID.Hosts, ViewID.StatusTask);
                }
             }
-            else if (columnType == "scheduledTask" )
+            else if (columnType == "scheduleTask" )
             {
                if (!Globals.Vmomi.IsSingleHost )
                {

@@ -35,7 +35,11 @@ namespace VpxClient
 
 		public void Clear()
 		{
-			mListView.Clear();
+			mListView.Items.Clear();
+			if (mDictionary != null)
+			{
+				mDictionary.Clear();
+			}
 		}
 
 		private void InitializeComponent()

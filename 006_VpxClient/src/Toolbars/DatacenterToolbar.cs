@@ -73,6 +73,8 @@ namespace VpxClient.Toolbars
 			if (obj == ManagedObject)
 				return;
 			base.SetObject(obj);
+            mRootHostFolder = null;
+            mRootVmFolder = null;
 
             if (obj == null) return;
 

@@ -681,7 +681,7 @@ namespace VpxClient.Toolbars {
                                                               VirtualMachine);
             }
             // When the device is no longer connected (for example after a reset reloads the VM
-            // config), nothing happens and the button stays disabled.
+            // config), the button is reset to its disconnected state.
             if ((mConnectedDevices != null) &&
                 mConnectedDevices.Contains(id)) {
                DialogResult res =
@@ -701,6 +701,11 @@ namespace VpxClient.Toolbars {
                   button.Enabled = true;
                   StickButton(id);
                }
+            } else {
+               button.Tag = "";
+               button.Enabled = true;
+               UnstickButton(id);
+               SetButtonsTooltip(button, FLOPPY_CONNECT);
             }
          } else if (mVmFloppyIds.ContainsKey(id) && (bool)mVmFloppyIds[id]) {
             // there is a floppy drive connected on the VM and it has
@@ -781,6 +786,11 @@ namespace VpxClient.Toolbars {
                   button.Enabled = true;
                   StickButton(id);
                }
+            } else {
+               button.Tag = "";
+               button.Enabled = true;
+               UnstickButton(id);
+               SetButtonsTooltip(button, CDROM_CONNECT);
             }
          } else {
             // Connect a CDROM device

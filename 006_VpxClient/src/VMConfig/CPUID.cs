@@ -180,7 +180,8 @@ namespace VpxClient.VMConfig
                 switch (reg) {
                     case Register.Eax:
                         rawCurrent = StripValue(vmLevel.Eax, ref ok);
-                        if (goslevel == null || goslevel.Eax == string.Empty) {
+                        if (goslevel == null || goslevel.Eax == string.Empty ||
+                            (goslevel.Eax == null && basegoslevel != null)) {
                             VpxDebug.Assert(basegoslevel != null && basegoslevel.Eax != string.Empty,
                                             "LevelItemTag: Missing GOS default CPUID level " +
                                             vmlevel.Level.ToString("x") + " Eax");
@@ -191,7 +192,8 @@ namespace VpxClient.VMConfig
                         break;
                     case Register.Ebx:
                         rawCurrent = StripValue(vmLevel.Ebx, ref ok);
-                        if (goslevel == null || goslevel.Ebx == string.Empty) {
+                        if (goslevel == null || goslevel.Ebx == string.Empty ||
+                            (goslevel.Ebx == null && basegoslevel != null)) {
                             VpxDebug.Assert(basegoslevel != null && basegoslevel.Ebx != string.Empty,
                                             "LevelItemTag: Missing GOS default CPUID level " +
                                             vmlevel.Level.ToString("x") + " Ebx");
@@ -202,7 +204,8 @@ namespace VpxClient.VMConfig
                         break;
                     case Register.Ecx:
                         rawCurrent = StripValue(vmLevel.Ecx, ref ok);
-                        if (goslevel == null || goslevel.Ecx == string.Empty) {
+                        if (goslevel == null || goslevel.Ecx == string.Empty ||
+                            (goslevel.Ecx == null && basegoslevel != null)) {
                             VpxDebug.Assert(basegoslevel != null && basegoslevel.Ecx != string.Empty,
                                             "LevelItemTag: Missing GOS default CPUID level " +
                                             vmlevel.Level.ToString("x") + " Ecx");
@@ -213,7 +216,8 @@ namespace VpxClient.VMConfig
                         break;
                     case Register.Edx:
                         rawCurrent = StripValue(vmLevel.Edx, ref ok);
-                        if (goslevel == null || goslevel.Edx == string.Empty) {
+                        if (goslevel == null || goslevel.Edx == string.Empty ||
+                            (goslevel.Edx == null && basegoslevel != null)) {
                             VpxDebug.Assert(basegoslevel != null && basegoslevel.Edx != string.Empty,
                                             "LevelItemTag: Missing GOS default CPUID level " +
                                             vmlevel.Level.ToString("x") + " Edx");

@@ -2658,12 +2658,12 @@ namespace VpxClient.VMConfig
       {
          // -------------------------------------------------------------------------
          // All Pages must validate
-         if (    !FinalizeHardware()
-              || !FinalizeOptions()
-              || !FinalizeResources())
+         if (    !FinalizeOptions()
+              || !FinalizeResources()
+              || !FinalizeHardware())
          {
-            // None keeps the modal dialog open so the failing page stays in view. If a later
-            // finalizer fails, FinalizeHardware's changes to mSpec are kept.
+            // None keeps the modal dialog open so the failing page stays in view. FinalizeHardware
+            // runs last, so mSpec is only pruned once every other page has validated.
             DialogResult = DialogResult.None; // force view back
             return;
          }

@@ -194,6 +194,7 @@ namespace VpxClient.VMConfig
                 decimal val;
                 string units;
 
+                InterpretValue(false);
                 if (mValue >= Constants.Gigabyte)
                 {
                     val = (decimal)mValue / (decimal)Constants.Gigabyte;

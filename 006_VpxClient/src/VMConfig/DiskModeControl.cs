@@ -176,12 +176,14 @@ namespace VpxClient.VMConfig
 			if (DiskModeSet.Modern == mDiskModeSet)
 			{
 				grpModern.Show();
+				grpModern.Enabled = Enabled;
 				grpLegacy.Hide();
 			}
 			else
 			{
 				grpModern.Hide();
 				grpLegacy.Show();
+				grpLegacy.Enabled = Enabled;
                 
                 // It would be clearer to have two pairs of grpLegacy, grpGSX, grpESX; and show/hide as needed.
                 // This abstraction just isn't worth the performance and design hit involved.

@@ -272,6 +272,7 @@ namespace VpxClient.VMConfig
 		/// </summary>
 		private void mBtnOk_Click(object sender, System.EventArgs e)
 		{
+			DialogResult = System.Windows.Forms.DialogResult.OK;
 			Close();
 			// The form is disposed on OK, so it cannot be shown again afterwards.
 			Dispose();

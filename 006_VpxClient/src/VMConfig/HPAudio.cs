@@ -93,7 +93,7 @@ namespace VpxClient.VMConfig
                   // Keeps the first VirtualSoundCardOption found; the loop stops there, so any
                   // later ones are ignored.
                   mTheSoundOption = option as VirtualSoundCardOption;
-                  break;
+                  return base.ScanOptions();
                }
             }
             Log.Trace( "SoundCardOption is not present");

@@ -213,7 +213,7 @@ namespace VpxClient.VMConfig {
          if (mNic is VirtualE1000) {
             mAdapterState = AdapterState.Modern;
          }
-         else if (mOptVlance.SupportsMorphing) {
+         else if (mOptVlance == null || mOptVlance.SupportsMorphing) {
             mAdapterState = AdapterState.Modern;
          }
          else {
@@ -318,8 +318,9 @@ namespace VpxClient.VMConfig {
             name = lnbi.DeviceName;
          }
 
-         // A network is selected only in the list whose radio button matches the backing. If the
-         // device's network name is absent, that combo is left with no selection.
+         // The list whose radio button matches the backing selects the device's network; the other
+         // list selects its first entry. If the device's network name is absent, the matching combo
+         // is left with no selection.
          if (legacy) {
             //
             // See comment above.
@@ -331,6 +332,9 @@ namespace VpxClient.VMConfig {
                   mCmbNamed.SelectedIndex = mCmbNamed.Items.Count - 1;
                }
             }
+            if (!mRadNamed.Checked && mCmbNamed.Items.Count > 0) {
+               mCmbNamed.SelectedIndex = 0;
+            }
 
             mCmbLegacy.Items.Clear();
             foreach (Vm.LegacyNetworkSwitchInfo ni in mCE.Target.LegacyNetworkInfo) {
@@ -338,6 +342,9 @@ namespace VpxClient.VMConfig {
                if (mRadLegacy.Checked && ni.Name == name) {
                   mCmbLegacy.SelectedIndex = mCmbLegacy.Items.Count - 1;
                }
+            }
+            if (!mRadLegacy.Checked && mCmbLegacy.Items.Count > 0) {
+               mCmbLegacy.SelectedIndex = 0;
             }
          }
          else {

@@ -139,9 +139,10 @@ namespace VpxClient.VMConfig
 
          #region sanity checks
          VpxDebug.Assert(mDeviceCombo.Items.Count > 0);
-         // Needs at least one host parallel port. With an empty list, setting index 0 throws. The
+         // Selects the first host parallel port when there is one. The
          // backing's own device name below then overrides this default.
-         mDeviceCombo.SelectedIndex = 0;
+         if (mDeviceCombo.Items.Count > 0)
+            mDeviceCombo.SelectedIndex = 0;
 
          #region fill UI elements
          VirtualParallelPort.DeviceBackingInfo devInfo;

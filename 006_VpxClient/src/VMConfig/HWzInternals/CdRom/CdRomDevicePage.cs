@@ -598,11 +598,12 @@ namespace VpxClient.VMConfig.HWzInternals.CdRom
       }
 
       /// <summary>
-      /// The combo box is enabled only when the device location is Host.
+      /// The combo box is enabled only when the device location is Host or Client.
       /// </summary>
       private void UpdateComboBoxDrives()
       {
-         mComboBoxDrives.Enabled = (VirtualCdRomBuilder.DeviceLocations.Host == CdRom.DeviceLocation);
+         mComboBoxDrives.Enabled = (VirtualCdRomBuilder.DeviceLocations.Host == CdRom.DeviceLocation)
+            || (VirtualCdRomBuilder.DeviceLocations.Client == CdRom.DeviceLocation);
       }
 
       /// <summary>

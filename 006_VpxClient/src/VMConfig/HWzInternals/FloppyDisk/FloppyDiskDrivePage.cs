@@ -414,9 +414,9 @@ namespace VpxClient.VMConfig.HWzInternals.FloppyDisk
             {
                 mDiskDrivesBinder.Bind(mComboBoxDrives,
                                        FloppyEditor.GetClientFloppyDrives());
-                mComboBoxDrives.DropDownStyle = ComboBoxStyle.DropDownList;
-                // On the client the drive list is shown but not editable.
-                mComboBoxDrives.Enabled = false;
+                mComboBoxDrives.DropDownStyle = ComboBoxStyle.DropDown;
+                // On the client the drive list is shown and a drive name can be typed.
+                mComboBoxDrives.Enabled = true;
             }
             else if (mRadioButtonHost.Checked)
             {

@@ -265,11 +265,12 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
 			EnableNextPageButton(false);
 
 			// For a mapped LUN the disk mode control is shown and enabled only in virtual
-			// compatibility mode; every other disk option always gets the allowed mode set.
+			// compatibility mode; every other disk option always gets the allowed mode set. It is
+			// shown before it is enabled, because enabling it enables only a visible group box.
 			if ( VirtualDiskBuilder.CreateDiskOptions.MappedLun == DiskBuilder.CreateDiskOption )
 			{
 				bool virt = VirtualDiskBuilder.CompatibilityType.Virtual == DiskBuilder.CompatibilityMode;
-				mDiskModeControl.Visible = mDiskModeControl.Enabled = virt;
+				mDiskModeControl.Enabled = mDiskModeControl.Visible = virt;
 				if ( virt )
 				{
 					mDiskModeControl.ModesAllowed = DiskBuilder.GetDiskModeSet();
@@ -277,6 +278,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
 			}
 			else
 			{
+				mDiskModeControl.Enabled = mDiskModeControl.Visible = true;
 				mDiskModeControl.ModesAllowed = DiskBuilder.GetDiskModeSet();
 			}
 

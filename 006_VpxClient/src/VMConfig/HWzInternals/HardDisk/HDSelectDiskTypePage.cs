@@ -341,7 +341,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
         {
             // Next is enabled only when an option other than None is chosen. This is re-checked on
             // each activation, so returning to the page restores the right state.
-            this.EnableNextPageButton(!VirtualDiskBuilder.CreateDiskOptions.None.Equals(DiskBuilder.CreateDiskOption));
+            this.EnableNextPageButton(null != DiskBuilder && !VirtualDiskBuilder.CreateDiskOptions.None.Equals(DiskBuilder.CreateDiskOption));
             base.OnActivate();
         }
 

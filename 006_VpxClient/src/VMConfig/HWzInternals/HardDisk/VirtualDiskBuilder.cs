@@ -191,7 +191,9 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
             if (null != mRawDiskVer2BackingOption) {
                 mDiskTypeArray.Append( typeof(VirtualDisk.RawDiskVer2BackingInfo));
             }
-            SplitBackingFile = mFlatVer2BackingOption.Split.DefaultValue;
+            if (null != mFlatVer2BackingOption) {
+                SplitBackingFile = mFlatVer2BackingOption.Split.DefaultValue;
+            }
             Bus = BusDeviceBuilder.Buses.SCSI;
 
             InitializeBackingOptionSwitch();
@@ -488,7 +490,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
                 // When reusing a disk, the backing option follows the existing disk's type. A null
                 // DiskType, or a type LookupBackingOptions does not map, yields null and so an
                 // empty DiskModeSet lookup.
-                if (null != mVmDiskInfo.DiskType) {
+                if (null != mVmDiskInfo && null != mVmDiskInfo.DiskType) {
                     backingOption = LookupBackingOptions(mVmDiskInfo.DiskType);
                 }
                 break;

@@ -337,7 +337,8 @@ namespace VpxClient.VMConfig.HWzInternals.ParallelPort
 
 				// Setting Text raises TextChanged, which stores the path in the builder and
 				// re-checks the Next button, so nothing else is needed here.
-				this.mTextBoxOutputFile.Text = datastorePath;
+				if (null != datastorePath && datastorePath.Length > 0)
+					this.mTextBoxOutputFile.Text = datastorePath;
 			}
 		}
 

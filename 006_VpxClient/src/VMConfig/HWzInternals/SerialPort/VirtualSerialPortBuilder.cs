@@ -567,13 +567,17 @@ namespace VpxClient.VMConfig.HWzInternals.SerialPort
             return null;
          }
 
-         // PhysicalPorts.SelectedItem must be non-null here, or the ToString call throws.
+         // The device name is set only when a physical port is selected.
          VirtualSerialPort.DeviceBackingInfo backing = 
             VirtualSerialPort.DeviceBackingInfo.NewInstance();
 
          // for simple single selection, the returned selected item is
          // exactly what we have passed into it when the item was added.
-         backing.DeviceName = PhysicalPorts.SelectedItem.ToString();
+         object selectedPort = PhysicalPorts.SelectedItem;
+         if (null != selectedPort)
+         {
+            backing.DeviceName = selectedPort.ToString();
+         }
 
          return backing;
       }

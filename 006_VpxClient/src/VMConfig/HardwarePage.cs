@@ -137,7 +137,7 @@ namespace VpxClient.VMConfig
                 return HardwarePage.DeviceStatus.InvalidOptions;
             }
             if(mDevice != null && mDevice.Backing == null) {
-                Log.Trace("Device '"+mDevice.DeviceInfo.Label+"' ("+
+                Log.Trace("Device '"+(mDevice.DeviceInfo != null ? mDevice.DeviceInfo.Label : string.Empty)+"' ("+
                     mDevice.GetType().Name+") has no Backing.");
                 return HardwarePage.DeviceStatus.InvalidOptions;
             }

@@ -297,6 +297,8 @@ public class OPGeneral : GenericPage {
 			// Didn't find it. Pick one of generic selection.
 			if (otherIndex >= 0) {
 				mSelGOS = mGOSArray[otherIndex];
+			} else {
+				mSelGOS = mDefaultGOS;
 			}
 			// mSelGOS ends with defalt if generic entry couldn't be found.
 			mGuestIdRecognized = false;

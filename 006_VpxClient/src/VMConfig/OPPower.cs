@@ -161,12 +161,12 @@ namespace VpxClient.VMConfig
 
 			// Index 2 exists only when the host reported a default type in the constructor,
 			// because the preset maps to the third item.
-			cmbShutdown.SelectedIndex =
-				ComboFromPowerOp( ConfigHelpers.PowerOpFromString( mCE.OutSpec.PowerOpInfo.PowerOffType ) );
-			cmbRestart.SelectedIndex =
-				ComboFromPowerOp( ConfigHelpers.PowerOpFromString( mCE.OutSpec.PowerOpInfo.ResetType ) );
-			cmbSuspend.SelectedIndex =
-				ComboFromPowerOp( ConfigHelpers.PowerOpFromString( mCE.OutSpec.PowerOpInfo.SuspendType ) );
+			cmbShutdown.SelectedIndex = IndexInCombo( cmbShutdown,
+				ComboFromPowerOp( ConfigHelpers.PowerOpFromString( mCE.OutSpec.PowerOpInfo.PowerOffType ) ) );
+			cmbRestart.SelectedIndex = IndexInCombo( cmbRestart,
+				ComboFromPowerOp( ConfigHelpers.PowerOpFromString( mCE.OutSpec.PowerOpInfo.ResetType ) ) );
+			cmbSuspend.SelectedIndex = IndexInCombo( cmbSuspend,
+				ComboFromPowerOp( ConfigHelpers.PowerOpFromString( mCE.OutSpec.PowerOpInfo.SuspendType ) ) );
 			grpPower.Enabled = mCE.Privileges.Settings;
 
 			if ( mCE.OutSpec.Tools != null )
@@ -225,6 +225,14 @@ namespace VpxClient.VMConfig
 
 			VpxDebug.Assert( false );
 			return 2;
+		}
+
+		/// <summary>
+		/// Returns the index when the combo holds that item, otherwise -1 (no selection).
+		/// </summary>
+		private int IndexInCombo( ComboBox c, int i )
+		{
+			return i < c.Items.Count ? i : -1;
 		}
 
 		protected Vmomi.DefaultPowerOpInfo.PowerOpType ComboToPowerOp( int i )

@@ -126,8 +126,8 @@ namespace VpxClient.VMConfig
             formatString = mSummaryMHz;
          }
 
-         // With no reservation the summary shows mSummaryNull instead of a formatted amount.
-         if (resInfo.Reservation == null)
+         // With no allocation or no reservation the summary shows mSummaryNull instead of a formatted amount.
+         if (resInfo == null || resInfo.Reservation == null)
          {
             return mSummaryNull;
          }
@@ -348,7 +348,7 @@ namespace VpxClient.VMConfig
             // With no reservation the bar keeps its earlier value, which was floored at 0 above.
             if (mResInfo.Reservation != null)
             {
-               mResAlloc.MinBarValue = (int) (long) mResInfo.Reservation;
+               mResAlloc.MinBarValue = (int) Math.Max(0, Math.Min((long) mResInfo.Reservation, maxAxisHint));
             }
 
             if (mResInfo.Shares != null)
@@ -432,6 +432,10 @@ namespace VpxClient.VMConfig
             }
 
             // Maps the share key chosen in ResAlloc back to the server's level enum.
+            if (mResInfo.Shares == null)
+            {
+               mResInfo.Shares = new Vmomi.SharesInfo();
+            }
             mResInfo.Shares.Level_ = (Vmomi.SharesInfo.Level)
                Common.Util.ServerEnumsList.mSharesInfoLevels.CsKey(mResAlloc.GetShares());
             mResInfo.Shares.Shares = mResAlloc.GetSharesValue();

@@ -147,6 +147,7 @@ namespace VpxClient
                 TraversalSpec rpVmTrav = TraversalSpec.NewInstance();
                 rpVmTrav.Type = typeof(Vmomi.ResourcePool);
                 rpVmTrav.Path = MetaTypes.Vmomi.ResourcePool.PropertyPath.Vm;
+                rpVmTrav.Name = "vmsOfRp";
                 rpTrav.SelectSet.Append(rpVmTrav);
 
                 rpVmTrav = TraversalSpec.NewInstance();
@@ -155,6 +156,9 @@ namespace VpxClient
                 rpVmTrav.Name = "subpools";
                 SelectionSpec rpVmTravSel = SelectionSpec.NewInstance();
                 rpVmTravSel.Name = rpVmTrav.Name;
+                rpVmTrav.SelectSet.Append(rpVmTravSel);
+                rpVmTravSel = SelectionSpec.NewInstance();
+                rpVmTravSel.Name = "vmsOfRp";
                 rpVmTrav.SelectSet.Append(rpVmTravSel);
 
                 rpTrav.SelectSet.Append(rpVmTrav);

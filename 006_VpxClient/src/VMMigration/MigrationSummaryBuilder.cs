@@ -272,6 +272,10 @@ namespace VpxClient.VMMigration
 
       static private string GetVirtualDiskDescription(Vmomi.Vm.Device.VirtualDisk virtualDisk)
       {
+         if (null == virtualDisk)
+         {
+            return string.Empty;
+         }
          // The capacity is in KB, so it is passed with a "k" prefix and a 1024 base so the storage
          // formatter scales it with binary multiples to two decimals.
          long capacityInKB = virtualDisk.CapacityInKB;

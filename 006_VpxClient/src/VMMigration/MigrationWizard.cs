@@ -758,10 +758,10 @@ namespace VpxClient.VMMigration
                                      Vmomi.HostSystem hostSystem,
                                      Vmomi.ResourcePool resourcePool)
       {
+         SetVirtualMachine(virtualMachine);
          // A saved migrate action always means a hot migration, whatever the current machine
          // state.
          mMigrationMode = true;
-         SetVirtualMachine(virtualMachine);
          mResourcePool = resourcePool;
          HostSystem = hostSystem;
          
@@ -886,7 +886,7 @@ namespace VpxClient.VMMigration
             SkipPage(mPageHost);
 
             HostSystem = args.HostSystem;
-            RetrieveConstraints(args.ComputeResource);
+            RetrieveConstraints(args.ComputeResource, HostSystem);
 
             mPagePool.SetNavigationRoot(args.ComputeResource);
 

@@ -110,7 +110,7 @@ namespace VpxClient.VMMigration
        public override TocWizard.TocWizard.PageValidationResult ValidateData()
        {
           // The page is invalid whenever the validator rejects the current machine.
-          if(!VirtualMachineValidator.Validate(GetVirtualMachine()))
+          if(!Validate(GetVirtualMachine()))
           {
              return TocWizard.TocWizard.PageValidationResult.Invalid;
           }

@@ -46,7 +46,7 @@ namespace VirtualInfrastructure
         /// </summary>
         public override bool Equals(object other)
         {
-            return Object.Equals(mValue, (object)other);
+            return Object.Equals(mValue, other is IntOptional ? ((IntOptional)other).mValue : (object)other);
         }
 
         public override int GetHashCode()

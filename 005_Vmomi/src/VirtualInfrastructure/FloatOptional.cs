@@ -47,7 +47,7 @@ namespace VirtualInfrastructure
         /// </summary>
         public override bool Equals(object other)
         {
-            return Object.Equals(mValue, (object)other);
+            return Object.Equals(mValue, other is FloatOptional ? ((FloatOptional)other).mValue : (object)other);
         }
 
         public override int GetHashCode()

@@ -119,9 +119,9 @@ namespace VirtualInfrastructure
         }
         public override bool Equals(object other)
         {
-            // Equals compares against a plain value, not another optional, so a.Equals(b) for two
-            // optionals holding true is false.
-            return object.Equals(mValue, other);
+            // Equals compares against a plain value or another optional's value, so a.Equals(b)
+            // for two optionals holding true is true.
+            return object.Equals(mValue, other is BoolOptional ? ((BoolOptional)other).mValue : other);
         }
 
         public override int GetHashCode()
@@ -151,7 +151,7 @@ namespace VirtualInfrastructure
         }
         public override bool Equals(object other)
         {
-            return object.Equals(mValue, other);
+            return object.Equals(mValue, other is SbyteOptional ? ((SbyteOptional)other).mValue : other);
         }
 
         public override int GetHashCode()
@@ -181,7 +181,7 @@ namespace VirtualInfrastructure
         }
         public override bool Equals(object other)
         {
-            return object.Equals(mValue, other);
+            return object.Equals(mValue, other is ShortOptional ? ((ShortOptional)other).mValue : other);
         }
 
         public override int GetHashCode()

@@ -24,8 +24,9 @@ namespace VmomiSupport
          // ArgumentNullException.
          lock (this.Entity)
          {
-            if (l != null)
-               l(this.Entity, this.Method, this.Enabled);
+            MethodInvocabilityUpdateHandler listeners = l;
+            if (listeners != null)
+               listeners(this.Entity, this.Method, this.Enabled);
          }
       }
 

@@ -34,8 +34,9 @@ namespace VmomiSupport {
         /// </summary>
         public void NotifyListeners() {
             lock (Entity) {
-                if (m != null) {
-                    m(Entity, DisabledMethods);
+                EntityDisabilityUpdateHandler listeners = m;
+                if (listeners != null) {
+                    listeners(Entity, DisabledMethods);
                 }
             }
         }

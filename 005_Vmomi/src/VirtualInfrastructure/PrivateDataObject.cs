@@ -186,8 +186,7 @@ namespace VirtualInfrastructure
             {
                 object thisElement = mArray[i++];
 
-                // Nested data is compared by value, value types with Equals, and other references
-                // only by identity.
+                // Nested data is compared by value, value types and other references with Equals.
                 if (thisElement is IValueEssential)
                 {
                     if (!((IValueEssential)thisElement).IsEquivalent(elem))
@@ -202,7 +201,7 @@ namespace VirtualInfrastructure
                         return false;
                     }
                 }
-                else if (thisElement != elem)
+                else if (!object.Equals(thisElement, elem))
                 {
                     return false;
                 }

@@ -81,8 +81,10 @@ namespace VpxClient.VMConfig.HWzInternals.SerialPort {
             this.GetDeviceBuilder().DatastoreBrowserUI.BrowseForExistingOrNewFile(out selectedFile);
 
             // This assignment goes through TextChanged, so a browsed file is stored on the port
-            // and Next is re-evaluated.
-            this.mTextBoxOutputFile.Text = selectedFile;
+            // and Next is re-evaluated. A cancelled browse leaves the typed name unchanged.
+            if(selectedFile != null && selectedFile.Length > 0) {
+               this.mTextBoxOutputFile.Text = selectedFile;
+            }
          }
       }
 

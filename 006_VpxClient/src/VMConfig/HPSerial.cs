@@ -192,10 +192,10 @@ namespace VpxClient.VMConfig
       foreach (Vm.SerialInfo si in mCE.Target.Serial) {
         cmbDevice.Items.Add(si.Name);
       }
-      // With an empty device list, setting SelectedIndex to 0 throws ArgumentOutOfRangeException,
-      // so the target must report at least one serial port.
+      // Selects the first host serial port when there is one.
       VpxDebug.Assert(cmbDevice.Items.Count > 0, "No serial ports in ConfigTarget");
-      cmbDevice.SelectedIndex = 0;
+      if (cmbDevice.Items.Count > 0)
+        cmbDevice.SelectedIndex = 0;
 
       // Hide stuff if not supported
       if ((mOption.YieldOnPoll == null) || (!mOption.YieldOnPoll.Supported)) {

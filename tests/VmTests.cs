@@ -262,6 +262,30 @@ namespace VpxClient.Tests
          Assert.IsTrue(Value("vm-20", "config.hardware.device").Items.Exists(d => d.Resolve("deviceInfo.label")?.Text == "Hard disk 2"), "the new disk named Hard disk 2");
       }
 
+      [Test]
+      public void J48AddParallelPortThatWritesToAFile()
+      {
+         // The host has no parallel port of its own; the new port's page opens all the same.
+         Menu("miVmProperties", "vm-20");
+         Form form = WaitForm("ConfigEditor");
+         Click(form, "btnAdd");
+         Form wz = WaitForm("HWz");
+         ClientHarness.Ui(() =>
+         {
+            foreach (ListViewItem item in Use<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
+               item.Selected = item.Text == "Parallel Port";
+         });
+         Finish(wz, page =>
+         {
+            if (page.GetType().Name == "ParallelSelectPortTypePage")
+               Use<RadioButton>(page, "mRadioButtonFileBacking").Checked = true;
+            if (page.GetType().Name == "ParallelOutputFilePage")
+               Use<TextBox>(page, "mTextBoxOutputFile").Text = "[storage1] vm1/parallel.txt";
+         });
+         Assert.AreEqual("HPParallel", Row(form, "New Parallel Port(adding)").GetType().Name);
+         Click(form, "btnCancel");
+      }
+
 
       [Test]
       public void J49NotesAreSavedOnceWhenTheBoxIsLeft()

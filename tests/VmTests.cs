@@ -232,6 +232,27 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void J47EditSettingsSendsADeviceChangedAfterARefusedOk()
+      {
+         // OK is refused while the name is empty; the network adapter changed after that still changes.
+         Menu("miVmProperties", "vm-20");
+         Form form = WaitForm("ConfigEditor");
+         ClientHarness.Ui(() =>
+         {
+            Field<TabControl>(form, "tabs").SelectedTab = Field<TabPage>(form, "tabOptions");
+            Use<TextBox>(Field<Control>(form, "mCurrentOptionPage"), "mTxtVmName").Text = "";
+         });
+         Click(form, "btnOK");
+         Assert.AreEqual("The virtual machine name cannot be empty.", ClientHarness.CloseMessageBox());
+         ClientHarness.Ui(() => Field<TabControl>(form, "tabs").SelectedTab = Field<TabPage>(form, "tabHardware"));
+         Control nic = Row(form, "Network adapter 1");
+         ClientHarness.Ui(() => Use<CheckBox>(nic, "mChkStartConnected").Checked = false);
+         Click(form, "btnOK");
+         ClientHarness.WaitFor(() => Value("vm-20", "config.hardware.device").Items.Exists(d => d.Resolve("deviceInfo.label")?.Text == "Network adapter 1"
+            && d.Resolve("connectable.startConnected")?.Text == "false"), "the adapter no longer connected at power on");
+      }
+
+      [Test]
       public void J48AddHardDisk()
       {
          Menu("miVmProperties", "vm-20");

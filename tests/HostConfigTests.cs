@@ -327,6 +327,8 @@ namespace VpxClient.Tests
          Until(() => Value("storageSystem-6", "storageDeviceInfo.hostBusAdapter").Items[4].Get("configuredStaticTarget").Items.Any(t => t.GetText("address") == Core.Address), "the static target");
          ListView targets = (ListView)Field(Field(props, "mStaticDiscovery"), "mStaticDiscList");
          ClientHarness.WaitFor(() => targets.Items.Cast<ListViewItem>().Any(i => i.Text == Core.Address + ":3260"), "the target listed");
+         // Edit and Remove wait until a target is picked.
+         Assert.IsFalse(ClientHarness.Ui(() => Field<Button>(Field(props, "mStaticDiscovery"), "mEditButton").Enabled || Field<Button>(Field(props, "mStaticDiscovery"), "mRemoveButton").Enabled), "Edit or Remove with no target picked");
          Assert.IsNull(Ok(props));
       }
 

@@ -262,6 +262,49 @@ namespace VpxClient.Tests
          Until(n => Item(n, "portgroup", "spec.name", "VM Network").Resolve("spec.policy.shapingPolicy") == null, "no shaping sent");
       }
 
+      /// <summary>Opens the properties of the row selected in the switch's dialog, sets its Traffic Shaping tab and clicks OK.</summary>
+      static void EditShaping(Form properties, Action<Form> set)
+      {
+         Form form = Open(properties, "mEditButton", "FormEditVSwitch");
+         ClientHarness.Ui(() =>
+         {
+            Use<TabControl>(form, "mTabControl").SelectedTab = Field<TabPage>(form, "mTrafficTabPage");
+            set(form);
+         });
+         Assert.IsNull(Ok(form));
+      }
+
+      [Test]
+      public void PortGroupWithTrafficShapingOffShowsNoBandwidthOfItsSwitch()
+      {
+         Form properties = SwitchProperties("Virtual Switch");
+         EditShaping(properties, form =>
+         {
+            Use<ComboBox>(form, "mStatusComboBox").SelectedIndex = 1;
+            Use<NumericUpDown>(form, "mPeakUpDnBox").Value = 2000;
+            Use<NumericUpDown>(form, "mAverageUpDnBox").Value = 1000;
+         });
+         Until(n => Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.policy.shapingPolicy.enabled").Text == "true", "the switch shaping");
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Select(properties, "VM Network")), "VM Network");
+         EditShaping(properties, form =>
+         {
+            Use<CheckBox>(form, "mStatusCheckBox").Checked = true;
+            Use<ComboBox>(form, "mStatusComboBox").SelectedIndex = 0;
+         });
+         Until(n => Item(n, "portgroup", "spec.name", "VM Network").Resolve("spec.policy.shapingPolicy.enabled").Text == "false", "the port group's shaping off");
+         // The port group's policy shows no bandwidth (a late update may select another row: select it again).
+         string none = VpxClient.Common.Localization.Resource.GetString("vpxClient.NA");
+         ClientHarness.WaitFor(() => Select(properties, "VM Network") && ((Control)Field(properties, "mRightPanel")).Controls.OfType<HostConfig.EthernetVSwitches.PoliciesReadOnly>().Any(
+            c => ((Label)Field(c, "mAverage")).Text == none && ((Label)Field(c, "mPeak")).Text == none), "no bandwidth shown");
+         // Both turn shaping off again, the port group through its switch.
+         EditShaping(properties, form => Use<CheckBox>(form, "mStatusCheckBox").Checked = false);
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Select(properties, "Virtual Switch")), "the switch");
+         EditShaping(properties, form => Use<ComboBox>(form, "mStatusComboBox").SelectedIndex = 0);
+         Until(n => Item(n, "portgroup", "spec.name", "VM Network").Resolve("spec.policy.shapingPolicy") == null
+            && Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.policy.shapingPolicy.enabled").Text == "false", "shaping off");
+         ClientHarness.Ui(() => properties.Close());
+      }
+
       [Test]
       public void RenamingAPortGroupToATakenNameShowsTheServerFault()
       {

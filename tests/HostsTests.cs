@@ -219,6 +219,28 @@ namespace VpxClient.Tests
          Click(settings, "mButtonCancel");
       }
 
+      /// <summary>J15: the server holds eleven advanced options; OK on the form, which shows ten, keeps the eleventh's value.</summary>
+      [Test]
+      public void J15_AdvancedOptionsPastTheTenthKeepTheirValues()
+      {
+         string cluster = NewCluster("HostsTests-J15c", true, false);
+         lock (Core.Lock)
+            Core.Set(Core.Find(cluster), "configuration.drsConfig.option", Val.Arr("vim.option.OptionValue[]", Enumerable.Range(1, 11).Select(i =>
+               Val.Data("vim.option.OptionValue", "key", Val.Str("Option" + i), "value", Val.AnyOf(Val.Str(i.ToString()))))));
+         Menu(Mo("vim.ClusterComputeResource", cluster), "miClusterSettings");
+         Form editor = WaitForm("ClusterEditorForm");
+         TreeNode drs = (TreeNode)Field(editor, "mNodeClusterDrs");
+         ClientHarness.Ui(() => drs.TreeView.SelectedNode = drs);
+         Click(drs.Tag, "mAdvancedOptionsButton");
+         Form options = WaitForm("ClusterDrsAdvancedOptionsForm");
+         Click(options, "mButtonOK");
+         ClientHarness.WaitFor(() => !options.IsHandleCreated, "the options form closed");
+         Click(editor, "mButtonOK");
+         ClientHarness.WaitFor(() => Events().Contains("Reconfigured cluster HostsTests-J15c"), "the reconfigured cluster");
+         Val option = Value(cluster, "configuration.drsConfig.option").Items[10];
+         Assert.AreEqual("Option11 11", option.GetText("key") + " " + option.GetText("value"));
+      }
+
       /// <summary>
       /// A host with a running machine enters maintenance mode in a manual DRS cluster: the
       /// cluster's Migrations tab lists the recommendation to move the machine; Apply moves it,

@@ -241,6 +241,33 @@ namespace VpxClient.Tests
          Assert.AreEqual("Option11 11", option.GetText("key") + " " + option.GetText("value"));
       }
 
+      /// <summary>J15: an HA entry of the server names neither restart priority nor isolation response; Virtual Machine Options shows vm1 with the defaults.</summary>
+      [Test]
+      public void J15_HaEntryWithoutSettingsShowsTheDefaults()
+      {
+         lock (Core.Lock)
+            Core.Set(Core.Find("domain-c5"), "configuration.dasVmConfig", Val.Arr("vim.cluster.DasVmConfigInfo[]",
+               new[] { Val.Data("vim.cluster.DasVmConfigInfo", "key", Val.Mo("vim.VirtualMachine", "vm-20")) }));
+         try
+         {
+            Menu(Mo("vim.ClusterComputeResource", "domain-c5"), "miClusterSettings");
+            Form settings = WaitForm("ClusterEditorForm");
+            ClientHarness.Ui(() => Use<CheckBox>(Field(settings, "mGeneralControl"), "mEnableDasCheckBox").Checked = true);
+            TreeNode vms = (TreeNode)Field(settings, "mNodeClusterDasVms");
+            ClientHarness.Ui(() => vms.TreeView.SelectedNode = vms);
+            ListView list = Field<ListView>(vms.Tag, "mListViewVmOptions");
+            string medium = ServerEnumsList.mDasVmConfigInfo.Val(Vmomi.Cluster.DasVmConfigInfo.Priority.Medium);
+            ClientHarness.WaitFor(() => ClientHarness.Ui(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == "vm1"
+               && i.SubItems[1].Text == medium && i.SubItems[2].Text == Res("DAS.ClusterDasPerVmControl.PowerOff"))), "vm1 with the defaults");
+            Click(settings, "mButtonCancel");
+         }
+         finally
+         {
+            lock (Core.Lock)
+               Core.Set(Core.Find("domain-c5"), "configuration.dasVmConfig", null);
+         }
+      }
+
       /// <summary>
       /// A host with a running machine enters maintenance mode in a manual DRS cluster: the
       /// cluster's Migrations tab lists the recommendation to move the machine; Apply moves it,

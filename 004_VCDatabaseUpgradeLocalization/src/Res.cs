@@ -89,6 +89,7 @@ namespace VCDatabaseUpgrade.Localization
 				RegistryKey tz = tzRootKey.OpenSubKey(subkey);
 				string stdname = (string)tz.GetValue("Std");
 				object o = tz.GetValue("Index");
+				if(o==null) continue;
 				// SortedList.Add throws on a duplicate key, so two zones sharing one Index value
 				// make the whole call fail.
 				tzs.Add((int)o,stdname);;

@@ -510,6 +510,11 @@ namespace VpxClient.Tests
             Assert.IsNull(Ok(form));
             Until(() => Text("networkSystem-6", "networkInfo.dnsConfig.domainName") == domain, "the domain name");
          }
+         // A search domain with a port after it is refused with a message, and the dialog stays open.
+         Form bad = Dialog(page, "mPropertiesLinkButton", "FormDNSConfig");
+         ClientHarness.Ui(() => Use<Control>(bad, "mTextSearchDomains").Text = "example.test:53");
+         Assert.AreEqual(VpxClient.Common.Localization.Resource.GetString("HostConfig.FormDNSConfig.DomainSearchFormat"), Ok(bad));
+         ClientHarness.Ui(() => ((Button)bad.CancelButton).PerformClick());
       }
 
       [Test]

@@ -213,6 +213,13 @@ namespace VpxClient.Tests
       [Test]
       public void J56CompleteAPendingVMotion()
       {
+         // vm1 and vm2 (whose VMotion is pending) can't be migrated together: no migrate item is offered for both.
+         Assert.IsFalse(ClientHarness.Ui(() =>
+         {
+            InventoryContextMenus menu = new InventoryContextMenus(new ArrayList { Obj("vm-20"), Obj("vm-21") });
+            menu.ComputeVmMenu(false);
+            return Field<MenuItem>(menu, "miVmMigrate").Enabled || Field<MenuItem>(menu, "miCompleteVmotion").Enabled;
+         }), "a migrate item for vm1 and vm2");
          Menu("miCompleteVmotion", "vm-21");
          ClientHarness.WaitFor(() => !VMMigration.MigrationFacade.NeedsCompleteVmotion((Vmomi.VirtualMachine)Obj("vm-21")), "the migration completed");
          lock (Core.Lock)

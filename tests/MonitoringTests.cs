@@ -149,6 +149,26 @@ namespace VpxClient.Tests
          StringAssert.Contains(counter, File.ReadAllText(Path.Combine(Path.GetTempPath(), graph + "_files", sheet + ".xls")));
       }
 
+      // Advanced edits the counters of the selected group, so it follows that group's check, not the check of another group.
+      [Test]
+      public void J67_AdvancedFollowsTheCheckOfTheSelectedGroup()
+      {
+         Performance.PerformanceView view = PerfTab();
+         PostClick(ClientHarness.Ui(() => Field<Control>(view, "mButtonExportChart")));
+         Form dialog = WaitForm("ExportPerfDlg");
+         ClientHarness.Ui(() =>
+         {
+            CheckedListBox groups = Use<CheckedListBox>(dialog, "mComboMetric");
+            groups.SelectedIndex = 0;
+            groups.SetItemChecked(0, false);
+            groups.SetItemChecked(1, true);
+            Assert.IsFalse(Use<Button>(dialog, "mBtnAdvanced").Enabled, "Advanced for the unchecked selected group");
+            groups.SelectedIndex = 1;
+            Assert.IsTrue(Use<Button>(dialog, "mBtnAdvanced").Enabled, "Advanced for the checked selected group");
+            dialog.Close();
+         });
+      }
+
       [Test]
       public void J68_ALongTaskIsCancelledFromTheRecentPaneAndShownInTheTasksTabWithDetails()
       {

@@ -248,6 +248,29 @@ namespace VpxClient.Tests
          }
       }
 
+      // A folder's list of virtual machines holds those in its clusters' nested pools: vm1 sits in Pool1, under Cluster1's root pool.
+      [Test]
+      public void J09_AFoldersVirtualMachinesIncludeThoseInItsClustersNestedPools()
+      {
+         Form1 main = Main;
+         Vmomi.Datacenter dc = Obj<Vmomi.Datacenter>("vim.Datacenter:datacenter-2");
+         VirtualInfrastructure.ManagedObject cluster = Obj<VirtualInfrastructure.ManagedObject>("vim.ClusterComputeResource:domain-c5");
+         VirtualInfrastructure.ManagedObject folder = NewChild("group-h4", () => VpxClient.Common.UiCommands.Datacenter.CreateFolder(dc));
+         try
+         {
+            Drop(cluster, folder);
+            ClientHarness.WaitFor(() => Node(cluster) != null && Node(cluster).Parent == Node(folder), "Cluster1 in the folder");
+            ListViewData vms = ClientHarness.Ui(() => (ListViewData)main.NavigateTo(folder, ViewID.VIEWID_VM).Selectable(true));
+            ClientHarness.WaitFor(() => vms.FindItemWithText("vm1") != null, "vm1 in the folder's machines");
+         }
+         finally
+         {
+            Drop(cluster, dc);
+            ClientHarness.WaitFor(() => Node(cluster) != null && Node(cluster).Parent == Node(dc), "Cluster1 back in its datacenter");
+            ((Vmomi.Folder)folder).Destroy();
+         }
+      }
+
       /// <summary>Drops what sits at one tree node on another, as the tree's drag and drop does.</summary>
       static void Drop(VirtualInfrastructure.ManagedObject what, VirtualInfrastructure.ManagedObject onto)
       {

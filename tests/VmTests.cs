@@ -220,6 +220,26 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void J47BrowsingForACdImageListsTheAccessibleDatastoresAsAccessible()
+      {
+         Menu("miVmProperties", "vm-20");
+         Form form = WaitForm("ConfigEditor");
+         Control cd = Row(form, "CD/DVD drive 1");
+         ClientHarness.Ui(() => Use<RadioButton>(cd, "mRadFile").Checked = true);
+         ClientHarness.UiPost(Use<Button>(cd, "mButBrowse").PerformClick);
+         Form browser = WaitForm("DatastoreBrowserForm");
+         ListView list = Field<ListView>(browser, "mListViewFiles");
+         ListViewItem storage1 = null;
+         ClientHarness.WaitFor(() => (storage1 = ClientHarness.Ui(() => list.FindItemWithText("storage1"))) != null, "the datastores");
+         // storage1 is accessible: it is not grayed and italic as an inaccessible datastore is.
+         Assert.AreNotEqual(System.Drawing.SystemColors.GrayText, ClientHarness.Ui(() => storage1.ForeColor));
+         Assert.IsFalse(ClientHarness.Ui(() => storage1.Font.Italic));
+         Click(browser, "mButtonCancel");
+         ClientHarness.WaitFor(() => !ClientHarness.Ui(() => browser.Visible), "the browser to close");
+         Click(form, "btnCancel");
+      }
+
+      [Test]
       public void J47EditSettingsChangesTheMemory()
       {
          Menu("miVmProperties", "vm-20");

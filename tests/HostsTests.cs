@@ -333,6 +333,23 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => TreeText("vim.ComputeResource", Value(host, "parent").Moid) == "hoststests-j17", "the host in the tree");
       }
 
+      /// <summary>J17: a host name ending in a colon with no port is refused with the host name warning, on its page.</summary>
+      [Test]
+      public void J17_AddHostRefusesAColonWithoutAPort()
+      {
+         Menu(Datacenter, "miDatacenterAddHost");
+         Form wizard = WaitForm("NWz");
+         object page = Field(wizard, "mPageConnection");
+         SetText(page, "mTextHost", "hoststests-j17b:");
+         SetText(page, "mTextUsername", ClientHarness.User);
+         SetText(page, "mTextPassword", ClientHarness.Password);
+         Click(wizard, "btnNext");
+         Assert.AreEqual(Res("AddHostWizard.NWzConnectionSettings.InvalidHostName"), ClientHarness.CloseMessageBox());
+         Assert.AreSame(page, ClientHarness.Ui(() => Field<TocWizard.PageList>(wizard, "mPages").CurrentPage));
+         Click(wizard, "BtnCancel");
+         ClientHarness.WaitFor(() => !wizard.Visible, "the wizard to close");
+      }
+
       [Test]
       public void J18_DisconnectAndConnectHost()
       {

@@ -413,8 +413,17 @@ namespace VpxClient.Tests
          ClientHarness.Ui(() => view.SetActiveView(ViewID.UserGroupsPane_UserTab));
          RowMenu(users, "ops1", "Edit...");
          Form edit = WaitForm("FormEditUser");
-         ClientHarness.Ui(() => { Use<TextBox>(edit, "mTextBoxUserName").Text = "Ops Lead"; Use<Button>(edit, "mButtonOK").PerformClick(); });
+         // labops, a group ops1 is already in, added again changes nothing: no refusal from the host.
+         ClientHarness.Ui(() =>
+         {
+            Use<TextBox>(edit, "mTextBoxUserName").Text = "Ops Lead";
+            Use<TextBox>(edit, "mTextBoxGroupAdd").Text = "labops";
+            Use<Button>(edit, "mButtonAddGroup").PerformClick();
+            Use<Button>(edit, "mButtonOK").PerformClick();
+         });
          ClientHarness.WaitFor(() => users.FindItemWithText("Ops Lead") != null, "the changed user");
+         System.Threading.Thread.Sleep(1000);
+         Assert.IsNull(ClientHarness.FindForm("MessageBoxForm"), "a box for a group the user is already in");
          RowMenu(users, "ops1", "Remove");
          Answer("Yes");
          ClientHarness.WaitFor(() => users.FindItemWithText("ops1") == null, "the removed user");

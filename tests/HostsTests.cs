@@ -333,17 +333,25 @@ namespace VpxClient.Tests
          ClientHarness.WaitFor(() => TreeText("vim.ComputeResource", Value(host, "parent").Moid) == "hoststests-j17", "the host in the tree");
       }
 
-      /// <summary>J17: a host name ending in a colon with no port is refused with the host name warning, on its page.</summary>
-      [Test]
-      public void J17_AddHostRefusesAColonWithoutAPort()
+      /// <summary>Opens the Add Host wizard, fills its connection page for the test user and clicks Next; returns the wizard.</summary>
+      Form AddHostConnection(string host, string password)
       {
          Menu(Datacenter, "miDatacenterAddHost");
          Form wizard = WaitForm("NWz");
          object page = Field(wizard, "mPageConnection");
-         SetText(page, "mTextHost", "hoststests-j17b:");
+         SetText(page, "mTextHost", host);
          SetText(page, "mTextUsername", ClientHarness.User);
-         SetText(page, "mTextPassword", ClientHarness.Password);
+         SetText(page, "mTextPassword", password);
          Click(wizard, "btnNext");
+         return wizard;
+      }
+
+      /// <summary>J17: a host name ending in a colon with no port is refused with the host name warning, on its page.</summary>
+      [Test]
+      public void J17_AddHostRefusesAColonWithoutAPort()
+      {
+         Form wizard = AddHostConnection("hoststests-j17b:", ClientHarness.Password);
+         object page = Field(wizard, "mPageConnection");
          Assert.AreEqual(Res("AddHostWizard.NWzConnectionSettings.InvalidHostName"), ClientHarness.CloseMessageBox());
          Assert.AreSame(page, ClientHarness.Ui(() => Field<TocWizard.PageList>(wizard, "mPages").CurrentPage));
          Click(wizard, "BtnCancel");
@@ -641,13 +649,8 @@ namespace VpxClient.Tests
       [Test]
       public void AddHostWizardRefusesAWrongPassword()
       {
-         Menu(Datacenter, "miDatacenterAddHost");
-         Form wizard = WaitForm("NWz");
+         Form wizard = AddHostConnection("hoststests-wrong", "wrong");
          object page = Field(wizard, "mPageConnection");
-         SetText(page, "mTextHost", "hoststests-wrong");
-         SetText(page, "mTextUsername", ClientHarness.User);
-         SetText(page, "mTextPassword", "wrong");
-         Click(wizard, "btnNext");
          StringAssert.Contains("incorrect user name or password", ClientHarness.CloseMessageBox());
          Assert.AreSame(page, ClientHarness.Ui(() => ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage));
          ClientHarness.Ui(() => wizard.Close());

@@ -272,17 +272,27 @@ namespace VpxClient.Tests
             && d.Resolve("connectable.startConnected")?.Text == "false"), "the adapter no longer connected at power on");
       }
 
+      /// <summary>Clicks Add in the settings editor and picks the device type on the wizard's first page; returns the wizard.</summary>
+      static Form AddHardware(Form editor, string type)
+      {
+         Click(editor, "btnAdd");
+         Form wz = WaitForm("HWz");
+         ClientHarness.Ui(() =>
+         {
+            foreach (ListViewItem item in Use<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
+               item.Selected = item.Text == type;
+         });
+         return wz;
+      }
+
       [Test]
       public void J48AddHardDisk()
       {
          Menu("miVmProperties", "vm-20");
          Form form = WaitForm("ConfigEditor");
-         Click(form, "btnAdd");
-         Form wz = WaitForm("HWz");
+         Form wz = AddHardware(form, "Hard Disk");
          ClientHarness.Ui(() =>
          {
-            foreach (ListViewItem item in Use<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
-               item.Selected = item.Text == "Hard Disk";
             // Disk type, capacity, advanced options, summary: the defaults, then Finish.
             for (int page = 0; page < 5; page++)
             {
@@ -309,14 +319,7 @@ namespace VpxClient.Tests
          // The host has no parallel port of its own; the new port's page opens all the same.
          Menu("miVmProperties", "vm-20");
          Form form = WaitForm("ConfigEditor");
-         Click(form, "btnAdd");
-         Form wz = WaitForm("HWz");
-         ClientHarness.Ui(() =>
-         {
-            foreach (ListViewItem item in Use<ListView>(WzPage(wz), "mListViewDeviceTypes").Items)
-               item.Selected = item.Text == "Parallel Port";
-         });
-         Finish(wz, page =>
+         Finish(AddHardware(form, "Parallel Port"), page =>
          {
             if (page.GetType().Name == "ParallelSelectPortTypePage")
                Use<RadioButton>(page, "mRadioButtonFileBacking").Checked = true;

@@ -95,12 +95,15 @@ namespace VpxClient
                (VpxClient.Common.InventoryData.VirtualMachineNode)
                VpxClient.Common.Globals.Vmomi.InventoryData.GetNodeFromObject(
                   obj);
-            // The handler is added for every non-null object, and CleanupManagedObjectRelatedData
-            // removes it for the previous object. Without that removal, earlier machines would
-            // keep driving tab changes here.
-            vmNode.InventoryTreeNodeChanged += 
-               new VpxClient.Common.InventoryData.
-            InventoryNodeDataChangeHandler(vmNode_InventoryTreeNodeChanged);
+            // The handler is added for every object that has an inventory node, and
+            // CleanupManagedObjectRelatedData removes it for the previous object. Without that
+            // removal, earlier machines would keep driving tab changes here.
+            if (vmNode != null)
+            {
+               vmNode.InventoryTreeNodeChanged += 
+                  new VpxClient.Common.InventoryData.
+               InventoryNodeDataChangeHandler(vmNode_InventoryTreeNodeChanged);
+            }
 
             // Tabs are adjusted before base.SetObject, so the panel loads with the right tab set
             // for this machine.

@@ -109,7 +109,7 @@ namespace VpxClient
 
          mCtx.RegisterCallback (mCnxPath, 3, 0);
 
-         return true;
+         return status == "done";
       }
 
       public bool Unmount(String path)

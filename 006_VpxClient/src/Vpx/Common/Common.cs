@@ -247,7 +247,14 @@ namespace Vpx.Common
                Log.Trace( "Add " + entity, "cache" );
                ConfigObject confObj = new ConfigObject( genNo, resultPath, cmdPath );
                Object removedObj = null;
+               ConfigObject replacedObj = (ConfigObject)m_cache.Get( entity );
       	       m_cache.Add( entity, confObj, out removedObj );
+
+               if( replacedObj != null && !Object.ReferenceEquals( replacedObj, removedObj ) )
+               {
+                      // A replaced entry's array is no longer referenced by the cache.
+                      ctx.LocalArrayUnset( replacedObj.m_cmdPath, true );
+               }
 
                if( removedObj != null )
   	       {

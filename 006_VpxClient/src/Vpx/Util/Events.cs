@@ -19,7 +19,7 @@ namespace Vpx.Util
             try {
                 string from = (string)eventsParams["from"];
                 // Bounds are converted to universal time before use in the query; SaveTextFormat
-                // passes them through unconverted.
+                // converts them the same way.
                 Helper.ConvertToUniversalTime(ref from);
                 string to = (string)eventsParams["to"];
                 Helper.ConvertToUniversalTime(ref to);
@@ -183,6 +183,10 @@ namespace Vpx.Util
             int nEvents = 0;
             string lastEventPath = "";
             try {
+                string from = (string)eventsParams["from"];
+                Helper.ConvertToUniversalTime(ref from);
+                string to = (string)eventsParams["to"];
+                Helper.ConvertToUniversalTime(ref to);
                 // The using block closes the writer even when a server or conversion error escapes
                 // to the catch below.
                 StreamWriter sw = new StreamWriter(fileName);
@@ -198,8 +202,8 @@ namespace Vpx.Util
                           Command cmd = new Command(ctx, "/vpx/event/", "getEvent");
                           cmd.SetLongRunning();
                           cmd.AddParameter("direction", "earliest");
-                          cmd.AddParameter("timestamp/min", (string)eventsParams["from"]);
-                          cmd.AddParameter("timestamp/max", (string)eventsParams["to"]);
+                          cmd.AddParameter("timestamp/min", from);
+                          cmd.AddParameter("timestamp/max", to);
                           cmd.AddParameter("maxRecords", "100");
                           if ( lastEventPath.Length > 0 )
                               { // Start again from where we are

@@ -43,9 +43,9 @@ namespace Vpx.Util
                   // Enable 'Export'ing of performance data for powered-on VMs only.
                   // Cannot enable on powered-off VMs because there is NO performance data for powered-off VMs.
                   ctx = Vpx.Util.Globals.CreateContext ();
-                  // Compares with "0" as a string; a missing value does not match and gives false,
+                  // Compares with "poweredOn" as a string; a missing value does not match and gives false,
                   // and a failed lookup ends in the catch below.
-                  return (string)ctx [path [0] + "info/activeLroCount"] == "0";
+                  return (string)ctx [path [0] + "info/state"] == "poweredOn";
                }
             }
          }

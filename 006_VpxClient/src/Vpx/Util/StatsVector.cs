@@ -165,6 +165,14 @@ namespace Vpx.Util {
 			set {
 				mValue = value;
 				ComputeMax();
+				mSum = 0;
+				mCount = 0;
+				for (int i = 0; i < mValue.Length; i++) {
+					if (mValue[i] != Invalid) {
+						mSum += mValue[i];
+						mCount++;
+					}
+				}
 			}
 		}
 
@@ -267,6 +275,7 @@ namespace Vpx.Util {
 			for (int i = 0; i < mValue.Length; i++) {
 				// Only valid samples are capped. Invalid ones are left as they are.
 				if (mValue[i] != Invalid && mValue[i] > max) {
+					mSum -= mValue[i] - max;
 					mValue[i] = max;
 				}
 			}

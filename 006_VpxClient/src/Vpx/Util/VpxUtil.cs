@@ -96,7 +96,7 @@ namespace Vpx.Util
 			{
 				VmdbContext ctx = Globals.CreateContext();
 				string root = vm;
-				while ((string)ctx.get_Value(root + "parent") != null)
+				while (!String.IsNullOrEmpty((string)ctx.get_Value(root + "parent")))
 					root = (string)ctx.get_Value(root + "parent");
 				string domain = (string)ctx.get_Value(root + "owner");
 				return domain;

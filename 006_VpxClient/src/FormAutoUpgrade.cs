@@ -80,7 +80,8 @@ namespace VpxClient
       }
 
       /// <summary>
-      /// RunClient comes from the installer's exit, off the UI thread, so the text is set there.
+      /// RunClient comes from the installer's exit, which the process raises on this form's thread
+      /// (its SynchronizingObject); a step shown from another thread is set on the form's thread.
       /// </summary>
       private void ShowStep(string key)
       {

@@ -576,6 +576,7 @@ namespace VpxClient
                     psi.UseShellExecute = false;
                     Process process = new Process();
                     process.Exited += new EventHandler(VpxMain_Exited);
+                    process.SynchronizingObject = mUpgradeForm;
                     process.StartInfo = psi;
                     process.EnableRaisingEvents = true;
 

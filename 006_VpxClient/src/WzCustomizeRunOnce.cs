@@ -70,15 +70,18 @@ namespace VpxClient
 		// customize parameters
 		public override void AddParameters()
 		{
-			// add remaining commands
+			// add remaining commands; skipped entries take no number, because the XML is read
+			// from GuiRunOnceCommand0 up to the first missing number
+			int n = 0;
 			for (int i = 0; i < mCommandList.Items.Count; ++i) {
 				string s = mCommandList.Items[i].ToString();
-				if (DefaultPrompt != s) {
+				if (DefaultPrompt != s && s.Length > 0) {
 					if ('"' != s[0])
 						s = '"' + s;
 					if ('"' != s[s.Length - 1])
 						s = s + '"';
-					WzView.AddParameter("GuiRunOnceCommand" + i.ToString(), s);
+					WzView.AddParameter("GuiRunOnceCommand" + n.ToString(), s);
+					++n;
 				}
 			}
 		}

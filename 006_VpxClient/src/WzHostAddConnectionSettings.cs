@@ -208,6 +208,9 @@ namespace VpxClient
             if( lCmdStatus != "error" ) // Done
             {
                 mWzView.CancelButtonEnabled = true;
+                this.mTextUsername.Enabled = true;
+                this.mTextPassword.Enabled = true;
+                this.Cursor = Cursors.Arrow;
                 // Setting "hostRef" here lets the form's next handler query the host's
                 // capabilities and marks the record as existing.
                 mWzView.AddParameter( "hostRef", mHostPath );

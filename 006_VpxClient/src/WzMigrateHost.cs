@@ -409,6 +409,7 @@ namespace VpxClient
 			string info = "";
 
 			info = Wizards.Vm.FormatMigrationErrors(m_cmd.ResultPath + "src/", out bOk);
+			bool bSrcOk = bOk;
 
 			if (mList.SelectedItems.Count == 1)
 			{
@@ -422,13 +423,14 @@ namespace VpxClient
 					// then allow the page to be processed.  Otherwise, turn
 					// it off.
 
-					bOk = mIncludeCurrentHost;
+					bOk = bSrcOk && mIncludeCurrentHost;
 				}
 				else
 				{
-					// bOk is overwritten by the destination check, so its result alone decides
+					// Both the source check and the destination check must pass to enable
 					// Next.
 					info += Wizards.Vm.FormatMigrationErrors(hostid, out bOk);
+					bOk = bOk && bSrcOk;
 				}
 			}
 			else
@@ -560,9 +562,12 @@ namespace VpxClient
 			if (isInOutParams)
 			{
 				// The command reports CPU in tenths of a percent, so dividing by 10 gives whole
-				// percent; e.g. "755" shows as "75%". A missing or non-numeric value throws here.
-				int cpu = Convert.ToInt32((string)mCtx.get_Value(hostPath + cpuPath)) / 10;				
- 				cpuSubItem.TextList[0] = cpu.ToString() + "%";
+				// percent; e.g. "755" shows as "75%". A missing or non-numeric value leaves the cell blank.
+				int cpu;
+				if (int.TryParse((string)mCtx.get_Value(hostPath + cpuPath), out cpu))
+					cpuSubItem.TextList[0] = (cpu / 10).ToString() + "%";
+				else
+					cpuSubItem.TextList[0] = "";
  				memSubItem.TextList[0] = (string)mCtx.get_Value(hostPath + memoryPath) + " MB";
 			}
 			else

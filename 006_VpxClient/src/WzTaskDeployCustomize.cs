@@ -206,7 +206,7 @@ namespace VpxClient
 		private string GetImportXML()
 		{
 
-			FileStream fs = new FileStream(mTxtFilename.Text, FileMode.Open );
+			FileStream fs = new FileStream(mTxtFilename.Text, FileMode.Open, FileAccess.Read );
 			StreamReader sr = new StreamReader(fs);
 			string xmlString = sr.ReadToEnd();
 			

@@ -57,6 +57,10 @@ namespace VpxClient
 				mLblMemSize.Visible = false;
 				mMemUpDown.Visible = false;
 
+				label1.Visible = !mIsHosted;
+				mRadioLow.Visible = !mIsHosted;
+				mRadioNormal.Visible = !mIsHosted;
+				mRadioHigh.Visible = !mIsHosted;
 			}
 			else
 			{
@@ -344,7 +348,12 @@ namespace VpxClient
 			// The typed text is read instead of Value, because Value is not updated until the
 			// control validates its text.
 			string memory = mMemUpDown.Text;
-			decimal newValue = Convert.ToDecimal(memory);
+			decimal newValue;
+			if (!Decimal.TryParse(memory, out newValue))
+			{
+				mMemUpDown.Text = mMemUpDown.Value.ToString();
+				return false;
+			}
 			
 			bool result = true;
 			

@@ -73,6 +73,8 @@ namespace VpxClient
 			{				
 				// Errors are reported in a dialog here instead of being passed on to the caller.
 				Vpx.Util.Dialogs.ShowException(e);
+				mWzView.NextButtonEnabled = true;
+				return false;
 			}
 
 			return true;

@@ -123,9 +123,10 @@ namespace VpxClient
          }
          catch(Exception e)
          {
-            // A failed cell is logged and skipped, but the position still advanced only if the
-            // failure came after the increment.
+            // A failed cell is logged and skipped, and the position still advances so later
+            // cells stay under their own column and row.
             VirtualInfrastructure.Utils.Log.Trace(e);
+            mCurrentPosition ++;
          }
       }
       

@@ -169,9 +169,9 @@ namespace VpxClient
                         }
                     case "Remove":
                         {
-                            // Remove is enabled for any non-empty selection, yet only the first
-                            // selected template is passed here.
-                            Wizards.Template.Remove(vmdbContext, (string) ((ItemInfo) this.m_templateView.List.SelectedItems[0].Tag).Tag, false);
+                            // Remove is enabled for any non-empty selection, so the whole
+                            // selection goes to the view's own Remove, as DoRemove does.
+                            this.m_templateView.DoRemove();
                             return;
                         }
                     case "Rename":

@@ -892,7 +892,8 @@ namespace VpxClient {
 
 			VpxDebug.Assert (this.CanNavigateForward);
 			// As with NavigateBack, entries whose object has no tree node are removed while
-			// stepping, and the marker advances on every pass.
+			// stepping. The marker advances only when a live entry is found, because a removal
+			// shifts the next entry into the same index.
 			while (node == null && this.CanNavigateForward)
 			{
 				node = Globals.Vmomi.InventoryData.GetNodeFromObject (((HistoryEntry) mHistory[mHistoryMarker + 1]).ManagedObject);
@@ -900,7 +901,10 @@ namespace VpxClient {
 				{
 					mHistory.RemoveAt (mHistoryMarker + 1);
 				}
-				mHistoryMarker++;
+				else
+				{
+					mHistoryMarker++;
+				}
 			}
 
 			if (node != null)

@@ -69,7 +69,7 @@ namespace VirtualInfrastructure.Vmdb
          // Wait for completion
          string status = "";
          // Blocks with no limit until the server marks the request done or error; an error status
-         // does not throw and still returns true.
+         // does not throw and returns false.
          while((status != "done") && (status != "error"))
          {
             ctx.WaitForChange(mReqPath + "status", "", false, -1);
@@ -79,7 +79,7 @@ namespace VirtualInfrastructure.Vmdb
          // reach Callback.
          mCtx.RegisterCallback(mCnxPath, 3, 0);
 
-         return true;
+         return status == "done";
       }
 
       public bool Unmount(string path)

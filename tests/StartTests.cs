@@ -166,6 +166,37 @@ namespace VpxClient.Tests
          Assert.IsNotNull(ClientHarness.Ui(() => Node(Nav.NavTree.Nodes, "host1")));
       }
 
+      // Forward past a place removed from the inventory since Back left it shows the place after it.
+      [Test]
+      public void J03_ForwardSkipsAPlaceRemovedSinceAndShowsTheNextOne()
+      {
+         Vmomi.Datacenter dc = ((Vmomi.Folder)Globals.Vmomi.ServiceContent.RootFolder).CreateDatacenter("DC-J03");
+         bool removed = false;
+         try
+         {
+            ClientHarness.WaitFor(() => Node(Nav.NavTree.Nodes, "DC-J03") != null, "DC-J03 in the tree");
+            Select("Datacenter1");
+            Select("DC-J03");
+            Select("Cluster1");
+            ViewEx nav = ClientHarness.Ui(() => ((Toolbars.InventoryToolbarContainer)Globals.TheApp.MainView.InventoryView
+               .Controls.Find("m_toolbarContainer", false)[0]).NavToolbar);
+            ClientHarness.Click(ClientHarness.Ui(() => nav.GetButton("Back")));
+            WaitForShown("DC-J03");
+            ClientHarness.Click(ClientHarness.Ui(() => nav.GetButton("Back")));
+            WaitForShown("Datacenter1");
+            removed = true;
+            dc.Destroy();
+            ClientHarness.WaitFor(() => Node(Nav.NavTree.Nodes, "DC-J03") == null, "DC-J03 to leave the tree");
+            ClientHarness.Click(ClientHarness.Ui(() => nav.GetButton("Forward")));
+            WaitForShown("Cluster1");
+         }
+         finally
+         {
+            if (!removed)
+               dc.Destroy();
+         }
+      }
+
       [Test]
       public void J05_AVirtualMachinesSummaryShowsItsHostAndPowerState()
       {

@@ -316,6 +316,41 @@ namespace VpxClient.Tests
          Assert.IsTrue(Array.Exists(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^vm2,Powered on,[^,]*,[^,]*,[0-9]+%,[0-9]+%,[0-9]+%,")), string.Join("\n", lines));
       }
 
+      // A column whose name is no XML element name (a custom attribute "Cost (EUR)") loses its cells
+      // in the XML export; the other cells stay in their own rows and columns.
+      [Test]
+      public void J10_AnXmlExportKeepsTheRowsPastAColumnNamedNotAsAnElement()
+      {
+         string file = Path.Combine(Path.GetTempPath(), "admintests-vms.xml");
+         File.Delete(file);
+         Vmomi.CustomFieldsManager fields = Globals.Vmomi.ServiceContent.CustomFieldsManager;
+         Vmomi.CustomFieldsManager.FieldDef def = fields.AddFieldDefinition("Cost (EUR)");
+         try
+         {
+            ListViewData vms = VmList();
+            ClientHarness.WaitFor(() => vms.Columns.Cast<ColumnHeader>().Any(c => def.Key.Equals(c.Tag)), "the Cost (EUR) column");
+            Menu(Main, "mMenuExportList");
+            object dialog = Field(WaitForm("DialogForm"), "owner");
+            ClientHarness.Ui(() =>
+            {
+               Use<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = 4;
+               Use<ComboBox>(dialog, "fileNameComboBox").Text = file;
+            });
+            Click(dialog, "openSaveButton");
+            ClientHarness.WaitFor(() => File.Exists(file), "the exported file");
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(file);
+            System.Xml.XmlNode vm2 = xml.SelectSingleNode("/VirtualCenter/Item[description='vm2']");
+            Assert.IsNotNull(vm2, xml.OuterXml);
+            Assert.AreEqual("Powered on", vm2.SelectSingleNode("state")?.InnerText, xml.OuterXml);
+            Assert.AreEqual("host2", vm2.SelectSingleNode("host")?.InnerText, xml.OuterXml);
+         }
+         finally
+         {
+            fields.RemoveFieldDefinition(def.Key);
+         }
+      }
+
       [Test]
       public void J11_ACustomAttributeIsDefinedRenamedSetOnAMachineAndRemoved()
       {

@@ -49,7 +49,7 @@ namespace VpxClient.Tests
          var l = new Listener();
          runner.Run(l, filter);
          Console.WriteLine(l.Passed + " passed, " + l.Failed + " failed");
-         // The client leaves foreground threads running (005's pending-update thread): end the process here.
+         // The client leaves foreground threads running (Vmomi's pending-update thread): end the process here.
          Environment.Exit(l.Failed == 0 && l.Passed > 0 ? 0 : 1);
          return 0;
       }

@@ -11,7 +11,7 @@ using static VpxClient.Tests.ClientHarness;
 namespace VpxClient.Tests
 {
    /// <summary>
-   /// Issue 4 (log in, the inventory loads) and issue 6 (J01, J03, J05, J06) through the client as
+   /// Logging in (the inventory loads), and J01, J03, J05, J06, through the client as
    /// it starts against the server stand-in.
    /// </summary>
    [TestFixture]

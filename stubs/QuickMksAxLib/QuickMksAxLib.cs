@@ -1,5 +1,5 @@
 // Stand-in for the type library of the native VM console control: its interface, its event
-// interface and its enums, with the members the wrapper (part 001) and the client call. The enums
+// interface and its enums, with the members the wrapper (AxQuickMksAxLib) and the client call. The enums
 // name only the values the client reads.
 namespace QuickMksAxLib
 {

@@ -1,9 +1,9 @@
 #!/usr/bin/env python3
-"""Writes the .resx files that the forms and controls of 006_VpxClient read.
+"""Writes the .resx files that the forms and controls of VpxClient read.
 
 Each `new ResourceManager(typeof(X))` (or `new ResourceManager("Name", assembly)`) in a method of
-006_VpxClient/src gets X.resx beside its .cs, holding every key that method reads, and
-006_VpxClient/Resx.targets gives each file the manifest name the code asks for.
+VpxClient/src gets X.resx beside its .cs, holding every key that method reads, and
+VpxClient/Resx.targets gives each file the manifest name the code asks for.
 Layout: the control tree comes from the Controls.Add/AddRange calls of the method and of the base
 classes' InitializeComponent; the children of each container are stacked top to bottom (a label
 shares its row with its input, buttons share a row; a long column wraps), sized by control type;
@@ -24,7 +24,7 @@ import sys
 from pathlib import Path
 from xml.sax.saxutils import escape
 
-PART = Path(__file__).resolve().parents[2] / '006_VpxClient'
+PART = Path(__file__).resolve().parents[2] / 'VpxClient'
 M, GAP, MAXH = 8, 6, 560          # margin, gap between controls, column height before wrapping
 
 # ---------------------------------------------------------------- reading the C# files

@@ -15,7 +15,7 @@ namespace Vmomi.Action {
 		public static new MethodActionArgument NewInstance () {
 			return (MethodActionArgument)DataObject.New (typeof(MethodActionArgument));
 		}
-		protected object mValue = (object)null;
+		protected object mValue = null;
 		[FilteredAs ("value")]
 		[Optional]
 		public /* abstract type*/ object Value {
@@ -23,7 +23,7 @@ namespace Vmomi.Action {
 				return this.mValue;
 			}
 			set {
-				this.mValue = (object)value;
+				this.mValue = value;
 			}
 		}
 	}
@@ -54,15 +54,15 @@ namespace Vmomi.Action {
 		public static new MethodAction NewInstance () {
 			return (MethodAction)DataObject.New (typeof(MethodAction));
 		}
-		protected MethodName mName = (MethodName)null;
-		protected MethodActionArgumentArray mArgument = (MethodActionArgumentArray)null;
+		protected MethodName mName = null;
+		protected MethodActionArgumentArray mArgument = null;
 		[FilteredAs ("name")]
 		public MethodName Name {
 			get {
 				return this.mName;
 			}
 			set {
-				this.mName = (MethodName)value;
+				this.mName = value;
 			}
 		}
 		[FilteredAs ("argument")]
@@ -72,7 +72,7 @@ namespace Vmomi.Action {
 				return this.mArgument;
 			}
 			set {
-				this.mArgument = (MethodActionArgumentArray)value;
+				this.mArgument = value;
 			}
 		}
 	}

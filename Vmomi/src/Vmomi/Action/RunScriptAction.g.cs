@@ -15,14 +15,14 @@ namespace Vmomi.Action {
 		public static new RunScriptAction NewInstance () {
 			return (RunScriptAction)DataObject.New (typeof(RunScriptAction));
 		}
-		protected string mScript = (string)"";
+		protected string mScript = "";
 		[FilteredAs ("script")]
 		public /* primitive*/ string Script {
 			get {
 				return this.mScript;
 			}
 			set {
-				this.mScript = (string)value;
+				this.mScript = value;
 			}
 		}
 	}

@@ -15,17 +15,17 @@ namespace Vmomi.Action {
 		public static new SendEmailAction NewInstance () {
 			return (SendEmailAction)DataObject.New (typeof(SendEmailAction));
 		}
-		protected string mToList = (string)"";
-		protected string mCcList = (string)"";
-		protected string mSubject = (string)"";
-		protected string mBody = (string)"";
+		protected string mToList = "";
+		protected string mCcList = "";
+		protected string mSubject = "";
+		protected string mBody = "";
 		[FilteredAs ("toList")]
 		public /* primitive*/ string ToList {
 			get {
 				return this.mToList;
 			}
 			set {
-				this.mToList = (string)value;
+				this.mToList = value;
 			}
 		}
 		[FilteredAs ("ccList")]
@@ -34,7 +34,7 @@ namespace Vmomi.Action {
 				return this.mCcList;
 			}
 			set {
-				this.mCcList = (string)value;
+				this.mCcList = value;
 			}
 		}
 		[FilteredAs ("subject")]
@@ -43,7 +43,7 @@ namespace Vmomi.Action {
 				return this.mSubject;
 			}
 			set {
-				this.mSubject = (string)value;
+				this.mSubject = value;
 			}
 		}
 		[FilteredAs ("body")]
@@ -52,7 +52,7 @@ namespace Vmomi.Action {
 				return this.mBody;
 			}
 			set {
-				this.mBody = (string)value;
+				this.mBody = value;
 			}
 		}
 	}

@@ -15,13 +15,13 @@ namespace Vmomi.Alarm {
 		public static new AlarmDescription NewInstance () {
 			return (AlarmDescription)DataObject.New (typeof(AlarmDescription));
 		}
-		protected TypeDescriptionArray mExpr = (TypeDescriptionArray)null;
-		protected ElementDescriptionArray mStateOperator = (ElementDescriptionArray)null;
-		protected ElementDescriptionArray mMetricOperator = (ElementDescriptionArray)null;
-		protected ElementDescriptionArray mHostSystemConnectionState = (ElementDescriptionArray)null;
-		protected ElementDescriptionArray mVirtualMachinePowerState = (ElementDescriptionArray)null;
-		protected ElementDescriptionArray mEntityStatus = (ElementDescriptionArray)null;
-		protected TypeDescriptionArray mAction = (TypeDescriptionArray)null;
+		protected TypeDescriptionArray mExpr = null;
+		protected ElementDescriptionArray mStateOperator = null;
+		protected ElementDescriptionArray mMetricOperator = null;
+		protected ElementDescriptionArray mHostSystemConnectionState = null;
+		protected ElementDescriptionArray mVirtualMachinePowerState = null;
+		protected ElementDescriptionArray mEntityStatus = null;
+		protected TypeDescriptionArray mAction = null;
 		[FilteredAs ("expr")]
 		public TypeDescriptionArray Expr {
 			get {

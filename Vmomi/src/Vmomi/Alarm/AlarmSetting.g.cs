@@ -14,15 +14,15 @@ namespace Vmomi.Alarm {
 		public static new AlarmSetting NewInstance () {
 			return (AlarmSetting)DataObject.New (typeof(AlarmSetting));
 		}
-		protected /* primitive*/ int mToleranceRange = (int)-1;
-		protected /* primitive*/ int mReportingFrequency = (int)-1;
+		protected /* primitive*/ int mToleranceRange = -1;
+		protected /* primitive*/ int mReportingFrequency = -1;
 		[FilteredAs ("toleranceRange")]
 		public /* primitive*/ int ToleranceRange {
 			get {
 				return this.mToleranceRange;
 			}
 			set {
-				this.mToleranceRange = (int)value;
+				this.mToleranceRange = value;
 			}
 		}
 		[FilteredAs ("reportingFrequency")]
@@ -31,7 +31,7 @@ namespace Vmomi.Alarm {
 				return this.mReportingFrequency;
 			}
 			set {
-				this.mReportingFrequency = (int)value;
+				this.mReportingFrequency = value;
 			}
 		}
 	}

@@ -15,18 +15,18 @@ namespace Vmomi.Alarm {
 		public static new AlarmTriggeringAction NewInstance () {
 			return (AlarmTriggeringAction)DataObject.New (typeof(AlarmTriggeringAction));
 		}
-		protected Vmomi.Action.Action mAction = (Vmomi.Action.Action)null;
-		protected bool mGreen2yellow = (bool)false;
-		protected bool mYellow2red = (bool)false;
-		protected bool mRed2yellow = (bool)false;
-		protected bool mYellow2green = (bool)false;
+		protected Vmomi.Action.Action mAction = null;
+		protected bool mGreen2yellow = false;
+		protected bool mYellow2red = false;
+		protected bool mRed2yellow = false;
+		protected bool mYellow2green = false;
 		[FilteredAs ("action")]
 		public Vmomi.Action.Action Action {
 			get {
 				return this.mAction;
 			}
 			set {
-				this.mAction = (Vmomi.Action.Action)value;
+				this.mAction = value;
 			}
 		}
 		[FilteredAs ("green2yellow")]
@@ -35,7 +35,7 @@ namespace Vmomi.Alarm {
 				return this.mGreen2yellow;
 			}
 			set {
-				this.mGreen2yellow = (bool)value;
+				this.mGreen2yellow = value;
 			}
 		}
 		[FilteredAs ("yellow2red")]
@@ -44,7 +44,7 @@ namespace Vmomi.Alarm {
 				return this.mYellow2red;
 			}
 			set {
-				this.mYellow2red = (bool)value;
+				this.mYellow2red = value;
 			}
 		}
 		[FilteredAs ("red2yellow")]
@@ -53,7 +53,7 @@ namespace Vmomi.Alarm {
 				return this.mRed2yellow;
 			}
 			set {
-				this.mRed2yellow = (bool)value;
+				this.mRed2yellow = value;
 			}
 		}
 		[FilteredAs ("yellow2green")]
@@ -62,7 +62,7 @@ namespace Vmomi.Alarm {
 				return this.mYellow2green;
 			}
 			set {
-				this.mYellow2green = (bool)value;
+				this.mYellow2green = value;
 			}
 		}
 	}

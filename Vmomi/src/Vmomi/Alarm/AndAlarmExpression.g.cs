@@ -14,14 +14,14 @@ namespace Vmomi.Alarm {
 		public static new AndAlarmExpression NewInstance () {
 			return (AndAlarmExpression)DataObject.New (typeof(AndAlarmExpression));
 		}
-		protected AlarmExpressionArray mExpression = (AlarmExpressionArray)null;
+		protected AlarmExpressionArray mExpression = null;
 		[FilteredAs ("expression")]
 		public AlarmExpressionArray Expression {
 			get {
 				return this.mExpression;
 			}
 			set {
-				this.mExpression = (AlarmExpressionArray)value;
+				this.mExpression = value;
 			}
 		}
 	}

@@ -15,14 +15,14 @@ namespace Vmomi.Alarm {
 		public static new GroupAlarmAction NewInstance () {
 			return (GroupAlarmAction)DataObject.New (typeof(GroupAlarmAction));
 		}
-		protected AlarmActionArray mAction = (AlarmActionArray)null;
+		protected AlarmActionArray mAction = null;
 		[FilteredAs ("action")]
 		public AlarmActionArray Action {
 			get {
 				return this.mAction;
 			}
 			set {
-				this.mAction = (AlarmActionArray)value;
+				this.mAction = value;
 			}
 		}
 	}

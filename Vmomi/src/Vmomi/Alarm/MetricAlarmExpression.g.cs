@@ -20,17 +20,17 @@ namespace Vmomi.Alarm {
 			IsBelow,
 		}
 		protected MetricOperator mOperator = MetricOperator.IsAbove;
-		protected System.Type mType = (System.Type)null;
-		protected PerformanceManager.MetricId mMetric = (PerformanceManager.MetricId)null;
-		protected IntOptional mYellow = (IntOptional)null;
-		protected IntOptional mRed = (IntOptional)null;
+		protected System.Type mType = null;
+		protected PerformanceManager.MetricId mMetric = null;
+		protected IntOptional mYellow = null;
+		protected IntOptional mRed = null;
 		[FilteredAs ("operator")]
 		public MetricOperator Operator {
 			get {
 				return this.mOperator;
 			}
 			set {
-				this.mOperator = (MetricOperator)value;
+				this.mOperator = value;
 			}
 		}
 		[FilteredAs ("type")]
@@ -39,7 +39,7 @@ namespace Vmomi.Alarm {
 				return this.mType;
 			}
 			set {
-				this.mType = (System.Type)value;
+				this.mType = value;
 			}
 		}
 		[FilteredAs ("metric")]
@@ -48,7 +48,7 @@ namespace Vmomi.Alarm {
 				return this.mMetric;
 			}
 			set {
-				this.mMetric = (PerformanceManager.MetricId)value;
+				this.mMetric = value;
 			}
 		}
 		[FilteredAs ("yellow")]
@@ -58,7 +58,7 @@ namespace Vmomi.Alarm {
 				return this.mYellow;
 			}
 			set {
-				this.mYellow = (IntOptional)value;
+				this.mYellow = value;
 			}
 		}
 		[FilteredAs ("red")]
@@ -68,7 +68,7 @@ namespace Vmomi.Alarm {
 				return this.mRed;
 			}
 			set {
-				this.mRed = (IntOptional)value;
+				this.mRed = value;
 			}
 		}
 		public class MetricOperatorOptional : OptionalValue {

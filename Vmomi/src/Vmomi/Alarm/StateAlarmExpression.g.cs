@@ -20,17 +20,17 @@ namespace Vmomi.Alarm {
 			IsUnequal,
 		}
 		protected StateOperator mOperator = StateOperator.IsEqual;
-		protected System.Type mType = (System.Type)null;
-		protected PropertyPath mStatePath = (PropertyPath)null;
-		protected string mYellow = (string)null;
-		protected string mRed = (string)null;
+		protected System.Type mType = null;
+		protected PropertyPath mStatePath = null;
+		protected string mYellow = null;
+		protected string mRed = null;
 		[FilteredAs ("operator")]
 		public StateOperator Operator {
 			get {
 				return this.mOperator;
 			}
 			set {
-				this.mOperator = (StateOperator)value;
+				this.mOperator = value;
 			}
 		}
 		[FilteredAs ("type")]
@@ -39,7 +39,7 @@ namespace Vmomi.Alarm {
 				return this.mType;
 			}
 			set {
-				this.mType = (System.Type)value;
+				this.mType = value;
 			}
 		}
 		[FilteredAs ("statePath")]
@@ -48,7 +48,7 @@ namespace Vmomi.Alarm {
 				return this.mStatePath;
 			}
 			set {
-				this.mStatePath = (PropertyPath)value;
+				this.mStatePath = value;
 			}
 		}
 		[FilteredAs ("yellow")]
@@ -58,7 +58,7 @@ namespace Vmomi.Alarm {
 				return this.mYellow;
 			}
 			set {
-				this.mYellow = (string)value;
+				this.mYellow = value;
 			}
 		}
 		[FilteredAs ("red")]
@@ -68,7 +68,7 @@ namespace Vmomi.Alarm {
 				return this.mRed;
 			}
 			set {
-				this.mRed = (string)value;
+				this.mRed = value;
 			}
 		}
 		public class StateOperatorOptional : OptionalValue {

@@ -25,7 +25,7 @@ namespace Vmomi.Host
       /// A new volume reports -1 here, not 0, until a value is assigned. The same holds for
       /// MaxBlocks and MajorVersion.
       /// </summary>
-      protected int mBlockSizeMb = (int)-1;
+      protected int mBlockSizeMb = -1;
       [FilteredAs("blockSizeMb")]
       public int BlockSizeMb 
       {
@@ -35,10 +35,10 @@ namespace Vmomi.Host
          }
          set
          {
-            this.mBlockSizeMb = (int)value;
+            this.mBlockSizeMb = value;
          }
       }
-      protected int mMaxBlocks = (int)-1;
+      protected int mMaxBlocks = -1;
       [FilteredAs("maxBlocks")]
       public int MaxBlocks 
       {
@@ -48,10 +48,10 @@ namespace Vmomi.Host
          }
          set
          {
-            this.mMaxBlocks = (int)value;
+            this.mMaxBlocks = value;
          }
       }
-      protected int mMajorVersion = (int)-1;
+      protected int mMajorVersion = -1;
       [FilteredAs("majorVersion")]
       public int MajorVersion 
       {
@@ -61,7 +61,7 @@ namespace Vmomi.Host
          }
          set
          {
-            this.mMajorVersion = (int)value;
+            this.mMajorVersion = value;
          }
       }
       protected string mVersion = "";
@@ -74,7 +74,7 @@ namespace Vmomi.Host
          }
          set
          {
-            this.mVersion = (string)value;
+            this.mVersion = value;
          }
       }
       protected string mUuid = "";
@@ -87,7 +87,7 @@ namespace Vmomi.Host
          }
          set
          {
-            this.mUuid = (string)value;
+            this.mUuid = value;
          }
       }
       /// <summary>
@@ -104,7 +104,7 @@ namespace Vmomi.Host
          }
          set
          {
-            this.mExtent = (Vmomi.Host.ScsiDisk.PartitionArray)value;
+            this.mExtent = value;
          }
       }
       /// <summary>
@@ -143,7 +143,7 @@ namespace Vmomi.Host
             }
             set
             {
-               this.mExtent = (Vmomi.Host.ScsiDisk.Partition)value;
+               this.mExtent = value;
             }
          }
          /// <summary>
@@ -161,13 +161,13 @@ namespace Vmomi.Host
             }
             set
             {
-               this.mBlockSizeMb = (VirtualInfrastructure.IntOptional)value;
+               this.mBlockSizeMb = value;
             }
          }
          /// <summary>
          /// This is not optional and starts at -1, so a caller that never sets it sends -1.
          /// </summary>
-         protected int mMajorVersion = (int)-1;
+         protected int mMajorVersion = -1;
          [FilteredAs("majorVersion")]
          public int MajorVersion 
          {
@@ -177,7 +177,7 @@ namespace Vmomi.Host
             }
             set
             {
-               this.mMajorVersion = (int)value;
+               this.mMajorVersion = value;
             }
          }
          protected string mVolumeName = "";
@@ -190,7 +190,7 @@ namespace Vmomi.Host
             }
             set
             {
-               this.mVolumeName = (string)value;
+               this.mVolumeName = value;
             }
          }
       }

@@ -202,7 +202,7 @@ namespace Vmomi.Option
       /// Min, Max and DefaultValue all start at -1. An unfilled IntOption reads as the range -1 to
       /// -1, which a range check would accept only for -1.
       /// </summary>
-      protected int mMin = (int)-1;
+      protected int mMin = -1;
       [FilteredAs("min")]
       public int Min 
       {
@@ -211,7 +211,7 @@ namespace Vmomi.Option
             return this.mMin;
          }
       }
-      protected int mMax = (int)-1;
+      protected int mMax = -1;
       [FilteredAs("max")]
       public int Max 
       {
@@ -220,7 +220,7 @@ namespace Vmomi.Option
             return this.mMax;
          }
       }
-      protected int mDefaultValue = (int)-1;
+      protected int mDefaultValue = -1;
       [FilteredAs("defaultValue")]
       public int DefaultValue 
       {
@@ -264,7 +264,7 @@ namespace Vmomi.Option
       /// Same -1 starting values as IntOption, widened to long. Values beyond int range, for
       /// example 3000000000, fit only here.
       /// </summary>
-      protected long mMin = (long)-1;
+      protected long mMin = -1;
       [FilteredAs("min")]
       public long Min 
       {
@@ -273,7 +273,7 @@ namespace Vmomi.Option
             return this.mMin;
          }
       }
-      protected long mMax = (long)-1;
+      protected long mMax = -1;
       [FilteredAs("max")]
       public long Max 
       {
@@ -282,7 +282,7 @@ namespace Vmomi.Option
             return this.mMax;
          }
       }
-      protected long mDefaultValue = (long)-1;
+      protected long mDefaultValue = -1;
       [FilteredAs("defaultValue")]
       public long DefaultValue 
       {

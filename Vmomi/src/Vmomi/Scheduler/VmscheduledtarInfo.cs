@@ -50,7 +50,7 @@ namespace Vmomi.Scheduler
          }
          set
          {
-            this.mEntity = (Vmomi.ManagedEntity)value;
+            this.mEntity = value;
          }
       }
 

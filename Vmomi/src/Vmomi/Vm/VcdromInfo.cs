@@ -73,7 +73,7 @@ namespace Vmomi.Vm
       /// <summary>
       /// Starts at -1, so an unfilled instance does not report a real maximum file size.
       /// </summary>
-      protected long mMaxFileSize = (long)-1;
+      protected long mMaxFileSize = -1;
       [FilteredAs("maxFileSize")]
       public long MaxFileSize 
       {
@@ -143,7 +143,7 @@ namespace Vmomi.Vm
          }
          set
          {
-            this.mCapacity = (VirtualInfrastructure.LongOptional)value;
+            this.mCapacity = value;
          }
       }
       /// <summary>
@@ -163,7 +163,7 @@ namespace Vmomi.Vm
          }
          set
          {
-            this.mVm = (Vmomi.VirtualMachineArray)value;
+            this.mVm = value;
          }
       }
    }
@@ -244,7 +244,7 @@ namespace Vmomi.Vm
          /// <summary>
          /// Id and Capacity start at -1 until assigned.
          /// </summary>
-         protected int mId = (int)-1;
+         protected int mId = -1;
          [FilteredAs("id")]
          public int Id 
          {
@@ -254,10 +254,10 @@ namespace Vmomi.Vm
             }
             set
             {
-               this.mId = (int)value;
+               this.mId = value;
             }
          }
-         protected int mCapacity = (int)-1;
+         protected int mCapacity = -1;
          [FilteredAs("capacity")]
          public int Capacity 
          {
@@ -267,7 +267,7 @@ namespace Vmomi.Vm
             }
             set
             {
-               this.mCapacity = (int)value;
+               this.mCapacity = value;
             }
          }
       }
@@ -307,7 +307,7 @@ namespace Vmomi.Vm
          }
          set
          {
-            this.mPartitionTable = (Vmomi.Vm.IdeDiskDeviceInfo.PartitionInfoArray)value;
+            this.mPartitionTable = value;
          }
       }
    }
@@ -429,7 +429,7 @@ namespace Vmomi.Vm
          }
          set
          {
-            this.mDisk = (Vmomi.Host.ScsiDisk)value;
+            this.mDisk = value;
          }
       }
    }
@@ -578,7 +578,7 @@ namespace Vmomi.Vm
       /// <summary>
       /// Starts at -1 until filled.
       /// </summary>
-      protected int mPhysicalUnitNumber = (int)-1;
+      protected int mPhysicalUnitNumber = -1;
       /// <summary>
       /// The physical unit number of the (LSU) device on given the bus.
       /// </summary>

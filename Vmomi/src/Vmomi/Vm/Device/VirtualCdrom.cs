@@ -78,7 +78,7 @@ namespace Vmomi.Vm.Device
             }
             set
             {
-               this.mExclusive = (bool)value;
+               this.mExclusive = value;
             }
          }
       }
@@ -123,7 +123,7 @@ namespace Vmomi.Vm.Device
             }
             set
             {
-               this.mExclusive = (bool)value;
+               this.mExclusive = value;
             }
          }
       }

@@ -12,7 +12,7 @@ namespace Vmomi {
 	public class VirtualMachineArray : ArrayObject {
 		public VirtualMachine this[int index] {
 			get {
-				return (VirtualMachine)this.GetElement ((int)index);
+				return (VirtualMachine)this.GetElement (index);
 			}
 		}
 		public void Append (VirtualMachine item) {

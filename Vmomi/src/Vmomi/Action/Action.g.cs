@@ -55,7 +55,7 @@ namespace Vmomi.Action {
 		public class ActionParameterArray : ArrayObject {
 			public ActionParameter this[int index] {
 				get {
-					return (ActionParameter)this.GetElement ((int)index);
+					return (ActionParameter)this.GetElement (index);
 				}
 			}
 			public void Append (ActionParameter item) {
@@ -74,7 +74,7 @@ namespace Vmomi.Action {
 	public class ActionArray : ArrayObject {
 		public Action this[int index] {
 			get {
-				return (Action)this.GetElement ((int)index);
+				return (Action)this.GetElement (index);
 			}
 		}
 		public void Append (Action item) {

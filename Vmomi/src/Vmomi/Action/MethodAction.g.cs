@@ -35,7 +35,7 @@ namespace Vmomi.Action {
 	public class MethodActionArgumentArray : ArrayObject {
 		public MethodActionArgument this[int index] {
 			get {
-				return (MethodActionArgument)this.GetElement ((int)index);
+				return (MethodActionArgument)this.GetElement (index);
 			}
 		}
 		public void Append (MethodActionArgument item) {
@@ -84,7 +84,7 @@ namespace Vmomi.Action {
 	public class MethodActionArray : ArrayObject {
 		public MethodAction this[int index] {
 			get {
-				return (MethodAction)this.GetElement ((int)index);
+				return (MethodAction)this.GetElement (index);
 			}
 		}
 		public void Append (MethodAction item) {

@@ -34,7 +34,7 @@ namespace Vmomi.Action {
 	public class RunScriptActionArray : ArrayObject {
 		public RunScriptAction this[int index] {
 			get {
-				return (RunScriptAction)this.GetElement ((int)index);
+				return (RunScriptAction)this.GetElement (index);
 			}
 		}
 		public void Append (RunScriptAction item) {

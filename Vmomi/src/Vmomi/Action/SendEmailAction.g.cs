@@ -64,7 +64,7 @@ namespace Vmomi.Action {
 	public class SendEmailActionArray : ArrayObject {
 		public SendEmailAction this[int index] {
 			get {
-				return (SendEmailAction)this.GetElement ((int)index);
+				return (SendEmailAction)this.GetElement (index);
 			}
 		}
 		public void Append (SendEmailAction item) {

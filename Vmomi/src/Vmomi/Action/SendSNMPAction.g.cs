@@ -24,7 +24,7 @@ namespace Vmomi.Action {
 	public class SendSNMPActionArray : ArrayObject {
 		public SendSNMPAction this[int index] {
 			get {
-				return (SendSNMPAction)this.GetElement ((int)index);
+				return (SendSNMPAction)this.GetElement (index);
 			}
 		}
 		public void Append (SendSNMPAction item) {

@@ -65,7 +65,7 @@ namespace Vmomi.Alarm {
 	public class AlarmArray : ArrayObject {
 		public Alarm this[int index] {
 			get {
-				return (Alarm)this.GetElement ((int)index);
+				return (Alarm)this.GetElement (index);
 			}
 		}
 		public void Append (Alarm item) {

@@ -23,7 +23,7 @@ namespace Vmomi.Alarm {
 	public class AlarmActionArray : ArrayObject {
 		public AlarmAction this[int index] {
 			get {
-				return (AlarmAction)this.GetElement ((int)index);
+				return (AlarmAction)this.GetElement (index);
 			}
 		}
 		public void Append (AlarmAction item) {

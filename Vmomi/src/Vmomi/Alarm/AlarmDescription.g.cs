@@ -73,7 +73,7 @@ namespace Vmomi.Alarm {
 	public class AlarmDescriptionArray : ArrayObject {
 		public AlarmDescription this[int index] {
 			get {
-				return (AlarmDescription)this.GetElement ((int)index);
+				return (AlarmDescription)this.GetElement (index);
 			}
 		}
 		public void Append (AlarmDescription item) {

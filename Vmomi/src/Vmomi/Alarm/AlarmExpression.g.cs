@@ -23,7 +23,7 @@ namespace Vmomi.Alarm {
 	public class AlarmExpressionArray : ArrayObject {
 		public AlarmExpression this[int index] {
 			get {
-				return (AlarmExpression)this.GetElement ((int)index);
+				return (AlarmExpression)this.GetElement (index);
 			}
 		}
 		public void Append (AlarmExpression item) {

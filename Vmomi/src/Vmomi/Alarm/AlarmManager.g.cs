@@ -110,7 +110,7 @@ namespace Vmomi.Alarm {
 	public class AlarmManagerArray : ArrayObject {
 		public AlarmManager this[int index] {
 			get {
-				return (AlarmManager)this.GetElement ((int)index);
+				return (AlarmManager)this.GetElement (index);
 			}
 		}
 		public void Append (AlarmManager item) {

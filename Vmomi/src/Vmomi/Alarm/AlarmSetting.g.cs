@@ -43,7 +43,7 @@ namespace Vmomi.Alarm {
 	public class AlarmSettingArray : ArrayObject {
 		public AlarmSetting this[int index] {
 			get {
-				return (AlarmSetting)this.GetElement ((int)index);
+				return (AlarmSetting)this.GetElement (index);
 			}
 		}
 		public void Append (AlarmSetting item) {

@@ -74,7 +74,7 @@ namespace Vmomi.Alarm {
 	public class AlarmTriggeringActionArray : ArrayObject {
 		public AlarmTriggeringAction this[int index] {
 			get {
-				return (AlarmTriggeringAction)this.GetElement ((int)index);
+				return (AlarmTriggeringAction)this.GetElement (index);
 			}
 		}
 		public void Append (AlarmTriggeringAction item) {

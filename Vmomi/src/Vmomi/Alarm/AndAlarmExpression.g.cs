@@ -33,7 +33,7 @@ namespace Vmomi.Alarm {
 	public class AndAlarmExpressionArray : ArrayObject {
 		public AndAlarmExpression this[int index] {
 			get {
-				return (AndAlarmExpression)this.GetElement ((int)index);
+				return (AndAlarmExpression)this.GetElement (index);
 			}
 		}
 		public void Append (AndAlarmExpression item) {

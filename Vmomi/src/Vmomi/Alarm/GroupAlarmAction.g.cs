@@ -34,7 +34,7 @@ namespace Vmomi.Alarm {
 	public class GroupAlarmActionArray : ArrayObject {
 		public GroupAlarmAction this[int index] {
 			get {
-				return (GroupAlarmAction)this.GetElement ((int)index);
+				return (GroupAlarmAction)this.GetElement (index);
 			}
 		}
 		public void Append (GroupAlarmAction item) {

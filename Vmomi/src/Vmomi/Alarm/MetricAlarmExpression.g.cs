@@ -98,7 +98,7 @@ namespace Vmomi.Alarm {
 		public class MetricOperatorArray : ArrayObject {
 			public MetricOperator this[int index] {
 				get {
-					return (MetricOperator)this.GetElement ((int)index);
+					return (MetricOperator)this.GetElement (index);
 				}
 			}
 			public void Append (MetricOperator item) {
@@ -117,7 +117,7 @@ namespace Vmomi.Alarm {
 	public class MetricAlarmExpressionArray : ArrayObject {
 		public MetricAlarmExpression this[int index] {
 			get {
-				return (MetricAlarmExpression)this.GetElement ((int)index);
+				return (MetricAlarmExpression)this.GetElement (index);
 			}
 		}
 		public void Append (MetricAlarmExpression item) {

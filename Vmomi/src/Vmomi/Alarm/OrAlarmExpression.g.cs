@@ -33,7 +33,7 @@ namespace Vmomi.Alarm {
 	public class OrAlarmExpressionArray : ArrayObject {
 		public OrAlarmExpression this[int index] {
 			get {
-				return (OrAlarmExpression)this.GetElement ((int)index);
+				return (OrAlarmExpression)this.GetElement (index);
 			}
 		}
 		public void Append (OrAlarmExpression item) {

@@ -98,7 +98,7 @@ namespace Vmomi.Alarm {
 		public class StateOperatorArray : ArrayObject {
 			public StateOperator this[int index] {
 				get {
-					return (StateOperator)this.GetElement ((int)index);
+					return (StateOperator)this.GetElement (index);
 				}
 			}
 			public void Append (StateOperator item) {
@@ -117,7 +117,7 @@ namespace Vmomi.Alarm {
 	public class StateAlarmExpressionArray : ArrayObject {
 		public StateAlarmExpression this[int index] {
 			get {
-				return (StateAlarmExpression)this.GetElement ((int)index);
+				return (StateAlarmExpression)this.GetElement (index);
 			}
 		}
 		public void Append (StateAlarmExpression item) {

@@ -7,7 +7,7 @@ using System;
          get {
             // Indexer casts the stored element. An element of another type throws
             // InvalidCastException.
-            return (DatastoreBrowser)this.GetElement((int)index);
+            return (DatastoreBrowser)this.GetElement(index);
          }
       }
       public void Append(DatastoreBrowser item)
@@ -58,7 +58,7 @@ using System;
       public new VmfsDatastoreInfo this[int index]
       {
          get {
-            return (VmfsDatastoreInfo)this.GetElement((int)index);
+            return (VmfsDatastoreInfo)this.GetElement(index);
          }
       }
       public void Append(VmfsDatastoreInfo item)
@@ -97,7 +97,7 @@ using System;
       public new NasDatastoreInfo this[int index]
       {
          get {
-            return (NasDatastoreInfo)this.GetElement((int)index);
+            return (NasDatastoreInfo)this.GetElement(index);
          }
       }
       public void Append(NasDatastoreInfo item)
@@ -136,7 +136,7 @@ using System;
       public new LocalDatastoreInfo this[int index]
       {
          get {
-            return (LocalDatastoreInfo)this.GetElement((int)index);
+            return (LocalDatastoreInfo)this.GetElement(index);
          }
       }
       public void Append(LocalDatastoreInfo item)
@@ -181,7 +181,7 @@ using System;
       public new VmfsDatastoreSpec this[int index]
       {
          get {
-            return (VmfsDatastoreSpec)this.GetElement((int)index);
+            return (VmfsDatastoreSpec)this.GetElement(index);
          }
       }
       public void Append(VmfsDatastoreSpec item)
@@ -233,7 +233,7 @@ using System;
       public new Device this[int index]
       {
          get {
-            return (Device)this.GetElement((int)index);
+            return (Device)this.GetElement(index);
          }
       }
       public void Append(Device item)
@@ -293,7 +293,7 @@ using System;
          public new DiskBlockInfo.Extent this[int index]
          {
             get {
-               return (DiskBlockInfo.Extent)this.GetElement((int)index);
+               return (DiskBlockInfo.Extent)this.GetElement(index);
             }
          }
          public void Append(DiskBlockInfo.Extent item)
@@ -339,7 +339,7 @@ using System;
          public new DiskBlockInfo.Mapping this[int index]
          {
             get {
-               return (DiskBlockInfo.Mapping)this.GetElement((int)index);
+               return (DiskBlockInfo.Mapping)this.GetElement(index);
             }
          }
          public void Append(DiskBlockInfo.Mapping item)
@@ -367,7 +367,7 @@ using System;
          public new DiskBlockInfo.ScsiMapping this[int index]
          {
             get {
-               return (DiskBlockInfo.ScsiMapping)this.GetElement((int)index);
+               return (DiskBlockInfo.ScsiMapping)this.GetElement(index);
             }
          }
          public void Append(DiskBlockInfo.ScsiMapping item)
@@ -425,7 +425,7 @@ using System;
       public new DiskBlockInfo this[int index]
       {
          get {
-            return (DiskBlockInfo)this.GetElement((int)index);
+            return (DiskBlockInfo)this.GetElement(index);
          }
       }
       public void Append(DiskBlockInfo item)
@@ -490,7 +490,7 @@ using System;
          public new DiskDimensions.Chs this[int index]
          {
             get {
-               return (DiskDimensions.Chs)this.GetElement((int)index);
+               return (DiskDimensions.Chs)this.GetElement(index);
             }
          }
          public void Append(DiskDimensions.Chs item)
@@ -540,7 +540,7 @@ using System;
          public new DiskDimensions.Lba this[int index]
          {
             get {
-               return (DiskDimensions.Lba)this.GetElement((int)index);
+               return (DiskDimensions.Lba)this.GetElement(index);
             }
          }
          public void Append(DiskDimensions.Lba item)
@@ -562,7 +562,7 @@ using System;
       public new DiskDimensions this[int index]
       {
          get {
-            return (DiskDimensions)this.GetElement((int)index);
+            return (DiskDimensions)this.GetElement(index);
          }
       }
       public void Append(DiskDimensions item)
@@ -632,7 +632,7 @@ using System;
          public new DiskManager.Lease this[int index]
          {
             get {
-               return (DiskManager.Lease)this.GetElement((int)index);
+               return (DiskManager.Lease)this.GetElement(index);
             }
          }
          public void Append(DiskManager.Lease item)
@@ -689,7 +689,7 @@ using System;
          public new DiskManager.LeaseInfo this[int index]
          {
             get {
-               return (DiskManager.LeaseInfo)this.GetElement((int)index);
+               return (DiskManager.LeaseInfo)this.GetElement(index);
             }
          }
          public void Append(DiskManager.LeaseInfo item)
@@ -742,7 +742,7 @@ using System;
       public new DiskManager this[int index]
       {
          get {
-            return (DiskManager)this.GetElement((int)index);
+            return (DiskManager)this.GetElement(index);
          }
       }
       public void Append(DiskManager item)
@@ -831,7 +831,7 @@ using System;
          public new Type this[int index]
          {
             get {
-               return (Type)this.GetElement((int)index);
+               return (Type)this.GetElement(index);
             }
          }
          public void Append(Type item)
@@ -934,7 +934,7 @@ using System;
          public new DiskPartitionInfo.Partition this[int index]
          {
             get {
-               return (DiskPartitionInfo.Partition)this.GetElement((int)index);
+               return (DiskPartitionInfo.Partition)this.GetElement(index);
             }
          }
          public void Append(DiskPartitionInfo.Partition item)
@@ -1004,7 +1004,7 @@ using System;
          public new DiskPartitionInfo.BlockRange this[int index]
          {
             get {
-               return (DiskPartitionInfo.BlockRange)this.GetElement((int)index);
+               return (DiskPartitionInfo.BlockRange)this.GetElement(index);
             }
          }
          public void Append(DiskPartitionInfo.BlockRange item)
@@ -1064,7 +1064,7 @@ using System;
          public new DiskPartitionInfo.Specification this[int index]
          {
             get {
-               return (DiskPartitionInfo.Specification)this.GetElement((int)index);
+               return (DiskPartitionInfo.Specification)this.GetElement(index);
             }
          }
          public void Append(DiskPartitionInfo.Specification item)
@@ -1111,7 +1111,7 @@ using System;
          public new DiskPartitionInfo.Layout this[int index]
          {
             get {
-               return (DiskPartitionInfo.Layout)this.GetElement((int)index);
+               return (DiskPartitionInfo.Layout)this.GetElement(index);
             }
          }
          public void Append(DiskPartitionInfo.Layout item)
@@ -1170,7 +1170,7 @@ using System;
       public new DiskPartitionInfo this[int index]
       {
          get {
-            return (DiskPartitionInfo)this.GetElement((int)index);
+            return (DiskPartitionInfo)this.GetElement(index);
          }
       }
       public void Append(DiskPartitionInfo item)
@@ -1275,7 +1275,7 @@ using System;
       public new DnsConfig this[int index]
       {
          get {
-            return (DnsConfig)this.GetElement((int)index);
+            return (DnsConfig)this.GetElement(index);
          }
       }
       public void Append(DnsConfig item)
@@ -1358,7 +1358,7 @@ using System;
          public new FileAccess.Modes this[int index]
          {
             get {
-               return (FileAccess.Modes)this.GetElement((int)index);
+               return (FileAccess.Modes)this.GetElement(index);
             }
          }
          public void Append(FileAccess.Modes item)
@@ -1405,7 +1405,7 @@ using System;
       public new FileAccess this[int index]
       {
          get {
-            return (FileAccess)this.GetElement((int)index);
+            return (FileAccess)this.GetElement(index);
          }
       }
       public void Append(FileAccess item)

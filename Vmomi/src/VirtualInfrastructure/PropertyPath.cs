@@ -126,8 +126,7 @@ namespace VirtualInfrastructure
                 {
                     return this;
                 }
-                PropertyPath superPath = new PropertyPath(this.mProvider, superValue);
-                return superPath;
+                return new PropertyPath(this.mProvider, superValue);
             }
         }
 
@@ -144,8 +143,7 @@ namespace VirtualInfrastructure
                 {
                     return this;
                 }
-                PropertyPath topPath = new PropertyPath(this.mProvider, topValue);
-                return topPath;
+                return new PropertyPath(this.mProvider, topValue);
             }
         }
 
@@ -175,8 +173,7 @@ namespace VirtualInfrastructure
                         nestingType = ArrayObject.IndexerIn(nestingType).PropertyType;
                     }
                 }
-                PropertyPath nestedPath =  new PropertyPath(nestingType, rest);
-                return nestedPath;
+                return new PropertyPath(nestingType, rest);
             }
         }
 

@@ -234,7 +234,7 @@ namespace VirtualInfrastructure.Vmdb
 
 			mCtx.Callback -= mEventHandler;
 			// Unregisters the same status path that ExecuteHelper registered.
-			mCtx.UnregisterCallback(mStatusPath, (int)0);
+			mCtx.UnregisterCallback(mStatusPath, 0);
 			mEventHandler = null;
 		}
 
@@ -303,7 +303,7 @@ namespace VirtualInfrastructure.Vmdb
 				mCmdPath				= mCtx.get_NewArrayIndex(mPath + "cmd/##/");
 
 				// Create the command by setting op name & parameter data path...
-				mCmdPath				= (string)mCtx.get_AbsPath(mCmdPath);
+				mCmdPath				= mCtx.get_AbsPath(mCmdPath);
 				mOutPath				= mCmdPath + "op/" + mOp + "/out/";
 				mParamPath				= mCmdPath + "op/" + mOp + "/in/";
 				mStatusPath				= mCmdPath + "status/";
@@ -331,7 +331,7 @@ namespace VirtualInfrastructure.Vmdb
 				{
 					// Registered before EndTransaction so the first status change cannot be
 					// missed.
-					mCtx.RegisterCallback(mStatusPath, (int)ASYNC_CBFs, (int)0/* filter flags not yet used by vmdb*/);
+					mCtx.RegisterCallback(mStatusPath, (int)ASYNC_CBFs, 0/* filter flags not yet used by vmdb*/);
 				}
 
 				// Run executing the command 
@@ -537,7 +537,7 @@ namespace VirtualInfrastructure.Vmdb
 		public void			RestorePreviousPrefix()
 							{ 
 								Diagnostics.Assert(mPrefixes.Count > 0, "unmatching RestorePreviousPrefix() call");
-								mNamePrefix = (string)mPrefixes[mPrefixes.Count - 1];
+								mNamePrefix = mPrefixes[mPrefixes.Count - 1];
 								mPrefixes.RemoveAt(mPrefixes.Count - 1);
 							}
 		public string		GetPrefixedName(string name)

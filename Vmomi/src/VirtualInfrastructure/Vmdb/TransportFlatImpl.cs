@@ -36,7 +36,7 @@ namespace VirtualInfrastructure.Vmdb {
                 el = ReadDataObjectLinkProperty(
                         io,
                         index.ToString(),
-                        (object)ao,
+                        ao,
                         null,
                         (IntOptional)index);
             } else {

@@ -23,7 +23,7 @@ namespace VMAPPSDKLib {
             // The connection point is assigned only after this call returns, so if the lookup
             // throws, m_ConnectionPoint stays null and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -160,7 +160,7 @@ namespace VMAPPSDKLib {
             UCOMIConnectionPoint pCP = null;
             Guid g = new Guid(new byte[] { 0xEB, 0x54, 0x2F, 0x46, 0x9C, 0x81, 0x0C, 0x4F, 0x96, 0x5E, 0x65, 0xE5, 0x84, 0xD9, 0xCA, 0x73 });
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -314,7 +314,7 @@ namespace VMAPPSDKLib {
             UCOMIConnectionPoint pCP = null;
             Guid g = new Guid(new byte[] { 0xAE, 0xB9, 0x90, 0x12, 0x5B, 0x3E, 0x19, 0x44, 0x89, 0x87, 0x9A, 0x27, 0xA9, 0xB6, 0xC0, 0xD4 });
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -425,7 +425,7 @@ namespace VMAPPSDKLib {
             UCOMIConnectionPoint pCP = null;
             Guid g = new Guid(new byte[] { 0x47, 0x64, 0x50, 0x4F, 0x29, 0xA4, 0xFD, 0x4C, 0xB3, 0x1F, 0xDC, 0x33, 0x0B, 0xBE, 0x28, 0x9E });
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -440,15 +440,15 @@ internal abstract class TransportImpl : Transport, ReaderWriter {
             
             // we assume that the amount of elements has been previously read
             // so we just loop here
-            object ao = ReadArrayElement(io, val, isLink, ref i);
+            object element = ReadArrayElement(io, val, isLink, ref i);
             
             // Elements of a Linkable array are registered as link targets as soon as they are
             // read, so later links can resolve to them.
-            if ( isLinkable && ao != null) {
-                mDaoDirectory.AddResolvedLinkKey((DataObject)ao);
+            if ( isLinkable && element != null) {
+                mDaoDirectory.AddResolvedLinkKey((DataObject)element);
             }
 
-            val.SetElement(i, ao);
+            val.SetElement(i, element);
         }
         io.PopNamePrefix();
 

@@ -169,10 +169,10 @@ namespace VirtualInfrastructure.Vmdb
 
         protected override void WriteTypeName(NamedStringPipe io, string key, Type type)
         {
-            string csTypeName = TypeTransform.VmodlName(type);
+            string vmodlTypeName = TypeTransform.VmodlName(type);
 
             io.PushNamePrefix(key);
-            io.SetInput(TYPE_TAG, csTypeName);
+            io.SetInput(TYPE_TAG, vmodlTypeName);
             io.PopNamePrefix();
         }
         /////////////////////////////////////////////////////////////////////////////
@@ -347,9 +347,9 @@ namespace VirtualInfrastructure.Vmdb
                 Write(xs, ROOT_TAG, type, val);
             }
 
-            string realname = xs.FormattedXmlText;
+            string xmlText = xs.FormattedXmlText;
 
-            sink.SetInput(inputName, realname);
+            sink.SetInput(inputName, xmlText);
 
         }
     }

@@ -56,14 +56,14 @@ namespace VirtualInfrastructure.Vmdb
          // Relative paths below are resolved under the connection path from here on.
          ctx.CurrentPath = mCnxPath; // VMDB operations after this are done relative to path
          // Each request gets a new array slot; the mount path is a new slot within that request.
-         string mReqPath = ctx.get_NewArrayIndex("type/sub/mountState/req/#/");
-         string mReqValuePath = ctx.get_NewArrayIndex(mReqPath + "val/path/#/");
+         string reqPath = ctx.get_NewArrayIndex("type/sub/mountState/req/#/");
+         string reqValuePath = ctx.get_NewArrayIndex(reqPath + "val/path/#/");
          // Local and remote path and the request pointer are written in one transaction so the
          // server sees a complete request.
          ctx.BeginTransaction();
-         ctx.set_Value(mReqValuePath+"local", path);
-         ctx.set_Value(mReqValuePath+"remote", path);
-         ctx.set_Value(mCnxPath+"type/sub/mountState/new/", ctx.get_AbsPath(mReqPath));
+         ctx.set_Value(reqValuePath+"local", path);
+         ctx.set_Value(reqValuePath+"remote", path);
+         ctx.set_Value(mCnxPath+"type/sub/mountState/new/", ctx.get_AbsPath(reqPath));
          ctx.EndTransaction(true);
          
          // Wait for completion
@@ -72,8 +72,8 @@ namespace VirtualInfrastructure.Vmdb
          // does not throw and returns false.
          while((status != "done") && (status != "error"))
          {
-            ctx.WaitForChange(mReqPath + "status", "", false, -1);
-            status = (string) ctx.get_Value(mReqPath + "status");
+            ctx.WaitForChange(reqPath + "status", "", false, -1);
+            status = (string) ctx.get_Value(reqPath + "status");
          }
          // Registration follows the mount so that change and delete updates on the connection
          // reach Callback.
@@ -92,7 +92,7 @@ namespace VirtualInfrastructure.Vmdb
             "type/sub/mountState/req/#/");
       
          // Emumerate curret mount points
-         bool st = false;
+         bool found = false;
          ctx.BeginTransaction();
          // Scans mount points under the new request slot, comparing each by its local path.
          String iter = ctx.get_NextSibling(reqPath + "val/path/#/");
@@ -101,14 +101,14 @@ namespace VirtualInfrastructure.Vmdb
                // Found a match; delete
                ctx.set_Value(iter + "present", 0);
                ctx.set_Value(iter + "doUnset", 1);
-               st = true;
+               found = true;
                break;
             }
             iter=ctx.get_NextSibling(iter);
          }
       
          // A request is posted and awaited only when a matching mount was found.
-         if(st == true) {
+         if(found == true) {
             ctx.set_Value(mCnxPath + "type/sub/mountState/new/", ctx.get_AbsPath(reqPath));
             ctx.EndTransaction(true);
             // Wait for response
@@ -118,7 +118,7 @@ namespace VirtualInfrastructure.Vmdb
          }
          string status = (string) ctx.get_Value(reqPath + "status");
 
-         return st && status == "done";
+         return found && status == "done";
       }
 
       public bool IsConnected {

@@ -183,8 +183,8 @@ namespace VirtualInfrastructure.Vmdb
 			arg = mCtx.get_NextSibling(arg);
 			while (arg != "")
 			{
-				String temp = (String)mCtx.get_Value(arg + "path");
-				if (temp == argPath)
+				String path = (String)mCtx.get_Value(arg + "path");
+				if (path == argPath)
 				{
 					// Takes the argument's path from "/arg/#" onward and prefixes "task", giving a
 					// name relative to the command's input path.

@@ -69,16 +69,16 @@ namespace VirtualInfrastructure.Vmdb
       public void ResolveLinkProperties()
       {
          DataObject dao;
-         foreach(LinkProperty pi in UnresolvedLinkProperties) {
-            Diagnostics.Assert(LinkKeyResolvesTo.Contains(pi.TargetLink),
+         foreach(LinkProperty lp in UnresolvedLinkProperties) {
+            Diagnostics.Assert(LinkKeyResolvesTo.Contains(lp.TargetLink),
                "Server bug: linked DataObject " 
-               + pi.TargetLink.Type.FullName + ":" + pi.TargetLink.Key
+               + lp.TargetLink.Type.FullName + ":" + lp.TargetLink.Key
                + " not retrieved by deserialization!");
-            dao = LinkKeyResolvesTo[pi.TargetLink];
-            if(pi.Owner is DataObject) {
-               ((DataObject) pi.Owner).SetProperty(pi.MetaData.Name, dao);
-            } else if(pi.Owner is ArrayObject) {
-               ((ArrayObject) pi.Owner).SetElement((int) pi.Index, dao);
+            dao = LinkKeyResolvesTo[lp.TargetLink];
+            if(lp.Owner is DataObject) {
+               ((DataObject) lp.Owner).SetProperty(lp.MetaData.Name, dao);
+            } else if(lp.Owner is ArrayObject) {
+               ((ArrayObject) lp.Owner).SetElement((int) lp.Index, dao);
             }
          }
          LinkKeyResolvesTo.Clear();

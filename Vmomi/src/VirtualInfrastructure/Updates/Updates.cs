@@ -224,11 +224,11 @@ namespace VirtualInfrastructure.Updates
 
             // Remove returns false for a filter the dispatcher does not track, so the server-side
             // destroy below is skipped in that case.
-            bool allFiltersRemoved = p.Remove(f);
+            bool filterRemoved = p.Remove(f);
 
             // The dispatcher no longer tracks the filter -- destroy it on the server
 
-            if (allFiltersRemoved)
+            if (filterRemoved)
             {
                 try
                 {

@@ -63,8 +63,7 @@ namespace VirtualInfrastructure.Utils {
          // property level.
 
          if (vio is ArrayObject || vio is DataObject) {
-            object rawVio = vio;
-            vio._Transport.Write(dataView, mIndentation + "  ", vio.GetType(), rawVio);
+            vio._Transport.Write(dataView, mIndentation + "  ", vio.GetType(), vio);
             return;
          }
 

@@ -350,7 +350,7 @@ namespace Vmomi {
          /// <summary>
          /// -1 marks a line number that has not been set.
          /// </summary>
-         protected int mLineStart = ((int)(-1));
+         protected int mLineStart = -1;
 
          [FilteredAs("lineEnd")]
          public int LineEnd {
@@ -362,7 +362,7 @@ namespace Vmomi {
             }
          }
 
-         protected int mLineEnd = ((int)(-1));
+         protected int mLineEnd = -1;
 
          [FilteredAs("lineText")]
          [Optional()]

@@ -584,7 +584,7 @@ namespace VirtualInfrastructure.Updates
                 for (int i = 0; i < moArray.Count; ++i)
                 {
                     // Throws if an element is not a ManagedObject.
-                    ManagedObject moElt = (ManagedObject)moArray[i]; 
+                    ManagedObject moElt = moArray[i]; 
                     newArray.SetElement(i, moElt);
                 }
                 return newArray;

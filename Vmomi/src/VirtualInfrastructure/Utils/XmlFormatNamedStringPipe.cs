@@ -74,7 +74,7 @@ namespace VirtualInfrastructure.Utils
 
 								// The indexer returns only the first child element with this name,
 								// so plain pushes never reach later repeated siblings.
-								XmlElement newNode = (XmlElement)mCurrentNode[tag];
+								XmlElement newNode = mCurrentNode[tag];
 								if (newNode == null)
 								{
 									if (mIsWriting)

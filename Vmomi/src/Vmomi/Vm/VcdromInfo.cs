@@ -522,7 +522,7 @@ namespace Vmomi.Vm
          }
          public override int GetHashCode()
          {
-            return (int) this.mValue.GetHashCode();
+            return this.mValue.GetHashCode();
          }
       }
       /// <summary>

@@ -8,8 +8,8 @@ namespace ServerStandIn
 {
    public static class PropertyCollector
    {
-      public const string Q = "vmodl.query.PropertyCollector.";
-      public const string FilterType = Q + "Filter";
+      public const string TypePrefix = "vmodl.query.PropertyCollector.";
+      public const string FilterType = TypePrefix + "Filter";
 
       static List<Val> Items(Val array) { return array == null || array.Items == null ? new List<Val>() : array.Items; }
 
@@ -96,10 +96,10 @@ namespace ServerStandIn
                   if (v != null)
                      props.Add(Val.Data("vmodl.DynamicProperty", "name", Val.Str(path), "val", Val.AnyOf(v)));
                }
-               contents.Add(Val.Data(Q + "ObjectContent", "obj", entry.Key.Ref, "propSet", Val.Arr("vmodl.DynamicProperty[]", props)));
+               contents.Add(Val.Data(TypePrefix + "ObjectContent", "obj", entry.Key.Ref, "propSet", Val.Arr("vmodl.DynamicProperty[]", props)));
             }
          }
-         return Val.Arr(Q + "ObjectContent[]", contents);
+         return Val.Arr(TypePrefix + "ObjectContent[]", contents);
       }
 
       /// <summary>A filter of one session, with the values it reported last for each object.</summary>
@@ -157,7 +157,7 @@ namespace ServerStandIn
             mReported = now;
             if (objectSet.Count == 0)
                return null;
-            return Val.Data(Q + "FilterUpdate", "filter", Object.Ref, "objectSet", Val.Arr(Q + "ObjectUpdate[]", objectSet));
+            return Val.Data(TypePrefix + "FilterUpdate", "filter", Object.Ref, "objectSet", Val.Arr(TypePrefix + "ObjectUpdate[]", objectSet));
          }
 
          static bool Keyed(Val array)
@@ -167,8 +167,8 @@ namespace ServerStandIn
 
          static Val ObjectUpdate(string kind, MoObject mo, List<Val> changes)
          {
-            return Val.Data(Q + "ObjectUpdate", "kind", Val.Prim(Q + "ObjectUpdate.Kind", kind), "obj", mo.Ref,
-               "changeSet", Val.Arr(Q + "Change[]", changes));
+            return Val.Data(TypePrefix + "ObjectUpdate", "kind", Val.Prim(TypePrefix + "ObjectUpdate.Kind", kind), "obj", mo.Ref,
+               "changeSet", Val.Arr(TypePrefix + "Change[]", changes));
          }
 
          static void Diff(string name, Val old, Val now, bool partial, List<Val> changes)
@@ -196,18 +196,18 @@ namespace ServerStandIn
             {
                foreach (Val e in old.Items)
                   if (!now.Items.Exists(n => n.GetText("key") == e.GetText("key")))
-                     changes.Add(Val.Data(Q + "Change", "name", Val.Str(name + "[\"" + e.GetText("key") + "\"]"), "op", Val.Prim(Q + "Change.Op", "remove")));
+                     changes.Add(Val.Data(TypePrefix + "Change", "name", Val.Str(name + "[\"" + e.GetText("key") + "\"]"), "op", Val.Prim(TypePrefix + "Change.Op", "remove")));
                foreach (Val e in now.Items)
                {
                   Val before = old.Items.Find(o => o.GetText("key") == e.GetText("key"));
                   if (before == null)
-                     changes.Add(Val.Data(Q + "Change", "name", Val.Str(name + "[\"" + e.GetText("key") + "\"]"), "op", Val.Prim(Q + "Change.Op", "add"), "val", Val.AnyOf(e)));
+                     changes.Add(Val.Data(TypePrefix + "Change", "name", Val.Str(name + "[\"" + e.GetText("key") + "\"]"), "op", Val.Prim(TypePrefix + "Change.Op", "add"), "val", Val.AnyOf(e)));
                   else
                      Diff(name + "[\"" + e.GetText("key") + "\"]", before, e, true, changes);
                }
                return;
             }
-            changes.Add(Val.Data(Q + "Change", "name", Val.Str(name), "op", Val.Prim(Q + "Change.Op", "assign"), "val", Val.AnyOf(now)));
+            changes.Add(Val.Data(TypePrefix + "Change", "name", Val.Str(name), "op", Val.Prim(TypePrefix + "Change.Op", "assign"), "val", Val.AnyOf(now)));
          }
       }
    }

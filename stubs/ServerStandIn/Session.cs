@@ -212,9 +212,9 @@ namespace ServerStandIn
             return;
          string cmd = mWaitCmd;
          mWaitCmd = null;
-         Reply(cmd, "op/invoke/out/#result/", Val.Data(PropertyCollector.Q + "UpdateSet",
+         Reply(cmd, "op/invoke/out/#result/", Val.Data(PropertyCollector.TypePrefix + "UpdateSet",
             "version", Val.Str((++mVersion).ToString()),
-            "filterSet", Val.Arr(PropertyCollector.Q + "FilterUpdate[]", updates)), "done");
+            "filterSet", Val.Arr(PropertyCollector.TypePrefix + "FilterUpdate[]", updates)), "done");
       }
 
       #endregion

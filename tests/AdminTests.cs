@@ -288,7 +288,7 @@ namespace VpxClient.Tests
       static ListViewData VmList()
       {
          Form1 main = Main;
-         // The Hosts tab first: a recycled view may keep its VMs tab hidden (see start_notes).
+         // The Hosts tab first: a recycled view may keep its VMs tab hidden.
          ListViewData list = ClientHarness.Ui(() => (ListViewData)main.NavigateTo("vim.Datacenter:datacenter-2", ViewID.Hosts, ViewID.VMs).Selectable(true));
          ClientHarness.WaitFor(() => list.FindItemWithText("vm1") != null, "the machines in the list");
          return list;

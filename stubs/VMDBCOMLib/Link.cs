@@ -157,10 +157,10 @@ namespace VMDBCOMLib
                l.mMounts.RemoveAll(m => m[0] == root);
             if (present != null && present.Value == "0")
                continue;
-            string rroot = VmdbDatabaseClass.Norm("/", remote != null && remote.Value != null ? remote.Value : local.Value);
-            mMounts.Add(new string[] { root, rroot });
+            string remoteRoot = VmdbDatabaseClass.Norm("/", remote != null && remote.Value != null ? remote.Value : local.Value);
+            mMounts.Add(new string[] { root, remoteRoot });
             mPendingMounts.Enqueue(req);
-            Send(Record("MOUNT", rroot));
+            Send(Record("MOUNT", remoteRoot));
             sent = true;
          }
          if (!sent)

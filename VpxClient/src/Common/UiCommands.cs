@@ -48,7 +48,7 @@ namespace VpxClient.Common
         {
             if (mi.ReturnValue is Vmomi.Task)
             {
-                TaskMonitor.Watch((Vmomi.Task)(object)mi.ReturnValue);
+                TaskMonitor.Watch((Vmomi.Task)mi.ReturnValue);
             }
 
             AsyncError.Handler(mi);
@@ -536,7 +536,7 @@ namespace VpxClient.Common
                 {
                     ClusterComputeResource.Summary summary = (ClusterComputeResource.Summary)
                         ((ClusterComputeResource)cluster.ManagedObject).GetSummary();
-                    if ((int)summary.CurrentFailoverLevel  <= (int)cluster.DasConfig.FailoverLevel)
+                    if (summary.CurrentFailoverLevel  <= (int)cluster.DasConfig.FailoverLevel)
                     {
                         // Inform user of DAS and ask if she still would like to process her request
                         return false;
@@ -1354,7 +1354,7 @@ namespace VpxClient.Common
                 }
                 else
                 {
-                    reportStr = "No error: " + ((Vmomi.TaskInfo.State)info.State_).ToString();
+                    reportStr = "No error: " + info.State_.ToString();
                 }
             }
 
@@ -1460,7 +1460,7 @@ namespace VpxClient.Common
                 if (found)
                 {
                     // Certain VMs are in manual DRS cluster, please confirm power on
-                    if ((DialogResult)DialogResult.OK !=
+                    if (DialogResult.OK !=
                         MessageBox.Show(
                         Resource.GetString("Common.UiCommands.ConfirmPowerOnForManualDRS"),
                         Resource.GetString("Common.UiCommands.ConfirmPowerOn"),

@@ -342,7 +342,7 @@ namespace VpxClient.DevTools
                 {
                     if (Count > 0)
                     {
-                        return (ViewTraversal)this[0];
+                        return this[0];
                     }
                     return null;                    
                 }
@@ -358,7 +358,7 @@ namespace VpxClient.DevTools
                 {
                     if (Count > 0)
                     {
-                        return (ViewTraversal)this[Count - 1];
+                        return this[Count - 1];
                     }
                     return null;                    
                 }
@@ -373,7 +373,7 @@ namespace VpxClient.DevTools
                 {
                     return null;
                 }
-                ViewTraversal item = (ViewTraversal)this[Count - 1];
+                ViewTraversal item = this[Count - 1];
                 RemoveAt(Count - 1);
                 return item;
             }

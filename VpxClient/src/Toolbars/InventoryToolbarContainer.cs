@@ -118,7 +118,7 @@ namespace VpxClient.Toolbars
         {
             mParent = (InventoryView)parent;
             mNavToolbar.Init(main, this, 0L);
-            ((NavToolbar)mNavToolbar).InventoryView = mParent;
+            mNavToolbar.InventoryView = mParent;
 
             base.Init(main, parent, styleEx);
         }
@@ -241,7 +241,7 @@ namespace VpxClient.Toolbars
                     ShowLastRightSeparator(true);
                     Controls.Add((Control)toolbar);
                     ((Control)toolbar).Visible = true;
-                    ((InventoryToolbar)toolbar).SetObject(managedPropOwner);
+                    toolbar.SetObject(managedPropOwner);
                 }
             }
             // Arranged once, after all toolbars are added.

@@ -373,7 +373,7 @@ namespace VpxClient.Toolbars {
                foreach (Change change in ou.ChangeSet) {
                   if (change.Name == VirtualMachineMeta.PropertyPath.Config.Hardware.
                       Device &&
-                      ((object)change.Val != null)) {
+                      (change.Val != null)) {
                      VirtualDeviceArray devices =
                      (VirtualDeviceArray)change.Val;
                      UpdateCDFloppyButtons(devices);

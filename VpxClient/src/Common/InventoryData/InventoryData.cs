@@ -748,8 +748,8 @@ namespace VpxClient.Common.InventoryData
 					ResourcePoolNode oldRP = vm.ResourcePool;
 					// A pool seen here before its own enter update gets a placeholder node, the
 					// same way a parent does.
-					ResourcePoolNode resourcePoolNode = (ResourcePool)newRP != null ? (ResourcePoolNode)GetNodeFromObject(((ManagedObject)newRP)) : null;
-					if (resourcePoolNode == null && (ResourcePool)newRP != null)
+					ResourcePoolNode resourcePoolNode = newRP != null ? (ResourcePoolNode)GetNodeFromObject(((ManagedObject)newRP)) : null;
+					if (resourcePoolNode == null && newRP != null)
 					{
 						resourcePoolNode = (ResourcePoolNode)AddInventoryNode((ManagedObject)newRP);
 					}

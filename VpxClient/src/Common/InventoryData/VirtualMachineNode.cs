@@ -90,7 +90,7 @@ namespace VpxClient.Common.InventoryData
       {
          PC.FilterSpec filterSpec = PC.FilterSpec.NewInstance();
          PC.ObjectSpec objSpec = PC.ObjectSpec.NewInstance();
-         objSpec.Obj = (ManagedObject)this.ManagedObject;
+         objSpec.Obj = this.ManagedObject;
          filterSpec.ObjectSet.Append(objSpec);
 
          PC.PropertySpec propSpec = PC.PropertySpec.NewInstance();
@@ -140,7 +140,7 @@ namespace VpxClient.Common.InventoryData
                      // key in the change's path.
                      string key = change.Name.ArrayKey;
                      ManagedObject mo =
-                        (ManagedObject)Vmomi.Directory.Instance.
+                        Vmomi.Directory.Instance.
                         ManagedObjectIdentifiedBy[typeof(Vmomi.Datastore), key];
                      mDatastores.Remove((Vmomi.Datastore)mo);
                   }
@@ -195,7 +195,7 @@ namespace VpxClient.Common.InventoryData
       {
          PC.FilterSpec filterSpec = PC.FilterSpec.NewInstance();
          PC.ObjectSpec objSpec = PC.ObjectSpec.NewInstance();
-         objSpec.Obj = (ManagedObject)this.ManagedObject;
+         objSpec.Obj = this.ManagedObject;
          filterSpec.ObjectSet.Append(objSpec);
 
          PC.PropertySpec propSpec = PC.PropertySpec.NewInstance();
@@ -240,7 +240,7 @@ namespace VpxClient.Common.InventoryData
                   {
                      string key = change.Name.ArrayKey;
                      ManagedObject mo =
-                        (ManagedObject)Vmomi.Directory.Instance.
+                        Vmomi.Directory.Instance.
                         ManagedObjectIdentifiedBy[typeof(Vmomi.Network), key];
                      mNetworks.Remove(mo);
                   }
@@ -292,7 +292,7 @@ namespace VpxClient.Common.InventoryData
       {
          PC.FilterSpec filterSpec = PC.FilterSpec.NewInstance();
          PC.ObjectSpec objSpec = PC.ObjectSpec.NewInstance();
-         objSpec.Obj = (ManagedObject)this.ManagedObject;
+         objSpec.Obj = this.ManagedObject;
          filterSpec.ObjectSet.Append(objSpec);
 
          PC.PropertySpec propSpec = PC.PropertySpec.NewInstance();

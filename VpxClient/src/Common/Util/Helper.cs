@@ -1706,11 +1706,11 @@ namespace VpxClient.Common.Util
                     // When addMin is set, the range maximum is the parent's unreserved amount plus
                     // the current reservation. That lets the edited item keep its existing
                     // reservation on top of what is still free.
-                    rpei.mMinCPURangeMax = (Int64)summaryParent.Runtime.Cpu.UnreservedForPool + add;
+                    rpei.mMinCPURangeMax = summaryParent.Runtime.Cpu.UnreservedForPool + add;
                 }
                 else
                 {
-                    rpei.mMinCPURangeMax = (Int64)summaryParent.Runtime.Cpu.UnreservedForVm + add;
+                    rpei.mMinCPURangeMax = summaryParent.Runtime.Cpu.UnreservedForVm + add;
                 }
                 if (summaryRook.Config.CpuAllocation.Limit != null)
                 {
@@ -1735,11 +1735,11 @@ namespace VpxClient.Common.Util
                     // Memory unreserved values arrive in bytes and are converted to MB before the
                     // reservation is added. The reservation is used as-is, so it is assumed to
                     // already be in MB.
-                    rpei.mMinMemoryRangeMax = BToMB((Int64)summaryParent.Runtime.Memory.UnreservedForPool) + add;
+                    rpei.mMinMemoryRangeMax = BToMB(summaryParent.Runtime.Memory.UnreservedForPool) + add;
                 }
                 else
                 {
-                    rpei.mMinMemoryRangeMax = BToMB((Int64)summaryParent.Runtime.Memory.UnreservedForVm) + add;
+                    rpei.mMinMemoryRangeMax = BToMB(summaryParent.Runtime.Memory.UnreservedForVm) + add;
                 }
                 if (summaryRook.Config.MemoryAllocation.Limit != null)
                 {

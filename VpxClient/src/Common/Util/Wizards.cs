@@ -51,7 +51,7 @@ namespace VpxClient.Common.Util
                   //User selected to go through Permission dialog
                   if (res == DialogResult.OK)
                   {
-                     Vmomi.AuthorizationManager authMgr = (Vmomi.AuthorizationManager)Globals.Vmomi.ServiceContent.AuthorizationManager;
+                     Vmomi.AuthorizationManager authMgr = Globals.Vmomi.ServiceContent.AuthorizationManager;
                      foreach (Object i in entities)
                      {
                         Vmomi.ManagedEntity mdEntity = i as Vmomi.ManagedEntity;
@@ -146,7 +146,7 @@ namespace VpxClient.Common.Util
                   // returns Yes, so removal goes ahead without asking.
                   if (ShowRemoveWarning())
                   {
-                     Vmomi.AuthorizationManager authMgr = (Vmomi.AuthorizationManager)Globals.Vmomi.ServiceContent.AuthorizationManager;
+                     Vmomi.AuthorizationManager authMgr = Globals.Vmomi.ServiceContent.AuthorizationManager;
 
                      foreach (Vmomi.AuthorizationManager.Permission i in permissions)
                      {
@@ -217,7 +217,7 @@ namespace VpxClient.Common.Util
                Vmomi.ManagedEntity mo = managedObject;
                if (editDlg.ShowDialog() == DialogResult.OK)
                {
-                  Vmomi.AuthorizationManager authMgr = (Vmomi.AuthorizationManager)Globals.Vmomi.ServiceContent.AuthorizationManager;
+                  Vmomi.AuthorizationManager authMgr = Globals.Vmomi.ServiceContent.AuthorizationManager;
                   // GetRole is null when no role was chosen, and each permission then keeps its
                   // own role.
                   Vmomi.AuthorizationManager.Role newRole =  editDlg.GetRole() as Vmomi.AuthorizationManager.Role;

@@ -1200,7 +1200,7 @@ namespace Vpx.Util {
             string cur = cmd.ResultPath;
             // The "#/" suffix moves to the first numbered child of the result. An empty string
             // from get_NextSibling ends the walk, so an empty result adds nothing to domains.
-            cur = ctx.get_NextSibling((string)cur+"#/");
+            cur = ctx.get_NextSibling(cur+"#/");
 
             while (cur != "") {
               domains.Add(ctx.get_Value(cur+"domainName"));
@@ -1241,7 +1241,7 @@ namespace Vpx.Util {
             limitReached = ( (string)ctx.get_Value(cur + "limitReached") != "0");
             // Each item with isUser other than "0" goes to users and every other item goes to
             // groups. The lists are appended to, not cleared.
-            cur = ctx.get_NextSibling((string)cur+"item/#/");
+            cur = ctx.get_NextSibling(cur+"item/#/");
 
             while (cur != "") {
               if ( (string)ctx.get_Value(cur + "isUser") != "0") {

@@ -186,8 +186,8 @@ namespace EvteTo.CustomControls.Controls {
 					p.Color = mColorEmpty;
 					sb.Color = mColorEmptyFill;
 				}
-				g.FillRectangle(sb, xpos+1,1,(int)3,ypos);
-				g.DrawRectangle(p, xpos,0,(int)4,barHeight);
+				g.FillRectangle(sb, xpos+1,1,3,ypos);
+				g.DrawRectangle(p, xpos,0,4,barHeight);
 				// Each step is 6 pixels: a 4-wide outline spans 5 pixels, plus one pixel of gap.
 				xpos += 6;
 			}

@@ -3052,8 +3052,7 @@ namespace VpxClient.Common
                 Vmomi.Core.PropertyCollector.FilterSpecArray filterSpecArray = new Vmomi.Core.PropertyCollector.FilterSpecArray();
                 filterSpecArray.Append(spec);
 
-                Vmomi.Core.PropertyCollector.ObjectContentArray ocArr = Globals.Vmomi.ServiceContent.PropertyCollector.RetrieveContents(filterSpecArray);
-                return ocArr;
+                return Globals.Vmomi.ServiceContent.PropertyCollector.RetrieveContents(filterSpecArray);
             }
 
             public class SharesInfo

@@ -129,8 +129,7 @@ namespace VpxClient.DevTools
 			for (int i = 0; i < 8; i++) {
 				idx = trace.IndexOf(Environment.NewLine, idx) + Environment.NewLine.Length;
 			}
-			string formatted = trace.Substring(idx);
-			return formatted;
+			return trace.Substring(idx);
 		}
 
 

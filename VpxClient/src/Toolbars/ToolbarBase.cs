@@ -250,8 +250,7 @@ namespace VpxClient.Toolbars
       /// </summary>
       protected ButtonState GetButtonState(bool enabled)
       {
-         ButtonState bs = (enabled) ? ButtonState.Normal : ButtonState.Gray;
-         return bs;
+         return (enabled) ? ButtonState.Normal : ButtonState.Gray;
       }
 
       /// <summary>

@@ -1605,15 +1605,13 @@ namespace VpxClient.Common.Util
             float valueInMB = val / 1024f / 1024f;
             // Truncates toward zero, so anything under 1 MB reports 0. The float path also loses
             // precision on very large byte counts.
-            long returnVal = (long)valueInMB;
-            return returnVal;
+            return (long)valueInMB;
         } // BToMB
 
         // mega bytes to bytes
         public static long MBToB(long val)
         {
-            long returnVal = val * 1024 * 1024;
-            return returnVal;
+            return val * 1024 * 1024;
         } // MBToB
 
         public static string GetResourcePoolType(Vmomi.ResourceAllocationInfo ra)
@@ -3103,8 +3101,7 @@ namespace VpxClient.Common.Util
 
         public static bool HostInMaintenanceMode(Object obj)
         {
-            bool inMaintMode = Helper.GetHostSystemNode((SDK.ManagedObject)obj).InMaintenanceMode;
-            return inMaintMode;
+            return Helper.GetHostSystemNode((SDK.ManagedObject)obj).InMaintenanceMode;
         }
 
         public static Vmomi.ManagedEntity GetRootResPool(SDK.ManagedObject mo)

@@ -77,8 +77,7 @@ namespace Vpx.Util
 			{
 				VmdbContext ctx = Globals.CreateContext();
 				// the host's parent should be a farm
-				string parent = (string)ctx.get_Value(host + "parent");
-				return parent;
+				return (string)ctx.get_Value(host + "parent");
 			}
 			catch (System.Exception exc)
 			{
@@ -98,8 +97,7 @@ namespace Vpx.Util
 				string root = vm;
 				while (!String.IsNullOrEmpty((string)ctx.get_Value(root + "parent")))
 					root = (string)ctx.get_Value(root + "parent");
-				string domain = (string)ctx.get_Value(root + "owner");
-				return domain;
+				return (string)ctx.get_Value(root + "owner");
 			}
 			catch (System.Exception exc)
 			{

@@ -1679,7 +1679,7 @@ namespace VpxClient.Common.Util
             if (rootRp != null)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Vmomi.ResourcePool.Summary summaryRook = rootRp.GetSummary();
+                Vmomi.ResourcePool.Summary summaryRoot = rootRp.GetSummary();
 
                 if (summaryParent == null)
                 {
@@ -1710,9 +1710,9 @@ namespace VpxClient.Common.Util
                 {
                     rpei.mMinCPURangeMax = summaryParent.Runtime.Cpu.UnreservedForVm + add;
                 }
-                if (summaryRook.Config.CpuAllocation.Limit != null)
+                if (summaryRoot.Config.CpuAllocation.Limit != null)
                 {
-                    rpei.mMaxCPURangeMax = (Int64)summaryRook.Config.CpuAllocation.Limit;
+                    rpei.mMaxCPURangeMax = (Int64)summaryRoot.Config.CpuAllocation.Limit;
                 }
 
                 // Memory section
@@ -1739,9 +1739,9 @@ namespace VpxClient.Common.Util
                 {
                     rpei.mMinMemoryRangeMax = BToMB(summaryParent.Runtime.Memory.UnreservedForVm) + add;
                 }
-                if (summaryRook.Config.MemoryAllocation.Limit != null)
+                if (summaryRoot.Config.MemoryAllocation.Limit != null)
                 {
-                    rpei.mMaxMemoryRangeMax = (Int64)summaryRook.Config.MemoryAllocation.Limit;
+                    rpei.mMaxMemoryRangeMax = (Int64)summaryRoot.Config.MemoryAllocation.Limit;
                 }
             }
         } // SetResPoolEditInfo

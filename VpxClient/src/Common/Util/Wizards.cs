@@ -58,15 +58,15 @@ namespace VpxClient.Common.Util
                         if (mdEntity != null)
                         {
                            Vmomi.AuthorizationManager.PermissionArray perms = new Vmomi.AuthorizationManager.PermissionArray();
-                           foreach (UserRolePair i2 in addDlg.GetUsers())
+                           foreach (UserRolePair pair in addDlg.GetUsers())
                            {
                               Vmomi.AuthorizationManager.Permission perm
                                  = new Vmomi.AuthorizationManager.Permission();
 
-                              perm.Principal = i2.User;
-                              perm.Group = i2.Group;
-                              perm.RoleId = i2.Role.RoleId;
-                              perm.Propagate = i2.Propagate;
+                              perm.Principal = pair.User;
+                              perm.Group = pair.Group;
+                              perm.RoleId = pair.Role.RoleId;
+                              perm.Propagate = pair.Propagate;
 
                               perms.Append(perm);
                            }

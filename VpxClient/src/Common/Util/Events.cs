@@ -29,11 +29,11 @@ namespace VpxClient.Common.Util
          private ListDictionary mEventsParams;
          private ExportDialogCallback mCallback;
 
-         public SaveEvents(string fileName1, string[] typeArray1, ListDictionary eventsParams1, ExportDialogCallback callbk)
+         public SaveEvents(string fileName, string[] typeArray, ListDictionary eventsParams, ExportDialogCallback callbk)
          {
-            mFileName = fileName1;
-            mCategoryArray = typeArray1;
-            mEventsParams = eventsParams1;
+            mFileName = fileName;
+            mCategoryArray = typeArray;
+            mEventsParams = eventsParams;
             mCallback = callbk;
          }
 

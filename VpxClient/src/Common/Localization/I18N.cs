@@ -136,14 +136,14 @@ namespace VpxClient.Common.Localization
          // Windows) gives an empty list.
          RegistryKey basekey = Registry.LocalMachine;
 
-         RegistryKey hklm = basekey.OpenSubKey("Software\\Microsoft\\Windows NT\\CurrentVersion\\Time Zones");
-         if (hklm == null)
+         RegistryKey timeZonesKey = basekey.OpenSubKey("Software\\Microsoft\\Windows NT\\CurrentVersion\\Time Zones");
+         if (timeZonesKey == null)
          {
             return list;
          }
-         foreach (string key in hklm.GetSubKeyNames())
+         foreach (string key in timeZonesKey.GetSubKeyNames())
          {
-            tKey = hklm.OpenSubKey(key);
+            tKey = timeZonesKey.OpenSubKey(key);
             keyName = (string)tKey.GetValue("Std");
             object value = tKey.GetValue("Index");
             if (value == null)

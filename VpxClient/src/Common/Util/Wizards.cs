@@ -233,7 +233,7 @@ namespace VpxClient.Common.Util
                         //Warning String for creating New Object:
                         try
                         {
-                           warningString = (Vmomi.Directory.Instance.PermissionsManager.RoleById[i.RoleId] as Vmomi.AuthorizationManager.Role).Name;
+                           warningString = Vmomi.Directory.Instance.PermissionsManager.RoleById[i.RoleId].Name;
                         }
                         catch
                         {

@@ -76,7 +76,7 @@ namespace VpxClient {
          || Convert.ToBoolean(alarmMonitorFlags & Alarm.AlarmMonitorFlags.PowerOff)
          || Convert.ToBoolean(alarmMonitorFlags & Alarm.AlarmMonitorFlags.Suspend)
          || Convert.ToBoolean(alarmMonitorFlags & Alarm.AlarmMonitorFlags.Reset)) {
-            ((ObjectEx) textObj).Disabled = true;
+            textObj.Disabled = true;
          }
 
          return true;
@@ -91,7 +91,7 @@ namespace VpxClient {
             // The branches below assume the text list runs email, SNMP, script, power on, power
             // off, suspend, reset. If the text matches no branch, ta stays null and the row is
             // left as it was.
-            int index = Helper.IndexOf(((ObjectEx) tmpTextObj).TextList, text);
+            int index = Helper.IndexOf(tmpTextObj.TextList, text);
 
             tmpTextObj = (TextObject)GetObject(item, item.SubItems[1]);
 
@@ -106,7 +106,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.Email);
                }
-               ((ObjectEx) tmpTextObj).Disabled = false;
+               tmpTextObj.Disabled = false;
             } else if (index == 1) {    //snmp
                bool resetAction = Helper.ModifyAlarmMonitorFlags(oldFlags,
                        Alarm.AlarmMonitorFlags.SNMPTrap,
@@ -114,7 +114,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.SNMPTrap);
                }
-               ((ObjectEx) tmpTextObj).Disabled = true;
+               tmpTextObj.Disabled = true;
             } else if (index == 2) {	//run script
                bool resetAction = Helper.ModifyAlarmMonitorFlags(oldFlags,
                        Alarm.AlarmMonitorFlags.RunScript,
@@ -122,7 +122,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.RunScript);
                }
-               ((ObjectEx) tmpTextObj).Disabled = false;
+               tmpTextObj.Disabled = false;
             } else if (index == 3) {	//power on
                bool resetAction = Helper.ModifyAlarmMonitorFlags(oldFlags,
                        Alarm.AlarmMonitorFlags.PowerOn,
@@ -130,7 +130,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.PowerOn);
                }
-               ((ObjectEx) tmpTextObj).Disabled = true;
+               tmpTextObj.Disabled = true;
             } else if (index == 4) {	//power off
                bool resetAction = Helper.ModifyAlarmMonitorFlags(oldFlags,
                        Alarm.AlarmMonitorFlags.PowerOff,
@@ -138,7 +138,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.PowerOff);
                }
-               ((ObjectEx) tmpTextObj).Disabled = true;
+               tmpTextObj.Disabled = true;
             } else if (index == 5) {	//suspend
                bool resetAction = Helper.ModifyAlarmMonitorFlags(oldFlags,
                        Alarm.AlarmMonitorFlags.Suspend,
@@ -146,7 +146,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.Suspend);
                }
-               ((ObjectEx) tmpTextObj).Disabled = true;
+               tmpTextObj.Disabled = true;
             } else if (index == 6) {	//reset
                bool resetAction = Helper.ModifyAlarmMonitorFlags(oldFlags,
                        Alarm.AlarmMonitorFlags.Reset,
@@ -154,7 +154,7 @@ namespace VpxClient {
                if (resetAction) {
                   ta = Helper.CreateDefaultAlarmAction(Alarm.AlarmMonitorFlags.Reset);
                }
-               ((ObjectEx) tmpTextObj).Disabled = true;
+               tmpTextObj.Disabled = true;
             }
 
             // The new action first takes the editor's transitions, then replaces the old action
@@ -165,9 +165,9 @@ namespace VpxClient {
                ((MonitorItemInfo)item.Tag).Tag = ta;
                ((MonitorItemInfo)item.Tag).AlarmMonitorFlags = oldFlags;
 
-               ((ObjectEx) tmpTextObj).TextList[0] = "";
+               tmpTextObj.TextList[0] = "";
    
-               item.SubItems[1].Text = ((ObjectEx) tmpTextObj).TextList[0];
+               item.SubItems[1].Text = tmpTextObj.TextList[0];
             }
          } else if ((string)tag == "value") {
             // The edited text goes into whichever action the cached flags name. For kinds other

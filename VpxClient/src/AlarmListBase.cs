@@ -94,7 +94,7 @@ namespace VpxClient
 
       public override void RemoveItems(bool updateCache)
       {
-         ((VirtualInfrastructure.ArrayObject) mPendingAlarmStates).Clear();
+         mPendingAlarmStates.Clear();
          base.RemoveItems(updateCache);
       }
 

@@ -23,7 +23,7 @@ namespace VpxClient {
       public override void PropSpecAppend( Vmomi.Core.PropertyCollector.PropertySpec propSpec ) {
         // Only the triggered alarm state of each entity is requested; rows are built from these
         // states.
-        propSpec.PathSet.Append( (VirtualInfrastructure.PropertyPath)(VmomiSupport.PropertyContainer) VmomiSupport.MetaTypes.Vmomi.ManagedEntity.PropertyPath.TriggeredAlarmState );
+        propSpec.PathSet.Append( (VirtualInfrastructure.PropertyPath)VmomiSupport.MetaTypes.Vmomi.ManagedEntity.PropertyPath.TriggeredAlarmState );
       }
 
       /// <summary>
@@ -194,7 +194,7 @@ namespace VpxClient {
 
               // The column name comes from the tag on the column header that owns the clicked
               // cell.
-              String columnName = ( String )( ( ColumnHeaderEx )( ( ObjectEx )textObject ).Tag ).Tag;
+              String columnName = ( String )( ( ColumnHeaderEx )textObject.Tag ).Tag;
               if ( columnName == "definedIn" ) {
                   Common.Globals.TheApp.NavigateTo( mo,
                                                     ViewID.AlarmDefinition,

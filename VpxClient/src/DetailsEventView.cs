@@ -197,7 +197,7 @@ namespace VpxClient
             // leave the header in
             for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                Control c = Controls[i] as Control;
+                Control c = Controls[i];
                 // Exact type checks, so the HeaderLabel and subclasses of these types stay. The
                 // loop runs backwards so RemoveAt does not shift controls not yet visited.
                 if (c.GetType() == typeof(LabelEx) || c.GetType() == typeof(LinkLabel) || c.GetType() == typeof(PictureBox))

@@ -242,7 +242,7 @@ namespace VpxClient
             // leave the header in
             for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                Control c = Controls[i] as Control;
+                Control c = Controls[i];
                 if (c.GetType() == typeof(LabelEx) || c.GetType() == typeof(LinkLabel) || c.GetType() == typeof(PictureBox))
                 {
                     Controls.RemoveAt(i);

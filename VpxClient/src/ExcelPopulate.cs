@@ -59,8 +59,8 @@ namespace VpxClient {
                String pathname = l.Name;
                // Appends the instance so that several series of one metric get distinct column and
                // legend names.
-               if( ((Vmomi.PerformanceManager.MetricSeries)l.Series).Id.Instance != "" )
-                  pathname += " - " + ((Vmomi.PerformanceManager.MetricSeries)l.Series).Id.Instance;
+               if( l.Series.Id.Instance != "" )
+                  pathname += " - " + l.Series.Id.Instance;
 
                points.Add( pathname );
                points.AddRange( Performance.Util.SeriesToArray(l.Series, l.Unit) );

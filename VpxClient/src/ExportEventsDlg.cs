@@ -185,7 +185,7 @@ namespace VpxClient
 				// The "to" value is midnight of the chosen day plus 86400 seconds, so the whole
 				// chosen day is included. Picking the same day for "from" and "to" gives a range
 				// of exactly 86400 seconds.
-				to = (ulong)((DateTime)m_toDateTimePicker.Value.Date).Subtract(unixRef).TotalSeconds + (60*60*24); // add a day
+				to = (ulong)m_toDateTimePicker.Value.Date.Subtract(unixRef).TotalSeconds + (60*60*24); // add a day
 
 				// Dates before the 1970 reference would give a negative number of seconds, which
 				// cannot be cast to ulong, so they are clamped to 0.
@@ -195,7 +195,7 @@ namespace VpxClient
 				} 
 				else 
 				{
-					from = (ulong)((DateTime)m_fromDateTimePicker.Value.Date).Subtract(unixRef).TotalSeconds;
+					from = (ulong)m_fromDateTimePicker.Value.Date.Subtract(unixRef).TotalSeconds;
 				}
 			}
 		}

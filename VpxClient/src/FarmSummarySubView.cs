@@ -206,7 +206,7 @@ namespace VpxClient
 						}
 						else
 						{
-							int v = (int) (host.Value);
+							int v = host.Value;
 							// CPU and memory values are in tenths of a percent, and integer
 							// division truncates. For example, 734 shows as "73%" and 9 shows as
 							// "0%".
@@ -239,7 +239,7 @@ namespace VpxClient
 						}
 						else
 						{
-							int v = (int) (((HostData)hosts[index]).Value);
+							int v = ((HostData)hosts[index]).Value;
 							this.coldHosts[i][1].Text = ""+ v/10 + "%";
 						}
 					}

@@ -787,7 +787,7 @@ namespace VpxClient
       private ColumnHeaderEx AddCustomColumn(Object tag) {
          ColumnHeaderEx ch ;
          try {
-            ch = (ColumnHeaderEx) base.AddColumn( (Object) ((Vmomi.CustomFieldsManager.FieldDef) tag).Key, ((Vmomi.CustomFieldsManager.FieldDef) tag).Name );
+            ch = base.AddColumn( ((Vmomi.CustomFieldsManager.FieldDef) tag).Key, ((Vmomi.CustomFieldsManager.FieldDef) tag).Name );
             ch.Custom = true;
             ch.CanEdit = true;
             ch.CanDrag = true;

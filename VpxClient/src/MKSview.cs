@@ -361,11 +361,11 @@ namespace VpxClient
                            // for any other count.
                            if ((int)change.Val == 1)
                            {
-                              this.mMessageLabel.Text = (string)Resource.GetString("vpxClient.MksView.NumberOfActiveConnections");
+                              this.mMessageLabel.Text = Resource.GetString("vpxClient.MksView.NumberOfActiveConnections");
                            }
                            else
                            {
-                              this.mMessageLabel.Text = (string)string.Format(Resource.GetString("vpxClient.MksView.NumberOfActiveConnectionsVar"), (int)change.Val);
+                              this.mMessageLabel.Text = string.Format(Resource.GetString("vpxClient.MksView.NumberOfActiveConnectionsVar"), (int)change.Val);
                            }
                         }
                      }
@@ -653,12 +653,12 @@ namespace VpxClient
       void mQuickMks_OnMessage(object sender, _IQuickMksAxCtlEvents_OnMessageEvent e)
       {
          // A message-less event still gets shown with a generic text.
-         string msg = (e.message == null) ? (string)Resource.GetString("vpxClient.MksView.UnknownMKSEvent") : e.message;
+         string msg = (e.message == null) ? Resource.GetString("vpxClient.MksView.UnknownMKSEvent") : e.message;
 
          switch (e.msgType) 
          {
             case (MessageType.MessageTypeError) :
-               MethodNameISet disabledMethods = Vmomi.Directory.Instance.PermissionsManager.MethodsDisabledOnEntity((Vmomi.ManagedEntity)mVirtualMachine);
+               MethodNameISet disabledMethods = Vmomi.Directory.Instance.PermissionsManager.MethodsDisabledOnEntity(mVirtualMachine);
 
                // A retry is offered only while the user may still acquire a ticket.
                if (!disabledMethods.Contains(VirtualMachine.AcquireMksTicket))

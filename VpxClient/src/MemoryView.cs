@@ -365,7 +365,7 @@ namespace VpxClient
         {
             get
             {
-                return (EvteTo.CustomControls.ColumnHeaderEx)m_memNameColumn;
+                return m_memNameColumn;
             }
         }
         public override bool DoRename()

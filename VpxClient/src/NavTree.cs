@@ -740,7 +740,7 @@ namespace VpxClient
                   ui = (Netapi32.USER_INFO_0)Marshal.PtrToStructure(pItems,typeof(Netapi32.USER_INFO_0));
                   users[i] = ui.Username;
 
-                  pItems = (IntPtr)((int)(IntPtr)pItems + Marshal.SizeOf(typeof(Netapi32.USER_INFO_0)));
+                  pItems = (IntPtr)((int)pItems + Marshal.SizeOf(typeof(Netapi32.USER_INFO_0)));
                }
                // The buffer is freed only when at least one user was read.
                Netapi32.NetApiBufferFree (pBuffer);

@@ -184,7 +184,7 @@ namespace VpxClient {
 
          TreeNode node = navView.SelectedNode;
          // Sender must be the NavView, and its selected node's Tag must be a NodeInfo.
-         mCurrentSelectedObject = ((NodeInfo)node.Tag).node.ManagedObject as VirtualInfrastructure.ManagedObject;
+         mCurrentSelectedObject = ((NodeInfo)node.Tag).node.ManagedObject;
          PropViewBase newView = null;
          Cursor.Current = Cursors.WaitCursor;
 

@@ -1242,7 +1242,7 @@ namespace VpxClient
 				case WM_RANGE_ERROR:
 					// Passing true makes the text of mCurSpinCtrl selected and clears
 					// mShowingError.
-					DoDisplayMessage ( ((System.IntPtr)m.WParam).ToInt32(), ((System.IntPtr)m.LParam).ToInt32(), true );
+					DoDisplayMessage ( m.WParam.ToInt32(), m.LParam.ToInt32(), true );
 					return;
 			}
 		}

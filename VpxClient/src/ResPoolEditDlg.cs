@@ -66,10 +66,10 @@ namespace VpxClient
          // default shares and an unlimited maximum.
          if (rpei.mCpuResAlloc != null && rpei.mMemoryResAlloc != null)
          {            
-            mCPUResAlloc = (Vmomi.ResourceAllocationInfo)(((VirtualInfrastructure.DataObject)rpei.mCpuResAlloc).ValueClone());
+            mCPUResAlloc = (Vmomi.ResourceAllocationInfo)(rpei.mCpuResAlloc.ValueClone());
             SetControlsValues(mCPUResAlloc, mCPUResAllocControl, rpei.mMinCPURangeMin, rpei.mMinCPURangeMax, rpei.mMaxCPURangeMin, rpei.mMaxCPURangeMax, rpei.mCPUMinExpandable);
             
-            mMemoryResAlloc = (Vmomi.ResourceAllocationInfo)(((VirtualInfrastructure.DataObject)rpei.mMemoryResAlloc).ValueClone());
+            mMemoryResAlloc = (Vmomi.ResourceAllocationInfo)(rpei.mMemoryResAlloc.ValueClone());
             SetControlsValues(mMemoryResAlloc, mMemoryResAllocControl, rpei.mMinMemoryRangeMin, rpei.mMinMemoryRangeMax, rpei.mMaxMemoryRangeMin, rpei.mMaxMemoryRangeMax, rpei.mMemoryMinExpandable);
          }
          else            
@@ -298,7 +298,7 @@ namespace VpxClient
 				resAlloc.Shares = Vmomi.SharesInfo.NewInstance();
 				// The level is mapped back from the share text the control displays, so that text
 				// must be a key in mSharesInfoLevels.
-				resAlloc.Shares.Level_ = (Vmomi.SharesInfo.Level)VpxClient.Common.Util.ServerEnumsList.mSharesInfoLevels.CsKey((string)resAllocControl.GetShares());
+				resAlloc.Shares.Level_ = (Vmomi.SharesInfo.Level)VpxClient.Common.Util.ServerEnumsList.mSharesInfoLevels.CsKey(resAllocControl.GetShares());
 				resAlloc.Shares.Shares = resAllocControl.GetSharesValue();
 
 				resAlloc.ExpandableReservation = resAllocControl.AllowMinimumToGrow;

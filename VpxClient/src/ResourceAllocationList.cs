@@ -978,7 +978,7 @@ namespace VpxClient
 
          // The create command depends on what is selected in the navigation tree, not on this
          // list's rows.
-         InventoryTreeNode rpNode = (InventoryTreeNode) ((NodeInfo)(Globals.TheNavView.SelectedNode.Tag)).node;
+         InventoryTreeNode rpNode = ((NodeInfo)(Globals.TheNavView.SelectedNode.Tag)).node;
 
          if (miEx.Enabled)
          {

@@ -215,7 +215,7 @@ namespace VpxClient
          if (mRPLinkLabel == null)
          {
             int x = Width - 10;
-            int y = ((Control)Buttons[0]).Location.Y;
+            int y = Buttons[0].Location.Y;
 
             mRPLinkLabel = Helper.CreateLinkLabel(this, x, y,
                                                   new LinkLabelLinkClickedEventHandler(OnRPLinkLabelClicked));
@@ -223,8 +223,8 @@ namespace VpxClient
 
             SetRPLinkLabelText(Common.Globals.Vmomi.mData.GetObjectName(mManagedObject));
 
-            ((Control)mRPLinkLabel).Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            ((Control)mRPLinkLabel).Enabled = false;
+            mRPLinkLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            mRPLinkLabel.Enabled = false;
          }
          else
          {

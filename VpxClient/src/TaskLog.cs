@@ -489,7 +489,7 @@ namespace VpxClient
 			Point p;
 			switch (m.Msg)
 			{
-				case (int)EvteTo.CustomControls.Win32.WinUserCall.WM_CONTEXTMENU:
+				case EvteTo.CustomControls.Win32.WinUserCall.WM_CONTEXTMENU:
 					p = Point.Empty;
 					// WM_CONTEXTMENU carries screen coordinates in LParam, with X in the low word
 					// and Y in the high word, so they are converted to client coordinates before

@@ -118,7 +118,7 @@ namespace VpxClient
 
             TraversalSpec traversalSpec = TraversalSpec.NewInstance();
             traversalSpec.Type = typeof (ScheduledTaskManager);
-            traversalSpec.Path = (PropertyPath) (PropertyContainer) MetaTypes.Vmomi.Scheduler.ScheduledTaskManager.PropertyPath.ScheduledTask;
+            traversalSpec.Path = (PropertyPath) MetaTypes.Vmomi.Scheduler.ScheduledTaskManager.PropertyPath.ScheduledTask;
             objSpec.SelectSet.Append(traversalSpec);
 
             filterSpec.ObjectSet.Append(objSpec);
@@ -127,7 +127,7 @@ namespace VpxClient
             propSpec.Type = typeof (ScheduledTask);
             // Only the info property of each task is collected, which is what UpdateItem and
             // AddSubItems read.
-            propSpec.PathSet.Append((PropertyPath) (PropertyContainer) MetaTypes.Vmomi.Scheduler.ScheduledTask.PropertyPath.Info);
+            propSpec.PathSet.Append((PropertyPath) MetaTypes.Vmomi.Scheduler.ScheduledTask.PropertyPath.Info);
             filterSpec.PropSet.Append(propSpec);
 
             return filterSpec;

@@ -31,7 +31,7 @@ namespace VpxClient
     {
         public bool InHostView()
         {
-            IContainerControl parent = this.Parent.Parent.GetContainerControl() as IContainerControl;
+            IContainerControl parent = this.Parent.Parent.GetContainerControl();
             if (parent != null && parent.GetType() == typeof(HostPropView))
             {
                return true;

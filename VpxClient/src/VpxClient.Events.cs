@@ -207,7 +207,7 @@ namespace VpxClient
             // event type
             dummy = AddTextSubItem(item, "", 1, ed.Category);
             // Unknown categories, as well as alert and error, map to image 2.
-            dummy.ImageIndex = (int) GetTypeImageIndex(Globals.Vmomi.GetEventCategory(ed.Category));
+            dummy.ImageIndex = GetTypeImageIndex(Globals.Vmomi.GetEventCategory(ed.Category));
             // time
             AddSimpleTextSubItem(item, "", 2, e.CreatedTime.ToString());
             dummy = AddTextSubItem(item, "", 3, "");

@@ -196,7 +196,7 @@ namespace VpxClient {
 			// An exact type match is used, so only a plain ComputeResource is mapped to its host
 			// here. Subclasses such as a cluster take neither branch and leave host null.
 			if(entity.GetType() == typeof(Vim.ComputeResource) ) {
-				host = (Vim.HostSystem)Globals.Vmomi.InventoryData.HostFor[((Vim.ComputeResource)entity)];
+				host = Globals.Vmomi.InventoryData.HostFor[((Vim.ComputeResource)entity)];
 			} else if(entity.GetType() == typeof(Vim.HostSystem)) {
 				host = (Vim.HostSystem)entity;
 			}
@@ -360,7 +360,7 @@ namespace VpxClient {
 			// A compute resource is replaced by the host it stands for, so the summary reports on
 			// the host itself.
 			if(current is Vim.ComputeResource) {
-				current = (Vim.ManagedEntity)Globals.Vmomi.InventoryData.HostFor[current as Vim.ComputeResource];
+				current = Globals.Vmomi.InventoryData.HostFor[current as Vim.ComputeResource];
 			}
 			Helper.DoReportHostSummary(current);
 		}
@@ -371,7 +371,7 @@ namespace VpxClient {
 			// A compute resource is replaced by its host, so performance data is shown for the
 			// host.
 			if(managedEntity is Vim.ComputeResource) {
-				managedEntity = (Vim.ManagedEntity)Globals.Vmomi.InventoryData.HostFor[managedEntity as Vim.ComputeResource];
+				managedEntity = Globals.Vmomi.InventoryData.HostFor[managedEntity as Vim.ComputeResource];
 			}
 			Helper.DoReportPerformance(managedEntity);
 		}
@@ -535,7 +535,7 @@ namespace VpxClient {
 			Vmomi.ComputeResource computeRes = mEntities[0] as Vmomi.ComputeResource;
 			Common.InventoryData.ClusterNode cmptNode = (Common.InventoryData.ClusterNode)Globals.Vmomi.InventoryData.GetNodeFromObject(computeRes);
 			// A cluster with no root resource pool node opens nothing.
-			Common.InventoryData.ResourcePoolNode resPoolNode = (Common.InventoryData.ResourcePoolNode)cmptNode.GetRootResourcePool();
+			Common.InventoryData.ResourcePoolNode resPoolNode = cmptNode.GetRootResourcePool();
 			if (resPoolNode != null)
 				ResourcePool.EditResourcePool(resPoolNode.ManagedObject as Vmomi.ResourcePool, null, null);
 		}

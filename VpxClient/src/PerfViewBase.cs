@@ -502,8 +502,7 @@ namespace VpxClient
 		public string[] DeviceList {
 			get
 			{
-				string[] list = mDeviceTable.AllKeys;
-				return list;
+				return mDeviceTable.AllKeys;
 			}
 		}
 
@@ -513,8 +512,7 @@ namespace VpxClient
 		public string[] StatsList {
 			get
 			{
-				string[] list = mStatsTable.AllKeys;
-				return list;
+				return mStatsTable.AllKeys;
 			}
 		}
 			

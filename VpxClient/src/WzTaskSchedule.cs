@@ -1302,8 +1302,7 @@ namespace VpxClient
             logTime /= 10000000L;
             // The cast keeps only the low 32 bits of the seconds count, so the result holds only
             // while the count fits in an int.
-            int intTime = (int)logTime;
-            return intTime;
+            return (int)logTime;
         }
 
         /// <summary>

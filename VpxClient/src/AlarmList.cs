@@ -130,10 +130,10 @@ namespace VpxClient
 			// Refresh.
 			switch(item.Index)
 			{
-				case 0:	// add alarm
+				case (int)AlarmMenuIndex.AMI_NEWALARM:	// add alarm
 					AddAlarm();
 					break;
-				case 2:	// refresh
+				case (int)AlarmMenuIndex.AMI_REFRESH:	// refresh
 					DoRefresh();
 					break;
 			}

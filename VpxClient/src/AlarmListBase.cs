@@ -223,7 +223,7 @@ namespace VpxClient
          switch (miIndex)
          {
             // Relies on New Alarm being the first menu item, at index 0.
-            case 0:
+            case (int)DefaultAlarmMenuIndex.DAMI_NEWALARM:
                {
                   Helper.EditAlarm(ManagedObject, null, null);
                }

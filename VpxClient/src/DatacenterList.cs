@@ -165,7 +165,7 @@ namespace VpxClient
 			// Only the first menu item, New Datacenter, is handled here; other indices are
 			// ignored.
 			int index = menuItem.Index;
-			if ( index != 0 )
+			if ( index != (int)DCMenuIndex.DCI_NEWDC )
 				return;
 				
 			// Assumes the list owner is a Folder; a different owner type throws on this cast.

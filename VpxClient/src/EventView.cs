@@ -426,7 +426,7 @@ namespace VpxClient
       public override void AfterViewActivated()
       {
          base.AfterViewActivated();
-         Common.Globals.TheApp.SetStatusBarText(mEventList.GetListHierarchyStatusInfo(), 1);
+         Common.Globals.TheApp.SetStatusBarText(mEventList.GetListHierarchyStatusInfo(), (int)StatusBarIndex.SBI_VIEWINFO);
       }
 
       public override void OnFirstActive()
@@ -448,7 +448,7 @@ namespace VpxClient
          base.OnVisibleChanged (e);
          // Clears status bar slot 1, which AfterViewActivated fills with hierarchy info.
          if (!Visible) // remove hierarchy info in status bar
-            Common.Globals.TheApp.SetStatusBarText("", 1);
+            Common.Globals.TheApp.SetStatusBarText("", (int)StatusBarIndex.SBI_VIEWINFO);
       }
 
       public override void SetHitTestSizing(HitTestSizing hitTest)

@@ -1023,7 +1023,7 @@ namespace VpxClient
             MenuItemEx miEx = (MenuItemEx)sender;
             switch(miEx.Index)
             {
-               case 0: // Create new resource pool
+               case (int)ResourcePoolMenuIndex.RPMI_NEWRESOURCEPOOL: // Create new resource pool
                {
                   // The new pool is created under the clicked pool, not under the pool this list
                   // shows.
@@ -1031,16 +1031,16 @@ namespace VpxClient
                   Common.UiCommands.ResourcePool.EditResourcePool(rp, null, null);
                }
                break;
-               case 2: // Edit Resource Settings
+               case (int)ResourcePoolMenuIndex.RPMI_EDITSETTINGS: // Edit Resource Settings
                {
                   EditResourcePool((ListViewItem)miEx.Tag);
                }
                break;
                // Deletion acts on the whole selection, not only the clicked row.
-               case 4:  // Remove Resouce Pool
+               case (int)ResourcePoolMenuIndex.RPMI_REMOVE:  // Remove Resouce Pool
                   DoDelete();
                   break;
-               case 5: // Rename
+               case (int)ResourcePoolMenuIndex.RPMI_RENAME: // Rename
                   DoRename();
                   break;
             }
@@ -1057,7 +1057,7 @@ namespace VpxClient
          {
             MenuItemEx miEx = (MenuItemEx)sender;
             int index = miEx.Index;
-            if (index == 0)
+            if (index == (int)VirtualMachineMenuIndex.VMMI_EDITSETTINGS)
             {
                EditResourcePool((ListViewItem)miEx.Tag);
             }
@@ -1073,7 +1073,7 @@ namespace VpxClient
          MenuItemEx miEx = (MenuItemEx) sender;
          switch(miEx.Index)
          {
-            case 0: // Create new resource pool
+            case (int)DefaultResourcePoolMenuIndex.DRPMI_NEWRESOURCEPOOL: // Create new resource pool
                EditResourcePool(null);
                break;
          }

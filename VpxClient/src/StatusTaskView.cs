@@ -422,7 +422,7 @@ namespace VpxClient
 					 // The Recent task list never writes status bar slot 1; other task lists show
 					 // hierarchy info there and clear it when hidden.
 					 if (m_statusTaskList.CollectionType != TaskType.Recent) {
-					  Globals.TheApp.SetStatusBarText(m_statusTaskList.GetListHierarchyStatusInfo(), 1);
+					  Globals.TheApp.SetStatusBarText(m_statusTaskList.GetListHierarchyStatusInfo(), (int)StatusBarIndex.SBI_VIEWINFO);
 					 }
 				}
 
@@ -451,7 +451,7 @@ namespace VpxClient
 					base.OnVisibleChanged (e);
 
 					if (m_statusTaskList.CollectionType != TaskType.Recent && Visible == false) {
-						Globals.TheApp.SetStatusBarText("", 1);
+						Globals.TheApp.SetStatusBarText("", (int)StatusBarIndex.SBI_VIEWINFO);
 					}
 				}
 			#endregion

@@ -108,13 +108,13 @@ namespace VpxClient.Alarm
             SetMonitorFlags();
             foreach (Vmomi.Alarm.AlarmExpression expression in expressions)
             {
-               mTriggerList.AddItem(((VirtualInfrastructure.DataObject)expression).ValueClone(), null);
+               mTriggerList.AddItem(expression.ValueClone(), null);
             }
             if (alarmSpec.Action is Vmomi.Alarm.GroupAlarmAction)
             {
                foreach (Vmomi.Alarm.AlarmAction action in ((Vmomi.Alarm.GroupAlarmAction)alarmSpec.Action).Action)
                {
-                  mActionList.AddItem(((VirtualInfrastructure.DataObject)action).ValueClone(), null);
+                  mActionList.AddItem(action.ValueClone(), null);
                }
             }
             // The colour change boxes show, and change, the selected action's.

@@ -713,13 +713,13 @@ namespace VpxClient.Cluster
                     drsEnabled = true;
                     drsEnabledString = Resource.GetString("Cluster.ClusterSummary.Enabled");
 
-                    if (drsConfigSpec.DefaultVmBehavior == (Vmomi.Cluster.DrsConfigInfo.DrsBehavior) 
+                    if (drsConfigSpec.DefaultVmBehavior == 
                         Vmomi.Cluster.DrsConfigInfo.DrsBehavior.FullyAutomated)
                     {
                         automationLevel = Resource.GetString("Cluster.ClusterSummary.FullyAuto");
                     }
                     else if (drsConfigSpec.DefaultVmBehavior == 
-                        (Vmomi.Cluster.DrsConfigInfo.DrsBehavior) Vmomi.Cluster.DrsConfigInfo.DrsBehavior.PartiallyAutomated)
+                        Vmomi.Cluster.DrsConfigInfo.DrsBehavior.PartiallyAutomated)
                     {
                         automationLevel = Resource.GetString("Cluster.ClusterSummary.PartiallyAutomated");
                     }

@@ -179,8 +179,8 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          mBlockRanges.Clear();
          foreach (DiskPartitionInfo.BlockRange range in ranges)
          {
-            mBlockRanges.Add((long)range.Start.Block);
-            mBlockRanges.Add((long)range.End.Block);
+            mBlockRanges.Add(range.Start.Block);
+            mBlockRanges.Add(range.End.Block);
          }
          return base.ValidateData();
       }

@@ -185,7 +185,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard
 					Vmomi.Host.PhysicalNic.LinkSpeedDuplex linkInfo = null;
 					int speed = 0;
 					bool fullDuplex = false;
-					for ( int i = 0; i < (int)activeNics.Count; i++ )
+					for ( int i = 0; i < activeNics.Count; i++ )
 					{
 						nicName = (string)activeNics[i];
 						pNic = GetPhysicalNicByName( nicName );
@@ -229,7 +229,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard
 					ListViewItem standbyItem = mFailoverAdaptersList.AddCategory( Resource.GetString( "AddAdapterWizard.SelectNicOrder.StandbyAdapters" ) );
 					mStandbyAdapter = standbyItem.ToString();
 					
-					for ( int i = 0; i < (int)standbyNics.Count; i++ )
+					for ( int i = 0; i < standbyNics.Count; i++ )
 					{
 						nicName = (string)standbyNics[i];
 						pNic = GetPhysicalNicByName( nicName );

@@ -370,8 +370,7 @@ namespace VpxClient.Admin
                 string caption = Resource.GetString("Admin.LogBundles.AlreadyExists");
                 System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning);
                 // Only "Yes" keeps the item; "No" drops it from the download list.
-                bool remove = (result == System.Windows.Forms.DialogResult.Yes );
-                return remove;
+                return (result == System.Windows.Forms.DialogResult.Yes );
             }
 
             return true;

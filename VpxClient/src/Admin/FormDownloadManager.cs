@@ -231,8 +231,7 @@ namespace VpxClient.Admin
 			dialog.ShowDialog(this);
 			mAutoIgnore = dialog.AutoIgnore;
 			mIgnoreAll = dialog.IgnoreAll;
-			bool ret = (DialogResult.OK == dialog.DialogResult);
-			return ret;
+			return (DialogResult.OK == dialog.DialogResult);
 		}
 
 		private bool InvokeOnCheckValidationResult(IDownloadItem downloadItem, ServicePoint servicePoint, X509Certificate x509Certificate, WebRequest webRequest, int problem)

@@ -164,8 +164,7 @@ namespace VpxClient.Admin
 
         private string GetEndPont()
         {
-            string host = Common.Globals.TheApp.Host;
-            return host;
+            return Common.Globals.TheApp.Host;
         }
     }
 }

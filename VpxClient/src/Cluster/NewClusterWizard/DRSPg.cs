@@ -170,8 +170,7 @@ namespace VpxClient.Cluster.NewClusterWizard {
             // The formula 6 - x flips the scale both ways (1<->5, 2<->4, 3 stays 3), so the same
             // method converts UI to VC and VC to UI. Inputs are expected in 1..5, the trackbar's
             // range; anything else gives a value outside that range.
-            int y = 5 - x + 1;
-            return y;
+            return 5 - x + 1;
         }
 
         /*

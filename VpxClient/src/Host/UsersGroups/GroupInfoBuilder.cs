@@ -85,8 +85,7 @@ namespace VpxClient.Host.UsersGroups
             // An empty principal gives null instead of a group.
             if (string.Empty != groupName)
             {
-                GroupInfo groupInfo = new GroupInfo(groupId, groupName, fullName, this);
-                return groupInfo;
+                return new GroupInfo(groupId, groupName, fullName, this);
             }
             return null;
         }

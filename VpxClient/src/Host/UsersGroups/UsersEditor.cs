@@ -154,8 +154,7 @@ namespace VpxClient.Host.UsersGroups
             {
                 Vim.UserSearchResult result = userSearchResultArray[0];
 
-                IUserInfo userInfo = mUserInfoBuilder.BuildUserInfo(result);
-                return userInfo;
+                return mUserInfoBuilder.BuildUserInfo(result);
             }
             return null;
         }

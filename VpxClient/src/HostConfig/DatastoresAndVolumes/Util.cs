@@ -45,8 +45,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
                if (blockRange.Partition == nPartitionNumber)
                {
                   // get the size of the partition
-                  long partitionSize = (blockRange.End.Block - blockRange.Start.Block + 1) * ((blockRange.Start.BlockSize == 0) ? 512 : blockRange.Start.BlockSize);
-                  return partitionSize;
+                  return (blockRange.End.Block - blockRange.Start.Block + 1) * ((blockRange.Start.BlockSize == 0) ? 512 : blockRange.Start.BlockSize);
                }
             }
          }

@@ -241,8 +241,7 @@ namespace VpxClient.Cluster.ClusterProperties.DAS
         {
             get
             {
-                DrsAutomation.Level level = DrsAutomation.EnumFromDrsBehavior(mDrsVmConfigInfo.Behavior, mDrsVmConfigInfo.Enabled);
-                return level;
+                return DrsAutomation.EnumFromDrsBehavior(mDrsVmConfigInfo.Behavior, mDrsVmConfigInfo.Enabled);
             }
             // Disabled leaves Behavior as it was and only sets Enabled to false.
             set

@@ -511,8 +511,7 @@ namespace VpxClient.Cluster.ClusterProperties.DRS.Rules {
 		}
 
 		private DrsRule GetSelectedRule() {
-			DrsRule rule = mDrsRulesView.GetSelectedRule();
-			return rule;
+			return mDrsRulesView.GetSelectedRule();
 		}
 
 		private string GetRuleTypeDisplayName( Vmomi.Cluster.RuleInfo ruleInfo ) {

@@ -444,7 +444,7 @@ namespace VpxClient.Cluster
                             // 2048*100/8192 = 25.
                             value = Convert.ToInt32(
                                 (int)(summary.QuickStats_.OverallMemoryUsage) * 100 /
-                                (summary.Hardware.MemorySize / (1024 * 1024)));
+                                (summary.Hardware.MemorySize / Constants.Megabyte));
                             // The memory value goes into the same array as CPU, under the "mem"
                             // key, so the load chart shows both series.
                             cpuUtilArr.AddValue("mem", value);

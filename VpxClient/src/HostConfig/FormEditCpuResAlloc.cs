@@ -84,13 +84,13 @@ namespace VpxClient.HostConfig
                     //init mem
                     mMemResources.MinBarLowerBound = 0;
                     // Bytes to MB, e.g. 8,589,934,592 / 1,048,576 = 8192 MB.
-                    mMemResources.MinBarUpperBound = Convert.ToInt32((hwInfo.MemorySize / 1048576));
+                    mMemResources.MinBarUpperBound = Convert.ToInt32((hwInfo.MemorySize / VpxClient.Common.Constants.Megabyte));
                     mMemResources.MaxBarLowerBound = 0;
-                    mMemResources.MaxBarUpperBound = Convert.ToInt32((hwInfo.MemorySize / 1048576));
+                    mMemResources.MaxBarUpperBound = Convert.ToInt32((hwInfo.MemorySize / VpxClient.Common.Constants.Megabyte));
                     mMemResources.MinSpinLowerBound = 0;
-                    mMemResources.MinSpinUpperBound = Convert.ToInt32((hwInfo.MemorySize / 1048576));
+                    mMemResources.MinSpinUpperBound = Convert.ToInt32((hwInfo.MemorySize / VpxClient.Common.Constants.Megabyte));
                     mMemResources.MaxSpinLowerBound = 0;
-                    mMemResources.MaxSpinUpperBound = Convert.ToInt32((hwInfo.MemorySize / 1048576));
+                    mMemResources.MaxSpinUpperBound = Convert.ToInt32((hwInfo.MemorySize / VpxClient.Common.Constants.Megabyte));
                 }
             }
 		}

@@ -193,7 +193,7 @@ namespace VpxClient.HostConfig
             // terms. Example: 4 GiB total (4294967296) minus 1024 MB reserved (1073741824) minus
             // 272 MB console (285212672) leaves 2935013376 bytes. The row stays at its initial
             // value until both the resource config and the console info have arrived.
-            mSystemRow.RowValue = VpxClient.Common.Util.Format.Storage(mTotalMem - (long)mResConfigSpec.MemoryAllocation.Reservation * 1024 * 1024 - mConsoleInfo.ServiceConsoleReserved, 2);
+            mSystemRow.RowValue = VpxClient.Common.Util.Format.Storage(mTotalMem - (long)mResConfigSpec.MemoryAllocation.Reservation * Constants.Megabyte - mConsoleInfo.ServiceConsoleReserved, 2);
          }
       }
 

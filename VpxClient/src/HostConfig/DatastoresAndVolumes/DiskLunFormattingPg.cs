@@ -84,7 +84,7 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
          }
 
          // The custom capacity is bounded by the space the chosen option offers.
-         decimal available = (decimal)AvailableBytes(mParent.VmfsDatastoreOptionOrig) / (1024m * 1024m * 1024m);
+         decimal available = (decimal)AvailableBytes(mParent.VmfsDatastoreOptionOrig) / VpxClient.Common.Constants.Gigabyte;
          available = Math.Floor(available * 100m) / 100m;
          mCapacityUpDown.Maximum = Math.Max(available, mCapacityUpDown.Minimum);
          mCapacityUpDown.Value = mCapacityUpDown.Maximum;

@@ -187,7 +187,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard
 					bool fullDuplex = false;
 					for ( int i = 0; i < activeNics.Count; i++ )
 					{
-						nicName = (string)activeNics[i];
+						nicName = activeNics[i];
 						pNic = GetPhysicalNicByName( nicName );
 						// Image 0 marks adapters that this wizard is adding, and image 1 marks
 						// existing ones. The images were registered in that order in InitImages.
@@ -231,7 +231,7 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard
 					
 					for ( int i = 0; i < standbyNics.Count; i++ )
 					{
-						nicName = (string)standbyNics[i];
+						nicName = standbyNics[i];
 						pNic = GetPhysicalNicByName( nicName );
 						bool selected = false;
 						for (int j = 0; j < mParent.Adapters.Count; j++)

@@ -560,18 +560,18 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 						nas.RemotePath = this.NFSFolder.Trim();
 						nas.LocalPath = this.DatastoreName.Trim();
 
-						string flag = "";
+						string accessMode = "";
 						if (this.mMountReadOnly)
 						{
 							// The server is given its own spelling of the access mode, not the
 							// .NET enum name.
-							flag = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.ReadOnly);
+							accessMode = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.ReadOnly);
 						}
 						else
 						{
-							flag = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.ReadWrite);
+							accessMode = VirtualInfrastructure.Utils.TypeOps.ServerGivenEnumName(MountInfo.AccessMode.ReadWrite);
 						}
-						nas.AccessMode = flag;
+						nas.AccessMode = accessMode;
 						this.mDatastoreSystem.CreateNasDatastore(nas, new VirtualInfrastructure.MethodInvocationReturnHandler(global::VpxClient.Common.Util.AsyncError.Handler));
 						break;
 					}

@@ -1,7 +1,7 @@
 using VirtualInfrastructure;
 
 // The head of the generated event file: EventArray and the general, session, upgrade and host
-// connection events, in the order of the name maps. Event.2.cs goes on from here.
+// connection events, in the order of the name maps. HostDatastoreAndVmEvents.cs goes on from here.
 namespace Vmomi.Event
 {
    public class EventArray : ArrayObject

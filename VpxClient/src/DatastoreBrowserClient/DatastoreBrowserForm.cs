@@ -938,8 +938,7 @@ namespace VpxClient.DatastoreBrowserClient
         ///</summary>
         private VirtualInfrastructure.StringArray BuildFileExtenstionFilter()
         {
-            VirtualInfrastructure.StringArray mResult = new VirtualInfrastructure.StringArray();
-            return mResult;
+            return new VirtualInfrastructure.StringArray();
         }//BuildFileExtenstionFilter() ////////////////////////////////////////////////////////////
         
 

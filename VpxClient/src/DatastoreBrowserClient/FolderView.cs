@@ -74,8 +74,7 @@ namespace VpxClient.DatastoreBrowserClient
       {
          if ( mFolderNodeMap.ContainsKey( folder ) )
          {
-            TreeNode node = mFolderNodeMap[folder] as TreeNode;
-            return node;
+            return mFolderNodeMap[folder] as TreeNode;
          }
          return null;
       }

@@ -333,8 +333,7 @@ namespace VpxClient.DatastoreBrowserClient
         {
             // A null query array is passed through, so the search spec gets no query.
             Vmomi.Host.DatastoreBrowser.QueryArray query = null;
-            ICollection returned = ((IDatastoreBrowserAdapter)this).GetDatastoreView( path, query, null );
-            return returned;
+            return ((IDatastoreBrowserAdapter)this).GetDatastoreView( path, query, null );
         }
 
         ICollection IDatastoreBrowserAdapter.SearchFiles( string path, Vmomi.Host.DatastoreBrowser.Query query, string pattern )

@@ -274,16 +274,14 @@ namespace VpxClient.DatastoreBrowserClient {
         }
 
         private FileSearchSpec mComboBoxFileTypes_GetSelectedQuery() {
-            FileSearchSpec s = mComboBoxFileTypes.SelectedItem as FileSearchSpec;
-            return s;
+            return mComboBoxFileTypes.SelectedItem as FileSearchSpec;
         }
 
         private void mComboBoxFileTypes_SelectedIndexChanged(object sender, System.EventArgs e) {
         }
 
         public FileSearchSpec GetFileSearchSpec() {
-            FileSearchSpec s = mComboBoxFileTypes_GetSelectedQuery();
-            return s;
+            return mComboBoxFileTypes_GetSelectedQuery();
         }
     }
     /// <summary>

@@ -45,8 +45,7 @@ namespace VpxClient.ImageCustomization {
 					ip.IpAddress = mIP.AddressString;
 					return ip;
 				} else if (mPrompt.Checked) {
-					Vmomi.Vm.Customization.UnknownIpGenerator unknown = new Vmomi.Vm.Customization.UnknownIpGenerator();
-					return unknown;
+					return new Vmomi.Vm.Customization.UnknownIpGenerator();
 				} else if (mGenerate.Checked) {
 					Vmomi.Vm.Customization.CustomIpGenerator generator = new Vmomi.Vm.Customization.CustomIpGenerator();
 					generator.Argument = mCustomArg.Text;

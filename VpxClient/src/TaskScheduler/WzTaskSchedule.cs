@@ -589,8 +589,7 @@ namespace VpxClient.TaskScheduler {
          DateTime starttime = new DateTime(1970,1,1);
          long ticks = dtTime.Ticks - starttime.Ticks;
          ticks = ticks / 10000000;
-         int seconds = (int)ticks;      
-         return seconds;
+         return (int)ticks;
       }
       
       //convert enumeration string to corresponding number

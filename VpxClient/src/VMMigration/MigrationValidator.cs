@@ -496,8 +496,7 @@ namespace VpxClient.VMMigration
             // A hot upgrade means at least one powered-on machine, at least one machine on a 2.x
             // host, and a destination host that is not 2.x. No host chosen counts as a non-legacy
             // destination.
-            bool result = (mHotMigration && LegacySource && ( ! LegacyDestination));
-            return result;
+            return (mHotMigration && LegacySource && ( ! LegacyDestination));
         }
         public bool CheckCanKeepCurrentLocation()
         {

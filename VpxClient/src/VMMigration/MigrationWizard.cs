@@ -293,8 +293,7 @@ namespace VpxClient.VMMigration
 
       private static InventoryTreeNode GetNodeFromObject(VirtualInfrastructure.ManagedObject managedObject)
       {
-         InventoryTreeNode node = Globals.Vmomi.InventoryData.GetNodeFromObject(managedObject);
-         return node;
+         return Globals.Vmomi.InventoryData.GetNodeFromObject(managedObject);
       }
       
       /// <summary>
@@ -305,8 +304,7 @@ namespace VpxClient.VMMigration
       {
          ComputeResourceNode computerNode = Globals.Vmomi.InventoryData.GetNodeFromObject(computeResource) as
                                              ComputeResourceNode;
-         Vmomi.HostSystem host = computerNode.GetHostSystemNode().ManagedObject as Vmomi.HostSystem;
-         return host;
+         return computerNode.GetHostSystemNode().ManagedObject as Vmomi.HostSystem;
       }
 
       /// <summary>

@@ -609,8 +609,7 @@ namespace VpxClient.VMMigration
 		// The comparison ignores case, so "READONLY" and "readOnly" both count as read-only. A
 		// null Mode compares below the mode name and is treated as writable.
 		int cmp = String.Compare( datastoreInfo.Mode, readOnlyMode, ignoreCase );
-		bool readOnly = 0 == cmp ? true : false;
-		return readOnly;
+		return 0 == cmp ? true : false;
 	 }
 	 #endregion
   }

@@ -174,13 +174,11 @@ namespace VpxClient.DatastoreBrowserClient.Private
 
         public Boolean CheckDeleteFilePermission()
         {
-            Boolean hasPriv = VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, VmomiSupport.PrivilegeIds.Datastore.DeleteFile);
-            return hasPriv;
+            return VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, VmomiSupport.PrivilegeIds.Datastore.DeleteFile);
         }
         public Boolean CheckBrowsePermission()
         {
-            Boolean hasPriv = VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, VmomiSupport.PrivilegeIds.Datastore.Browse);
-            return hasPriv;
+            return VpxClient.Common.Util.Helper.CheckPrivilegeOnEntity(mDatacenter, VmomiSupport.PrivilegeIds.Datastore.Browse);
         }
 
         #endregion

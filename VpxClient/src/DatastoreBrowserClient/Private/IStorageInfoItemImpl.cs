@@ -85,8 +85,7 @@ namespace VpxClient.DatastoreBrowserClient.Private
 
             if (String.Empty == name)
                 separator = String.Empty;
-            String absPath = String.Format("{0}{1}{2}", path, separator, name);
-            return absPath;
+            return String.Format("{0}{1}{2}", path, separator, name);
         }
 
         public String Name

@@ -156,8 +156,7 @@ namespace VpxClient.VMConfig.HWzInternals
 		{
 			if ( null != this.DeviceBuilder )
 			{
-				bool retval = this.DeviceBuilder.CanBuildDevice( );
-				return retval;
+				return this.DeviceBuilder.CanBuildDevice( );
 			}
 			else
 			{

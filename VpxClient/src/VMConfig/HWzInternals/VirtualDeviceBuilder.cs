@@ -42,8 +42,7 @@ namespace VpxClient.VMConfig.HWzInternals
         /// <returns>a spec for the virtual device adding</returns>
         Vmomi.Vm.Device.VirtualDeviceSpec IVirtualDeviceBuilder.BuildDeviceSpec()
         {
-            Vmomi.Vm.Device.VirtualDeviceSpec deviceSpec = CreateDeviceSpec();
-            return deviceSpec;
+            return CreateDeviceSpec();
         }
 
         /// <summary>

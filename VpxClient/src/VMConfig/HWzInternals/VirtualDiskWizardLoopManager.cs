@@ -39,14 +39,12 @@ namespace VpxClient.VMConfig.HWzInternals
         /// </summary>
         public override IEnumerable GetPages()
         {
-            ArrayList origPages = ArrayFromEnumerable(base.GetPages());
-            return origPages;
+            return ArrayFromEnumerable(base.GetPages());
         }
 
         public override IEnumerable GetPageThread()
         {
-            ArrayList origPages = ArrayFromEnumerable(base.GetPageThread());
-            return origPages;
+            return ArrayFromEnumerable(base.GetPageThread());
         }
 	}
 

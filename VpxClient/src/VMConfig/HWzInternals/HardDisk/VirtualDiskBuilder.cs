@@ -359,8 +359,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
 
         public DiskModeSet GetDiskModeSet() {
             VirtualDeviceOption.BackingOption backingOption = GetBackingOption();
-            DiskModeSet diskModes = ConfigHelpers.GetDiskModeSet(backingOption);
-            return diskModes;
+            return ConfigHelpers.GetDiskModeSet(backingOption);
         }
 
         public VirtualDiskOption.DiskMode DiskMode {
@@ -655,13 +654,11 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk {
             if (CreateDiskOptions.MappedLun == CreateDiskOption && CompatibilityType.Physical == CompatibilityMode) {
                 return string.Empty;
             }
-            string diskMode = ConfigHelpers.DiskModeToString(DiskMode);
-            return diskMode;
+            return ConfigHelpers.DiskModeToString(DiskMode);
         }
 
         private VirtualDevice.BackingInfo BuildRawDiskVer2BackingInfo() {
-            VirtualDisk.RawDiskVer2BackingInfo backingInfo = VirtualDisk.RawDiskVer2BackingInfo.NewInstance();
-            return backingInfo;
+            return VirtualDisk.RawDiskVer2BackingInfo.NewInstance();
         }
 
         private VirtualDevice.BackingInfo BuildRawDiskMappingVer1BackingInfo() {

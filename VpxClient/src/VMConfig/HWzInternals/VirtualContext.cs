@@ -705,7 +705,7 @@ namespace VpxClient.VMConfig.HWzInternals
             VpxDebug.Assert(null != this.mScsiBusManager);
         }
 
-        private string GetDatastore1()
+        private string GetConfigFileDatastore()
         {
             // VmPathName is expected in the form "[datastore] directory/file".
             string path = mOutputDeviceSpecs.Files.VmPathName;
@@ -713,7 +713,7 @@ namespace VpxClient.VMConfig.HWzInternals
             return FindBracketedName(path);
         }
 
-        private string GetDatastore2()
+        private string GetSnapshotDirectoryDatastore()
         {
             string path = mOutputDeviceSpecs.Files.SnapshotDirectory;
 
@@ -770,7 +770,7 @@ namespace VpxClient.VMConfig.HWzInternals
             return null;
         }
 
-        private string GetDatastore3()
+        private string GetFirstScsiDiskDatastore()
         {
             Vmomi.Vm.Device.VirtualDisk disk = GetLowestScsiHardDisk();
 
@@ -803,18 +803,18 @@ namespace VpxClient.VMConfig.HWzInternals
         public string GetVmxDatastoreName()
         {
             // Fallback order: the configuration file path, then the snapshot directory, then the
-            // first SCSI disk's backing datastore. GetDatastore1 and GetDatastore2 return an empty
-            // string, never null, when they find no name. GetDatastore3 returns null, so callers
+            // first SCSI disk's backing datastore. GetConfigFileDatastore and GetSnapshotDirectoryDatastore return an empty
+            // string, never null, when they find no name. GetFirstScsiDiskDatastore returns null, so callers
             // must accept null or empty.
-            string vmxDatastoreName = GetDatastore1(); 
+            string vmxDatastoreName = GetConfigFileDatastore(); 
             
             if ((null == vmxDatastoreName) || (string.Empty == vmxDatastoreName))
             {
-                vmxDatastoreName = GetDatastore2();
+                vmxDatastoreName = GetSnapshotDirectoryDatastore();
 
                 if ((null == vmxDatastoreName) || (string.Empty == vmxDatastoreName))
                 {
-                    vmxDatastoreName = GetDatastore3();
+                    vmxDatastoreName = GetFirstScsiDiskDatastore();
                 }
             }
 

@@ -17,7 +17,7 @@ namespace VpxClient.DatastoreBrowserClient
 		ICollection GetDatastoreView(
 			string path,
 			Vmomi.Host.DatastoreBrowser.QueryArray queryArray,
-			VirtualInfrastructure.StringArray MatchExtension1
+			VirtualInfrastructure.StringArray matchExtension
 		);
 
 		ICollection GetDatastores();

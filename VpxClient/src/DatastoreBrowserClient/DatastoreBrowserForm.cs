@@ -878,9 +878,7 @@ namespace VpxClient.DatastoreBrowserClient
             // If we are at the top of the Folder Stack, we are at the 'data store' level
             if(mCurrentFolder is VpxClient.DatastoreBrowserClient.Private.IRootInfoItem)
             {
-                ICollection datastores = GetDatastores();
-                
-                return (datastores);
+                return GetDatastores();
             }
 
             // We are below the 'datastore' level
@@ -889,8 +887,7 @@ namespace VpxClient.DatastoreBrowserClient
                 // Below the root, the listing comes from the adapter using the current type and
                 // extension filters.
                 string location = mCurrentFolder.FullPath;
-                ICollection queryResults = mDatastoreBrowserAdapter.GetDatastoreView(location, mFileTypeFilter, mFileExtenstionFilter);
-                return (queryResults);
+                return mDatastoreBrowserAdapter.GetDatastoreView(location, mFileTypeFilter, mFileExtenstionFilter);
             }
         }
 

@@ -760,9 +760,7 @@ namespace VpxClient.VMConfig.HWzInternals
 
                     if (device is Vmomi.Vm.Device.VirtualDisk)
                     {
-                        Vmomi.Vm.Device.VirtualDisk disk = device as Vmomi.Vm.Device.VirtualDisk;
-
-                        return disk;
+                        return device as Vmomi.Vm.Device.VirtualDisk;
                     }
                 }
             }

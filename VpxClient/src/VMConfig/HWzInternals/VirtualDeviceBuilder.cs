@@ -576,9 +576,7 @@ namespace VpxClient.VMConfig.HWzInternals
             VpxClient.VMConfig.BusNodeManager.BusNodeBoxTag boxTag =
                 selectedVirtualNode as VpxClient.VMConfig.BusNodeManager.BusNodeBoxTag;
 
-            bool attached = this.VirtualContext.AssignScsiNode( boxTag, device );
-
-            return attached;
+            return this.VirtualContext.AssignScsiNode( boxTag, device );
         }
 
 

@@ -355,24 +355,18 @@ namespace VpxClient.VMConfig.HWzInternals.Ethernet
       //-------------------------------------------
       VirtualEthernetCard BuildPCNet32Device() 
       {
-         VirtualPCNet32 pcnet32 = VirtualPCNet32.NewInstance();
-
-         return pcnet32;
+         return VirtualPCNet32.NewInstance();
       }
       //-------------------------------------------
       VirtualEthernetCard BuildE1000Deivce() 
       {
-         VirtualE1000 e1000 = VirtualE1000.NewInstance();
-
-         return e1000;
+         return VirtualE1000.NewInstance();
       }
 
       //-------------------------------------------
       VirtualEthernetCard BuildVmxnetDevice() 
       {
-         VirtualVmxnet vmxnet = VirtualVmxnet.NewInstance();
-
-         return vmxnet;
+         return VirtualVmxnet.NewInstance();
       }
 
       //-------------------------------------------

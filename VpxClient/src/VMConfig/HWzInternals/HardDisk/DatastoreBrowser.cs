@@ -394,9 +394,7 @@ namespace VpxClient.VMConfig.HWzInternals.HardDisk
          {
             // Only the first selected row counts.
             ListViewItem selectedItem = mListViewDatastores.SelectedItems[0];
-            Vmomi.Datastore.Summary datastoreSummary = mListViewDatastores.GetItemTag(selectedItem) as Vmomi.Datastore.Summary;
-
-            return datastoreSummary;
+            return mListViewDatastores.GetItemTag(selectedItem) as Vmomi.Datastore.Summary;
          }
          return null;
       }

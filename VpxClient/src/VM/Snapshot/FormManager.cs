@@ -13,7 +13,7 @@ using VpxClient.Common;
 using Vmomi;
 using static Vmomi.Core.PropertyCollector;
 using Vmomi.Vm;
-using PropertyPath = VmomiSupport.MetaTypes.Vmomi.VirtualMachine;
+using VirtualMachineMeta = VmomiSupport.MetaTypes.Vmomi.VirtualMachine;
 
 namespace VpxClient.VM.Snapshot
 {
@@ -157,7 +157,7 @@ namespace VpxClient.VM.Snapshot
          objSpec.Obj = (ManagedObject)mVirtualMachine;
          PropertySpec propSpec = PropertySpec.NewInstance();
          propSpec.Type = typeof(Vmomi.VirtualMachine);
-         propSpec.PathSet.Append(PropertyPath.PropertyPath.Snapshot);
+         propSpec.PathSet.Append(VirtualMachineMeta.PropertyPath.Snapshot);
 
          filterSpec.ObjectSet.Append(objSpec);
          filterSpec.PropSet.Append(propSpec);
@@ -182,7 +182,7 @@ namespace VpxClient.VM.Snapshot
          {
             foreach (Change change in update.ChangeSet)
             {
-               if (change.Name == PropertyPath.PropertyPath.Snapshot)
+               if (change.Name == VirtualMachineMeta.PropertyPath.Snapshot)
                {
                   // A null value means the machine has no snapshots, and BuildSnapshotTree handles
                   // that case.

@@ -6,7 +6,7 @@ using VpxClient.HostConfig.DatastoresAndVolumes;
 using VpxClient.Common;
 using VpxClient.Common.Util;
 using VpxClient.Common.InventoryData;
-using G2host = Vmomi.Host;
+using VmomiHost = Vmomi.Host;
 
 namespace VpxClient.VMConfig {
    /// <summary>
@@ -1094,13 +1094,13 @@ namespace VpxClient.VMConfig {
          this.Cursor = Cursors.WaitCursor;
          VmDevice.VirtualDisk.RawDiskMappingVer1BackingInfo bi = mDisk.Backing as VmDevice.VirtualDisk.RawDiskMappingVer1BackingInfo;
          VirtualMachineNode vmNode = (VirtualMachineNode)Globals.Vmomi.InventoryData.GetNodeFromObject( mCE.VM );
-         G2host.StorageSystem hostStorage = vmNode.Host.GetConfigManager().StorageSystem;
-         G2host.StorageDeviceInfo storageInfo = hostStorage.GetStorageDeviceInfo();
+         VmomiHost.StorageSystem hostStorage = vmNode.Host.GetConfigManager().StorageSystem;
+         VmomiHost.StorageDeviceInfo storageInfo = hostStorage.GetStorageDeviceInfo();
 
          // Find the desired LUN.
          String rawDiskCanonicalName = "";
-         G2host.ScsiLun lun;
-         foreach( G2host.MultipathInfo.LogicalUnit pinfo in storageInfo.MultipathInfo.Lun ) {
+         VmomiHost.ScsiLun lun;
+         foreach( VmomiHost.MultipathInfo.LogicalUnit pinfo in storageInfo.MultipathInfo.Lun ) {
             lun = pinfo.Lun;
             // The LUN is matched by UUID. If nothing matches, the canonical name stays empty and
             // the not-found error is shown instead of the dialog.

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using Op = VpxClient.Common.Localization.Resource;
+using Resource = VpxClient.Common.Localization.Resource;
 using EvteTo.CustomControls;
 using Vmomi = VirtualInfrastructure;
 using ColumnStyle = EvteTo.CustomControls.ColumnStyle;
@@ -45,7 +45,7 @@ namespace VpxClient.LegacyTemplateUpgrade
             InitializeComponent();
 
             // Checkboxes
-            mCheckColumnHeader.ColumnImage = (Bitmap) Op.GetImage( "buttons/checkboxes" );
+            mCheckColumnHeader.ColumnImage = (Bitmap) Resource.GetImage( "buttons/checkboxes" );
             // Two images in the strip: index 0 unchecked, index 1 checked. Checked() and
             // CheckItem() both rely on this.
             mCheckColumnHeader.ColumnImageCount = 2;

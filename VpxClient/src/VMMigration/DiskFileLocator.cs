@@ -4,7 +4,7 @@ using Common = VpxClient.Common;
 
 using VirtualInfrastructure;
 
-using T = Vmomi.Vm.Device;
+using VmDevice = Vmomi.Vm.Device;
 
 using Localization = VpxClient.Common.Localization;
 
@@ -14,7 +14,7 @@ namespace VpxClient.VMMigration {
    /// 'don't move' current location for the virtual disk.
    /// </summary>
    internal class DiskFileLocator : FileLocatorBase, IFileLocator {
-      private T.VirtualDisk mVirtualDisk;
+      private VmDevice.VirtualDisk mVirtualDisk;
 
       #region IFileLocator Members
       public Vim.Datastore Datastore
@@ -45,7 +45,7 @@ namespace VpxClient.VMMigration {
       /// <param name="virtualDisk"></param>
       /// <param name="targetDatastore">Current location</param>
       /// <param name="datastoreInfoArray"></param>
-      public DiskFileLocator( T.VirtualDisk virtualDisk, Vim.Datastore targetDatastore, Vim.Vm.DatastoreInfoArray datastoreInfoArray ) 
+      public DiskFileLocator( VmDevice.VirtualDisk virtualDisk, Vim.Datastore targetDatastore, Vim.Vm.DatastoreInfoArray datastoreInfoArray ) 
       {
          mVirtualDisk = virtualDisk;
          mTargetDatastore = targetDatastore;
@@ -54,7 +54,7 @@ namespace VpxClient.VMMigration {
          // Only file-backed disks yield a source datastore. For any other backing the source stays
          // null, no current-location entry is offered, and a null target defaults to the first
          // datastore.
-         T.VirtualDevice.FileBackingInfo backing = virtualDisk.Backing as T.VirtualDevice.FileBackingInfo;
+         VmDevice.VirtualDevice.FileBackingInfo backing = virtualDisk.Backing as VmDevice.VirtualDevice.FileBackingInfo;
 
          if ( null!=backing ) {
            mSourceDatastore = backing.Datastore;

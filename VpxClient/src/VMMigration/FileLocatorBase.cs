@@ -8,7 +8,7 @@ using Common = VpxClient.Common;
 
 using VirtualInfrastructure;
 
-using T = Vmomi.Vm.Device;
+using VmDevice = Vmomi.Vm.Device;
 
 using Localization = VpxClient.Common.Localization;
 
@@ -41,7 +41,7 @@ namespace VpxClient.VMMigration {
       /// </summary>
       /// <param name="virtualDisk"></param>
       /// <returns></returns>
-      protected string MakeDiskText( T.VirtualDisk virtualDisk )
+      protected string MakeDiskText( VmDevice.VirtualDisk virtualDisk )
       {
          string result = string.Empty;
    

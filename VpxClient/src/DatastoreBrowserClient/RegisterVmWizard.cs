@@ -33,8 +33,8 @@ namespace VpxClient.DatastoreBrowserClient {
 
          if(mAsTemplate) {
             mPageNameLoc  =                  new TemplateNameLocationPage(this);
-            mPageHostCluster = (TemplateHostClusterPage)new TemplateHostClusterPage(this);
-            mPageHostPin =     (TemplateHostPinPage)    new TemplateHostPinPage(this);
+            mPageHostCluster = new TemplateHostClusterPage(this);
+            mPageHostPin =     new TemplateHostPinPage(this);
          }
 
          mVmxFilePath  = vmxFilePath;

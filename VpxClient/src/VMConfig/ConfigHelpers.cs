@@ -87,7 +87,7 @@ namespace VpxClient.VMConfig
 			else if (back is VirtualDevice.PipeBackingInfo)
 			{
 				VirtualDevice.PipeBackingInfo pb =
-					(VirtualDevice.PipeBackingInfo)(back as VirtualDevice.PipeBackingInfo);
+					back as VirtualDevice.PipeBackingInfo;
 				return(pb.PipeName);
 			}
 			// Backing types not listed here summarize as an empty string.

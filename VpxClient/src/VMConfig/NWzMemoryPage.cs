@@ -209,7 +209,7 @@ namespace VpxClient.VMConfig
             triMaxLegend.Visible = false;
          }
 
-         this.mtrkMemory.TickFrequency = (int)stick;
+         this.mtrkMemory.TickFrequency = stick;
 
          // The slider must take the saved value before the number box copies it; a saved value
          // outside mMin..mMax makes the TrackBar setter throw.

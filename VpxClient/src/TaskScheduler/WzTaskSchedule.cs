@@ -88,8 +88,8 @@ namespace VpxClient.TaskScheduler {
          // order, and therefore the index constants, stays the same.
          Common.Util.Helper.localizeComboValues(comboFrequency, "TaskScheduler.WzTaskSchedule.");
          Common.Util.Helper.localizeComboValues(mMonthlyWeekOffset, "TaskScheduler.WzTaskSchedule.");
-	      Common.Util.Helper.SetMaxLength((TextBox) mTaskName);
-	      Common.Util.Helper.SetMaxLengthDescription((TextBox) mTaskDescription);
+	      Common.Util.Helper.SetMaxLength(mTaskName);
+	      Common.Util.Helper.SetMaxLengthDescription(mTaskDescription);
 	      
 
          // define members

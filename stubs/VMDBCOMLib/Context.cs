@@ -217,8 +217,11 @@ namespace VMDBCOMLib
             List<Op> tx = mTx;
             mTx = null;
             if (tx != null && commit) {
+               long g = mDb.Gen;
                mDb.Commit(tx);
-               mSeen = mDb.Gen;
+               // The commit's own generation: a change it sets off at once (the status of a mount
+               // request served without the server) stays newer, so a wait that follows sees it.
+               mSeen = tx.Count > 0 ? g + 1 : g;
             }
          }
       }

@@ -94,17 +94,24 @@ namespace VirtualInfrastructure.Vmdb
          // Emumerate curret mount points
          bool found = false;
          ctx.BeginTransaction();
-         // Scans mount points under the new request slot, comparing each by its local path.
-         String iter = ctx.get_NextSibling(reqPath + "val/path/#/");
-         while(iter != "") {
-            if(path == (string) ctx.get_Value(iter + "local")) {
-               // Found a match; delete
-               ctx.set_Value(iter + "present", 0);
-               ctx.set_Value(iter + "doUnset", 1);
-               found = true;
-               break;
+         // Scans the mount points of the earlier requests, comparing each by its local path; a
+         // match is dropped through a path entry of the new request.
+         String req = ctx.get_NextSibling(mCnxPath + "type/sub/mountState/req/#/");
+         while(req != "" && !found) {
+            String iter = ctx.get_NextSibling(req + "val/path/#/");
+            while(iter != "") {
+               if(path == (string) ctx.get_Value(iter + "local")) {
+                  // Found a match; delete
+                  String val = ctx.get_NewArrayIndex(reqPath + "val/path/#/");
+                  ctx.set_Value(val + "local", path);
+                  ctx.set_Value(val + "present", 0);
+                  ctx.set_Value(val + "doUnset", 1);
+                  found = true;
+                  break;
+               }
+               iter=ctx.get_NextSibling(iter);
             }
-            iter=ctx.get_NextSibling(iter);
+            req = ctx.get_NextSibling(req);
          }
       
          // A request is posted and awaited only when a matching mount was found.

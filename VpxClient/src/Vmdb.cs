@@ -120,22 +120,29 @@ namespace VpxClient
          String req = ctx.get_NewArrayIndex (mCnxPath + "type/sub/mountState/req/#/");
          bool bFound = false;
 
-         // The walk goes through sibling path entries until get_NextSibling returns an empty
-         // string.
-         String entry = ctx.get_NextSibling(req + "val/path/#/");
-         while (entry != "")
+         // The walk goes through the path entries of the earlier requests until get_NextSibling
+         // returns an empty string.
+         String prior = ctx.get_NextSibling (mCnxPath + "type/sub/mountState/req/#/");
+         while (prior != "" && !bFound)
          {
-            // Entries are matched on their local path, and only the first match is marked for
-            // removal.
-            if (path == (String) ctx.get_Value (entry + "local"))
+            String entry = ctx.get_NextSibling(prior + "val/path/#/");
+            while (entry != "")
             {
-               ctx.BeginTransaction();
-               ctx.set_Value (entry + "present", 0);
-               ctx.set_Value (entry + "doUnset", 1);
-               bFound = true;
-               break;
+               // Entries are matched on their local path, and only the first match is dropped,
+               // through a path entry of the new request.
+               if (path == (String) ctx.get_Value (entry + "local"))
+               {
+                  ctx.BeginTransaction();
+                  String val = ctx.get_NewArrayIndex (req + "val/path/#/");
+                  ctx.set_Value (val + "local", path);
+                  ctx.set_Value (val + "present", 0);
+                  ctx.set_Value (val + "doUnset", 1);
+                  bFound = true;
+                  break;
+               }
+               entry = ctx.get_NextSibling (entry);
             }
-            entry = ctx.get_NextSibling (entry);
+            prior = ctx.get_NextSibling (prior);
          }
 
          // The request is submitted only when a matching entry was found. Otherwise the

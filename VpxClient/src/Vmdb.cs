@@ -161,7 +161,7 @@ namespace VpxClient
 
          string status = (String) ctx.get_Value(req + "status");
 
-         return true;
+         return bFound && status == "done";
       }
 
       public bool IsConnected {

@@ -552,7 +552,7 @@ namespace VpxClient
             
             if (autoUpgrade == DialogResult.Yes)
             {
-                string address = "http://downloads.example/latest/x86/putty.exe"; // XXX cheesy
+                string address = "https://downloads.example/latest/x86/putty.exe"; // XXX cheesy
                 
                 mFilename = GetFileName(address);
                 System.Console.WriteLine(mFilename);

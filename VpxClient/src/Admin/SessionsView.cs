@@ -443,9 +443,9 @@ namespace VpxClient.Admin
                {
                   foreach(Change c in change.ChangeSet)
                   {
-                     // Only non-null values and REMOVE operations are handled; any other change
-                     // with a null value is skipped entirely.
-                     if (c.Val != null || c.Op_ == Change.Op.Remove)
+                     // Only non-null values and REMOVE and INDIRECT_REMOVE operations are handled;
+                     // any other change with a null value is skipped entirely.
+                     if (c.Val != null || c.Op_ == Change.Op.Remove || c.Op_ == Change.Op.IndirectRemove)
                      {
                         // Message changes are matched by property path before the session
                         // branches, so a REMOVE of the message passes a null string to the message

@@ -217,10 +217,10 @@ namespace VpxClient
 				if (isLocal)
 					s = "This Object";
 				else
-					s = (string) m_ctx.get_Value(objectPath);
+					s = (string) m_ctx.get_Value(objectPath + "conf/name");
 				
-				// Unlike AddSubItems, this reads objectPath itself rather than its "conf/name",
-				// and the link data is left unchanged.
+				// Like AddSubItems, this reads the owner's "conf/name"; the link data is left
+				// unchanged.
 				if (l.LinkLabel.Text != s)
 				{
 					l.LinkLabel.Text = s;

@@ -88,6 +88,7 @@ namespace VpxClient
          mQuickMks.OnSizeChange += new EventHandler(mQuickMks_OnSizeChange);
 
          mMessageAnimateTimer = new System.Timers.Timer(ANIMATETIMERDELAY);
+         mMessageAnimateTimer.SynchronizingObject = this;
          mMessageAnimateTimer.Elapsed += new System.Timers.ElapsedEventHandler(mMessageAnimateTimer_Elapsed);
 
          // The notice starts collapsed and grows only through the animation timer.

@@ -393,11 +393,14 @@ namespace VpxClient.VM.Snapshot
             Common.Util.Helper.HasPrivilege(mVirtualMachine, disabledMethods,
             VmomiSupport.MetaTypes.Vmomi.VirtualMachine.RemoveAllSnapshots,
             VmomiSupport.PrivilegeIds.VirtualMachine.State.RemoveSnapshot);
-         // Hooks OnDisabledMethodChange so later permission changes update the buttons. Dispose
-         // removes the handler.
-         mDisabledMethodHandler =
-            new VmomiSupport.EntityDisabilityUpdateHandler(this.OnDisabledMethodChange);
-         Directory.Instance.PermissionsManager.AddHandler(mVirtualMachine, mDisabledMethodHandler);
+         // Hooks OnDisabledMethodChange once, at the first selection, so later permission changes
+         // update the buttons. Dispose removes the handler.
+         if (mDisabledMethodHandler == null)
+         {
+            mDisabledMethodHandler =
+               new VmomiSupport.EntityDisabilityUpdateHandler(this.OnDisabledMethodChange);
+            Directory.Instance.PermissionsManager.AddHandler(mVirtualMachine, mDisabledMethodHandler);
+         }
       }
 
       /// <summary>

@@ -215,6 +215,9 @@ namespace VpxClient
 				// LastPage marks where Finish appears.
 				mWzView.AddPage(mPageSchedule);
 				mWzView.AddPage(mPageEnd);
+				// On a second pass the end page was last in the list, so AddPage linked it to this
+				// pass's first page; it must stay last, or the pages form a loop.
+				mPageEnd.NextPage = null;
 				mWzView.LastPage = mPageEnd;
 			} // if currentpage==mPageSelect
 		}

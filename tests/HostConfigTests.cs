@@ -277,6 +277,20 @@ namespace VpxClient.Tests
          Until(() => Done("vim.host.StorageSystem.rescanAllHba") == hba + 1 && Done("vim.host.StorageSystem.rescanVmfs") == vmfs + 1, "the rescans");
       }
 
+      [Test]
+      public void AnotherHostsConfigurationMarksTheLinkOfTheOpenPage()
+      {
+         string text = VpxClient.Common.Localization.Resource.GetString("HostConfig.HostConfig.StoageAdapter");
+         Page("HostConfig.HostConfig.StoageAdapter", host: "host-9");
+         HostConfig.HostConfig config = Config("host-9");
+         Label before = ClientHarness.Ui(() => Field<Label>(config, "mCurrentSelection"));
+         Config();
+         ClientHarness.WaitFor(() => before.Parent == null, "host1's links");
+         // The page stays open and its shown link is the marked one.
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Field<Label>(config, "mCurrentSelection").Parent != null), "a shown link marked");
+         Assert.AreEqual(text, ClientHarness.Ui(() => Field<Label>(config, "mCurrentSelection").Text.Trim()));
+      }
+
       /// <summary>The properties dialog of one of host1's iSCSI adapters, opened from Storage Adapters.</summary>
       static Form IscsiProperties(string device)
       {

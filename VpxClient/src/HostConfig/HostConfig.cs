@@ -98,6 +98,8 @@ namespace VpxClient.HostConfig
          this.mHardwarePanel.Controls.Clear();
          this.mSoftwarePanel.Visible = true;
          this.mSoftwarePanel.Controls.Clear();
+         // The removed labels leave the link list too, so it holds only the links shown.
+         mLinkLabelList.Clear();
 
          InitHardwareContents();
          InitSoftwareContents();

@@ -179,6 +179,15 @@ namespace VpxClient.Tests
                .Count(i => i.GetText("name") == method && i.GetText("state") == "success");
       }
 
+      /// <summary>How many property filters in the stand-in watch the path of the object (its moid).</summary>
+      static int Filters(string moid, string path)
+      {
+         lock (Core.Lock)
+            return ((Dictionary<string, ServerStandIn.MoObject>)Field(Core, "mById")).Values.Count(f => f.Type == ServerStandIn.PropertyCollector.FilterType
+               && f.Props.Get("spec").Get("objectSet").Items.Any(o => o.Get("obj").Moid == moid)
+               && f.Props.Get("spec").Get("propSet").Items.Any(p => p.Get("pathSet").Items.Any(t => t.Text == path)));
+      }
+
       /// <summary>The moid of the datastore of that name in the stand-in, or null.</summary>
       static string Datastore(string name)
       {
@@ -368,6 +377,17 @@ namespace VpxClient.Tests
          // host2 is not offered, as free, the disk that now holds host1's datastore.
          Assert.IsFalse(ClientHarness.Ui(() => ((Vmomi.HostSystem)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-9")).GetConfigManager().DatastoreSystem
             .QueryAvailableDisksForVmfs(null).Cast<Vmomi.Host.ScsiDisk>().Any(d => d.CanonicalName == "vmhba0:1:0")));
+      }
+
+      [Test]
+      public void StoragePageLeftLeavesNoFilter()
+      {
+         Page("HostConfig.HostConfig.Processor");
+         int before = Filters("storageSystem-6", "storageDeviceInfo");
+         StoragePage("storage1");
+         Until(() => Filters("storageSystem-6", "storageDeviceInfo") == before + 1, "the page's filter");
+         Page("HostConfig.HostConfig.Processor");
+         Until(() => Filters("storageSystem-6", "storageDeviceInfo") == before, "the page's filter gone");
       }
 
       [Test]

@@ -235,12 +235,13 @@ namespace VpxClient.HostConfig.DatastoresAndVolumes
 
         private void UndoHostNodeHandlers()
         {
-            // With no managed object, nothing is unsubscribed. Only DatastorePropertyChanged is
-            // detached here.
+            // With no managed object, nothing is unsubscribed. DatastorePropertyChanged is
+            // detached here, and the filter made by CreateFilter is removed by its handler.
             if (ManagedObject == null)
                 return;
 
             mDatastoreView.List.DatastorePropertyChanged -= new DatastoreList.DatastoreProperty(List_DatastorePropertyChanged);
+            Vmomi.Directory.Instance.UpdatesManager.RemoveAssociatedFiltersAsync(new VirtualInfrastructure.UpdatesHandler(Updates));
         }
 
         protected override void Dispose( bool disposing )

@@ -337,6 +337,17 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void IscsiPropertiesClosedLeaveNoFilter()
+      {
+         int before = Filters("host-6", "config.storageDevice");
+         Form props = IscsiProperties("vmhba40");
+         ClientHarness.WaitFor(() => props.Cursor == Cursors.Default, "the initiator's state");
+         Assert.AreEqual(before + 1, Filters("host-6", "config.storageDevice"));
+         Assert.IsNull(Ok(props));
+         Until(() => Filters("host-6", "config.storageDevice") == before, "the dialog's filter gone");
+      }
+
+      [Test]
       public void IscsiHardwareInitiatorAddsAStaticTarget()
       {
          Form props = IscsiProperties("vmhba3");

@@ -430,6 +430,8 @@ using VpxGlobals = VpxClient.Common.Globals;
             {
                components.Dispose();
             }
+            // The filter made by CreateStorageFilter is removed by its handler.
+            Vmomi.Directory.Instance.UpdatesManager.RemoveAssociatedFiltersAsync(new VirtualInfrastructure.UpdatesHandler(OnStorageUpdate));
          }
 
          base.Dispose( disposing );

@@ -579,6 +579,8 @@ namespace VpxClient.HostConfig.iSCSIInitiators
                 // whatever the dialog left. The labels filled in by the constructor are not
                 // rewritten here; only the field changes.
                 miScsiHba = iSCSIProps.iSCSIHba;
+                // A closed modal dialog is not disposed by itself; disposing it removes its filter.
+                iSCSIProps.Dispose();
 
                 // The handler is a public field that may be left null. It is invoked after every
                 // dialog that was actually shown, not only after real changes.

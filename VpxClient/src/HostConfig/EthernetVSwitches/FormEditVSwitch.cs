@@ -271,9 +271,9 @@ namespace VpxClient.HostConfig.EthernetVSwitches
          }
          catch (Exception e)
          {
-            // Any exception here is swallowed. The dialog stays open with whatever lists and
-            // selections were filled before the failure.
-            e.ToString();
+            // The error is shown; the dialog stays open with whatever lists and selections were
+            // filled before the failure.
+            Dialogs.ShowException(e);
          }
       }
 

@@ -87,6 +87,10 @@ namespace VpxClient.VMConfig
 
          base.Activate( token, device);
 
+         // The controller is looked up again from the pending device changes because a node
+         // change can move the device to another controller. UpdateStuff repeats this lookup.
+         mController = (VirtualController)ConfigHelpers.FindDevice( mCE.OutSpec.DeviceChange, mDevice.ControllerKey ).Device;
+
 			if (mStatus != DeviceStatus.InvalidOptions)
 			{
             VpxDebug.Assert( device is VirtualSCSIPassthrough );
@@ -96,9 +100,6 @@ namespace VpxClient.VMConfig
             VpxDebug.Assert( device.Backing is VirtualDevice.DeviceBackingInfo );
             mBacking = device.Backing as VirtualDevice.DeviceBackingInfo;
 
-            // The controller is looked up again from the pending device changes because a node
-            // change can move the device to another controller. UpdateStuff repeats this lookup.
-            mController = (VirtualController)ConfigHelpers.FindDevice( mCE.OutSpec.DeviceChange, mDevice.ControllerKey ).Device;
             VpxDebug.Assert( mController is VirtualSCSIController );
 
             cmbDevice.Items.Clear();

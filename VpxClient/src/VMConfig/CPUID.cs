@@ -368,8 +368,8 @@ namespace VpxClient.VMConfig
                                 }
                             }
                         }
-                        // Levels the VM has no entry for get a new empty one, so every profile
-                        // level shows rows on both tabs.
+                        // Levels the VM has no entry for get a new empty one, added to the edited
+                        // copy, so every profile level shows rows on both tabs and edits are kept.
                         if (vmIntel == null) {
                             vmIntel = CreateLevel(gosinfo, false);
                         }
@@ -392,6 +392,7 @@ namespace VpxClient.VMConfig
             } else {
                 ret.Vendor = string.Empty;
             }
+            mData.Append(ret);
             return ret;
         }
 

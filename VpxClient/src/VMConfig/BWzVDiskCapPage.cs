@@ -145,9 +145,7 @@ namespace VpxClient.VMConfig
          // Polish state with current data.  All pages will have all data up front.  Any 
          // controls which must defer health initialization should do so on their own (e.g. the DiskCapControl).
          {
-            bool bInitial = false; 
             if (0 == Capacity) {
-               bInitial = true;
                // Casting to long before multiplying computes the product in 64 bits.
                Capacity = (long)mGOS.RecommendedDiskSizeMB * Constants.Megabyte;
             }
@@ -169,11 +167,9 @@ namespace VpxClient.VMConfig
             if (Capacity < minCapacity) {
                Capacity = minCapacity; // OS may override
             }
-            // The range is set only when Capacity started at zero; later activations keep the
-            // range from that first call.
-            if (bInitial) {
-               capControl.SetRange(minCapacity, maxCapacity);
-            }
+            // The range is set on every activation, so it follows the current options and
+            // datastore.
+            capControl.SetRange(minCapacity, maxCapacity);
             // Capacity is already clamped into the range here, so this assignment is not expected
             // to need correcting by the control.
             capControl.Value = Capacity; // *after* we set range
@@ -197,7 +193,7 @@ namespace VpxClient.VMConfig
       public VirtualDisk Disk
       {
          set {
-            // A nonzero Capacity makes OnActivate skip the recommended size and the range setup.
+            // A nonzero Capacity makes OnActivate skip the recommended size.
             Capacity = value.CapacityInKB * Constants.Kilobyte;
          }
       }

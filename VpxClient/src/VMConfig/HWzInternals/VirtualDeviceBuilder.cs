@@ -438,11 +438,11 @@ namespace VpxClient.VMConfig.HWzInternals
         public ICollection GetVirtualDevices( Type deviceType )
         {
             ArrayList devices = new ArrayList();
-            // The deviceType argument is not used. Every device in the output specs whose
-            // operation is not remove is returned, whatever its type.
+            // Every device of deviceType in the output specs whose operation is not remove is
+            // returned.
             foreach (Vmomi.Vm.Device.VirtualDeviceSpec spec in this.VirtualContext.OutputDeviceSpecs.DeviceChange )
             {
-                 if( Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove != spec.Operation_ ) {  // not remove 
+                 if( Vmomi.Vm.Device.VirtualDeviceSpec.Operation.Remove != spec.Operation_ && deviceType.IsInstanceOfType( spec.Device ) ) {  // not remove 
                     devices.Add( spec.Device );
                 }
             }

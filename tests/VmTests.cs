@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvteTo.CustomControls;
 using NUnit.Framework;
+using ServerStandIn;
 using VpxClient.Common;
 using static VpxClient.Tests.ClientHarness;
 
@@ -270,6 +272,31 @@ namespace VpxClient.Tests
          Click(form, "btnOK");
          ClientHarness.WaitFor(() => Value("vm-20", "config.hardware.device").Items.Exists(d => d.Resolve("deviceInfo.label")?.Text == "Network adapter 1"
             && d.Resolve("connectable.startConnected")?.Text == "false"), "the adapter no longer connected at power on");
+      }
+
+      [Test]
+      public void J47ScsiDeviceWithoutBackingOpensItsPageWithItsNode()
+      {
+         // The server names no backing for a SCSI device of vm1: its page warns and still shows its node.
+         MoObject vm = Core.Find("vm-20");
+         Val devices = Value("vm-20", "config.hardware.device");
+         lock (Core.Lock)
+            Core.Set(vm, "config.hardware.device", Val.Arr(devices.Type, devices.Items.Concat(new[] { Val.Data("vim.vm.device.VirtualSCSIPassthrough", "key", Val.Int(2001),
+               "deviceInfo", Val.Data("vim.Description", "label", Val.Str("SCSI device 1"), "summary", Val.Str("")), "controllerKey", Val.Int(1000), "unitNumber", Val.Int(1)) })));
+         try
+         {
+            Menu("miVmProperties", "vm-20");
+            Form form = WaitForm("ConfigEditor");
+            ClientHarness.UiPost(() => Row(form, "SCSI device 1"));
+            ClientHarness.CloseMessageBox();
+            ClientHarness.WaitFor(() => ((VpxClient.VMConfig.ConfigEditor)form).HPHeading2 == "(SCSI 0:1)", "the device's node in the heading");
+            Click(form, "btnCancel");
+         }
+         finally
+         {
+            lock (Core.Lock)
+               Core.Set(vm, "config.hardware.device", devices);
+         }
       }
 
       /// <summary>Clicks Add in the settings editor and picks the device type on the wizard's first page; returns the wizard.</summary>

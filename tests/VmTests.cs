@@ -299,6 +299,53 @@ namespace VpxClient.Tests
          }
       }
 
+      [Test]
+      public void J47ACpuidMaskSetOnALevelTheMachineHasNoEntryForIsSent()
+      {
+         // The guest's profile lists level 1, for which vm1 has no entry: a mask typed on its eax row goes out on OK.
+         MoObject option = Core.Find("configOption-vmx-04");
+         Val saved, clear = Val.Str(new string('-', 32));
+         lock (Core.Lock)
+         {
+            saved = option.Props;
+            Val guests = saved.Resolve("option.guestOSDescriptor");
+            Core.Set(option, "option.guestOSDescriptor", Val.Arr(guests.Type, guests.Items.ConvertAll(g => g.GetText("id") != "otherGuest" ? g : g.With("cpuFeatureMask",
+               Val.Arr("vim.host.CpuIdInfo[]", new[] { Val.Data("vim.host.CpuIdInfo", "level", Val.Int(1), "eax", clear, "ebx", clear, "ecx", clear, "edx", clear) })))));
+         }
+         try
+         {
+            Menu("miVmProperties", "vm-20");
+            Form form = WaitForm("ConfigEditor");
+            ClientHarness.Ui(() =>
+            {
+               Field<TabControl>(form, "tabs").SelectedTab = Field<TabPage>(form, "tabOptions");
+               foreach (ListViewItem item in Field<ListViewEx>(form, "mListOptions").Items)
+                  item.Selected = item.Text == "Advanced";
+            });
+            ClientHarness.UiPost(Field<Button>(Field<Control>(form, "mCurrentOptionPage"), "btnCpuid").PerformClick);
+            Form cpuid = WaitForm("CPUID");
+            ClientHarness.Ui(() =>
+            {
+               ListViewEx list = Field<ListViewEx>(cpuid, "listIntel");
+               list.CreateTextBox(list.FindItemWithText("eax"), 1);
+               Field<Control>(list, "mEditor").Text = "1" + new string('-', 31);
+               list.FinishPendingInlineEditing();
+            });
+            Click(cpuid, "btnOK");
+            Click(form, "btnOK");
+            ClientHarness.WaitFor(() =>
+            {
+               lock (Core.Lock)
+                  return Core.Find("EventManager").Props.Get("events").Items.Exists(e => e.Resolve("configSpec.cpuFeatureMask") != null);
+            }, "the mask in the reconfiguration");
+         }
+         finally
+         {
+            lock (Core.Lock)
+               option.Props = saved;
+         }
+      }
+
       /// <summary>Clicks Add in the settings editor and picks the device type on the wizard's first page; returns the wizard.</summary>
       static Form AddHardware(Form editor, string type)
       {

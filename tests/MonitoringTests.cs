@@ -421,6 +421,44 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void J73_AnEditedNewMachineTaskKeepsItsDiskWithinTheDatastoreLimit()
+      {
+         // The disk page of a scheduled "create a virtual machine" task, opened again to edit it, takes the 256 GB file limit of storage1.
+         ViewEx view = TopView("Scheduled Tasks", "mTasksView");
+         PostClick(EnabledButton(view, "New"));
+         Form select = WaitForm("TaskSelectForm");
+         ClientHarness.Ui(() => Use<ListBox>(select, "mTaskListBox").SelectedIndex = (int)TaskScheduler.TaskSelectForm.TaskTypes.CreateVm);
+         ClientHarness.UiPost(((Button)select.AcceptButton).PerformClick);
+         Action<object> fill = p =>
+         {
+            if (p.GetType().Name == "NWzNameLocPage")
+            {
+               Use<TextBox>(p, "txtName").Text = "Mon vm";
+               Use<NavView>(p, "navFolders").SelectedObject = Obj("vim.Folder:group-v3");
+            }
+            if (p.GetType().Name == "NWzHostClusterPage" || p.GetType().Name == "NWzHostPinPage")
+               Use<NavView>(p, "navHosts").SelectedObject = Obj("vim.HostSystem:host-6");
+            if (p.GetType().Name == "WzTaskSchedule")
+            {
+               Use<TextBox>(p, "mTaskName").Text = "Mon vm";
+               Use<RadioButton>(p, "mRadioOnceLater").Checked = true;
+               Use<DateTimePicker>(p, "mOnceDate").Value = DateTime.Today.AddDays(1);
+            }
+         };
+         Finish(WaitForm("NWz"), fill);
+         TaskList list = ClientHarness.Ui(() => Find<TaskList>(view));
+         ClientHarness.WaitFor(() => Row(list, "Mon vm") != null, "the scheduled task");
+         Click(RowMenu(list, "Mon vm"), "miScheduledTaskProperties");
+         Form wizard = WaitForm("NWz");
+         Control page = null;
+         for (int i = 0; i < 12 && (page = ClientHarness.Ui(() => Field<Control>(Field<object>(wizard, "mPages"), "mCurrentPage"))).GetType().Name != "BWzVDiskCapPage"; i++)
+            ClientHarness.Ui(() => { fill(page); Use<Button>(wizard, "btnNext").PerformClick(); });
+         Assert.AreEqual(256L << 30, ClientHarness.Ui(() => Field<VpxClient.VMConfig.DiskCapControl>(page, "capControl").Maximum));
+         ClientHarness.Ui(wizard.Close);
+         ClientHarness.Ui(() => ((ScheduleTaskItemInfo)Row(list, "Mon vm").Tag).TaskInfo.ScheduledTask.Remove());
+      }
+
+      [Test]
       public void AnAlarmWithoutANameIsRefusedWithTheEditorsMessage()
       {
          Main.ToString();

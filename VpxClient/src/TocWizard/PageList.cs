@@ -671,7 +671,7 @@ namespace VpxClient.TocWizard
 		return false;
 	}
 
-	/** Return true if the target page is currently linked into the thread BEFORE the current page. */
+	/** Return true if the current page is linked into the thread BEFORE the target page. */
 	public bool CurrentlyBefore(TocWzPage target)
 	{
 		int framePos = mFirstIndex;

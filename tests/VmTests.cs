@@ -497,7 +497,12 @@ namespace VpxClient.Tests
          Form manager = WaitForm("FormManager");
          TreeView tree = Field<TreeView>(manager, "mTree");
          ClientHarness.WaitFor(() => Node(tree.Nodes, "before") != null, "the snapshot before in the manager");
-         ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "before"));
+         for (int i = 0; i < 3; i++)
+            ClientHarness.Ui(() => { tree.SelectedNode = tree.Nodes[0]; tree.SelectedNode = Node(tree.Nodes, "before"); });
+         // The machine's handlers of disabled methods: the manager's is there once, however often a
+         // snapshot is selected, as its Dispose removes one.
+         object entry = ClientHarness.Ui(() => { object map = Field(Vmomi.Directory.Instance.PermissionsManager, "mDisabledMethods"); return map.GetType().GetProperty("Item", new[] { typeof(Vmomi.ManagedEntity) }).GetValue(map, new[] { Obj("vm-20") }); });
+         Assert.AreEqual(1, Array.FindAll(Field<Delegate>(entry, "m").GetInvocationList(), d => d.Target == manager).Length);
          // Delete comes on once the manager has the machine's state; should it be off at the click
          // while updates come in (seen once on CI, no box came), a user clicks it again.
          for (int i = 0; i < 5 && ClientHarness.FindForm("MessageBoxForm") == null; i++)
@@ -508,30 +513,6 @@ namespace VpxClient.Tests
          Answer("Yes");
          WaitState("vm-20", "snapshot.currentSnapshot", null);
          ClientHarness.WaitFor(() => ClientHarness.Ui(() => Field<Label>(manager, "mTextName").Text == "" && !Field<Button>(manager, "mEdit").Enabled), "no name of the deleted snapshot");
-         ClientHarness.Ui(manager.Close);
-      }
-
-      [Test]
-      public void J54TheSnapshotManagerListensOnceForPermissionsHoweverOftenASnapshotIsSelected()
-      {
-         Menu("miTakeSnapshot", "vm-20");
-         Form form = WaitForm("FormTakeSnapshot");
-         ClientHarness.Ui(() => Use<TextBox>(form, "mTextName").Text = "again");
-         Click(form, "mButtonOK");
-         ClientHarness.WaitFor(() => Prop("vm-20", "snapshot.currentSnapshot") != null, "the snapshot");
-         Menu("miSnapshotManager", "vm-20");
-         Form manager = WaitForm("FormManager");
-         TreeView tree = Field<TreeView>(manager, "mTree");
-         ClientHarness.WaitFor(() => Node(tree.Nodes, "again") != null, "the snapshot again in the manager");
-         for (int i = 0; i < 3; i++)
-            ClientHarness.Ui(() => { tree.SelectedNode = tree.Nodes[0]; tree.SelectedNode = Node(tree.Nodes, "again"); });
-         // The machine's handlers of disabled methods: the manager's is there once, as its Dispose removes one.
-         object entry = ClientHarness.Ui(() => { object map = Field(Vmomi.Directory.Instance.PermissionsManager, "mDisabledMethods"); return map.GetType().GetProperty("Item", new[] { typeof(Vmomi.ManagedEntity) }).GetValue(map, new[] { Obj("vm-20") }); });
-         Assert.AreEqual(1, Array.FindAll(Field<Delegate>(entry, "m").GetInvocationList(), d => d.Target == manager).Length);
-         ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonDeleteAll").Enabled, "Delete all on");
-         Click(manager, "mButtonDeleteAll");
-         Answer("Yes");
-         WaitState("vm-20", "snapshot.currentSnapshot", null);
          ClientHarness.Ui(manager.Close);
       }
 

@@ -390,8 +390,8 @@ namespace VpxClient.Performance
 										addMetric(temp);
 									}
 								}
-								break;
 							}
+							break;
 						}
 					}
 				}

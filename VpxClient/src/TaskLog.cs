@@ -223,6 +223,7 @@ namespace VpxClient
 
       	public override void Init(Form main, Control parent, long styleEx)
       	{
+	        mCtx = Globals.CreateContext();
 	        mPath = "/vpx/task/schedule/";
             mDictionary = new HybridDictionary(16, false);
       	}

@@ -4,6 +4,9 @@ namespace VpxClient.Common
 {
    internal class DebugUtil
    {
+      // The objects already walked by a dump without a depth limit; null when a limit is set.
+      private static System.Runtime.Serialization.ObjectIDGenerator mSeen = null;
+
       public static void DumpObject(object obj, string objName)
       {
          // Goes at most 20 levels deep by default.
@@ -14,7 +17,9 @@ namespace VpxClient.Common
       {
          if (obj != null)
          {
-            // A negative maxLevels means no depth limit.
+            // A negative maxLevels means no depth limit; each object is then walked once, so a
+            // back-reference does not recurse forever.
+            mSeen = maxLevels < 0 ? new System.Runtime.Serialization.ObjectIDGenerator() : null;
             _Dump(obj, objName, 0, maxLevels);
          }
       }
@@ -57,6 +62,16 @@ namespace VpxClient.Common
          // Only direct subclasses are caught: structs, enums, and VIObject-derived types stop
          // here.
          if (baseType == typeof(ValueType) || baseType == typeof(System.Enum) || baseType == typeof(VirtualInfrastructure.VIObject))
+         {
+            return;
+         }
+
+         bool firstTime = true;
+         if (mSeen != null)
+         {
+            mSeen.GetId(obj, out firstTime);
+         }
+         if (!firstTime)
          {
             return;
          }

@@ -346,6 +346,33 @@ namespace VpxClient.Tests
          }
       }
 
+      [Test]
+      public void J47PowerManagementWithItsAdapterRemovedOffersNoAdapterToWake()
+      {
+         // vm1's power management page is shown, its only adapter removed, the page shown again and the standby action changed.
+         Menu("miVmProperties", "vm-20");
+         Form form = WaitForm("ConfigEditor");
+         Action<string> option = text => ClientHarness.Ui(() =>
+         {
+            Field<TabControl>(form, "tabs").SelectedTab = Field<TabPage>(form, "tabOptions");
+            foreach (ListViewItem item in Field<ListViewEx>(form, "mListOptions").Items)
+               item.Selected = item.Text == text;
+         });
+         option("Power Management");
+         ClientHarness.Ui(() => Field<TabControl>(form, "tabs").SelectedTab = Field<TabPage>(form, "tabHardware"));
+         Row(form, "Network adapter 1");
+         Click(form, "btnRemove");
+         option("General Options");
+         option("Power Management");
+         Control page = ClientHarness.Ui(() => Field<Control>(form, "mCurrentOptionPage"));
+         ClientHarness.Ui(() => Use<RadioButton>(page, "radFullSuspend").Checked = true);
+         ClientHarness.Ui(() => Use<RadioButton>(page, "radFullContinue").Checked = true);
+         // The box in the adapter's place says there is none and cannot be ticked.
+         Assert.AreEqual("No network adapters", ClientHarness.Ui(() => Use<CheckBox>(page, "chkWake1").Text));
+         Assert.IsFalse(ClientHarness.Ui(() => Use<CheckBox>(page, "chkWake1").Enabled));
+         Click(form, "btnCancel");
+      }
+
       /// <summary>Clicks Add in the settings editor and picks the device type on the wizard's first page; returns the wizard.</summary>
       static Form AddHardware(Form editor, string type)
       {

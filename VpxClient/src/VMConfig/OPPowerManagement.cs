@@ -196,9 +196,11 @@ namespace VpxClient.VMConfig {
             }
          } // foreach dev in list
 
-         // With no cards, slot 0 shows a disabled placeholder and gets no new Tag.
+         // With no cards, slot 0 shows a disabled placeholder; its Tag is cleared so a cookie of
+         // a card from a previous activate cannot make it settable.
          if (list_pos == 0) {
             mNICBoxes[0].Visible = true;
+            mNICBoxes[0].Tag = null;
             mNICBoxes[0].Text = Resource.GetString("VMConfig.OPPowerManagement.NoNICSPresent");
             mNICBoxes[0].Enabled = false;
             mNICBoxes[0].Checked = false;

@@ -15,7 +15,8 @@ namespace VpxClient
 {
 	/// <summary>
 	/// Opens the VM properties dialog over a request node, then collects only changed settings into
-	/// mConfigList and changed resource allocations into mResourceList.
+	/// mConfigList and changed resource allocations into mResourceList, each changed disk's into a
+	/// list of its own in mDiskResourceLists.
 	/// </summary>
 	public class ConfigEdit
 	{
@@ -39,6 +40,8 @@ namespace VpxClient
 		System.Collections.ArrayList mParamPath = new System.Collections.ArrayList();
 		public ListDictionary mConfigList = new ListDictionary();
 		public ListDictionary mResourceList = new ListDictionary();
+		// One setResourceAllocation names a single disk target, so each changed disk is sent alone.
+		public ArrayList mDiskResourceLists = new ArrayList();
 		
 		public ConfigEdit()
 		{
@@ -444,16 +447,17 @@ namespace VpxClient
 				{
 					string shareType;        // custom/high/normal/low
 					bool change = false;
+					ListDictionary diskList = new ListDictionary();
 					if (!CompareResource(path, vmRsrcPath, resourcePath, "shares", out shareType))
 					{
 						if (shareType == "custom")
 						{
-							AddPath(root + "shares", path + "shares/custom", ref mResourceList);
+							AddPath(root + "shares", path + "shares/custom", ref diskList);
 							change = true;
 						}
 						else
 						{
-							AddPath(root + "shares", path + "shares", ref mResourceList);
+							AddPath(root + "shares", path + "shares", ref diskList);
 							change = true;
 						}
 					}
@@ -461,7 +465,7 @@ namespace VpxClient
 					{
 						if (!CompareResource(path, vmRsrcPath, resourcePath, "shares/custom", out val))
 						{
-							AddPath(root + "shares", path + "shares/custom", ref mResourceList);
+							AddPath(root + "shares", path + "shares/custom", ref diskList);
 							change = true;
 						}
 					}
@@ -471,9 +475,8 @@ namespace VpxClient
 						// trim prefix and suffix "/"
 						string devKey = path.Remove(0, 6);
 						devKey = devKey.TrimEnd('/');
-						// ListDictionary.Add throws on a duplicate key, so a second changed disk
-						// raises an exception here and the whole resource step reports failure.
-						mResourceList.Add(root + "target", devKey); // not to append key to original path
+						diskList.Add(root + "target", devKey); // not to append key to original path
+						mDiskResourceLists.Add(diskList);
 					}
 
 					path = mCtx.NextSibling(path);

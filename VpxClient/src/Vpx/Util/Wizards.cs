@@ -1441,6 +1441,12 @@ namespace Vpx.Util
                             Commands.Vm.SetResourceAllocation(ctx, vm, ref wizard.mResourceList);
                         }
 
+                        foreach(System.Collections.Specialized.ListDictionary disk in wizard.mDiskResourceLists)
+                        {
+                            System.Collections.Specialized.ListDictionary diskList = disk;
+                            Commands.Vm.SetResourceAllocation(ctx, vm, ref diskList);
+                        }
+
                         if(wizard.mConfigList.Count > 0)
                         {
                             Commands.Vm.SetSystemConfig(ctx, vm, ref wizard.mConfigList);

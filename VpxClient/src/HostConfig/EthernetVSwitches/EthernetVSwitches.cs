@@ -486,6 +486,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
             FormEthernetVSwitches frm = new FormEthernetVSwitches();
             frm.Init(mNetworkSystem, mVmotionSystem, mNetworkInfo, virtualSwitch, mPciDevices);
             frm.ShowDialog();
+            // A closed modal dialog is not disposed by itself; disposing it removes its filter.
+            frm.Dispose();
 
          }
          catch(Exception ex)

@@ -367,6 +367,8 @@ namespace VpxClient.HostConfig.EthernetVSwitches
             {
                components.Dispose();
             }
+            // The filter made by CreateFilter is removed by its handler.
+            Vmomi.Directory.Instance.UpdatesManager.RemoveAssociatedFiltersAsync(new UpdatesHandler(OnUpdate));
          }
          base.Dispose( disposing );
       }

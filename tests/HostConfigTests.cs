@@ -348,6 +348,21 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void IscsiSoftwareInitiatorNameFollowsTheEnabledBox()
+      {
+         Form props = IscsiProperties("vmhba40");
+         ClientHarness.WaitFor(() => props.Cursor == Cursors.Default, "the initiator's state");
+         Form configure = Dialog(Field(props, "miScsiGeneral"), "mConfigButton", "FormiScsiGenSoftwareCfg", true);
+         // The name can be edited only while the initiator is ticked on, as the user ticks it.
+         ClientHarness.Ui(() => Use<CheckBox>(configure, "mEnabled").Checked = false);
+         Assert.IsFalse(ClientHarness.Ui(() => Field<TextBox>(configure, "miScsiName").Enabled), "the name with the initiator off");
+         ClientHarness.Ui(() => Use<CheckBox>(configure, "mEnabled").Checked = true);
+         Assert.IsTrue(ClientHarness.Ui(() => Field<TextBox>(configure, "miScsiName").Enabled), "the name with the initiator on");
+         ClientHarness.Ui(() => configure.Close());
+         Assert.IsNull(Ok(props));
+      }
+
+      [Test]
       public void IscsiHardwareInitiatorAddsAStaticTarget()
       {
          Form props = IscsiProperties("vmhba3");

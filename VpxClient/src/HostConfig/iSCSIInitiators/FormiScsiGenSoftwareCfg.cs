@@ -30,8 +30,15 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 		{
 			InitializeComponent();
 			Dialogs.SetDialogDisplayParams(this);
+			mEnabled.CheckedChanged += new EventHandler(mEnabled_CheckedChanged);
 			
 			mHelpID = 1170;
+		}
+
+		private void mEnabled_CheckedChanged(object sender, EventArgs e)
+		{
+			miScsiAlias.Enabled = mEnabled.Checked;
+			miScsiName.Enabled = mEnabled.Checked;
 		}
 		
 		/// <summary>
@@ -92,10 +99,9 @@ namespace VpxClient.HostConfig.iSCSIInitiators
 			set
 			{
 				mEnabled.Checked = value;
-				// Setting this property is what gates editing: the name and alias boxes stay
-				// enabled only while the initiator is on. Changing Checked this way does not
-				// re-enable the boxes, since this setter runs only when callers assign the
-				// property.
+				// The name and alias boxes stay enabled only while the initiator is on. The
+				// checkbox's change handler does the same when the user ticks or clears it; the
+				// boxes are set here too, since assigning an unchanged Checked raises no change.
 				miScsiAlias.Enabled = value;
 				miScsiName.Enabled = value;
 			}

@@ -352,41 +352,50 @@ namespace VpxClient.HostConfig.EthernetVSwitches
                if (pnic.Device == pNic.Device)
                {
                   spec = vSwitch.Spec;
-                  // Switches with adapters are expected to use a bond bridge.
-                  VpxDebug.Assert((object)spec.Bridge is Vmomi.Host.VirtualSwitch.BondBridge);
-                  bond = (Vmomi.Host.VirtualSwitch.BondBridge)spec.Bridge;
+                  // Switches with adapters use a bond bridge, or a simple bridge holding their one
+                  // adapter.
+                  VpxDebug.Assert((object)spec.Bridge is Vmomi.Host.VirtualSwitch.BondBridge || (object)spec.Bridge is Vmomi.Host.VirtualSwitch.SimpleBridge);
+                  bond = spec.Bridge as Vmomi.Host.VirtualSwitch.BondBridge;
 
-                  bond.NicDevice.Remove(pnic.Device);
-                  // An empty bond is replaced by no bridge at all.
-                  if (bond.NicDevice.Count == 0)
+                  if (bond != null)
+                  {
+                     bond.NicDevice.Remove(pnic.Device);
+                  }
+                  // An empty bond, or a simple bridge that held this adapter, is replaced by no
+                  // bridge at all.
+                  if (bond == null || bond.NicDevice.Count == 0)
                   {
                      spec.Bridge = null;
                   }
 
-                  if (spec.Policy.NicTeaming.NicOrder.ActiveNic.Contains(pnic.Device))
+                  // A switch without a nic order, or without one of its lists, has nothing to
+                  // remove there.
+                  if (spec.Policy.NicTeaming.NicOrder != null && spec.Policy.NicTeaming.NicOrder.ActiveNic != null &&
+                     spec.Policy.NicTeaming.NicOrder.ActiveNic.Contains(pnic.Device))
                   {
                      spec.Policy.NicTeaming.NicOrder.ActiveNic.Remove(pnic.Device);
                   }
-                  else if (spec.Policy.NicTeaming.NicOrder.StandbyNic.Contains(pnic.Device))
+                  else if (spec.Policy.NicTeaming.NicOrder != null && spec.Policy.NicTeaming.NicOrder.StandbyNic != null &&
+                     spec.Policy.NicTeaming.NicOrder.StandbyNic.Contains(pnic.Device))
                   {
                      spec.Policy.NicTeaming.NicOrder.StandbyNic.Remove(pnic.Device);
                   }
 
                   // Empty active and standby lists are set to null, and NicOrder itself is set to
                   // null once both are gone.
-                  if (spec.Policy.NicTeaming.NicOrder.ActiveNic != null &&
+                  if (spec.Policy.NicTeaming.NicOrder != null && spec.Policy.NicTeaming.NicOrder.ActiveNic != null &&
                      spec.Policy.NicTeaming.NicOrder.ActiveNic.Count == 0)
                   {
                      spec.Policy.NicTeaming.NicOrder.ActiveNic = null;
                   }
 
-                  if (spec.Policy.NicTeaming.NicOrder.StandbyNic != null &&
+                  if (spec.Policy.NicTeaming.NicOrder != null && spec.Policy.NicTeaming.NicOrder.StandbyNic != null &&
                      spec.Policy.NicTeaming.NicOrder.StandbyNic.Count == 0)
                   {
                      spec.Policy.NicTeaming.NicOrder.StandbyNic = null;
                   }
 
-                  if (spec.Policy.NicTeaming.NicOrder.ActiveNic == null &&
+                  if (spec.Policy.NicTeaming.NicOrder != null && spec.Policy.NicTeaming.NicOrder.ActiveNic == null &&
                      spec.Policy.NicTeaming.NicOrder.StandbyNic == null)
                   {
                      spec.Policy.NicTeaming.NicOrder = null;

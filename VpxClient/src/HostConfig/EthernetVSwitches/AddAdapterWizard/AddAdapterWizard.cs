@@ -168,12 +168,14 @@ namespace VpxClient.HostConfig.EthernetVSwitches.AddAdapterWizard {
                     foreach (PhysicalNic pnic in mPnicArr) {
                         if (paramNic.Device == pnic.Device) {
                             oVswitchSpec = vSwitch.Spec;
-                            VpxDebug.Assert(oVswitchSpec.Bridge is VirtualSwitch.BondBridge);
-                            oBondBridge = (VirtualSwitch.BondBridge)oVswitchSpec.Bridge;
-                            oBondBridge.NicDevice.Remove(paramNic.Device);
+                            VpxDebug.Assert(oVswitchSpec.Bridge is VirtualSwitch.BondBridge || oVswitchSpec.Bridge is VirtualSwitch.SimpleBridge);
+                            oBondBridge = oVswitchSpec.Bridge as VirtualSwitch.BondBridge;
+                            if (oBondBridge != null) {
+                                oBondBridge.NicDevice.Remove(paramNic.Device);
+                            }
                             // A bond bridge left with no adapters is cleared rather than sent
-                            // empty.
-                            if (oBondBridge.NicDevice.Count == 0) {
+                            // empty, and so is a simple bridge, which held only this adapter.
+                            if (oBondBridge == null || oBondBridge.NicDevice.Count == 0) {
                                 oVswitchSpec.Bridge = null;
                             }
                             // An adapter is removed from the active list if it is there, otherwise

@@ -180,7 +180,7 @@ namespace VpxClient.Tests
       }
 
       /// <summary>How many property filters in the stand-in watch the path of the object (its moid).</summary>
-      static int Filters(string moid, string path)
+      internal static int Filters(string moid, string path)
       {
          lock (Core.Lock)
             return ((Dictionary<string, ServerStandIn.MoObject>)Field(Core, "mById")).Values.Count(f => f.Type == ServerStandIn.PropertyCollector.FilterType

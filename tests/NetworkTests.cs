@@ -116,15 +116,6 @@ namespace VpxClient.Tests
          return form;
       }
 
-      /// <summary>How many property filters in the stand-in watch the path of the object (its moid).</summary>
-      static int Filters(string moid, string path)
-      {
-         lock (Core.Lock)
-            return ((System.Collections.Generic.Dictionary<string, ServerStandIn.MoObject>)Field(Core, "mById")).Values.Count(f => f.Type == ServerStandIn.PropertyCollector.FilterType
-               && f.Props.Get("spec").Get("objectSet").Items.Any(o => o.Get("obj").Moid == moid)
-               && f.Props.Get("spec").Get("propSet").Items.Any(p => p.Get("pathSet").Items.Any(t => t.Text == path)));
-      }
-
       static Val Item(Val info, string list, string path, string value)
       {
          return info.Get(list).Items.Find(v => v.Resolve(path) != null && v.Resolve(path).Text == value);
@@ -280,17 +271,17 @@ namespace VpxClient.Tests
       {
          HostConfig.HostConfigPage page = Page("HostConfig.HostConfig.Networking", "EthernetVSwitches");
          Control edit = SwitchLink(page, "mEditLinks", "vSwitch0");
-         int before = Filters("networkSystem-6", "networkInfo");
+         int before = HostConfigTests.Filters("networkSystem-6", "networkInfo");
          Form properties = Open(edit, null, "FormEthernetVSwitches");
          DateTime end = DateTime.Now.AddSeconds(30);
-         while (Filters("networkSystem-6", "networkInfo") != before + 1)
+         while (HostConfigTests.Filters("networkSystem-6", "networkInfo") != before + 1)
          {
             Assert.Less(DateTime.Now, end, "the dialog's filter");
             System.Threading.Thread.Sleep(50);
          }
          ClientHarness.Ui(() => properties.Close());
          end = DateTime.Now.AddSeconds(30);
-         while (Filters("networkSystem-6", "networkInfo") != before)
+         while (HostConfigTests.Filters("networkSystem-6", "networkInfo") != before)
          {
             Assert.Less(DateTime.Now, end, "the dialog's filter gone");
             System.Threading.Thread.Sleep(50);

@@ -544,6 +544,49 @@ namespace VpxClient.Tests
       }
 
       [Test]
+      public void J53J54DeletingTheCurrentRootSnapshotKeepsYouAreHere()
+      {
+         // A and its child B; back at A, the manager deletes A: B moves up and no snapshot is current.
+         string a = null;
+         foreach (string name in new[] { "A", "B" })
+         {
+            string before = Prop("vm-20", "snapshot.currentSnapshot");
+            Menu("miTakeSnapshot", "vm-20");
+            Form form = WaitForm("FormTakeSnapshot");
+            ClientHarness.Ui(() => Use<TextBox>(form, "mTextName").Text = name);
+            Click(form, "mButtonOK");
+            ClientHarness.WaitFor(() => Prop("vm-20", "snapshot.currentSnapshot") != before, "the snapshot " + name);
+            a = a ?? Prop("vm-20", "snapshot.currentSnapshot");
+         }
+         Menu("miSnapshotManager", "vm-20");
+         Form manager = WaitForm("FormManager");
+         TreeView tree = Field<TreeView>(manager, "mTree");
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Node(tree.Nodes, "B") != null), "the snapshot B in the manager");
+         ClientHarness.Ui(() => tree.SelectedNode = Node(tree.Nodes, "A"));
+         ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonRestore").Enabled, "Restore on");
+         Click(manager, "mButtonRestore");
+         Answer("Yes");
+         WaitState("vm-20", "snapshot.currentSnapshot", a);
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Node(Node(tree.Nodes, "A").Nodes, "You are here") != null), "you are here under A");
+         // As in J53J54, Delete is clicked again should the updates of the revert turn it off at the click.
+         for (int i = 0; i < 5 && ClientHarness.FindForm("MessageBoxForm") == null; i++)
+         {
+            ClientHarness.WaitFor(() => Field<Button>(manager, "mButtonDelete").Enabled, "Delete on");
+            Click(manager, "mButtonDelete");
+         }
+         Answer("Yes");
+         WaitState("vm-20", "snapshot.currentSnapshot", null);
+         ClientHarness.WaitFor(() => ClientHarness.Ui(() => Node(tree.Nodes, "A") == null), "A gone from the manager");
+         // With no current snapshot the marker stands under the machine, as when the manager opens so.
+         TreeNode marker = ClientHarness.Ui(() => Node(tree.Nodes, "You are here"));
+         // B goes too, so the machine has no snapshots again.
+         ClientHarness.Ui(() => ((Vmomi.Vm.SnapshotTree)Node(tree.Nodes, "B").Tag).Snapshot.Remove(false));
+         WaitState("vm-20", "snapshot", null);
+         ClientHarness.Ui(manager.Close);
+         Assert.IsNotNull(marker);
+      }
+
+      [Test]
       public void J46ConnectAClientCdRomImage()
       {
          string iso = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j46.iso");

@@ -239,6 +239,7 @@ namespace VpxClient.VM.Snapshot
 
          this.mTree.Nodes.Clear();
          mCurrentSnapshotNode = null;
+         mYahNode = null;
 
          TreeNode rootNode = new TreeNode();
          rootNode.Text = Common.Globals.Vmomi.InventoryData.GetObjectName(mVirtualMachine);

@@ -854,8 +854,8 @@ namespace VpxClient.TocWizard
 						curNode = curNode.Parent;
 						if (curNode != null)
 						{
-						   TocWzPage pg = (TocWzPage) curNode.Tag;
-						   curDepth = pg.GroupDepth;
+						   // Each level up is one less deep, as depth rises by only one per level.
+						   curDepth--;
 						}
                         else
                         {

@@ -197,9 +197,21 @@ namespace VpxClient.Tests
          }
       }
 
-      [Test]
-      public void SwitchPropertiesAddAnUplinkThroughTheWizardAndRemoveIt()
+      [TestCase(false)]
+      [TestCase(true)]
+      public void SwitchPropertiesAddAnUplinkThroughTheWizardAndRemoveIt(bool fromASwitchWithASimpleBridge)
       {
+         Vmomi.Host.NetworkSystem network = ClientHarness.Ui(() => ((Vmomi.HostSystem)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-6")).GetConfigManager().NetworkSystem);
+         if (fromASwitchWithASimpleBridge)
+         {
+            // A second switch whose one uplink, vmnic1, is a simple bridge.
+            Vmomi.Host.VirtualSwitch.Specification spec = Vmomi.Host.VirtualSwitch.Specification.NewInstance();
+            spec.NumPorts = 56;
+            Vmomi.Host.VirtualSwitch.SimpleBridge bridge = Vmomi.Host.VirtualSwitch.SimpleBridge.NewInstance();
+            bridge.NicDevice = "vmnic1";
+            spec.Bridge = bridge;
+            network.AddVirtualSwitch("vSwitch1", spec);
+         }
          Form properties = SwitchProperties("Virtual Switch");
          // The boxes of each row (switch, port group, IP settings) show each value in reach beside its caption.
          foreach (string row in new[] { "Virtual Switch", "VMkernel", "Service Console" })
@@ -218,44 +230,12 @@ namespace VpxClient.Tests
          {
             object page = ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage;
             EvteTo.CustomControls.ListViewEx list = (EvteTo.CustomControls.ListViewEx)Field(page, "mAdapterList");
-            ListViewItem item = list.Items.Cast<ListViewItem>().First(i => list.GetItemTag(i) is Vmomi.Host.PhysicalNic);
-            typeof(EvteTo.CustomControls.ImageObject).GetMethod("DoClick", Any).Invoke(list.GetObject(item, item.SubItems[0]), null);
-         });
-         Finish(wizard);
-         Until(n => string.Join(",", Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Select(d => d.Text)) == "vmnic0,vmnic1", "the uplink");
-         ListView adapters = ClientHarness.Ui(() => Use<ListView>(properties, "mNetworkAdapterList"));
-         ClientHarness.WaitFor(() => adapters.Items.Count == 2, "the adapter in the dialog");
-         ClientHarness.Ui(() => adapters.Items[1].Selected = true);
-         ClientHarness.Click(properties, "mRemoveNetworkAdapterButton");
-         StringAssert.Contains("vmnic1", Answer(DialogResult.Yes));
-         Until(n => Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Count == 1, "the uplink removed");
-         ClientHarness.Ui(() => properties.Close());
-      }
-
-      [Test]
-      public void SwitchPropertiesTakeTheUplinkOfASwitchWithASimpleBridge()
-      {
-         // The host has a second switch whose one uplink, vmnic1, is a simple bridge.
-         Vmomi.Host.NetworkSystem network = ClientHarness.Ui(() => ((Vmomi.HostSystem)Globals.Vmomi.mData.GetObjectFromSuid("vim.HostSystem:host-6")).GetConfigManager().NetworkSystem);
-         Vmomi.Host.VirtualSwitch.Specification spec = Vmomi.Host.VirtualSwitch.Specification.NewInstance();
-         spec.NumPorts = 56;
-         Vmomi.Host.VirtualSwitch.SimpleBridge bridge = Vmomi.Host.VirtualSwitch.SimpleBridge.NewInstance();
-         bridge.NicDevice = "vmnic1";
-         spec.Bridge = bridge;
-         network.AddVirtualSwitch("vSwitch1", spec);
-         Form properties = SwitchProperties("Virtual Switch");
-         ClientHarness.Ui(() => Use<TabControl>(properties, "mTabControl").SelectedIndex = 1);
-         Form wizard = Open(properties, "mAddAdapterButton", "AddAdapterWizard");
-         ClientHarness.Ui(() =>
-         {
-            object page = ((TocWizard.PageList)Field(wizard, "mPages")).CurrentPage;
-            EvteTo.CustomControls.ListViewEx list = (EvteTo.CustomControls.ListViewEx)Field(page, "mAdapterList");
             ListViewItem item = list.Items.Cast<ListViewItem>().First(i => list.GetItemTag(i) is Vmomi.Host.PhysicalNic && ((Vmomi.Host.PhysicalNic)list.GetItemTag(i)).Device == "vmnic1");
             typeof(EvteTo.CustomControls.ImageObject).GetMethod("DoClick", Any).Invoke(list.GetObject(item, item.SubItems[0]), null);
          });
          Finish(wizard);
-         Until(n => Item(n, "vswitch", "name", "vSwitch1").Resolve("spec.bridge") == null
-            && string.Join(",", Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Select(d => d.Text)) == "vmnic0,vmnic1", "the uplink moved");
+         Until(n => (!fromASwitchWithASimpleBridge || Item(n, "vswitch", "name", "vSwitch1").Resolve("spec.bridge") == null)
+            && string.Join(",", Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Select(d => d.Text)) == "vmnic0,vmnic1", "the uplink");
          ListView adapters = ClientHarness.Ui(() => Use<ListView>(properties, "mNetworkAdapterList"));
          ClientHarness.WaitFor(() => adapters.Items.Count == 2, "the adapter in the dialog");
          ClientHarness.Ui(() => adapters.Items[1].Selected = true);
@@ -263,7 +243,8 @@ namespace VpxClient.Tests
          StringAssert.Contains("vmnic1", Answer(DialogResult.Yes));
          Until(n => Item(n, "vswitch", "name", "vSwitch0").Resolve("spec.bridge.nicDevice").Items.Count == 1, "the uplink removed");
          ClientHarness.Ui(() => properties.Close());
-         network.RemoveVirtualSwitch("vSwitch1");
+         if (fromASwitchWithASimpleBridge)
+            network.RemoveVirtualSwitch("vSwitch1");
       }
 
       [Test]

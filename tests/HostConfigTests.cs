@@ -134,7 +134,7 @@ namespace VpxClient.Tests
       }
 
       /// <summary>Waits until the stand-in's inventory shows what a job changed.</summary>
-      static void Until(Func<bool> condition, string what)
+      internal static void Until(Func<bool> condition, string what)
       {
          DateTime end = DateTime.Now.AddSeconds(30);
          while (true)

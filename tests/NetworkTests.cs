@@ -254,19 +254,9 @@ namespace VpxClient.Tests
          Control edit = SwitchLink(page, "mEditLinks", "vSwitch0");
          int before = HostConfigTests.Filters("networkSystem-6", "networkInfo");
          Form properties = Open(edit, null, "FormEthernetVSwitches");
-         DateTime end = DateTime.Now.AddSeconds(30);
-         while (HostConfigTests.Filters("networkSystem-6", "networkInfo") != before + 1)
-         {
-            Assert.Less(DateTime.Now, end, "the dialog's filter");
-            System.Threading.Thread.Sleep(50);
-         }
+         HostConfigTests.Until(() => HostConfigTests.Filters("networkSystem-6", "networkInfo") == before + 1, "the dialog's filter");
          ClientHarness.Ui(() => properties.Close());
-         end = DateTime.Now.AddSeconds(30);
-         while (HostConfigTests.Filters("networkSystem-6", "networkInfo") != before)
-         {
-            Assert.Less(DateTime.Now, end, "the dialog's filter gone");
-            System.Threading.Thread.Sleep(50);
-         }
+         HostConfigTests.Until(() => HostConfigTests.Filters("networkSystem-6", "networkInfo") == before, "the dialog's filter gone");
       }
 
       [Test]
